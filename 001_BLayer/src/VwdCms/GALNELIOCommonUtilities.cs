@@ -1,0 +1,62 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Data.SqlClient;
+using System.Net.Mail;
+using System.Net.Mime;
+
+/// <summary>
+/// The explicit numbers let these values be stored or compared as integers; renumbering would
+/// change their meaning.
+/// </summary>
+public enum MsgType
+{
+    errorMsg = 0,
+    sucessfullyMsg = 1,
+    infoMsg = 2
+}
+/// <summary>
+/// These are fixed codes, 50 and 51, rather than sequential values, so keep them as they are.
+/// </summary>
+public enum GetMsgDetail
+{
+    Update = 50,
+    Save = 51
+}
+/// <summary>
+/// The Nagetive members permit values below zero; the others accept only non-negative input.
+/// </summary>
+public enum GALNELIOValidationDataType
+{
+    Date,
+    Double,
+    DoubleAllowNagetive,
+    Currency,
+    CurrencyAllowNagetive,
+    Integer,
+    IntegerAllowNagetive,
+    String,
+    Percentage
+}
+namespace VwdCms
+{
+    public enum SplitterBarOrientations
+    {
+        Vertical,
+        Horizontal
+    };
+    /// <summary>
+    /// Chooses how iframes are hidden while a splitter bar moves: not at all, through visibility,
+    /// or through display.
+    /// </summary>
+    public enum SplitterBarIFrameHiding
+    {
+        DoNotHide,
+        UseVisibility,
+        UseDisplay
+    };
+}

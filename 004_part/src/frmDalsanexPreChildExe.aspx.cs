@@ -1,0 +1,168 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
+{
+    #region "Controls"
+
+    protected Label lblHeading;
+    protected Label ltMessage;
+    protected TreeView treeview1;
+    protected Button btnApply;
+    protected Button btnReset;
+    protected Button btnCancel;
+    protected HtmlTable tbUpper;
+
+    #endregion
+
+    #region "Local Variable"
+
+    Hashtable hstParameters = new Hashtable();
+    clsDBOperation objMain = new clsDBOperation();
+
+    #endregion
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["CompID"] == null)
+        {
+            ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
+            return;
+        }
+        if (Session["ClientId"] == null)
+        {
+            Response.Redirect("frmSelectClientMaster.aspx");
+        }
+        if (Session["FinYear"] == null || Session["IsConsolidated"] == null)
+        {
+            Response.Redirect("frmSelectYear.aspx");
+        }
+        if (!IsPostBack)
+        {
+            BindTree();
+        }    
+    }
+
+    protected void btnApply_Click(object sender, EventArgs e)
+    {
+        if (Session["CompID"] == null)
+        {
+            ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
+            return;
+        }
+        if (Session["ClientId"] == null)
+        {
+            Response.Redirect("frmSelectClientMaster.aspx");
+        }
+        if (Session["FinYear"] == null || Session["IsConsolidated"] == null)
+        {
+            Response.Redirect("frmSelectYear.aspx");
+        }
+
+
+        string[] s;
+        string Ids = string.Empty;
+        for (int i = 0; i < treeview1.Nodes.Count; i++)
+        {
+            if (treeview1.Nodes[i].Checked == true)
+            {
+                Ids += treeview1.Nodes[i].Value.Trim() + "@";
+            }
+
+            else
+            {
+                for (int j = 0; j < treeview1.Nodes[i].ChildNodes.Count; j++)
+                {
+                    if (treeview1.Nodes[i].ChildNodes[j].Checked == true)
+                    {
+                        Ids += treeview1.Nodes[i].ChildNodes[j].Value.Trim() + "@";
+                    }
+                    else
+                    {
+                        for (int k = 0; k < treeview1.Nodes[i].ChildNodes[j].ChildNodes.Count; k++)
+                        {
+                            if (treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Checked == true)
+                            {
+                                Ids += treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Value.Trim() + "@";
+                            }
+                        }
+                    }
+
+                }
+            }
+
+        }
+        clsPreChildExe objclsPrechild = new clsPreChildExe();
+        objclsPrechild.DeletePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()));
+        if (Ids.Length > 0)
+        {
+            Ids = Ids.Substring(0, Ids.Length - 1);
+            s = Ids.Split('@');
+            objclsPrechild.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), s, 1, Convert.ToInt16(Session["Userid"].ToString()));
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Parent-child Exempted Detail Save successfully !');", true);
+
+        }
+
+    }
+    private void BindTree()
+    {
+        DataSet ds = new DataSet();
+        hstParameters.Clear();
+        hstParameters.Add("Action", "GetPreChildElements");
+        hstParameters.Add("ClientId", Session["ClientId"].ToString());
+        hstParameters.Add("CompID", Session["CompId"].ToString());
+        hstParameters.Add("FinYear", Session["FinYear"].ToString());
+        hstParameters.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
+
+        ds = (DataSet)objMain.GetDataSet("spMCAPreChildExe", CommandType.StoredProcedure, hstParameters);
+
+        if (ds.Tables[0].Rows.Count == 0)
+        {
+            return;
+        }
+        for (int rowcount = 0; rowcount < ds.Tables[0].Rows.Count; rowcount++)
+        {
+            if (ds.Tables[0].Rows[rowcount]["nPid"].ToString() == "0")
+            {
+                TreeNode menu = new TreeNode();
+                menu.SelectAction = TreeNodeSelectAction.None;
+                menu.Text = ds.Tables[0].Rows[rowcount]["Label"].ToString();
+                menu.Value = ds.Tables[0].Rows[rowcount]["Id"].ToString();
+                menu.Checked = Convert.ToBoolean(ds.Tables[0].Rows[rowcount]["IsChecked"].ToString());
+                menu.ExpandAll();
+                treeview1.Nodes.Add(getChildMenu(menu, ds.Tables[0], ds.Tables[0].Rows[rowcount]["Id"].ToString()));                
+            }
+
+
+        }
+    }
+    private TreeNode getChildMenu(TreeNode menu, DataTable dt, string menuId)
+    {
+        for (int c = 0; c < dt.Rows.Count; c++)
+        {
+            if (dt.Rows[c]["nPid"].ToString() == menuId)
+            {
+                menu.NavigateUrl = "";
+                TreeNode childmenu = new TreeNode();
+                childmenu.SelectAction = TreeNodeSelectAction.None;
+                childmenu.Value = dt.Rows[c]["Id"].ToString();
+
+                childmenu.Text = dt.Rows[c]["Label"].ToString();
+                childmenu.Checked = Convert.ToBoolean(dt.Rows[c]["IsChecked"].ToString());
+                childmenu.ExpandAll();
+                menu.ChildNodes.Add(getChildMenu(childmenu, dt, dt.Rows[c]["Id"].ToString()));
+            }
+
+
+        }
+        return menu;
+    }
+    protected void btnReset_Click(object sender, EventArgs e)
+    {
+        Response.Redirect(Request.Url.AbsoluteUri,true);
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class Forms_frmImportSetting : System.Web.UI.Page
+{
+    clsROCImport clsROC = new clsROCImport();
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["CompID"] == null)//this is to check session is timeout
+        {
+            Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+        }
+        else
+        {
+            if (!IsPostBack)
+            {
+                DataTable dt = clsROC.GetImportSetting(new Guid(Session["CompId"].ToString()));
+                if (dt != null)
+                {
+                    if (dt.Rows.Count > 0)
+                    {
+                        txtServerName.Text = dt.Rows[0]["ServerName"].ToString();
+                        txtDatabaseName.Text = dt.Rows[0]["DatabaseName"].ToString();
+                        txtUserName.Text = dt.Rows[0]["UserName"].ToString();
+                        txtPassword.Attributes.Add("Value", dt.Rows[0]["Password"].ToString());
+                        txtPort.Text = dt.Rows[0]["PortNumber"].ToString();
+                        btnSave.Text = "Next";
+                    }
+                    else
+                    {
+                        SetDefaultSetting();                       
+                    }
+                }
+                else
+                {
+                   SetDefaultSetting();
+                }
+
+            }
+        }
+    }
+
+    private void SetDefaultSetting()
+    {
+        txtServerName.Text = "Localhost";
+        txtDatabaseName.Text = "dbzenroc";
+        txtUserName.Text = "root";
+        txtPort.Text = "3306";
+        btnSave.Text = "Next";
+    }
+
+    protected void btnSave_Click(object sender, EventArgs e)
+    {
+        clsROC.SaveImportSetting(new Guid(Session["CompId"].ToString()), txtServerName.Text, txtDatabaseName.Text, txtUserName.Text, txtPassword.Text, txtPort.Text);
+        if (Request.QueryString["Type"] != null)
+        {
+            if (Request.QueryString["Type"].ToString().ToLower() == "director")
+            {
+
+                Response.Redirect("frmImportRocDirector.aspx", true);
+            }
+            else if (Request.QueryString["Type"].ToString().ToLower() == "auditor")
+            {
+
+                Response.Redirect("frmImportRocAuditor.aspx", true);
+            }        
+        }
+    }
+    protected void btnCancel_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("Home.aspx", true);
+    }
+}

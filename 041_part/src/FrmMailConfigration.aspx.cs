@@ -1,0 +1,165 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class Forms_FrmMailConfigration : System.Web.UI.Page
+{
+    BLayer.clsFrmMailConfig ClsFrmmailConfig = new BLayer.clsFrmMailConfig();
+    BLayer.clsCpFrmMailConfig ClsCpMailConfig = new BLayer.clsCpFrmMailConfig();
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["CompID"] == null)
+        {
+            Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            return;
+        }
+        
+        if (!IsPostBack)
+        {
+          
+            FillForm();
+        }
+    }
+
+    protected void btnCancel_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("~/Forms/FrmMailConfigrationView.aspx");
+    }
+
+    protected void BtnSave_Click(object sender, EventArgs e)
+    {
+
+
+        setProperty();
+
+        if (btnSave.Text == "Save")
+        {
+            ClsFrmmailConfig.InsertMailConfig(ClsCpMailConfig);
+            Response.Redirect("~/Forms/FrmMailConfigrationView.aspx?Action=" + btnSave.Text);
+        }
+        else
+        {
+            if (BelongsToCompany(ClsFrmmailConfig.GetmailConfigByNid(ClsCpMailConfig.nId), ClsCpMailConfig.uCompID))
+            {
+                ClsFrmmailConfig.UpdateMailConfig(ClsCpMailConfig.nId, ClsCpMailConfig);
+            }
+            Response.Redirect("~/Forms/FrmMailConfigrationView.aspx?Action="+btnSave.Text);
+        }
+
+    }
+    private static bool BelongsToCompany(BLayer.clsCpFrmMailConfig config, Guid compId)
+    {
+        return config != null && config.sEmailAddress != null && config.uCompID == compId;
+    }
+
+    private void setProperty()
+    {
+        if (txtDisplayname.ToolTip != "")
+        {
+            ClsCpMailConfig.nId = (int)Convert.ToInt16(txtDisplayname.ToolTip);
+        }
+        else
+        {
+            ClsCpMailConfig.nId = 0;
+        }
+
+        ClsCpMailConfig.uCompID = new Guid((Session["CompID"].ToString()));
+        ClsCpMailConfig.nOutPort = (int)Convert.ToInt16(txtPort.Text);
+        ClsCpMailConfig.sDispalyName = txtDisplayname.Text.ToString();
+        ClsCpMailConfig.sEmailAddress = txtEmailAddress.Text;
+        ClsCpMailConfig.sMailServer = TxtIncomeMailServer.Text;
+        ClsCpMailConfig.sUserName = txtUserName.Text;
+        ClsCpMailConfig.sPassword = txtPassword.Text;
+        if (ChkUseSSL.Checked == true)
+        {
+            ClsCpMailConfig.nSSLEnable = 1;
+        }
+        else
+        {
+            ClsCpMailConfig.nSSLEnable = 0;
+            
+        }
+
+
+    }
+    private void GetProperty(BLayer.clsCpFrmMailConfig ClsCpMailConfig)
+    {
+
+        if (ClsCpMailConfig.nId != 0)
+        {
+            txtDisplayname.ToolTip = ClsCpMailConfig.nId.ToString();
+        }
+        else
+        {
+            txtDisplayname.ToolTip = ("0");
+        }
+
+        txtPort.Text = ClsCpMailConfig.nOutPort.ToString();
+        txtDisplayname.Text = ClsCpMailConfig.sDispalyName;
+        txtEmailAddress.Text = ClsCpMailConfig.sEmailAddress;
+        TxtIncomeMailServer.Text = ClsCpMailConfig.sMailServer;
+        txtUserName.Text = ClsCpMailConfig.sUserName;
+        txtPassword.Attributes["value"] = ClsCpMailConfig.sPassword;
+        if (ClsCpMailConfig.nSSLEnable == 1)
+        {
+            ChkUseSSL.Checked = true;
+        }
+        else
+        {
+            ChkUseSSL.Checked = false;
+
+        }
+    }
+
+    protected void FillForm()
+    {
+        if (Request.QueryString["Id"]!= null)
+        {
+            BLayer.clsCpFrmMailConfig res = ClsFrmmailConfig.GetmailConfigByNid(Convert.ToInt32(Request.QueryString["Id"].ToString()));   
+         
+            if (BelongsToCompany(res, new Guid(Session["CompID"].ToString())))
+            {
+                GetProperty(res);
+                btnSave.Text = "Update";
+            }
+        }
+       
+    }
+    protected void BtnTestConnection_Click(object sender, EventArgs e)
+    {
+        
+
+       
+        clsDBOperation CLSDB = new clsDBOperation();
+       
+        int numPort=0;
+        if (txtPort.Text != "")
+        {
+           numPort = Convert.ToInt16(txtPort.Text);
+        }
+
+        if (CLSDB.SendEmail("Test Mail", "This is a test Mail", txtEmailAddress.Text, txtEmailAddress.Text, "", "", TxtIncomeMailServer.Text, txtUserName.Text, txtPassword.Text, numPort, ChkUseSSL.Checked, txtDisplayname.Text)== false)
+        {
+            tblMessage.Visible = true;
+            imgShowMessage.Src = "../Images/errors.png";
+            lblAvailable.Text = "Test Connection failed.";
+        }
+        else
+        {
+            tblMessage.Visible = true;
+            imgShowMessage.Src = "../Images/Success.png";
+            lblAvailable.Text = "Test Connection Success.";
+        }
+        txtPassword.Attributes["value"] = txtPassword.Text;
+        ScriptManager.RegisterStartupScript(this, this.GetType(), "Al343ert", "Reset();", true);
+    }
+    protected void btnReset_Click(object sender, EventArgs e)
+    {
+        Response.Redirect(Request.Url.AbsoluteUri, true);
+    }
+}

@@ -1,0 +1,245 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using DbLayer;
+using BLayer;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Text.RegularExpressions;
+public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.Web.UI.Page 
+{
+    BLLDirectorMaster BLLDirector = new BLLDirectorMaster();
+    clsDBOperation Cls = new clsDBOperation();
+    DataClasses1DataContext DCDC = new DataClasses1DataContext();
+    CultureInfo Cul = new CultureInfo("ru-RU");
+    clsSYeGalveVia clsSY = new clsSYeGalveVia();
+    string searchTagId = "";
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["CompID"] == null)
+        {
+            Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            return;
+        }
+        if (!IsPostBack)
+        {
+            Cls.FillDropDownList(DirectorIdentificationNumberOfDirector, "SELECT DIN + ' [' + DirectorFirstName + ' ' + ISNULL(DirectorMiddleName,'') + ' ' + ISNULL(DirectorLastName,'') + ']' As DIN,nId FROM tblDirectorMaster where sFinYear = '" + Session["FinYear"].ToString() + "' AND  nClientId ='" + Session["ClientId"].ToString() + "' and uCompId='" + new Guid(Session["CompId"].ToString()) + "'", "DIN", "nId");
+            if (Request.QueryString["RecordId"] != null)
+            {
+                FillForm();
+                btnSave.Text = "Update";
+                btnDelete.Visible = true;
+            }
+
+
+            UserControl c = (UserControl)pan.FindControl("DateOfSigningOfBalanceSheetByDirector");
+            foreach (Control f in c.Controls)
+            {
+                if (f.GetType() == typeof(TextBox))
+                    ((TextBox)f).ToolTip = "Should be less than or equal to system date.Should be greater than or equal to DateOfBoardMeetingWhenFinalAccountsWereApproved";
+            }
+            lnk.PostBackUrl = "frmSYexbaceNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
+
+            if (Request.QueryString["TagId"] != null)
+            {
+                if (Request.QueryString["TagId"].ToString() != "")
+                {
+                    searchTagId = Request.QueryString["TagId"].ToString();
+                    setLabelColor(searchTagId);
+                }
+           }
+            else
+                searchTagId = "";
+        }
+    }
+
+   
+    private void setLabelColor(string searchTagId)
+    {
+        if (searchTagId == "2522")
+            ltDIN.Text = "<b>" + ltDIN.Text + "</b>";
+        else if (searchTagId == "2538")
+            ltDateOfSigning.Text = "<b>" + ltDateOfSigning.Text + "</b>";
+        else if (searchTagId == "3431")
+            ltFirstName.Text = "<b>" + ltFirstName.Text + "</b>";
+        else if (searchTagId == "3432")
+            ltMiddleName.Text = "<b>" + ltMiddleName.Text + "</b>";
+        else if (searchTagId == "3433")
+            ltLastName.Text = "<b>" + ltLastName.Text + "</b>";
+        else if (searchTagId == "3434")
+            ltDesign.Text = "<b>" + ltDesign.Text + "</b>";
+    }
+
+    private void FillForm()
+    {
+        Regex r = new Regex(@"^\d+$");
+        if (r.IsMatch(System.Web.HttpContext.Current.Request.QueryString["RecordId"]))
+        {
+            var v = clsSY.GetSYnewDirector400300();
+
+
+            foreach (var q in v)
+            {
+                DirectorIdentificationNumberOfDirector.SelectedValue = q.nMasterId.ToString();
+                tblDirectorMaster t = BLLDirector.SelectMaster(q.nMasterId);
+                FirstNameOfDirector.Text = t.DirectorFirstName;
+                MiddleNameOfDirector.Text = t.DirectorMiddleName;
+                LastNameOfDirector.Text = t.DirectorLastName;
+                DesignationOfDirector.Text = t.Designation;
+                DateOfSigningOfBalanceSheetByDirector.Text = Convert.ToDateTime(q.DateOfSigningOfFinancialStatementsByDirector).ToString("dd/MMM/yyyy") == "01/Jan/1900" ? "" : Convert.ToDateTime(q.DateOfSigningOfFinancialStatementsByDirector).ToString("dd/MMM/yyyy");
+            }
+        }
+        else
+        {
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+        }
+    }
+    private void Save()
+    {
+        string s = "";
+        object signingDate = DateOfSigningOfBalanceSheetByDirector.Text == "" ? null : (object)Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul).Date;
+        if (Request.QueryString["RecordId"] != null)
+        {
+            s = "UPDATE tblSYnew400301 SET " +
+                "nMasterId={0}" +
+                ",DateOfSigningOfFinancialStatementsByDirector ={1}" +
+                " WHERE nId={2}";
+            DCDC.ExecuteCommand(s, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"]);
+        }
+        else
+        {
+            s = "INSERT INTO tblSYnew400301 VALUES({0},{1},{2},{3},{4},GetDate()" +
+                ",{5}" +
+                ",{6}" +
+                ")";
+            DCDC.ExecuteCommand(s, Session["Compid"], Session["ClientId"], Session["FinYear"], Session["IsConsolidated"], Session["UserId"], DirectorIdentificationNumberOfDirector.SelectedValue, signingDate);
+        }
+    }
+
+    protected void btnSave_Click(object sender, EventArgs e)
+    {
+        if (DateOfSigningOfBalanceSheetByDirector.Text != "")
+        {
+            if (Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text) > System.DateTime.Now)
+            {
+                ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing board report should not be greater than system date !');", true);
+                return;
+            }
+            else
+            {
+                //ADD THIS FOR PERMISSION
+                clsfrmGroupPermissions permission = new clsfrmGroupPermissions();
+                int i = permission.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "400301", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()),
+                    Session["finyear"].ToString());
+                //END HERE
+                if (i == 1)
+                {
+                    Save();
+
+                    Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
+                }
+                else
+                {
+                    if (Request.QueryString["RecordId"] != null)
+                    {
+                        Response.Redirect("~/forms/Mesage.aspx?MessageId=edit");
+                    }
+                    else
+                    {
+                        Response.Redirect("~/forms/Mesage.aspx?MessageId=insert");
+                    }
+                }
+            }
+        }
+        else
+        {
+            BLayer.clsfrmGroupPermissions permission = new BLayer.clsfrmGroupPermissions();
+            int i = permission.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "400301", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()),
+                Session["finyear"].ToString());
+            if (i == 1)
+            {
+                Save();
+
+                Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
+            }
+            else
+            {
+                if (Request.QueryString["RecordId"] != null)
+                {
+                    Response.Redirect("~/forms/Mesage.aspx?MessageId=edit");
+                }
+                else
+                {
+                    Response.Redirect("~/forms/Mesage.aspx?MessageId=insert");
+                }
+            }
+        }
+    }
+    protected void btnCancel_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
+    }
+    protected void btnDelete_Click(object sender, EventArgs e)
+    {
+
+        if (Session["CompID"] == null || Session["UserID"] == null)
+        {
+            ScriptManager.RegisterStartupScript(((Page)this), this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true); return;
+        }
+        if (Session["ClientId"] == null)
+        {
+            Response.Redirect("frmSelectClientMaster.aspx");
+        }
+        if (Session["FinYear"] == null || Session["IsConsolidated"] == null)
+        {
+            Response.Redirect("frmSelectYear.aspx");
+        }
+
+        //ADD THIS FOR PERMISSION
+        clsfrmGroupPermissions permission = new clsfrmGroupPermissions();
+        int i = permission.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "400301", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()),
+            Session["finyear"].ToString());
+        //END HERE
+        if (i == 1)
+        {
+
+            string s = "Delete from tblSYnew400301 where nId={0}";
+
+            DCDC.ExecuteCommand(s, Request.QueryString["RecordId"]);
+            Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
+        }
+        else
+        {
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=Delete");
+        }
+    }
+    protected void DirectorIdentificationNumberOfDirector_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        tblDirectorMaster s = BLLDirector.GetDirectorFromMemberShip(Convert.ToInt32(DirectorIdentificationNumberOfDirector.SelectedItem.Value));
+        if (s != null)
+        {
+            FirstNameOfDirector.Text = s.DirectorFirstName;
+            MiddleNameOfDirector.Text = s.DirectorMiddleName;
+            LastNameOfDirector.Text = s.DirectorLastName;
+            DesignationOfDirector.Text = s.Designation;
+        }
+        else
+        {
+            FirstNameOfDirector.Text = "";
+            MiddleNameOfDirector.Text = "";
+            LastNameOfDirector.Text = "";
+            DesignationOfDirector.Text = "";
+        }
+    }
+    protected void btnReset_Click(object sender, EventArgs e)
+    {
+        Response.Redirect(Request.Url.AbsoluteUri, true);
+    }
+  
+}

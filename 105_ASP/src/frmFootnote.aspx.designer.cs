@@ -1,0 +1,12 @@
+public partial class Forms_frmFootnote
+{
+    protected global::System.Web.UI.ScriptManager ScriptManagerPop;
+    protected global::System.Web.UI.WebControls.Literal ltCaption;
+    protected global::System.Web.UI.WebControls.TextBox txtFootNote;
+    protected global::System.Web.UI.WebControls.Button btnSave;
+    protected global::System.Web.UI.WebControls.Button btnDelete;
+    protected global::System.Web.UI.WebControls.Button btnClose;
+    protected global::System.Web.UI.WebControls.HiddenField hfId;
+    protected global::System.Web.UI.UpdatePanel update;
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}

@@ -1,0 +1,24 @@
+#pragma warning disable 1591
+
+public partial class Forms_frmSYTextBlock {
+    
+    protected global::System.Web.UI.ScriptManager ScriptManagerPop;
+    
+    protected global::System.Web.UI.WebControls.TextBox txtBody;
+    
+    protected global::System.Web.UI.WebControls.Button btnImportpYear;
+    
+    protected global::System.Web.UI.WebControls.Button btnSave;
+    
+    protected global::System.Web.UI.WebControls.Button btnDelete;
+    
+    protected global::System.Web.UI.WebControls.Button btnClose;
+    
+    protected global::System.Web.UI.WebControls.HiddenField hfId;
+    
+    protected global::System.Web.UI.UpdatePanel update;
+    
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+}
+
+#pragma warning restore 1591

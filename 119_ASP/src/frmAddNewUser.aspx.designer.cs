@@ -1,0 +1,70 @@
+public partial class Forms_frmAddNewUser
+{
+    protected global::System.Web.UI.UpdatePanel Panel1;
+
+    protected global::System.Web.UI.WebControls.Label lblUSer;
+
+    protected global::System.Web.UI.WebControls.Label lblMessage;
+
+    protected global::System.Web.UI.WebControls.TextBox txtUserId;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator2;
+
+    protected global::AjaxControlToolkit.ValidatorCalloutExtender ValidatorCalloutExtender1;
+
+    protected global::System.Web.UI.WebControls.LinkButton lbkbtnCheckComanyId;
+
+    protected global::System.Web.UI.WebControls.Label lblAvailable;
+
+    protected global::System.Web.UI.WebControls.TextBox txtFirstName;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator5;
+
+    protected global::AjaxControlToolkit.ValidatorCalloutExtender ValidatorCalloutExtender4;
+
+    protected global::System.Web.UI.WebControls.TextBox txtLastName;
+
+    protected global::System.Web.UI.WebControls.ListBox lstboxGroup;
+
+    protected global::System.Web.UI.WebControls.Button btnAdd;
+
+    protected global::System.Web.UI.WebControls.Button btnAddAll;
+
+    protected global::System.Web.UI.WebControls.Button btnRemove;
+
+    protected global::System.Web.UI.WebControls.Button btnRemoveAll;
+
+    protected global::System.Web.UI.WebControls.ListBox lstboxGroup1;
+
+    protected global::System.Web.UI.HtmlControls.HtmlTableRow p1;
+
+    protected global::System.Web.UI.WebControls.TextBox txtPassword;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator16;
+
+    protected global::AjaxControlToolkit.ValidatorCalloutExtender ValidatorCalloutExtender15;
+
+    protected global::System.Web.UI.WebControls.HiddenField hdpass;
+
+    protected global::System.Web.UI.HtmlControls.HtmlTableRow p2;
+
+    protected global::System.Web.UI.WebControls.TextBox txtConfirmPass;
+
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator17;
+
+    protected global::AjaxControlToolkit.ValidatorCalloutExtender ValidatorCalloutExtender16;
+
+    protected global::System.Web.UI.WebControls.CompareValidator CompareValidator1;
+
+    protected global::AjaxControlToolkit.ValidatorCalloutExtender ValidatorCalloutExtender21;
+
+    protected global::System.Web.UI.WebControls.Button btnSave;
+
+    protected global::System.Web.UI.WebControls.Button btnReset;
+
+    protected global::System.Web.UI.WebControls.Button btnCancel;
+
+    protected global::System.Web.UI.WebControls.Button btnResetPassword;
+
+    protected global::System.Web.UI.WebControls.HiddenField hdnpassword;
+}

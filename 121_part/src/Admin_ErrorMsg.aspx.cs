@@ -1,0 +1,55 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class Admin_ErrorMsg : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Request.QueryString["Err"] != null)
+        {
+            CheckMessage(Request.QueryString["Err"].ToString());
+        }
+        else
+        {
+            Response.Redirect("~/Admin/AdminHome.aspx");
+        }
+    }
+    protected void btnBack_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("~/Admin/AdminHome.aspx");
+    }
+    public void CheckMessage(string sUrl)
+    {
+        switch (sUrl.ToLower())
+        {
+            case "no":
+                showMsg("You do not have sufficient permission to view the specified page. Please contact your administrator for permission to view this page.", MsgType.Err);
+                break;
+        }
+    }
+    private void showMsg(string msg, MsgType d)
+    {
+        if (d.ToString() == MsgType.Err.ToString())
+        {
+            tblmsg.Attributes.Add("Class", "alert error");
+        }
+        else if (d.ToString() == MsgType.Ok.ToString())
+        {
+            tblmsg.Attributes.Add("Class", "alert success");
+        }
+        else
+        {
+            tblmsg.Attributes.Add("Class", "alert info");
+        }
+
+        if (!(string.IsNullOrEmpty(msg)))
+        {
+            tblmsg.Visible = true;
+            lblAvailable.Text = msg;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+public partial class Forms_FrmReport
+{
+    protected global::System.Web.UI.WebControls.Literal Literal1;
+    protected global::System.Web.UI.HtmlControls.HtmlTable trMessage;
+    protected global::System.Web.UI.WebControls.Label lblHeading;
+    protected global::System.Web.UI.WebControls.Button btnGenReport;
+    protected global::System.Web.UI.WebControls.HiddenField hdConfirmValue;
+    protected global::System.Web.UI.WebControls.Label ltMessage;
+    protected global::System.Web.UI.WebControls.Repeater rptOscarNominees;
+}
