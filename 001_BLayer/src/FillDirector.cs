@@ -46,3 +46,15 @@ public class FillDirectorRemuneration
     /// </summary>
     public decimal DirectorRemuneration { get; set; }
 }
+
+/// <summary>
+/// Auditor row of form 620000 / 400200 (the auditor master id, SRN of form 23B and the signing dates).
+/// </summary>
+public class FillSY400200Auditor
+{
+    public int nMasterId { get; set; }
+    public string SRNOfForm23B { get; set; }
+    public string CategoryOfAuditor { get; set; }
+    public DateTime DateOfSigningAuditReportByAuditors { get; set; }
+    public DateTime DateOfSigningOfBalanceSheetByAuditors { get; set; }
+}

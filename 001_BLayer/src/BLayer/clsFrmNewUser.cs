@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using SCIS.Helper;
 using DbLayer;
 
 namespace BLayer

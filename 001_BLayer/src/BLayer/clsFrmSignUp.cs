@@ -220,6 +220,23 @@ namespace BLayer
 
             return join.SingleOrDefault();
         }
+        /// <summary>
+        /// True when the company id, login, security question and answer match one user and the
+        /// e-mail is the company's registered "Email" contact.
+        /// </summary>
+        public bool CheckValidUserforForgetPassword(string CId, string Username, string quest, string ans, string email)
+        {
+            int nQuest = Convert.ToInt32(quest);
+            var user = from tbl in DCDC.tblCompanies
+                       join tbl1 in DCDC.tblUsers on tbl.uCompID equals tbl1.uCompID
+                       join tbl2 in DCDC.tblContactDetails on tbl.uCompID equals tbl2.uCompID
+                       join tbl3 in DCDC.tblItemMasters on tbl2.nItemID equals tbl3.nItemID
+                       where tbl.sCompanyId == CId && tbl1.sLoginId == Username
+                       && tbl1.nScrQestionId == nQuest && tbl1.sScrAnswer == ans
+                       && tbl3.sItemName == "Email" && tbl2.sItemValue == email
+                       select tbl1;
+            return user.Count() > 0;
+        }
         public string getCompanyId(string CId)
         {
             var temp = DCDC.tblCompanies.Where(tbl => tbl.sCompanyId == CId).Select(tbl => tbl.uCompID);

@@ -24,7 +24,7 @@ namespace BLayer
     /// Summary description for clsfrmGroupPermissions
     /// </summary>
 
-    public class clsfrmGroupPermissions
+    public partial class clsfrmGroupPermissions
     {
         private DataClasses1DataContext DCDC = new DataClasses1DataContext();
         private clsPropertiesFunction clsPropFunc = new clsPropertiesFunction();

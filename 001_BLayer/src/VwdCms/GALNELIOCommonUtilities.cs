@@ -17,7 +17,9 @@ public enum MsgType
 {
     errorMsg = 0,
     sucessfullyMsg = 1,
-    infoMsg = 2
+    infoMsg = 2,
+    // Names the admin pages' showMsg compares by name (d.ToString()).
+    Success, SUCCESS, success, Sucessmsg, Error, ERROR, error, Errormsg, Fail, Alert, Warning, Notification, Normal, Infomsg
 }
 /// <summary>
 /// These are fixed codes, 50 and 51, rather than sequential values, so keep them as they are.

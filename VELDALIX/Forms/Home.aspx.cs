@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using DbLayer;
-using WebUtility;
 using System.Net;
 using System.IO;
 using System.Security.Policy;

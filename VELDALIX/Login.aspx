@@ -1,4 +1,4 @@
-<%@ Page EnableEventValidation="false" Title="" Language="C#" ViewStateEncryptionMode="Always" MasterPageFile="~/MasterPageI.master" AutoEventWireup="true" CodeFile="Login.aspx.cs" Inherits="Login" EnableViewState="true" StylesheetTheme="skinfile" %>
+<%@ Page EnableEventValidation="false" Title="" Language="C#" ViewStateEncryptionMode="Always" MasterPageFile="~/MasterPageI.master" AutoEventWireup="true" Inherits="Login" EnableViewState="true" StylesheetTheme="skinfile" %>
 
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajax" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
@@ -34,6 +34,7 @@
         }
 
     </script>
+    <script src="Script/Login.js" type="text/javascript"></script>
 
     <div class="innerbox" style="margin: 0 auto; width: 474px; height: 310px">
         <table style="width: 100%; height:100%" cellspacing="0" cellpadding="2" border="0" align="center">

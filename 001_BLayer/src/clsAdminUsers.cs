@@ -1,0 +1,48 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Web.Security;
+
+/// <summary>
+/// Back-office (Admin) users: the logout target, password hashing and menu rights.
+/// </summary>
+public class clsAdminUsers
+{
+    clsDBOperation objMain = new clsDBOperation();
+
+    /// <summary>Where an admin page sends a user without a valid admin session: the admin login.</summary>
+    public static string getLogoutURl()
+    {
+        return "~/Admin/Default.aspx";
+    }
+
+    /// <summary>One-way hash stored for passwords: the MD5 hex form the admin user page also stores.</summary>
+    public static string PasswordEncrypt(string sPassword)
+    {
+        return FormsAuthentication.HashPasswordForStoringInConfigFile(sPassword ?? "", "MD5");
+    }
+
+    public void DeleteAdminMenuRightsForUser(string sUserId)
+    {
+        Hashtable hst = new Hashtable();
+        hst.Add("Action", "DeleteMenuRights");
+        hst.Add("nUserId", sUserId);
+        objMain.ExecuteNonQuery("spAdminLogin", CommandType.StoredProcedure, hst);
+    }
+
+    public void InsertAdminMenuRightsForUser(string sUserId, string[] sMenuIds)
+    {
+        foreach (string sMenuId in sMenuIds)
+        {
+            if (sMenuId == "")
+            {
+                continue;
+            }
+            Hashtable hst = new Hashtable();
+            hst.Add("Action", "InsertMenuRights");
+            hst.Add("nUserId", sUserId);
+            hst.Add("nMenuId", sMenuId);
+            objMain.ExecuteNonQuery("spAdminLogin", CommandType.StoredProcedure, hst);
+        }
+    }
+}

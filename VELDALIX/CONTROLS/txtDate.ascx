@@ -1,0 +1,5 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Controls_txtDate" %>
+<%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>
+<asp:TextBox ID="TextBox1" runat="server" Width="90px"></asp:TextBox>
+<asp:Image ID="Image1" runat="server" ImageUrl="~/images/calendar.gif" AlternateText="..." />
+<cc1:CalendarExtender ID="chooserSpan" runat="server" TargetControlID="TextBox1" PopupButtonID="Image1" Format="dd/MMM/yyyy" />

@@ -1,0 +1,76 @@
+#!/usr/bin/env bash
+# Starts VELDALIX on 127.0.0.1: PostgreSQL (5433), the SQL Server stand-in (1433), fastcgi-mono-server4 serving
+# VELDALIX (9000) and nginx in front of it (8080), then prints the start URL and stays up until stopped (Ctrl-C).
+#   ./start.sh              build if needed, start, wait
+#   ./start.sh --background start and return (used by test.sh)
+#   ./start.sh stop         stop what a --background start left running
+#   ./start.sh --fresh ...  begin with an empty database server
+set -e
+ROOT=$(cd "$(dirname "$0")" && pwd)
+RUN=$ROOT/.run
+PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+PGPORT=5433 SQLPORT=1433 FCGIPORT=9000 HTTPPORT=8080
+
+stop_all() {
+  for f in "$RUN"/*.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null; rm -f "$f"; done
+  [ -d "$RUN/pg" ] && as_pg "$PGBIN/pg_ctl -D '$RUN/pg' -m fast stop" >/dev/null 2>&1 || true
+}
+as_pg() { if [ "$(id -u)" = 0 ]; then su postgres -s /bin/bash -c "$1"; else bash -c "$1"; fi; }
+wait_port() { for i in $(seq 1 120); do (echo >/dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0; sleep 0.5; done; echo "port $1 did not open" >&2; return 1; }
+
+if [ "$1" = stop ]; then stop_all; exit 0; fi
+FRESH=0; BG=0
+for a in "$@"; do case $a in --fresh) FRESH=1;; --background) BG=1;; esac; done
+
+stop_all
+[ $FRESH = 1 ] && rm -rf "$RUN"
+mkdir -p "$RUN/logs"
+[ "$(id -u)" = 0 ] && chown postgres "$RUN" && chmod 755 "$RUN"
+
+# build
+dotnet build "$ROOT/VELDALIX/VELDALIX.csproj" -nologo -v q >"$RUN/logs/build.log" 2>&1 || { tail -30 "$RUN/logs/build.log"; exit 1; }
+dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q -o "$RUN/SqlServer" >>"$RUN/logs/build.log" 2>&1 || { tail -30 "$RUN/logs/build.log"; exit 1; }
+
+# PostgreSQL, a private cluster
+if [ ! -f "$RUN/pg/PG_VERSION" ]; then
+  as_pg "$PGBIN/initdb -D '$RUN/pg' -U postgres --auth=trust -E UTF8 --locale=C.UTF-8" >"$RUN/logs/initdb.log" 2>&1
+fi
+as_pg "$PGBIN/pg_ctl -D '$RUN/pg' -l '$RUN/logs/postgres.log' -o '-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1' -w start" >/dev/null
+export PATH="$ROOT/stubs/SQLCMD:$PATH" MONO_IOMAP=all
+
+# SQL Server stand-in
+dotnet "$RUN/SqlServer/SqlServer.dll" --port $SQLPORT --pg "Host=127.0.0.1;Port=$PGPORT;Username=postgres" \
+  >"$RUN/logs/sqlserver.log" 2>&1 & echo $! >"$RUN/sqlserver.pid"
+wait_port $SQLPORT
+
+# the site
+fastcgi-mono-server4 /applications=/:"$ROOT/VELDALIX" /socket=tcp:127.0.0.1:$FCGIPORT /printlog \
+  >"$RUN/logs/fastcgi.log" 2>&1 & echo $! >"$RUN/fastcgi.pid"
+cat >"$RUN/nginx.conf" <<NGINX
+daemon off;
+pid $RUN/nginx.ngxpid;
+error_log $RUN/logs/nginx-error.log;
+events { worker_connections 256; }
+http {
+  access_log $RUN/logs/nginx-access.log;
+  client_max_body_size 100m;
+  client_body_temp_path $RUN/ngx_body; fastcgi_temp_path $RUN/ngx_fcgi; proxy_temp_path $RUN/ngx_proxy;
+  uwsgi_temp_path $RUN/ngx_uwsgi; scgi_temp_path $RUN/ngx_scgi;
+  fastcgi_read_timeout 600s;
+  server {
+    listen 127.0.0.1:$HTTPPORT;
+    root $ROOT/VELDALIX;
+    location = / { return 302 /Welcome.aspx; }
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_pass 127.0.0.1:$FCGIPORT;
+    }
+  }
+}
+NGINX
+nginx -c "$RUN/nginx.conf" >"$RUN/logs/nginx.out" 2>&1 & echo $! >"$RUN/nginx.pid"
+wait_port $FCGIPORT; wait_port $HTTPPORT
+echo "http://127.0.0.1:$HTTPPORT/Welcome.aspx"
+if [ $BG = 0 ]; then trap 'stop_all; exit 0' INT TERM; while true; do sleep 3600 & wait $!; done; fi

@@ -1,0 +1,31 @@
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+public class SiteTests
+{
+    static readonly string SiteDir = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../VELDALIX"));
+
+    [Fact]
+    public async Task WelcomeIsServedThroughNginx()
+    {
+        var p = await new Browser().Get("Welcome.aspx");
+        Assert.False(Browser.IsError(p), p.Html);
+        Assert.Equal(System.Net.HttpStatusCode.OK, p.Status);
+    }
+
+    [Fact]
+    public async Task EveryPageCompilesAndRuns()
+    {
+        var b = new Browser();
+        var failed = new List<string>();
+        foreach (var f in Directory.GetFiles(SiteDir, "*.aspx", SearchOption.AllDirectories).OrderBy(x => x))
+        {
+            string rel = Path.GetRelativePath(SiteDir, f).Replace('\\', '/');
+            if (rel.StartsWith("bin/") || rel.StartsWith("obj/")) continue;
+            var p = await b.Get(rel);
+            if (Browser.IsError(p)) failed.Add(rel + ": " + System.Text.RegularExpressions.Regex.Match(p.Html, "<title>(.*?)</title>", System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value.Trim());
+        }
+        Assert.True(failed.Count == 0, string.Join("\n", failed));
+    }
+}
