@@ -12,7 +12,7 @@ PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 PGPORT=5433 SQLPORT=1433 FCGIPORT=9000 HTTPPORT=8080
 
 stop_all() {
-  for f in "$RUN"/*.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null; rm -f "$f"; done
+  for f in "$RUN"/*.pid; do [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; }; rm -f "$f"; done
   [ -d "$RUN/pg" ] && as_pg "$PGBIN/pg_ctl -D '$RUN/pg' -m fast stop" >/dev/null 2>&1 || true
 }
 as_pg() { if [ "$(id -u)" = 0 ]; then su postgres -s /bin/bash -c "$1"; else bash -c "$1"; fi; }
@@ -25,7 +25,7 @@ for a in "$@"; do case $a in --fresh) FRESH=1;; --background) BG=1;; esac; done
 stop_all
 [ $FRESH = 1 ] && rm -rf "$RUN"
 mkdir -p "$RUN/logs"
-[ "$(id -u)" = 0 ] && chown postgres "$RUN" && chmod 755 "$RUN"
+[ "$(id -u)" = 0 ] && chown postgres "$RUN" "$RUN/logs" && chmod 755 "$RUN"
 
 # build
 dotnet build "$ROOT/VELDALIX/VELDALIX.csproj" -nologo -v q >"$RUN/logs/build.log" 2>&1 || { tail -30 "$RUN/logs/build.log"; exit 1; }

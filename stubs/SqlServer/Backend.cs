@@ -31,7 +31,7 @@ public static class Backend
 
     public static NpgsqlConnection Open(string db)
     {
-        var b = new NpgsqlConnectionStringBuilder(BaseConn) { Database = db, SearchPath = "dbo,public", Timezone = TimeZoneInfo.Local.Id == "Etc/UTC" ? "UTC" : null };
+        var b = new NpgsqlConnectionStringBuilder(BaseConn) { Database = db, SearchPath = "dbo,public", IncludeErrorDetail = true, Timezone = TimeZoneInfo.Local.Id == "Etc/UTC" ? "UTC" : null };
         var c = new NpgsqlConnection(b.ConnectionString);
         c.Open();
         EnsureCompat(c, db);

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server: a TDS 7.4 server that runs the application's unchanged SqlClient,
 // LINQ to SQL and SqlBulkCopy calls on PostgreSQL. Each SQL Server database is a PostgreSQL database of the
 // same lower-cased name, objects in schema dbo; a stored procedure is the PostgreSQL function dbo.<name>.
-// Usage: SqlServer [port (1433)] [PostgreSQL connection string] ; env TDS_PG, TDS_LOG=1, TDS_DRIVE_ROOT, PGBIN.
+// Usage: SqlServer [--port] 1433 [--pg] "Host=127.0.0.1;Port=5433;Username=postgres"; env TDS_PG, TDS_LOG=1, TDS_DRIVE_ROOT, PGBIN.
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Net;
@@ -9,8 +9,14 @@ using System.Net.Sockets;
 using Npgsql;
 using SqlServerStub;
 
-int port = args.Length > 0 ? int.Parse(args[0]) : 1433;
-Backend.BaseConn = args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("TDS_PG") ?? Backend.BaseConn;
+// Arguments: [--port] N, [--pg] "connection string" (flags or positional).
+var pos = new List<string>(); string portArg = null, pgArg = null;
+for (int i = 0; i < args.Length; i++)
+    if (args[i] == "--port" && i + 1 < args.Length) portArg = args[++i];
+    else if (args[i] == "--pg" && i + 1 < args.Length) pgArg = args[++i];
+    else pos.Add(args[i]);
+int port = int.Parse(portArg ?? (pos.Count > 0 ? pos[0] : "1433"));
+Backend.BaseConn = pgArg ?? (pos.Count > 1 ? pos[1] : null) ?? Environment.GetEnvironmentVariable("TDS_PG") ?? Backend.BaseConn;
 Backend.EnsureMaster();
 var listener = new TcpListener(IPAddress.Loopback, port);
 listener.Start();

@@ -179,7 +179,6 @@ public static class Rewrite
         for (int i = a; i < b; i++)
         {
             var x = t[i];
-            string Next(int k) => i + k < b ? t[i + k].Text : "";
             if (x.Kind == K.Word && i + 1 < b && t[i + 1].IsSym("(") && !IsKeyword(x.Up))
             {
                 int close = Match(t, i + 1, b);
