@@ -7,9 +7,10 @@
 #   ./start.sh --fresh ...  begin with an empty database server
 set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
-RUN=$ROOT/.run
+# Another instance (a copy of the site with its own ports) can be run by setting SITE, RUN and the ports.
+RUN=${RUN:-$ROOT/.run} SITE=${SITE:-$ROOT/VELDALIX}
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
-PGPORT=5433 SQLPORT=1433 FCGIPORT=9000 HTTPPORT=8080
+PGPORT=${PGPORT:-5433} SQLPORT=${SQLPORT:-1433} FCGIPORT=${FCGIPORT:-9000} HTTPPORT=${HTTPPORT:-8080}
 
 stop_all() {
   for f in "$RUN"/*.pid; do [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; }; rm -f "$f"; done
@@ -28,15 +29,15 @@ mkdir -p "$RUN/logs"
 [ "$(id -u)" = 0 ] && chown postgres "$RUN" "$RUN/logs" && chmod 755 "$RUN"
 
 # build
-dotnet build "$ROOT/VELDALIX/VELDALIX.csproj" -nologo -v q >"$RUN/logs/build.log" 2>&1 || { tail -30 "$RUN/logs/build.log"; exit 1; }
-dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q -o "$RUN/SqlServer" >>"$RUN/logs/build.log" 2>&1 || { tail -30 "$RUN/logs/build.log"; exit 1; }
+[ "$SITE" = "$ROOT/VELDALIX" ] && { dotnet build "$SITE/VELDALIX.csproj" -nologo -v q >"$RUN/logs/build.log" 2>&1 || { tail -30 "$RUN/logs/build.log"; exit 1; }; }
+dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q -p:BaseIntermediateOutputPath="$RUN/obj/" -o "$RUN/SqlServer" >>"$RUN/logs/build.log" 2>&1 || { tail -30 "$RUN/logs/build.log"; exit 1; }
 
 # PostgreSQL, a private cluster
 if [ ! -f "$RUN/pg/PG_VERSION" ]; then
   as_pg "$PGBIN/initdb -D '$RUN/pg' -U postgres --auth=trust -E UTF8 --locale=C.UTF-8" >"$RUN/logs/initdb.log" 2>&1
 fi
 as_pg "$PGBIN/pg_ctl -D '$RUN/pg' -l '$RUN/logs/postgres.log' -o '-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1' -w start" >/dev/null
-export PATH="$ROOT/stubs/SQLCMD:$PATH" MONO_IOMAP=all
+export PATH="$ROOT/stubs/SQLCMD:$PATH" MONO_IOMAP=all PGPORT
 
 # SQL Server stand-in
 dotnet "$RUN/SqlServer/SqlServer.dll" --port $SQLPORT --pg "Host=127.0.0.1;Port=$PGPORT;Username=postgres" \
@@ -44,7 +45,7 @@ dotnet "$RUN/SqlServer/SqlServer.dll" --port $SQLPORT --pg "Host=127.0.0.1;Port=
 wait_port $SQLPORT
 
 # the site
-fastcgi-mono-server4 /applications=/:"$ROOT/VELDALIX" /socket=tcp:127.0.0.1:$FCGIPORT /printlog \
+fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGIPORT /printlog \
   >"$RUN/logs/fastcgi.log" 2>&1 & echo $! >"$RUN/fastcgi.pid"
 cat >"$RUN/nginx.conf" <<NGINX
 daemon off;
@@ -59,7 +60,7 @@ http {
   fastcgi_read_timeout 600s;
   server {
     listen 127.0.0.1:$HTTPPORT;
-    root $ROOT/VELDALIX;
+    root $SITE;
     location = / { return 302 /Welcome.aspx; }
     location / {
       include /etc/nginx/fastcgi_params;
