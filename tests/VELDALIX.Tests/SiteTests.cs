@@ -2,9 +2,10 @@ using Xunit;
 
 namespace VELDALIX.Tests;
 
-public class SiteTests
+public class Z9SiteTests
 {
-    static readonly string SiteDir = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../VELDALIX"));
+    static readonly string SiteDir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Here()), "../../VELDALIX"));
+    static string Here([System.Runtime.CompilerServices.CallerFilePath] string path = "") => path;
 
     [Fact]
     public async Task WelcomeIsServedThroughNginx()
