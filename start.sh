@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts VELDALIX on 127.0.0.1: PostgreSQL (5433), the SQL Server stand-in (1433), fastcgi-mono-server4 serving
+# Starts VELDALIX on 127.0.0.1: PostgreSQL (5433), the SQL Server stand-in (1433), the outside-hosts stand-in
+# stubs/OnlineServices (8090: internet/version check, MCA portal, SMS), fastcgi-mono-server4 serving
 # VELDALIX (9000) and nginx in front of it (8080), then prints the start URL and stays up until stopped (Ctrl-C).
 #   ./start.sh              build if needed, start, wait
 #   ./start.sh --background start and return (used by test.sh)
@@ -10,7 +11,7 @@ ROOT=$(cd "$(dirname "$0")" && pwd)
 # Another instance (a copy of the site with its own ports) can be run by setting SITE, RUN and the ports.
 RUN=${RUN:-$ROOT/.run} SITE=${SITE:-$ROOT/VELDALIX}
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
-PGPORT=${PGPORT:-5433} SQLPORT=${SQLPORT:-1433} FCGIPORT=${FCGIPORT:-9000} HTTPPORT=${HTTPPORT:-8080}
+PGPORT=${PGPORT:-5433} SQLPORT=${SQLPORT:-1433} FCGIPORT=${FCGIPORT:-9000} HTTPPORT=${HTTPPORT:-8080} ONLINEPORT=${ONLINEPORT:-8090}
 
 stop_all() {
   for f in "$RUN"/*.pid; do [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; }; rm -f "$f"; done
@@ -43,6 +44,10 @@ export PATH="$ROOT/stubs/SQLCMD:$PATH" MONO_IOMAP=all PGPORT
 dotnet "$RUN/SqlServer/SqlServer.dll" --port $SQLPORT --pg "Host=127.0.0.1;Port=$PGPORT;Username=postgres" \
   >"$RUN/logs/sqlserver.log" 2>&1 & echo $! >"$RUN/sqlserver.pid"
 wait_port $SQLPORT
+
+# the outside hosts (web.config appSettings point at 127.0.0.1:8090)
+python3 "$ROOT/stubs/OnlineServices/online.py" $ONLINEPORT "$SITE" "$RUN" >"$RUN/logs/online.log" 2>&1 & echo $! >"$RUN/online.pid"
+wait_port $ONLINEPORT
 
 # the site
 fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGIPORT /printlog \

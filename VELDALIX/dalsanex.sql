@@ -389,3 +389,516 @@ CREATE TABLE IF NOT EXISTS dbo.tblMCA401000_Detailsofamountandnatureofrelatedpar
     DescriptionOfRelatedPartyTransaction text,
     AmountOfRelatedPartyTransaction numeric(18,2)
 );
+
+-- ---- Entry flow: first run and log in (J2, J3) ----
+-- ===== helper firstrun: first run (firm registration), login (J2, J3) =====
+-- Contact item kinds (clsPropertiesFunction.getPropContactDetails looks them up by name; frmEditAdmint,
+-- frmEditAdmintI, Registration and CDKeyManagement read 6 = phone, 7 = mobile, 8 = e-mail by id).
+INSERT INTO dbo.tblItemMaster (nItemID, sItemName) OVERRIDING SYSTEM VALUE
+SELECT v.id, v.name FROM (VALUES (6, 'Phone'), (7, 'Mobile'), (8, 'Email'), (9, 'stdCode'), (10, 'RegKey')) v(id, name)
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblItemMaster WHERE nItemID = v.id);
+SELECT setval(pg_get_serial_sequence('dbo.tblitemmaster', 'nitemid'), greatest(10, (SELECT max(nItemID) FROM dbo.tblItemMaster)));
+
+-- A firm's contact values by item name (Login, clsGeneralInfo: the saved registration key "RegKey").
+CREATE OR REPLACE FUNCTION dbo.spContactDetails(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL,
+    sitemname varchar DEFAULT NULL, sitemvalue varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; c2 refcursor; nitem integer;
+BEGIN
+    SELECT I.nItemID INTO nitem FROM dbo.tblItemMaster I WHERE lower(I.sItemName) = lower(sitemname);
+    IF action = 'Get' THEN
+        OPEN c FOR SELECT D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = ucompid AND D.nItemID = nitem;
+        RETURN NEXT c;
+    ELSIF action = 'Set' THEN
+        UPDATE dbo.tblContactDetail D SET sItemValue = sitemvalue WHERE D.uCompID = ucompid AND D.nItemID = nitem;
+        IF NOT FOUND THEN
+            INSERT INTO dbo.tblContactDetail (uCompID, nItemID, sItemValue) VALUES (ucompid, nitem, sitemvalue);
+        END IF;
+    ELSIF action = 'GetCompanyDetailForCDKey' THEN
+        OPEN c FOR SELECT C.sCompanyName, A.nCityID, A.nStateID, A.sArea, A.sBuildingName, U.sUserFirstName
+            FROM dbo.tblCompany C LEFT JOIN dbo.tblCompanyAddress A ON A.uCompID = C.uCompID
+            LEFT JOIN dbo.tblUsers U ON U.uCompID = C.uCompID AND U.sLoginId = 'Administrator'
+            WHERE C.uCompID = ucompid;
+        RETURN NEXT c;
+        OPEN c2 FOR SELECT D.nItemID, D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = ucompid;
+        RETURN NEXT c2;
+    END IF;
+END $$;
+
+-- Login sessions: one row per login, LogoutTime set at logout (or when an administrator ends it).
+ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS LogoutTime timestamp;
+ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS IPAddress varchar(50);
+ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS sPageName varchar(200);
+ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS LastSessionUpdateTime timestamp;
+
+CREATE OR REPLACE FUNCTION dbo.spLoginHistory(action varchar DEFAULT NULL, nuserid integer DEFAULT NULL,
+    nid integer DEFAULT NULL, ipaddress varchar DEFAULT NULL, spagename varchar DEFAULT NULL, query text DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'SetLogin' THEN
+        INSERT INTO dbo.tblLoginHistory (nUserId, LoginTime, IPAddress, LastSessionUpdateTime)
+            VALUES (nuserid, now(), ipaddress, now()) RETURNING tblLoginHistory.nId INTO nid;
+        OPEN c FOR SELECT nid AS nId;
+        RETURN NEXT c;
+    ELSIF action = 'CheckUserLogin' THEN
+        OPEN c FOR SELECT H.nId FROM dbo.tblLoginHistory H WHERE H.nUserId = nuserid AND H.LogoutTime IS NULL;
+        RETURN NEXT c;
+    ELSIF action = 'CheckSession' THEN
+        OPEN c FOR SELECT (H.LogoutTime IS NULL) AS MSG FROM dbo.tblLoginHistory H WHERE H.nId = nid;
+        RETURN NEXT c;
+    ELSIF action IN ('SetLogout', 'LogoutUserWithUserId') THEN
+        UPDATE dbo.tblLoginHistory H SET LogoutTime = now() WHERE H.nUserId = nuserid AND H.LogoutTime IS NULL;
+    ELSIF action = 'LogoutUser' THEN
+        UPDATE dbo.tblLoginHistory H SET LogoutTime = now() WHERE H.nId = nid AND H.LogoutTime IS NULL;
+    ELSIF action = 'SetLastPageName' THEN
+        UPDATE dbo.tblLoginHistory H SET sPageName = spagename, LastSessionUpdateTime = now()
+            WHERE H.LogoutTime IS NULL AND (H.nId = nid OR (nid IS NULL AND H.nUserId = nuserid));
+    ELSIF action = 'SetLastSessionUpdateTime' THEN
+        UPDATE dbo.tblLoginHistory H SET LastSessionUpdateTime = now(), sPageName = coalesce(nullif(spagename, ''), H.sPageName)
+            WHERE H.nId = nid;
+    END IF;
+END $$;
+
+-- The year, report type, client and taxonomy each user last worked on (clsLastInformation).
+CREATE TABLE IF NOT EXISTS dbo.tblLastInformation (
+    nUserId integer PRIMARY KEY,
+    sFinYear varchar(20),
+    nIsConsolidated integer,
+    nClientId integer,
+    sTaxonomy varchar(10)
+);
+
+CREATE OR REPLACE FUNCTION dbo.spLastInformation(action varchar DEFAULT NULL, nuserid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidated integer DEFAULT NULL, nclientid integer DEFAULT NULL, staxonomy varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'Get' THEN
+        OPEN c FOR SELECT L.sFinYear, L.nIsConsolidated, L.nClientId, L.sTaxonomy FROM dbo.tblLastInformation L WHERE L.nUserId = nuserid;
+        RETURN NEXT c;
+    ELSIF action = 'SaveYear' THEN
+        INSERT INTO dbo.tblLastInformation AS L (nUserId, sFinYear, nIsConsolidated, sTaxonomy) VALUES (nuserid, sfinyear, nisconsolidated, staxonomy)
+            ON CONFLICT ON CONSTRAINT tbllastinformation_pkey DO UPDATE SET sFinYear = EXCLUDED.sFinYear, nIsConsolidated = EXCLUDED.nIsConsolidated, sTaxonomy = EXCLUDED.sTaxonomy;
+    ELSIF action = 'SaveClient' THEN
+        INSERT INTO dbo.tblLastInformation AS L (nUserId, nClientId, sTaxonomy) VALUES (nuserid, nclientid, staxonomy)
+            ON CONFLICT ON CONSTRAINT tbllastinformation_pkey DO UPDATE SET nClientId = EXCLUDED.nClientId, sTaxonomy = EXCLUDED.sTaxonomy;
+    END IF;
+END $$;
+
+-- The local copy of the SD subscription (columns encrypted with the pass code). Login reads its remember-me row in
+-- every edition, so the table is there, empty, outside the SD workflow too.
+CREATE EXTENSION IF NOT EXISTS pgcrypto SCHEMA public;
+CREATE TABLE IF NOT EXISTS dbo.tblSDUsers (
+    Id integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    RememberMe integer NOT NULL DEFAULT 0,
+    MobileNo bytea, sPassword bytea, plan_id bytea, plan_name bytea, display_plan_name bytea, plan_type bytea, is_visible bytea,
+    plan_version_id bytea, subscription_id bytea, plan_status bytea, created_at bytea, is_next_sub_renewal bytea, end_at bytea
+);
+-- SQL Server's DECRYPTBYPASSPHRASE, for the remember-me and plan queries Login and clsGeneralInfo send.
+CREATE OR REPLACE FUNCTION dbo.DecryptByPassphrase(passphrase text, data bytea) RETURNS text LANGUAGE sql AS
+$$ SELECT public.pgp_sym_decrypt(data, passphrase) $$;
+
+-- ---- Companies and lookups (J12) ----
+-- ===== helper company: lookups (spFillControl), client master (J12) =====
+
+-- Lookups read by spFillControl (clsFillControl)
+CREATE TABLE IF NOT EXISTS dbo.tblTxStateMaster (
+    nStateId integer PRIMARY KEY,
+    nCountryId integer NOT NULL,
+    sStateName varchar(75) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS dbo.tblTxDistrictMaster (
+    nDistrictId integer PRIMARY KEY,
+    nStateId integer NOT NULL,
+    sDisName varchar(75) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS dbo.tblListItem (
+    nListId integer NOT NULL,
+    nListItemId integer NOT NULL,
+    sListItemName varchar(200) NOT NULL,
+    PRIMARY KEY (nListId, nListItemId)
+);
+
+CREATE TABLE IF NOT EXISTS dbo.tblSecretQuestion (
+    nQuestionId integer PRIMARY KEY,
+    sQuestion varchar(200) NOT NULL
+);
+
+INSERT INTO dbo.tblTxCountryMaster (nCountryId, sCountryName)
+OVERRIDING SYSTEM VALUE
+SELECT v.id, v.name FROM (VALUES (1, 'India'), (2, 'United States'), (3, 'United Kingdom'), (4, 'Singapore'),
+    (5, 'United Arab Emirates')) v(id, name)
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblTxCountryMaster c WHERE c.nCountryId = v.id);
+
+-- India's states and union territories; 39 (Telangana) is shown Andhra Pradesh's districts (frmClientMaster).
+INSERT INTO dbo.tblTxStateMaster (nStateId, nCountryId, sStateName) VALUES
+    (1, 1, 'ANDAMAN AND NICOBAR ISLANDS'), (2, 1, 'ANDHRA PRADESH'), (3, 1, 'ARUNACHAL PRADESH'), (4, 1, 'ASSAM'),
+    (5, 1, 'BIHAR'), (6, 1, 'CHANDIGARH'), (7, 1, 'CHHATTISGARH'), (8, 1, 'DADRA AND NAGAR HAVELI'),
+    (9, 1, 'DAMAN AND DIU'), (10, 1, 'DELHI'), (11, 1, 'GOA'), (12, 1, 'GUJARAT'), (13, 1, 'HARYANA'),
+    (14, 1, 'HIMACHAL PRADESH'), (15, 1, 'JAMMU AND KASHMIR'), (16, 1, 'JHARKHAND'), (17, 1, 'KARNATAKA'),
+    (18, 1, 'KERALA'), (19, 1, 'LAKSHADWEEP'), (20, 1, 'MADHYA PRADESH'), (21, 1, 'MAHARASHTRA'), (22, 1, 'MANIPUR'),
+    (23, 1, 'MEGHALAYA'), (24, 1, 'MIZORAM'), (25, 1, 'NAGALAND'), (26, 1, 'ODISHA'), (27, 1, 'PUDUCHERRY'),
+    (28, 1, 'PUNJAB'), (29, 1, 'RAJASTHAN'), (30, 1, 'SIKKIM'), (31, 1, 'TAMIL NADU'), (32, 1, 'TRIPURA'),
+    (33, 1, 'UTTAR PRADESH'), (34, 1, 'UTTARAKHAND'), (35, 1, 'WEST BENGAL'), (39, 1, 'TELANGANA')
+ON CONFLICT DO NOTHING;
+
+INSERT INTO dbo.tblTxDistrictMaster (nDistrictId, nStateId, sDisName) VALUES
+    (1, 1, 'SOUTH ANDAMAN'), (2, 1, 'NICOBAR'), (3, 2, 'HYDERABAD'), (4, 2, 'VISAKHAPATNAM'), (5, 2, 'KRISHNA'),
+    (6, 2, 'RANGAREDDY'), (7, 3, 'PAPUM PARE'), (8, 3, 'TAWANG'), (9, 4, 'KAMRUP'), (10, 4, 'DIBRUGARH'),
+    (11, 5, 'PATNA'), (12, 5, 'GAYA'), (13, 6, 'CHANDIGARH'), (14, 7, 'RAIPUR'), (15, 7, 'BILASPUR'),
+    (16, 8, 'DADRA AND NAGAR HAVELI'), (17, 9, 'DAMAN'), (18, 9, 'DIU'), (19, 10, 'NEW DELHI'), (20, 10, 'SOUTH DELHI'),
+    (21, 10, 'NORTH DELHI'), (22, 11, 'NORTH GOA'), (23, 11, 'SOUTH GOA'), (24, 12, 'AHMEDABAD'), (25, 12, 'SURAT'),
+    (26, 12, 'VADODARA'), (27, 13, 'GURGAON'), (28, 13, 'FARIDABAD'), (29, 14, 'SHIMLA'), (30, 14, 'KANGRA'),
+    (31, 15, 'SRINAGAR'), (32, 15, 'JAMMU'), (33, 16, 'RANCHI'), (34, 16, 'DHANBAD'), (35, 17, 'BANGALORE'),
+    (36, 17, 'MYSORE'), (37, 18, 'ERNAKULAM'), (38, 18, 'THIRUVANANTHAPURAM'), (39, 19, 'LAKSHADWEEP'),
+    (40, 20, 'BHOPAL'), (41, 20, 'INDORE'), (42, 21, 'MUMBAI'), (43, 21, 'MUMBAI SUBURBAN'), (44, 21, 'PUNE'),
+    (45, 21, 'NAGPUR'), (46, 21, 'THANE'), (47, 22, 'IMPHAL WEST'), (48, 23, 'EAST KHASI HILLS'), (49, 24, 'AIZAWL'),
+    (50, 25, 'KOHIMA'), (51, 26, 'KHORDHA'), (52, 26, 'CUTTACK'), (53, 27, 'PUDUCHERRY'), (54, 28, 'LUDHIANA'),
+    (55, 28, 'AMRITSAR'), (56, 29, 'JAIPUR'), (57, 29, 'JODHPUR'), (58, 30, 'EAST SIKKIM'), (59, 31, 'CHENNAI'),
+    (60, 31, 'COIMBATORE'), (61, 32, 'WEST TRIPURA'), (62, 33, 'LUCKNOW'), (63, 33, 'KANPUR NAGAR'),
+    (64, 33, 'GAUTAM BUDDHA NAGAR'), (65, 34, 'DEHRADUN'), (66, 34, 'HARIDWAR'), (67, 35, 'KOLKATA'),
+    (68, 35, 'HOWRAH')
+ON CONFLICT DO NOTHING;
+
+-- Lists: 1 taxonomy, 2 company type (1 holding, 2 subsidiary: frmClientDetail), 3 type of company,
+-- 4 share capital, 5 class of company (public first: MCA "PUBC"), 6 product, 7 year, 25 category of auditor.
+INSERT INTO dbo.tblListItem (nListId, nListItemId, sListItemName) VALUES
+    (1, 1, 'Commercial and Industrial'), (1, 2, 'Banking'), (1, 3, 'Insurance'), (1, 4, 'Non-Banking Financial Company'),
+    (1, 5, 'Power'),
+    (2, 1, 'Holding Company'), (2, 2, 'Subsidiary Company'), (2, 3, 'Neither Holding nor Subsidiary'),
+    (3, 1, 'Company limited by shares'), (3, 2, 'Company limited by guarantee'), (3, 3, 'Unlimited company'),
+    (4, 1, 'Having share capital'), (4, 2, 'Not having share capital'),
+    (5, 1, 'Public'), (5, 2, 'Private'),
+    (6, 1, 'XBRL Single User'), (6, 2, 'XBRL Multi User'),
+    (7, 1, '2012-2013'), (7, 2, '2013-2014'), (7, 3, '2014-2015'), (7, 4, '2015-2016'),
+    (25, 1, 'Individual'), (25, 2, 'Auditor''s firm')
+ON CONFLICT DO NOTHING;
+
+INSERT INTO dbo.tblSecretQuestion (nQuestionId, sQuestion) VALUES
+    (1, 'What is your mother''s maiden name?'), (2, 'What was the name of your first school?'),
+    (3, 'What is the name of your first pet?'), (4, 'In which city were you born?'),
+    (5, 'What is your favourite book?')
+ON CONFLICT DO NOTHING;
+
+ALTER TABLE dbo.tblSettingPermission ADD COLUMN IF NOT EXISTS sPermission varchar(100);
+ALTER TABLE dbo.tblClientPermission ADD COLUMN IF NOT EXISTS sPermission varchar(100);
+
+CREATE OR REPLACE FUNCTION dbo.spFillControl(action varchar DEFAULT NULL, nlistid integer DEFAULT NULL,
+    ncountryid integer DEFAULT NULL, nstateid integer DEFAULT NULL, ucompid uuid DEFAULT NULL,
+    ngroupid integer DEFAULT NULL, nuserid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+DECLARE c refcursor;
+BEGIN
+    IF action = 'ItemList' THEN
+        OPEN c FOR SELECT nListItemId, sListItemName FROM dbo.tblListItem WHERE nListId = spFillControl.nlistid ORDER BY nListItemId;
+    ELSIF action = 'SecretQuestion' THEN
+        OPEN c FOR SELECT nQuestionId, sQuestion FROM dbo.tblSecretQuestion ORDER BY nQuestionId;
+    ELSIF action = 'Country' THEN
+        OPEN c FOR SELECT nCountryId, sCountryName FROM dbo.tblTxCountryMaster ORDER BY sCountryName;
+    ELSIF action = 'State' THEN
+        OPEN c FOR SELECT nStateId, sStateName FROM dbo.tblTxStateMaster WHERE nCountryId = spFillControl.ncountryid ORDER BY sStateName;
+    ELSIF action = 'District' THEN
+        OPEN c FOR SELECT nDistrictId, sDisName FROM dbo.tblTxDistrictMaster WHERE nStateId = spFillControl.nstateid ORDER BY sDisName;
+    ELSIF action = 'UserList' THEN
+        OPEN c FOR SELECT U.nUserId, U.sLoginId FROM dbo.tblUsers U WHERE U.uCompID = spFillControl.ucompid
+            AND (spFillControl.ngroupid IS NULL OR EXISTS (SELECT 1 FROM dbo.tblUserGroups UG WHERE UG.nUserId = U.nUserId AND UG.nGroupId = spFillControl.ngroupid))
+            ORDER BY U.sLoginId;
+    ELSIF action = 'GroupList' THEN
+        OPEN c FOR SELECT G.nGroupId, G.sGroupName FROM dbo.tblGroups G WHERE G.uCompID = spFillControl.ucompid
+            AND (spFillControl.nuserid IS NULL OR EXISTS (SELECT 1 FROM dbo.tblUserGroups UG WHERE UG.nGroupId = G.nGroupId AND UG.nUserId = spFillControl.nuserid))
+            ORDER BY G.sGroupName;
+    ELSIF action = 'GroupRepeater' THEN
+        OPEN c FOR SELECT SP.nPermissionId AS nId, SP.sPermission AS nPermission,
+            coalesce(GS.bAllow, false) AS bAllowed, coalesce(GS.bDenied, false) AS bDenied
+            FROM dbo.tblSettingPermission SP
+            LEFT JOIN dbo.tblGroupSettingPermission GS ON GS.nPermissionId = SP.nPermissionId AND GS.nGroupId = spFillControl.ngroupid
+            ORDER BY SP.nPermissionId;
+    ELSIF action = 'ClientMasterRepeater' THEN
+        OPEN c FOR SELECT T.ClientMasterId, T.sClientCode, T.sCompanyName, T.sCIN,
+            EXISTS (SELECT 1 FROM dbo.tblGroupClientPermission GC WHERE GC.nGroupId = spFillControl.ngroupid AND GC.nClientId = T.ClientMasterId) AS bAllow
+            FROM (SELECT 0 AS ClientMasterId, 'All'::varchar AS sClientCode, 'All'::varchar AS sCompanyName, 'All'::varchar AS sCIN, 0 AS n
+                  UNION ALL
+                  SELECT CM.nClientId, CM.sClientCode, CM.sCompanyName, CM.sCIN, 1 FROM dbo.tblClientMaster CM
+                  WHERE CM.uCompID = spFillControl.ucompid AND CM.nStatus = 1) T
+            ORDER BY T.n, T.sClientCode;
+    ELSIF action = 'ClientPermissionRepeater' THEN
+        OPEN c FOR SELECT CP.nPermissionId AS nId, CP.sPermission,
+            coalesce(bool_or(GC.bRead), false) AS bRead, coalesce(bool_or(GC.bWrite), false) AS bWrite
+            FROM dbo.tblClientPermission CP
+            LEFT JOIN dbo.tblGroupClientPermission GC ON GC.nPermissionId = CP.nPermissionId AND GC.nGroupId = spFillControl.ngroupid
+            GROUP BY CP.nPermissionId, CP.sPermission ORDER BY CP.nPermissionId;
+    END IF;
+    RETURN NEXT c;
+END $$;
+
+-- Client companies (J12). tblClientMaster is in the base script; a deleted client keeps its row with nStatus 0.
+CREATE OR REPLACE VIEW dbo.vwClientMaster AS
+SELECT row_number() OVER (PARTITION BY CM.uCompID ORDER BY CM.nClientId) AS SNO,
+    CM.nClientId, CM.uCompID, CM.sClientCode, CM.sCIN, CM.sCompanyName, CM.sAddress1, CM.sAddress2,
+    CM.nCountryId, coalesce(C.sCountryName, '')::varchar(75) AS sCountryName,
+    CM.nDistrictId, coalesce(D.sDisName, '')::varchar(75) AS sDisName,
+    CM.nStateId, coalesce(S.sStateName, '')::varchar(75) AS sStateName,
+    CM.sCityName, CM.sPinCode, CM.sEmailId, CM.sPermanentAccountNo, CM.nTaxonomyId, CM.nCompanyType,
+    CM.nTypeofCompany, CM.nHavingShareCapital, CM.nClassofCompany, CM.uInsertBy, CM.dInsertDate, CM.nStatus,
+    coalesce(L1.sListItemName, '')::varchar(75) AS TaxonomyType, coalesce(L2.sListItemName, '')::varchar(75) AS CompanyType,
+    L3.sListItemName::varchar(75) AS TypeOfCompany, L4.sListItemName::varchar(75) AS HavingShareCapital,
+    L5.sListItemName::varchar(75) AS ClassofCompany,
+    concat_ws(', ', nullif(CM.sAddress1, ''), nullif(CM.sAddress2, ''), nullif(CM.sCityName, ''), D.sDisName, S.sStateName,
+        C.sCountryName, nullif(CM.sPinCode, ''))::varchar(8000) AS FullAddress,
+    CM.dDateofIncorporation, CM.nPropercase
+FROM dbo.tblClientMaster CM
+LEFT JOIN dbo.tblTxCountryMaster C ON C.nCountryId = CM.nCountryId
+LEFT JOIN dbo.tblTxStateMaster S ON S.nStateId = CM.nStateId
+LEFT JOIN dbo.tblTxDistrictMaster D ON D.nDistrictId = CM.nDistrictId
+LEFT JOIN dbo.tblListItem L1 ON L1.nListId = 1 AND L1.nListItemId = CM.nTaxonomyId
+LEFT JOIN dbo.tblListItem L2 ON L2.nListId = 2 AND L2.nListItemId = CM.nCompanyType
+LEFT JOIN dbo.tblListItem L3 ON L3.nListId = 3 AND L3.nListItemId = CM.nTypeofCompany
+LEFT JOIN dbo.tblListItem L4 ON L4.nListId = 4 AND L4.nListItemId = CM.nHavingShareCapital
+LEFT JOIN dbo.tblListItem L5 ON L5.nListId = 5 AND L5.nListItemId = CM.nClassofCompany;
+
+CREATE OR REPLACE FUNCTION dbo.spClientMaster(action varchar DEFAULT NULL, nclientid integer DEFAULT NULL,
+    ucompid uuid DEFAULT NULL, sclientcode varchar DEFAULT NULL, scin varchar DEFAULT NULL, scompanyname varchar DEFAULT NULL,
+    saddress1 varchar DEFAULT NULL, saddress2 varchar DEFAULT NULL, ncountryid integer DEFAULT NULL,
+    nstateid integer DEFAULT NULL, scityname varchar DEFAULT NULL, ndistrictid integer DEFAULT NULL,
+    spincode varchar DEFAULT NULL, semailid varchar DEFAULT NULL, spermanentaccountno varchar DEFAULT NULL,
+    ntaxonomyid integer DEFAULT NULL, ncompanytype integer DEFAULT NULL, uinsertby integer DEFAULT NULL,
+    nstatus integer DEFAULT NULL, ntypeofcompany integer DEFAULT NULL, nhavingsharecapital integer DEFAULT NULL,
+    nclassofcompany integer DEFAULT NULL, ddateofincorporation timestamp DEFAULT NULL, npropercase integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'Insert' THEN
+        INSERT INTO dbo.tblClientMaster (uCompID, sClientCode, sCIN, sCompanyName, sAddress1, sAddress2, nCountryId, nStateId,
+            sCityName, nDistrictId, sPinCode, sEmailId, sPermanentAccountNo, nTaxonomyId, nCompanyType, nTypeofCompany,
+            nHavingShareCapital, nClassofCompany, dDateofIncorporation, nPropercase, uInsertBy, dInsertDate, nStatus)
+        VALUES (ucompid, sclientcode, scin, scompanyname, saddress1, saddress2, ncountryid, nstateid, scityname, ndistrictid,
+            spincode, semailid, spermanentaccountno, ntaxonomyid, ncompanytype, ntypeofcompany, nhavingsharecapital,
+            nclassofcompany, ddateofincorporation, npropercase, coalesce(uinsertby, 0), now(), coalesce(nstatus, 1));
+    ELSIF action = 'Update' THEN
+        UPDATE dbo.tblClientMaster T SET sClientCode = sclientcode, sCIN = scin, sCompanyName = scompanyname,
+            sAddress1 = saddress1, sAddress2 = saddress2, nCountryId = ncountryid, nStateId = nstateid, sCityName = scityname,
+            nDistrictId = ndistrictid, sPinCode = spincode, sEmailId = semailid, sPermanentAccountNo = spermanentaccountno,
+            nTaxonomyId = ntaxonomyid, nCompanyType = ncompanytype, nTypeofCompany = ntypeofcompany,
+            nHavingShareCapital = nhavingsharecapital, nClassofCompany = nclassofcompany,
+            dDateofIncorporation = ddateofincorporation, nPropercase = npropercase, nStatus = coalesce(nstatus, T.nStatus)
+        WHERE T.nClientId = nclientid AND T.uCompID = ucompid;
+    ELSIF action = 'Delete' THEN
+        UPDATE dbo.tblClientMaster T SET nStatus = 0 WHERE T.nClientId = nclientid AND T.uCompID = ucompid;
+    ELSIF action = 'GetClientList' THEN
+        OPEN c FOR SELECT row_number() OVER (ORDER BY V.nClientId) AS SNO, V.nClientId, V.uCompID, V.sClientCode, V.sCIN,
+            V.sCompanyName, V.sPermanentAccountNo, V.CompanyType, V.TaxonomyType, V.FullAddress, V.nCompanyType
+            FROM dbo.vwClientMaster V WHERE V.uCompID = ucompid AND V.nStatus <> 0
+            AND (coalesce(ncompanytype, 0) = 0 OR V.nCompanyType = ncompanytype) ORDER BY V.nClientId;
+    ELSIF action = 'GetClientById' THEN
+        OPEN c FOR SELECT V.* FROM dbo.vwClientMaster V WHERE V.uCompID = ucompid AND V.nClientId = nclientid;
+    ELSIF action = 'IsExistCode' THEN
+        OPEN c FOR SELECT count(*)::int FROM dbo.tblClientMaster T WHERE T.uCompID = ucompid AND T.nStatus <> 0
+            AND lower(trim(T.sClientCode)) = lower(trim(sclientcode)) AND T.nClientId <> coalesce(nclientid, 0);
+    ELSIF action = 'IsExistCIN' THEN
+        OPEN c FOR SELECT count(*)::int FROM dbo.tblClientMaster T WHERE T.uCompID = ucompid AND T.nStatus <> 0
+            AND upper(trim(T.sCIN)) = upper(trim(scin)) AND T.nClientId <> coalesce(nclientid, 0);
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+CREATE OR REPLACE FUNCTION dbo.spGETCLIENT(ucompid uuid DEFAULT NULL)
+RETURNS TABLE (nClientId integer, sCompanyName varchar) LANGUAGE sql AS $$
+    SELECT T.nClientId, T.sCompanyName FROM dbo.tblClientMaster T
+    WHERE T.uCompID = spGETCLIENT.ucompid AND T.nStatus <> 0 ORDER BY T.sCompanyName;
+$$;
+
+-- Returns generated per client, year and standalone/consolidated (spCIN): a client with one keeps its CIN and
+-- cannot be deleted.
+CREATE TABLE IF NOT EXISTS dbo.tblCIN (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0,
+    sCIN varchar(21),
+    InsertUserId integer,
+    dInsertDate timestamp NOT NULL DEFAULT now()
+);
+
+CREATE OR REPLACE FUNCTION dbo.spCIN(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, insertuserid integer DEFAULT NULL, nisconsolidate integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'Set' THEN
+        INSERT INTO dbo.tblCIN (uCompID, nClientId, sFinYear, nIsConsolidate, sCIN, InsertUserId)
+        SELECT ucompid, nclientid, sfinyear, coalesce(nisconsolidate, 0), CM.sCIN, insertuserid
+        FROM dbo.tblClientMaster CM WHERE CM.uCompID = ucompid AND CM.nClientId = nclientid
+        AND NOT EXISTS (SELECT 1 FROM dbo.tblCIN T WHERE T.uCompID = ucompid AND T.nClientId = nclientid
+            AND T.sFinYear = sfinyear AND T.nIsConsolidate = coalesce(nisconsolidate, 0));
+    ELSIF action = 'GetCount' THEN
+        -- returns of the firm other than this client's return of this year
+        OPEN c FOR SELECT count(DISTINCT (T.nClientId, T.sFinYear))::int FROM dbo.tblCIN T WHERE T.uCompID = ucompid
+            AND NOT (T.nClientId = coalesce(nclientid, 0) AND T.sFinYear = coalesce(sfinyear, ''));
+    ELSIF action = 'GetTotalCount' THEN
+        OPEN c FOR SELECT count(*)::int FROM dbo.tblCIN T WHERE T.uCompID = ucompid;
+    ELSIF action = 'Get' THEN
+        OPEN c FOR SELECT T.* FROM dbo.tblCIN T WHERE T.uCompID = ucompid AND T.nClientId = nclientid
+            AND T.sFinYear = sfinyear AND (nisconsolidate IS NULL OR T.nIsConsolidate = nisconsolidate);
+    ELSIF action = 'Check' THEN
+        OPEN c FOR SELECT T.* FROM dbo.tblCIN T WHERE T.uCompID = ucompid AND T.nClientId = nclientid;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- General information of the return (form 610000); frmClientMaster copies the client's details into it on edit.
+CREATE TABLE IF NOT EXISTS dbo.tblMCA610000 (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0,
+    uInsertBy integer,
+    NameOfCompany varchar(500),
+    CorporateIdentityNumber varchar(21),
+    PermanentAccountNumberOfEntity varchar(10),
+    AddressOfRegisteredOfficeOfCompany varchar(8000),
+    TypeOfIndustry varchar(200),
+    NatureOfReportStandaloneConsolidated varchar(50),
+    DateOfStartOfReportingPeriod varchar(50),
+    DateOfEndOfReportingPeriod varchar(50),
+    PeriodCoveredByFinancialStatements varchar(200),
+    DateOfBoardMeetingWhenFinalAccountsWereApproved varchar(50),
+    DateFromWhichRegisterOfMembersRemainedClosed varchar(50),
+    DateTillWhichRegisterOfMembersRemainedClosed varchar(50),
+    LevelOfRoundingUsedInFinancialStatements varchar(50),
+    SRNOfForm66 varchar(50),
+    TypeofBalancesheet varchar(100),
+    TypeOfIncomeStatement varchar(100),
+    TypeofCashFlowStatement varchar(100)
+);
+
+-- ---- Year, home and menu (J13, J14) ----
+
+-- ===================== Home, menu and news (Forms/MasterPage, Home, HomeBlank) =====================
+
+-- The application menu read by spMenu / spMenu1415 (clsMenu.fillmenu/fillmenu1415). nParentId 0 = top level; a top
+-- item without sUrlPath is a group and is left out while no row under it is shown. sTaxonomy: 'CI', 'CA' or NULL
+-- (both); sMenu: 'Old' (spMenu only: the 2011-2013 pages), 'New' (spMenu1415 only: the 1415 pages) or NULL (both);
+-- sApplyedIn: 'S' (SaaS), 'C' (on-premise) or NULL (both); sPermission: the right (clsfrmGroupPermissions.UserRights
+-- name) a user needs, else the item is shown disabled. Ids 238-241 are the reports whose letterhead can be set
+-- (ClsLaterHeadMaster.checkTemplate: 238 audit information, 239 CARO, 240 MR-3, 241 MGT-8; FrmLaterHeadSetting).
+CREATE TABLE IF NOT EXISTS dbo.tblmenu (
+    nMenuID integer PRIMARY KEY,
+    nParentId integer NOT NULL DEFAULT 0,
+    sMenuName varchar(100) NOT NULL,
+    sUrlPath varchar(300),
+    DisplayTarget varchar(20),
+    sTaxonomy varchar(2),
+    sMenu varchar(3),
+    sApplyedIn varchar(1),
+    sPermission varchar(100)
+);
+
+-- A user's favourite menu items (MasterPage rptFavorites, spMenu result set 2).
+CREATE TABLE IF NOT EXISTS dbo.tblFavorites (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nUserId integer NOT NULL,
+    nMenuID integer NOT NULL
+);
+
+-- Rights are named in tblSettingPermission.sPermission (clsfrmGroupPermissions.UserRights).
+ALTER TABLE dbo.tblSettingPermission ADD COLUMN IF NOT EXISTS sPermission varchar(100);
+
+-- Menu rows, grouped as the product's menu: add a page's row when the page comes into the build.
+-- Groups: 100 Company, 120 Masters, 140 Data Entry, 160 Import, 200 Reports, 300 Utilities, 400 Administration.
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (1, 0, 'Home', '~/Forms/Home.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (100, 0, 'Company') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (120, 0, 'Masters') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (140, 0, 'Data Entry') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (160, 0, 'Import') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (200, 0, 'Reports') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (300, 0, 'Utilities') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (400, 0, 'Administration') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (900, 0, 'Sign Out', '~/Forms/SignOut.aspx') ON CONFLICT DO NOTHING;
+-- Company
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (101, 100, 'Select Company', '~/Forms/frmSelectClientMaster.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (102, 100, 'Select Year', '~/Forms/frmSelectYear.aspx') ON CONFLICT DO NOTHING;
+
+-- The menu rows of one set ('Old' for spMenu, 'New' for spMenu1415) for the taxonomy the Action names, the mode
+-- (@ApplyedIn) and the user's rights (the Administrator login has them all), groups with nothing shown dropped.
+CREATE OR REPLACE FUNCTION dbo.fnMenuRows(p_set varchar, p_action varchar, p_user integer, p_applyedin varchar)
+RETURNS TABLE (nMenuID integer, nParentId integer, sMenuName varchar, sUrlPath varchar, DisplayTarget varchar, DisplayMode text)
+LANGUAGE sql STABLE AS $$
+    WITH r AS (
+        SELECT m.* FROM dbo.tblmenu m
+        WHERE (m.sMenu IS NULL OR m.sMenu = p_set)
+          AND (m.sTaxonomy IS NULL OR m.sTaxonomy = CASE WHEN p_action = 'GetMenuBindCA' THEN 'CA' ELSE 'CI' END)
+          AND (m.sApplyedIn IS NULL OR m.sApplyedIn = p_applyedin))
+    SELECT r.nMenuID, r.nParentId, r.sMenuName, r.sUrlPath, r.DisplayTarget,
+        CASE WHEN r.sPermission IS NULL
+              OR EXISTS (SELECT 1 FROM dbo.tblUsers u WHERE u.nUserId = p_user AND u.sLoginId = 'Administrator')
+              OR (bool_or(g.bAllow) AND NOT bool_or(g.bDenied)) THEN 'True' ELSE 'False' END
+    FROM r
+    LEFT JOIN (SELECT sp.sPermission, gs.bAllow, gs.bDenied FROM dbo.tblGroupSettingPermission gs
+               JOIN dbo.tblUserGroups ug ON ug.nGroupId = gs.nGroupId AND ug.nUserId = p_user
+               JOIN dbo.tblSettingPermission sp ON sp.nPermissionId = gs.nPermissionId) g ON g.sPermission = r.sPermission
+    WHERE r.sUrlPath IS NOT NULL OR EXISTS (SELECT 1 FROM r c WHERE c.nParentId = r.nMenuID)
+    GROUP BY r.nMenuID, r.nParentId, r.sMenuName, r.sUrlPath, r.DisplayTarget, r.sPermission
+    ORDER BY r.nMenuID
+$$;
+
+-- Result set 1: the menu; result set 2: the user's favourites among those rows.
+CREATE OR REPLACE FUNCTION dbo.fnMenu(p_set varchar, p_action varchar, p_comp uuid, p_user integer, p_applyedin varchar)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c1 refcursor; c2 refcursor;
+BEGIN
+    OPEN c1 FOR SELECT * FROM dbo.fnMenuRows(p_set, p_action, p_user, p_applyedin);
+    RETURN NEXT c1;
+    OPEN c2 FOR SELECT m.nMenuID, m.sMenuName, m.sUrlPath FROM dbo.tblFavorites f
+        JOIN dbo.fnMenuRows(p_set, p_action, p_user, p_applyedin) m ON m.nMenuID = f.nMenuID
+        WHERE f.uCompID = p_comp AND f.nUserId = p_user AND m.DisplayMode = 'True' ORDER BY m.nMenuID;
+    RETURN NEXT c2;
+END $$;
+
+-- Menu for the 2011-2013 taxonomy pages (MasterPage: CI old, or CA Old before 2014).
+CREATE OR REPLACE FUNCTION dbo.spMenu(action varchar DEFAULT NULL, nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL,
+    nuserid integer DEFAULT NULL, nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, applyedin varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT dbo.fnMenu('Old', action, ucompid, nuserid, applyedin) $$;
+
+-- Menu for the 1415 pages (MasterPage: CI New from 2014, CA New or from 2014).
+CREATE OR REPLACE FUNCTION dbo.spMenu1415(action varchar DEFAULT NULL, nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL,
+    nuserid integer DEFAULT NULL, nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, applyedin varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT dbo.fnMenu('New', action, ucompid, nuserid, applyedin) $$;
+
+-- News and events posted from the admin back office (eventStatus 1 active, 0 inactive; expiryDate NULL = none).
+CREATE TABLE IF NOT EXISTS dbo.tblAdminEvent (
+    nEventId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    eventTitle varchar(200),
+    eventDescription text,
+    eventStatus varchar(1) NOT NULL DEFAULT '1',
+    eventDate timestamp NOT NULL DEFAULT now(),
+    expiryDate timestamp
+);
+
+-- Home (SaaS): Action ShowMessage lists the active events not yet expired, newest first.
+CREATE OR REPLACE FUNCTION dbo.spAdminEvent(action varchar DEFAULT NULL, nuserid integer DEFAULT NULL, ucompid uuid DEFAULT NULL)
+RETURNS TABLE (nEventId integer, eventTitle varchar, eventDescription text, eventDate1 text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.nEventId, e.eventTitle, e.eventDescription, to_char(e.eventDate, 'DD-Mon-YYYY')
+    FROM dbo.tblAdminEvent e
+    WHERE action = 'ShowMessage' AND e.eventStatus = '1' AND (e.expiryDate IS NULL OR e.expiryDate >= current_date)
+    ORDER BY e.eventDate DESC, e.nEventId DESC
+$$;
+
+-- HomeBlank: Action GetEvents, the same list.
+CREATE OR REPLACE FUNCTION dbo.spEvents(action varchar DEFAULT NULL)
+RETURNS TABLE (nEventId integer, eventTitle varchar, eventDescription text, eventDate1 text)
+LANGUAGE sql STABLE AS $$
+    SELECT * FROM dbo.spAdminEvent(CASE WHEN action = 'GetEvents' THEN 'ShowMessage' END)
+$$;

@@ -1196,8 +1196,8 @@ public class clsDBOperation
     {
         try
         {
-            string reqLogin = "http://www.mca.gov.in/DCAPortalWeb/dca/MyMCALogin.do?method=setDefaultProperty&mode=32";
-            string reqUrl = "http://www.mca.gov.in/DCAPortalWeb/dca/CompanyMaster.do?method=find&cmpnyID=" + CIN;
+            string reqLogin = System.Configuration.ConfigurationManager.AppSettings["MCAPortalURL"].TrimEnd('/') + "/DCAPortalWeb/dca/MyMCALogin.do?method=setDefaultProperty&mode=32";
+            string reqUrl = System.Configuration.ConfigurationManager.AppSettings["MCAPortalURL"].TrimEnd('/') + "/DCAPortalWeb/dca/CompanyMaster.do?method=find&cmpnyID=" + CIN;
 
             DataTable dtCompanyDetails = new DataTable();
 
@@ -1209,12 +1209,14 @@ public class clsDBOperation
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             StreamReader sr = new StreamReader(response.GetResponseStream());
             String results = sr.ReadToEnd();
+            response.Close();
 
             request = (HttpWebRequest)WebRequest.Create(reqUrl);
             request.CookieContainer = cookies;
             response = (HttpWebResponse)request.GetResponse();
             sr = new StreamReader(response.GetResponseStream());
             results = sr.ReadToEnd();
+            response.Close();
             string[] stringSeparators = new string[] { "<table id=\"DataBlock1" };
             string[] sp = results.ToString().Split(stringSeparators, StringSplitOptions.None);
             string tx = "";

@@ -355,15 +355,20 @@ public class clsIMS2SD
         return r;
     }
 
-    /// <summary>"100" when the allowed returns are used up, "80" from 80 per cent on, else "".</summary>
+    /// <summary>"100Per" when the SD plan's allowed returns are used up, "80Per" from 80 per cent on, else "" (and
+    /// always "" outside the SD workflow, which alone has a plan).</summary>
     public string calculate80Per100PerLimitReached()
     {
+        if (!isSDWorkFlow)
+        {
+            return "";
+        }
         getReturnCountResult r = SDCheckFilingOver();
         if (r.FilingOver)
         {
-            return "100";
+            return "100Per";
         }
-        return r.NoOfFiledReturns * 100 >= r.MaxAllowedReturns * 80 ? "80" : "";
+        return r.NoOfFiledReturns * 100 >= r.MaxAllowedReturns * 80 ? "80Per" : "";
     }
 
     public bool showHide_ChangePlan_SubscribeNow_RenewNow_Buttons(string sButton, long lEndDate, string sPlanStatus, int iIsNextSubRenewal)

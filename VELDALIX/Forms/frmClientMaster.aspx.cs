@@ -920,7 +920,7 @@ namespace ASP {
         }
         
         public HttpWebRequest CreateWebRequestNew() {
-            HttpWebRequest req = ((HttpWebRequest)(WebRequest.Create("http://www.mca.gov.in/FOServicesWeb/NCAPrefillService")));
+            HttpWebRequest req = ((HttpWebRequest)(WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["MCAPortalURL"].TrimEnd('/') + "/FOServicesWeb/NCAPrefillService")));
             req.ContentType = "text/xml; charset=utf-8";
             req.Method = "POST";
             req.Headers.Add("SOAPAction", "");

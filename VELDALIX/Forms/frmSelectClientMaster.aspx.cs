@@ -36,13 +36,13 @@ public class Forms_frmSelectClientMaster : System.Web.UI.Page, System.Web.Sessio
         {
             lnkGoHome.Visible = false;
             
-            if (Request.QueryString["Action"] == "Insert")
+            if (objDecode.QueryStringDecode(Request.QueryString["Action"]) == "Insert")
             {
                 tblMessage.Visible = true;
                 imgShowMessage.Src = "../Images/Success.png";
                 ltMessage.Text = "Company saved successfully !";
             }
-            else if (Request.QueryString["Action"] == "Edit")
+            else if (objDecode.QueryStringDecode(Request.QueryString["Action"]) == "Edit")
             {
                 tblMessage.Visible = true;
                 imgShowMessage.Src = "../Images/Success.png";

@@ -313,7 +313,8 @@ sealed class Session : IRewriteContext
         if (k >= t.Count || !t[k].Text.Equals(target, StringComparison.OrdinalIgnoreCase)) return;
         // FROM target [alias] [INNER] JOIN x [alias] ON cond (WHERE w)
         int j = k + 1;
-        if (j < t.Count && t[j].Kind == K.Word && !t[j].Is("INNER") && !t[j].Is("JOIN") && !t[j].Is("WHERE")) j++;
+        int alias = -1;
+        if (j < t.Count && t[j].Kind == K.Word && !t[j].Is("INNER") && !t[j].Is("JOIN") && !t[j].Is("WHERE")) alias = j++;
         if (j < t.Count && t[j].Is("INNER")) j++;
         if (j >= t.Count || !t[j].Is("JOIN")) return;
         int on = -1, end = t.Count, where = -1; depth = 0;
@@ -325,7 +326,9 @@ sealed class Session : IRewriteContext
         }
         if (on < 0) return;
         var cond = t.GetRange(on + 1, end - on - 1);
-        var result = t.GetRange(0, k);
+        var result = t.GetRange(0, 2);
+        if (alias > 0) { result.Add(new Tok { Kind = K.Word, Text = "AS", Space = true }); result.Add(t[alias]); }
+        result.AddRange(t.GetRange(2, k - 2));
         result.AddRange(t.GetRange(j + 1, on - j - 1));
         result.AddRange(t.GetRange(end, where >= 0 ? where - end : t.Count - end));
         result.Add(new Tok { Kind = K.Word, Text = "WHERE", Space = true });

@@ -206,6 +206,10 @@ namespace BLayer
 
             return false;
         }
+        public bool CheckValidUserforLogin(string CId, string Username, string Pasw, string CompanyType)
+        {
+            return CheckValidUserforLogin(CId, Username, Pasw) && DCDC.tblCompanyAddresses.Any(e => e.uCompID == new Guid(getCompanyId(CId)) && e.CompanyType == CompanyType);
+        }
         public string getPassword(string CId, string Username, string quest, string ans)
         {
             IQueryable<string> join;

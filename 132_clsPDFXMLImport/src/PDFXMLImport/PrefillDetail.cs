@@ -369,7 +369,7 @@ namespace PDFXMLImport
         /// </summary>
         public HttpWebRequest CreateWebRequest()
         {
-            HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create("http://mca.gov.in/DCAPortalWeb/services/PrefillService");
+            HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["MCAPortalURL"].TrimEnd('/') + "/DCAPortalWeb/services/PrefillService");
             // The header value is a lone double quote character, not an empty pair of quotes.
             webRequest.Headers.Add("SOAPAction", "\"");
             webRequest.ContentType = "text/xml; charset=utf-8";
@@ -384,7 +384,7 @@ namespace PDFXMLImport
         /// </summary>
         public HttpWebRequest CreateWebRequestNew()
         {
-            HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create("http://www.mca.gov.in/FOServicesWeb/NCAPrefillService");
+            HttpWebRequest webRequest = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["MCAPortalURL"].TrimEnd('/') + "/FOServicesWeb/NCAPrefillService");
             webRequest.ContentType = "text/xml; charset=utf-8";
             webRequest.Method = "POST";
             webRequest.Headers.Add("SOAPAction", "");

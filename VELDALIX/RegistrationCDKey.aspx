@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/MasterPageI.master" AutoEventWireup="true"
-    CodeFile="RegistrationCDKey.aspx.cs" Inherits="RegistrationCDKey" EnableEventValidation="false"
+    Inherits="RegistrationCDKey" EnableEventValidation="false"
     Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>

@@ -12,7 +12,7 @@ using System.Web.UI.WebControls.WebParts;
 using BLayer;
 
 
-public partial class UserInfo : System.Web.UI.Page
+public partial class RegistrationCDKey : System.Web.UI.Page
 {
 
 

@@ -1,4 +1,4 @@
-public partial class UserInfo
+public partial class RegistrationCDKey
 {
     protected System.Web.UI.WebControls.Image Image1;
     protected System.Web.UI.WebControls.Label lblError;

@@ -1,5 +1,4 @@
-<%@ Page Theme="skinfile" Language="C#" AutoEventWireup="true" CodeFile="frmSession.aspx.cs" Inherits="Forms_frmSession" EnableEventValidation="false" ViewStateEncryptionMode="Always" EnableViewStateMac="true"  %>
-<%@ OutputCache Location="None" VaryByParam="None" %>
+<%@ Page Theme="skinfile" Language="C#" AutoEventWireup="true" Inherits="Forms_frmSession" EnableEventValidation="false" ViewStateEncryptionMode="Always" EnableViewStateMac="true"  %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
 <html xmlns="http://www.w3.org/1999/xhtml">

@@ -14,7 +14,6 @@ using System.Web.UI.WebControls;
 
 using System.Web.UI.WebControls.WebParts;
 using System.Data.OleDb;
-using Excel = Microsoft.Office.Interop.Excel;
 
 public partial class Forms_SignOut : System.Web.UI.Page
 {

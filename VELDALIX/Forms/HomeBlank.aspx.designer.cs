@@ -1,0 +1,10 @@
+#pragma warning disable 1591
+
+public partial class HomeBlank {
+    
+    protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+    
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    
+    protected global::System.Web.UI.WebControls.DataList dlEvents;
+}
