@@ -30,7 +30,7 @@ namespace BLayer
             Hashtable hst = new Hashtable();
             hst.Add("nUserId", nUserId);
             hst.Add("sPermission", sPermission);
-            DataTable dt = objRights.GetDataTable("SELECT GS.bAllow, GS.bDenied FROM tblGroupSettingPermission GS INNER JOIN tblUserGroups UG ON UG.nGroupId = GS.nGroupId INNER JOIN tblSettingPermission SP ON SP.nId = GS.nPermissionId WHERE UG.nUserId = @nUserId AND SP.sPermission = @sPermission", CommandType.Text, hst);
+            DataTable dt = objRights.GetDataTable("SELECT GS.bAllow, GS.bDenied FROM tblGroupSettingPermission GS INNER JOIN tblUserGroups UG ON UG.nGroupId = GS.nGroupId INNER JOIN tblSettingPermission SP ON SP.nPermissionId = GS.nPermissionId WHERE UG.nUserId = @nUserId AND SP.sPermission = @sPermission", CommandType.Text, hst);
             int nResult = 0;
             foreach (DataRow dr in dt.Rows)
             {
