@@ -139,7 +139,7 @@ END $$;
 CREATE OR REPLACE FUNCTION public.tds_strdate(text, integer) RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT to_timestamp($1, public.tds_stylefmt($2))::timestamp';
 -- catalog
 CREATE OR REPLACE FUNCTION public.tds_unbracket(text) RETURNS text LANGUAGE sql IMMUTABLE AS $$
-  SELECT lower(regexp_replace(regexp_replace($1, '[\[\]"]', '', 'g'), '^(\w+)\.\.', '\1.dbo.')) $$;
+  SELECT lower(regexp_replace(regexp_replace(regexp_replace($1, '[\[\]"]', '', 'g'), '^(\w+)\.\.', '\1.dbo.'), '^\.+', '')) $$;
 CREATE OR REPLACE FUNCTION public.object_id(text, text DEFAULT NULL) RETURNS integer LANGUAGE sql STABLE AS $$
   SELECT coalesce(to_regclass(public.tds_unbracket($1))::oid::int,
     (SELECT min(p.oid)::int FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace
