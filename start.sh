@@ -1,7 +1,9 @@
 #!/usr/bin/env bash
 # Starts VELDALIX on 127.0.0.1: PostgreSQL (5433), the SQL Server stand-in (1433), the outside-hosts stand-in
-# stubs/OnlineServices (8090: internet/version check, MCA portal, SMS), fastcgi-mono-server4 serving
-# VELDALIX (9000) and nginx in front of it (8080), then prints the start URL and stays up until stopped (Ctrl-C).
+# stubs/OnlineServices (8090: internet/version check, MCA portal, SMS), an SMTP server (2525, aiosmtpd: each mail kept
+# in the Maildir .run/mail), fastcgi-mono-server4 serving
+# VELDALIX (9000) and nginx in front of it (8080; the hosted edition of the same site, whose admin back office opens,
+# on 8081 through 9001), then prints the start URLs and stays up until stopped (Ctrl-C).
 #   ./start.sh              build if needed, start, wait
 #   ./start.sh --background start and return (used by test.sh)
 #   ./start.sh stop         stop what a --background start left running
@@ -12,6 +14,7 @@ ROOT=$(cd "$(dirname "$0")" && pwd)
 RUN=${RUN:-$ROOT/.run} SITE=${SITE:-$ROOT/VELDALIX}
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 PGPORT=${PGPORT:-5433} SQLPORT=${SQLPORT:-1433} FCGIPORT=${FCGIPORT:-9000} HTTPPORT=${HTTPPORT:-8080} ONLINEPORT=${ONLINEPORT:-8090}
+SAASPORT=${SAASPORT:-$((HTTPPORT+1))}
 
 stop_all() {
   for f in "$RUN"/*.pid; do [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; }; rm -f "$f"; done
@@ -49,9 +52,20 @@ wait_port $SQLPORT
 python3 "$ROOT/stubs/OnlineServices/online.py" $ONLINEPORT "$SITE" "$RUN" >"$RUN/logs/online.log" 2>&1 & echo $! >"$RUN/online.pid"
 wait_port $ONLINEPORT
 
+# mail: a real SMTP server (aiosmtpd) keeping each message in the Maildir $RUN/mail
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:${SMTPPORT:-2525} -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/logs/smtp.log" 2>&1 & echo $! >"$RUN/smtp.pid"
+wait_port ${SMTPPORT:-2525}
+
 # the site
 fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGIPORT /printlog \
   >"$RUN/logs/fastcgi.log" 2>&1 & echo $! >"$RUN/fastcgi.pid"
+# the same site as the hosted (SaaS) edition, on the same database: the edition whose admin back office (~/Admin) opens;
+# its folder is made of links to the site's files, with web.config's IsSAAS set to true
+rm -rf "$RUN/saas"; mkdir -p "$RUN/saas"
+for f in "$SITE"/*; do [ "${f##*/}" = web.config ] || ln -s "$f" "$RUN/saas/"; done
+sed 's/key="IsSAAS" value="false"/key="IsSAAS" value="true"/' "$SITE/web.config" >"$RUN/saas/web.config"
+fastcgi-mono-server4 /applications=/:"$RUN/saas" /socket=tcp:127.0.0.1:$((FCGIPORT+1)) /printlog \
+  >"$RUN/logs/fastcgi-saas.log" 2>&1 & echo $! >"$RUN/fastcgi-saas.pid"
 cat >"$RUN/nginx.conf" <<NGINX
 daemon off;
 pid $RUN/nginx.ngxpid;
@@ -74,9 +88,21 @@ http {
       fastcgi_pass 127.0.0.1:$FCGIPORT;
     }
   }
+  server {
+    listen 127.0.0.1:$SAASPORT;
+    root $RUN/saas;
+    location = / { return 302 /Admin/Default.aspx; }
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_pass 127.0.0.1:$((FCGIPORT+1));
+    }
+  }
 }
 NGINX
 nginx -c "$RUN/nginx.conf" >"$RUN/logs/nginx.out" 2>&1 & echo $! >"$RUN/nginx.pid"
-wait_port $FCGIPORT; wait_port $HTTPPORT
+wait_port $FCGIPORT; wait_port $HTTPPORT; wait_port $((FCGIPORT+1)); wait_port $SAASPORT
 echo "http://127.0.0.1:$HTTPPORT/Welcome.aspx"
+echo "admin back office (hosted edition): http://127.0.0.1:$SAASPORT/Admin/Default.aspx"
 if [ $BG = 0 ]; then trap 'stop_all; exit 0' INT TERM; while true; do sleep 3600 & wait $!; done; fi

@@ -432,36 +432,6 @@ ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS IPAddress varchar(50);
 ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS sPageName varchar(200);
 ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS LastSessionUpdateTime timestamp;
 
-CREATE OR REPLACE FUNCTION dbo.spLoginHistory(action varchar DEFAULT NULL, nuserid integer DEFAULT NULL,
-    nid integer DEFAULT NULL, ipaddress varchar DEFAULT NULL, spagename varchar DEFAULT NULL, query text DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
-#variable_conflict use_variable
-DECLARE c refcursor;
-BEGIN
-    IF action = 'SetLogin' THEN
-        INSERT INTO dbo.tblLoginHistory (nUserId, LoginTime, IPAddress, LastSessionUpdateTime)
-            VALUES (nuserid, now(), ipaddress, now()) RETURNING tblLoginHistory.nId INTO nid;
-        OPEN c FOR SELECT nid AS nId;
-        RETURN NEXT c;
-    ELSIF action = 'CheckUserLogin' THEN
-        OPEN c FOR SELECT H.nId FROM dbo.tblLoginHistory H WHERE H.nUserId = nuserid AND H.LogoutTime IS NULL;
-        RETURN NEXT c;
-    ELSIF action = 'CheckSession' THEN
-        OPEN c FOR SELECT (H.LogoutTime IS NULL) AS MSG FROM dbo.tblLoginHistory H WHERE H.nId = nid;
-        RETURN NEXT c;
-    ELSIF action IN ('SetLogout', 'LogoutUserWithUserId') THEN
-        UPDATE dbo.tblLoginHistory H SET LogoutTime = now() WHERE H.nUserId = nuserid AND H.LogoutTime IS NULL;
-    ELSIF action = 'LogoutUser' THEN
-        UPDATE dbo.tblLoginHistory H SET LogoutTime = now() WHERE H.nId = nid AND H.LogoutTime IS NULL;
-    ELSIF action = 'SetLastPageName' THEN
-        UPDATE dbo.tblLoginHistory H SET sPageName = spagename, LastSessionUpdateTime = now()
-            WHERE H.LogoutTime IS NULL AND (H.nId = nid OR (nid IS NULL AND H.nUserId = nuserid));
-    ELSIF action = 'SetLastSessionUpdateTime' THEN
-        UPDATE dbo.tblLoginHistory H SET LastSessionUpdateTime = now(), sPageName = coalesce(nullif(spagename, ''), H.sPageName)
-            WHERE H.nId = nid;
-    END IF;
-END $$;
-
 -- The year, report type, client and taxonomy each user last worked on (clsLastInformation).
 CREATE TABLE IF NOT EXISTS dbo.tblLastInformation (
     nUserId integer PRIMARY KEY,
@@ -886,23 +856,6 @@ CREATE TABLE IF NOT EXISTS dbo.tblAdminEvent (
     expiryDate timestamp
 );
 
--- Home (SaaS): Action ShowMessage lists the active events not yet expired, newest first.
-CREATE OR REPLACE FUNCTION dbo.spAdminEvent(action varchar DEFAULT NULL, nuserid integer DEFAULT NULL, ucompid uuid DEFAULT NULL)
-RETURNS TABLE (nEventId integer, eventTitle varchar, eventDescription text, eventDate1 text)
-LANGUAGE sql STABLE AS $$
-    SELECT e.nEventId, e.eventTitle, e.eventDescription, to_char(e.eventDate, 'DD-Mon-YYYY')
-    FROM dbo.tblAdminEvent e
-    WHERE action = 'ShowMessage' AND e.eventStatus = '1' AND (e.expiryDate IS NULL OR e.expiryDate >= current_date)
-    ORDER BY e.eventDate DESC, e.nEventId DESC
-$$;
-
--- HomeBlank: Action GetEvents, the same list.
-CREATE OR REPLACE FUNCTION dbo.spEvents(action varchar DEFAULT NULL)
-RETURNS TABLE (nEventId integer, eventTitle varchar, eventDescription text, eventDate1 text)
-LANGUAGE sql STABLE AS $$
-    SELECT * FROM dbo.spAdminEvent(CASE WHEN action = 'GetEvents' THEN 'ShowMessage' END)
-$$;
-
 -- ---- MCA validation tool errors (J25) ----
 -- J25 frmCheckErrorsWithMCATool: the SY taxonomy metadata the page looks errors up in, and the error table it bulk-copies into.
 CREATE TABLE IF NOT EXISTS dbo.tblSYFormMaster (
@@ -948,3 +901,470 @@ SELECT v.* FROM (VALUES ('100100', 'ShareCapital', 'Share capital', 'Y', NULL),
                         ('100101', 'TradePayables', 'Trade payables', 'Y', NULL),
                         ('100101', 'NumberOfSharesIssued', 'Number of shares issued', 'Y', NULL)) v(f, n, l, i, c)
 WHERE NOT EXISTS (SELECT 1 FROM dbo.tblSYFormDetail d WHERE d.FormNameId = v.f AND d.Name = v.n);
+
+-- ---- Users, groups and profile (J6, J16, J49, J50) ----
+
+-- ===== helper users: change password (J6), firm profile (J16), users (J49), groups (J50) =====
+
+-- The rights the pages check (clsfrmGroupPermissions.UserRights), listed on the group page (spFillControl GroupRepeater).
+INSERT INTO dbo.tblSettingPermission (nPermissionId, sPermission) OVERRIDING SYSTEM VALUE
+SELECT v.id, v.name FROM (VALUES (1, 'Create User'), (2, 'Modify User'), (3, 'Delete User'), (4, 'Create Group'),
+    (5, 'Modify Group'), (6, 'Delete Group'), (7, 'Create Company'), (8, 'Modify Company'), (9, 'Delete Company'),
+    (10, 'Manage Master Information'), (11, 'Data Import from other Company')) v(id, name)
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblSettingPermission WHERE nPermissionId = v.id);
+SELECT setval(pg_get_serial_sequence('dbo.tblsettingpermission', 'npermissionid'), greatest(11, (SELECT max(nPermissionId) FROM dbo.tblSettingPermission)));
+
+-- Administration menu
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (401, 400, 'Change Password', '~/Forms/frmChangePassword.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sPermission) VALUES (402, 400, 'Manage Administrator', '~/Forms/frmEditAdmint.aspx', 'Manage Master Information') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (403, 400, 'Manage Users', '~/Forms/frmViewUsers.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (404, 400, 'Manage Groups', '~/Forms/frmViewAllGroups.aspx') ON CONFLICT DO NOTHING;
+
+-- Change Password (Forms/frmChangePassword.aspx) updates the user's credentials through these names.
+CREATE OR REPLACE VIEW dbo.CompanyUserCredentials AS
+    SELECT CAST(nUserId AS varchar(20)) AS Username, sPassword AS Password FROM dbo.tblUsers;
+CREATE TABLE IF NOT EXISTS dbo.RMIM_Persons (
+    PersonCode varchar(20),
+    PCCode varchar(10),
+    PassCode varchar(10)
+);
+
+-- ---- Directors, auditors, audit information (J18, J19, J20) ----
+-- J18/J19/J20 Masters: directors and auditors (LINQ tables above), audit information (frmAuditInformation).
+-- The audit information of a client, year and report type (spAuditInformation); empty dates are kept as 1900-01-01,
+-- as SQL Server stores '' in a datetime, and the page shows those as empty.
+CREATE TABLE IF NOT EXISTS dbo.tblAuditInformation (
+    ID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0,
+    nId integer,
+    FirmName varchar(200),
+    CashFlowStatementApplicable integer,
+    CaroApplicable integer,
+    ProfitLoss varchar(10),
+    DateOfSigningAuditReport timestamp,
+    DateOfSigningBalanceSheet timestamp,
+    Place varchar(150),
+    InsertDate timestamp DEFAULT now()
+);
+
+-- The auditors (tblAuditorMaster.nId) signing one audit information record.
+CREATE TABLE IF NOT EXISTS dbo.tblAuditInformationChartered (
+    Id integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    tblAuditInformationId integer NOT NULL,
+    uCompID uuid,
+    nClientId integer,
+    nId integer,
+    MembershipNo varchar(50),
+    FirmName varchar(200),
+    Status varchar(50)
+);
+
+CREATE OR REPLACE FUNCTION dbo.spAuditInformation(action varchar DEFAULT NULL, compid uuid DEFAULT NULL,
+    finyear varchar DEFAULT NULL, isconsolidated integer DEFAULT NULL, clientid integer DEFAULT NULL,
+    firmname varchar DEFAULT NULL, cashflowstatement integer DEFAULT NULL, caroapplicable integer DEFAULT NULL,
+    profitloss varchar DEFAULT NULL, dateofsigningauditreport varchar DEFAULT NULL,
+    dateofsigningbalancesheet varchar DEFAULT NULL, place varchar DEFAULT NULL, nid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; nNew integer; nRows integer;
+    dAudit timestamp := coalesce(to_timestamp(nullif(dateofsigningauditreport, ''), 'DD/Mon/YYYY')::timestamp, '1900-01-01');
+    dBalance timestamp := coalesce(to_timestamp(nullif(dateofsigningbalancesheet, ''), 'DD/Mon/YYYY')::timestamp, '1900-01-01');
+BEGIN
+    IF action = 'CheckRecord' THEN
+        OPEN c FOR SELECT count(*)::int FROM dbo.tblAuditInformation T WHERE T.uCompID = compid AND T.nClientId = clientid
+            AND T.sFinYear = finyear AND T.nIsConsolidate = isconsolidated;
+    ELSIF action = 'SaveData' THEN
+        INSERT INTO dbo.tblAuditInformation (uCompID, nClientId, sFinYear, nIsConsolidate, FirmName, CashFlowStatementApplicable,
+            CaroApplicable, ProfitLoss, DateOfSigningAuditReport, DateOfSigningBalanceSheet, Place)
+        VALUES (compid, clientid, finyear, coalesce(isconsolidated, 0), firmname, cashflowstatement, caroapplicable, profitloss,
+            dAudit, dBalance, place) RETURNING ID INTO nNew;
+        OPEN c FOR SELECT 1, nNew;
+    ELSIF action = 'UpDateData' THEN
+        UPDATE dbo.tblAuditInformation T SET FirmName = firmname, CashFlowStatementApplicable = cashflowstatement,
+            CaroApplicable = caroapplicable, ProfitLoss = profitloss, DateOfSigningAuditReport = dAudit,
+            DateOfSigningBalanceSheet = dBalance, Place = place
+        WHERE T.uCompID = compid AND T.nClientId = clientid AND T.sFinYear = finyear AND T.nIsConsolidate = isconsolidated
+        RETURNING T.ID INTO nNew;
+        GET DIAGNOSTICS nRows = ROW_COUNT;
+        OPEN c FOR SELECT nRows AS row11, nNew;
+    ELSIF action = 'FillData' THEN
+        OPEN c FOR SELECT T.ID AS Id, T.FirmName AS Firmname, T.CashFlowStatementApplicable, T.CaroApplicable, T.ProfitLoss,
+            T.DateOfSigningAuditReport, T.DateOfSigningBalanceSheet, T.Place
+            FROM dbo.tblAuditInformation T WHERE T.uCompID = compid AND T.nClientId = clientid AND T.sFinYear = finyear
+            AND T.nIsConsolidate = isconsolidated;
+    ELSIF action = 'FillFirmName' THEN
+        OPEN c FOR SELECT A.NameOfAuditFirm, A.nId FROM dbo.tblAuditorMaster A
+            WHERE A.uCompId = compid AND A.nId = nid AND coalesce(A.NameOfAuditFirm, '') <> '';
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- The grid of frmAuditInformation keeps its rows as text (RowNumber, Id, nId, Firmname, Status) in ViewState.
+CREATE OR REPLACE FUNCTION dbo.spAuditInformationChartered(action varchar DEFAULT NULL, tblauditinformationid integer DEFAULT NULL,
+    ucompid uuid DEFAULT NULL, clientid integer DEFAULT NULL, nid integer DEFAULT NULL, membershipno varchar DEFAULT NULL,
+    firmname varchar DEFAULT NULL, status varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action IN ('Save', 'Update') THEN
+        INSERT INTO dbo.tblAuditInformationChartered (tblAuditInformationId, uCompID, nClientId, nId, MembershipNo, FirmName, Status)
+        VALUES (tblauditinformationid, ucompid, clientid, nid, membershipno, coalesce(firmname, ''), status);
+    ELSIF action = 'FillData' THEN
+        OPEN c FOR SELECT (row_number() OVER (ORDER BY T.Id))::text AS RowNumber, T.Id::text AS Id, T.nId::text AS nId,
+            coalesce(T.FirmName, '')::text AS Firmname, coalesce(T.Status, '')::text AS Status
+            FROM dbo.tblAuditInformationChartered T WHERE T.tblAuditInformationId = tblauditinformationid ORDER BY T.Id;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- Masters
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (121, 120, 'Director Master', '~/Forms/DirectorMaster.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (122, 120, 'Auditor Master', '~/Forms/AuditorMaster.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (123, 120, 'Audit Information', '~/Forms/frmAuditInformation.aspx') ON CONFLICT DO NOTHING;
+
+-- ---- Mail and letterheads (J46, J47, J48) ----
+
+
+-- Letterhead templates (FrmLaterHeadMaster): nine lines (top, mid, bottom; three each) and their styles
+-- ("size@align@font@weight"), per company (uCompID, nClientId). Ids up to 8 are kept for the product's default
+-- templates, which the page never lets a user delete; a user's templates start at 9.
+CREATE TABLE IF NOT EXISTS dbo.tblLaterHeadMaster (
+    TemplateID integer GENERATED BY DEFAULT AS IDENTITY (START WITH 9) PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    TemplateName varchar(30) NOT NULL,
+    txttop1 text, txttop2 text, txttop3 text, txtmid1 text, txtmid2 text, txtmid3 text, txtbot1 text, txtbot2 text, txtbot3 text,
+    txttop1style varchar(100), txttop2style varchar(100), txttop3style varchar(100), txtmid1style varchar(100),
+    txtmid2style varchar(100), txtmid3style varchar(100), txtbot1style varchar(100), txtbot2style varchar(100), txtbot3style varchar(100)
+);
+
+-- The template set for a report (FrmLaterHeadSetting; ReportID is the report's tblmenu id, ClsLaterHeadMaster).
+CREATE TABLE IF NOT EXISTS dbo.tblLaterHeadSetting (
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    ReportID integer NOT NULL,
+    TemplateID integer NOT NULL REFERENCES dbo.tblLaterHeadMaster (TemplateID),
+    PRIMARY KEY (uCompID, nClientId, ReportID)
+);
+
+-- The reports whose letterhead can be set (FrmLaterHeadSetting lists tblmenu 238-241). Names only here: the report
+-- pages' own menu rows give them their sUrlPath.
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (238, 200, 'Audit Information Report') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (239, 200, 'CARO Report') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (240, 200, 'MR-3 Secretarial Audit Report') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName) VALUES (241, 200, 'MGT-8 Certificate') ON CONFLICT DO NOTHING;
+-- Utilities
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (301, 300, 'Mail Configuration', '~/Forms/FrmMailConfigrationView.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (302, 300, 'Compose Mail', '~/Forms/FrmMailCompose.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (303, 300, 'Letterhead', '~/Forms/FrmLaterHeadMaster.aspx') ON CONFLICT DO NOTHING;
+
+-- The fields a letterhead line can hold as <!Tagname!>, filled from the company's tblClientMaster row.
+CREATE OR REPLACE FUNCTION dbo.fnLaterHeadFields(p_comp uuid, p_client integer)
+RETURNS TABLE (ID integer, Tagname text, tagvalue text) LANGUAGE sql STABLE AS $$
+    SELECT v.id, v.tag, CASE v.id WHEN 1 THEN c.sCompanyName WHEN 2 THEN c.sCIN WHEN 3 THEN c.sAddress1 WHEN 4 THEN c.sAddress2
+        WHEN 5 THEN c.sCityName WHEN 6 THEN c.sPinCode WHEN 7 THEN c.sEmailId ELSE c.sPermanentAccountNo END
+    FROM (VALUES (1, 'CompanyName'), (2, 'CIN'), (3, 'Address1'), (4, 'Address2'), (5, 'City'), (6, 'PinCode'), (7, 'Email'),
+        (8, 'PAN')) v(id, tag)
+    LEFT JOIN dbo.tblClientMaster c ON c.nClientId = p_client AND c.uCompID = p_comp
+$$;
+
+-- Letterhead templates and their report settings, for the company (CompID, ClientID) of the session; FinYear, USerID
+-- and IsConsolidated are sent too. SetDefault takes the company's reports back to no letterhead.
+CREATE OR REPLACE FUNCTION dbo.splaterHeadMaster(action varchar DEFAULT NULL, compid uuid DEFAULT NULL, finyear varchar DEFAULT NULL,
+    userid integer DEFAULT NULL, isconsolidated varchar DEFAULT NULL, clientid integer DEFAULT NULL, templateid integer DEFAULT NULL,
+    txttop1 text DEFAULT NULL, txttop2 text DEFAULT NULL, txttop3 text DEFAULT NULL, txtmid1 text DEFAULT NULL, txtmid2 text DEFAULT NULL,
+    txtmid3 text DEFAULT NULL, txtbot1 text DEFAULT NULL, txtbot2 text DEFAULT NULL, txtbot3 text DEFAULT NULL,
+    txttop1style varchar DEFAULT NULL, txttop2style varchar DEFAULT NULL, txttop3style varchar DEFAULT NULL,
+    txtmid1style varchar DEFAULT NULL, txtmid2style varchar DEFAULT NULL, txtmid3style varchar DEFAULT NULL,
+    txtbot1style varchar DEFAULT NULL, txtbot2style varchar DEFAULT NULL, txtbot3style varchar DEFAULT NULL,
+    templatename varchar DEFAULT NULL, txtvalue varchar DEFAULT NULL, reportid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; n integer := 0;
+BEGIN
+    IF action = 'FillGridForTemplateMaster' THEN
+        OPEN c FOR SELECT t.TemplateID, t.TemplateName, string_agg(m.sMenuName, ', ' ORDER BY m.nMenuID) AS ReportName
+            FROM dbo.tblLaterHeadMaster t LEFT JOIN dbo.tblLaterHeadSetting s ON s.TemplateID = t.TemplateID
+            LEFT JOIN dbo.tblmenu m ON m.nMenuID = s.ReportID
+            WHERE t.uCompID = compid AND t.nClientId = clientid GROUP BY t.TemplateID, t.TemplateName ORDER BY t.TemplateID;
+    ELSIF action = 'FillTemplate' THEN
+        OPEN c FOR SELECT t.TemplateID, t.TemplateName FROM dbo.tblLaterHeadMaster t
+            WHERE t.uCompID = compid AND t.nClientId = clientid ORDER BY t.TemplateName;
+    ELSIF action = 'FillInsertField' THEN
+        OPEN c FOR SELECT f.ID, f.Tagname FROM dbo.fnLaterHeadFields(NULL, NULL) f ORDER BY f.ID;
+    ELSIF action IN ('FillData', 'FillDataForReport') THEN
+        OPEN c FOR SELECT t.* FROM dbo.tblLaterHeadMaster t WHERE t.TemplateID = templateid AND t.uCompID = compid AND t.nClientId = clientid;
+    ELSIF action = 'FindFieldValue' THEN
+        OPEN c FOR SELECT f.tagvalue FROM dbo.fnLaterHeadFields(compid, clientid) f WHERE lower(f.Tagname) = lower(txtvalue);
+    ELSIF action = 'CheckTemplatefortemplatemaster' THEN
+        OPEN c FOR SELECT count(*) AS templatecount FROM dbo.tblLaterHeadMaster t
+            WHERE t.uCompID = compid AND t.nClientId = clientid AND lower(t.TemplateName) = lower(trim(templatename));
+    ELSIF action = 'DuplicateCheck' THEN
+        OPEN c FOR SELECT count(*) AS count1 FROM dbo.tblLaterHeadSetting s
+            WHERE s.uCompID = compid AND s.nClientId = clientid AND s.TemplateID = templateid;
+    ELSIF action = 'SaveData' THEN
+        INSERT INTO dbo.tblLaterHeadMaster (uCompID, nClientId, TemplateName, txttop1, txttop2, txttop3, txtmid1, txtmid2, txtmid3,
+            txtbot1, txtbot2, txtbot3, txttop1style, txttop2style, txttop3style, txtmid1style, txtmid2style, txtmid3style,
+            txtbot1style, txtbot2style, txtbot3style)
+        SELECT compid, clientid, trim(templatename), txttop1, txttop2, txttop3, txtmid1, txtmid2, txtmid3, txtbot1, txtbot2, txtbot3,
+            txttop1style, txttop2style, txttop3style, txtmid1style, txtmid2style, txtmid3style, txtbot1style, txtbot2style, txtbot3style
+        WHERE NOT EXISTS (SELECT 1 FROM dbo.tblLaterHeadMaster t WHERE t.uCompID = compid AND t.nClientId = clientid
+            AND lower(t.TemplateName) = lower(trim(templatename)));
+        GET DIAGNOSTICS n = ROW_COUNT;
+        OPEN c FOR SELECT n AS Rowcount1;
+    ELSIF action = 'UpdateRecord' THEN
+        UPDATE dbo.tblLaterHeadMaster t SET txttop1 = $8, txttop2 = $9, txttop3 = $10, txtmid1 = $11, txtmid2 = $12, txtmid3 = $13,
+            txtbot1 = $14, txtbot2 = $15, txtbot3 = $16, txttop1style = $17, txttop2style = $18, txttop3style = $19,
+            txtmid1style = $20, txtmid2style = $21, txtmid3style = $22, txtbot1style = $23, txtbot2style = $24, txtbot3style = $25
+        WHERE t.TemplateID = templateid AND t.uCompID = compid AND t.nClientId = clientid;
+        GET DIAGNOSTICS n = ROW_COUNT;
+        OPEN c FOR SELECT n AS Rowcount1;
+    ELSIF action = 'CheckTemplateAssociatedWithReport' THEN
+        OPEN c FOR SELECT count(*) AS recordcheck FROM dbo.tblLaterHeadSetting s
+            WHERE s.uCompID = compid AND s.nClientId = clientid AND s.TemplateID = templateid;
+    ELSIF action = 'DeleteTemplateInLaterHead' THEN
+        DELETE FROM dbo.tblLaterHeadMaster t WHERE t.TemplateID = templateid AND t.TemplateID > 8 AND t.uCompID = compid
+            AND t.nClientId = clientid AND NOT EXISTS (SELECT 1 FROM dbo.tblLaterHeadSetting s WHERE s.TemplateID = t.TemplateID);
+        RETURN;
+    ELSIF action = 'SetDefault' THEN
+        DELETE FROM dbo.tblLaterHeadSetting s WHERE s.uCompID = compid AND s.nClientId = clientid;
+        RETURN;
+    ELSIF action = 'DeleteTemplate' THEN
+        DELETE FROM dbo.tblLaterHeadSetting s WHERE s.uCompID = compid AND s.nClientId = clientid AND s.ReportID = reportid;
+        RETURN;
+    ELSIF action = 'SaveRecordForLaterHeadSetting' THEN
+        INSERT INTO dbo.tblLaterHeadSetting (uCompID, nClientId, ReportID, TemplateID)
+        SELECT compid, clientid, reportid, t.TemplateID FROM dbo.tblLaterHeadMaster t
+        WHERE t.TemplateID = templateid AND t.uCompID = compid AND t.nClientId = clientid
+        ON CONFLICT ON CONSTRAINT tbllaterheadsetting_pkey DO UPDATE SET TemplateID = EXCLUDED.TemplateID;
+        GET DIAGNOSTICS n = ROW_COUNT;
+        OPEN c FOR SELECT n AS Rowcount1;
+    ELSIF action = 'FillGridForLaterHeadSetting' THEN
+        OPEN c FOR SELECT s.ReportID, m.sMenuName AS ReportName, s.TemplateID, t.TemplateName FROM dbo.tblLaterHeadSetting s
+            JOIN dbo.tblLaterHeadMaster t ON t.TemplateID = s.TemplateID LEFT JOIN dbo.tblmenu m ON m.nMenuID = s.ReportID
+            WHERE s.uCompID = compid AND s.nClientId = clientid ORDER BY s.ReportID;
+    ELSIF action = 'FilldataForTemplateSetting' THEN
+        OPEN c FOR SELECT s.ReportID, s.TemplateID FROM dbo.tblLaterHeadSetting s
+            WHERE s.uCompID = compid AND s.nClientId = clientid AND s.ReportID = reportid;
+    ELSIF action = 'CheckReordForReportSetting' THEN
+        OPEN c FOR SELECT count(*) AS recordcheck FROM dbo.tblLaterHeadSetting s
+            WHERE s.uCompID = compid AND s.nClientId = clientid AND s.ReportID = reportid;
+    ELSE
+        RETURN;
+    END IF;
+    RETURN NEXT c;
+END $$;
+
+-- ---- Admin back office (J54, J55, J57, J59) ----
+-- Back-office users. nUserId 1 is the super admin (login Administrator); sPassword holds the MD5 hex of the password,
+-- as clsAdminUsers.PasswordEncrypt / FormsAuthentication make it. nStatus 1 active, 0 disabled.
+CREATE TABLE IF NOT EXISTS dbo.tblAdminUser (
+    nUserId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    sLoginId varchar(100) NOT NULL,
+    sPassword varchar(200),
+    sUserName varchar(200),
+    nStatus integer NOT NULL DEFAULT 1
+);
+INSERT INTO dbo.tblAdminUser (nUserId, sLoginId, sPassword, sUserName, nStatus)
+SELECT 1, 'Administrator', upper(md5('Admin#123')), 'Administrator', 1
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblAdminUser WHERE nUserId = 1);
+SELECT setval(pg_get_serial_sequence('dbo.tbladminuser', 'nuserid'), (SELECT max(nUserId) FROM dbo.tblAdminUser));
+
+-- The admin menu: the links of Admin/AdminMaster.master (groups have nParentId 0; not Home, the page every admin user
+-- lands on after login), and each admin user's rights.
+CREATE TABLE IF NOT EXISTS dbo.tblAdminMenu (
+    nMenuId integer PRIMARY KEY,
+    nParentId integer NOT NULL,
+    sMenuName varchar(100),
+    sUrlPath varchar(200)
+);
+CREATE TABLE IF NOT EXISTS dbo.tblAdminMenuRights (
+    nUserId integer NOT NULL,
+    nMenuId integer NOT NULL,
+    PRIMARY KEY (nUserId, nMenuId)
+);
+INSERT INTO dbo.tblAdminMenu (nMenuId, nParentId, sMenuName, sUrlPath) VALUES
+    (2, 0, 'Master', ''), (21, 2, 'User Master', '~/Admin/UserMaster.aspx'),
+    (22, 2, 'Change Password', '~/Admin/ChangePassword.aspx'), (23, 2, 'Reset Login Failed', '~/Admin/ResetFailedLoginSession.aspx'),
+    (3, 0, 'License', ''), (31, 3, 'Registration', '~/Admin/RegistrationOnline.aspx'),
+    (32, 3, 'Registration New', '~/Admin/RegistrationOnlineIMS.aspx'), (33, 3, 'View Details', '~/Admin/RegistrationDetail.aspx'),
+    (34, 3, 'IMS Mapping', '~/Admin/DalsanexIMSMapping.aspx'),
+    (4, 0, 'Database', ''), (41, 4, 'SQL Query', '~/Admin/SQLQuery.aspx'), (42, 4, 'Backup', '~/Admin/OnlineBackup.aspx'),
+    (5, 0, 'Advanced', ''), (51, 5, 'Login History', '~/Admin/LoginHistory.aspx'),
+    (52, 5, 'Reset Session', '~/Admin/LoginHistory.aspx?Reset=Session'), (53, 5, 'Remove Temp Data', '~/Admin/DeleteFiles.aspx'),
+    (54, 5, 'News Master', '~/Admin/EventMaster.aspx'),
+    (6, 0, 'Company', ''), (61, 6, 'Search', '~/Admin/GetCompanyDetails.aspx'),
+    (62, 6, 'Reset Password', '~/Admin/GetCompanyDetails.aspx?Reset=Password'),
+    (63, 6, 'Company Migration', '~/Admin/GetCompanyDetails.aspx?Company=Migration'), (64, 6, 'Change CIN', '~/Admin/ChangeUserCIN.aspx')
+ON CONFLICT DO NOTHING;
+
+CREATE OR REPLACE FUNCTION dbo.spAdminLogin(action varchar DEFAULT NULL, sloginid varchar DEFAULT NULL, spassword varchar DEFAULT NULL,
+    nuserid integer DEFAULT NULL, susername varchar DEFAULT NULL, nstatus integer DEFAULT NULL, newpassword varchar DEFAULT NULL,
+    nmenuid integer DEFAULT NULL, smodulelink varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; c2 refcursor; nid integer;
+BEGIN
+    IF action = 'CheckLogin' THEN
+        OPEN c FOR SELECT U.nUserId, U.sUserName, U.nStatus FROM dbo.tblAdminUser U
+            WHERE lower(U.sLoginId) = lower(sloginid) AND U.sPassword = spassword;
+        RETURN NEXT c;
+    ELSIF action = 'BindUserGrid' THEN
+        OPEN c FOR SELECT U.nUserId, U.sLoginId AS sLoginID, U.sUserName,
+            CASE WHEN U.nStatus = 1 THEN 'Active' ELSE 'Inactive' END AS sStatusName
+            FROM dbo.tblAdminUser U ORDER BY U.nUserId;
+        RETURN NEXT c;
+    ELSIF action = 'GetUserDetails' THEN
+        OPEN c FOR SELECT U.sUserName, U.sLoginId, U.sPassword, U.nStatus FROM dbo.tblAdminUser U WHERE U.nUserId = nuserid;
+        RETURN NEXT c;
+        OPEN c2 FOR SELECT M.nMenuId, M.nParentId, M.sMenuName,
+            EXISTS (SELECT 1 FROM dbo.tblAdminMenuRights R WHERE R.nUserId = nuserid AND R.nMenuId = M.nMenuId) AS IsChecked
+            FROM dbo.tblAdminMenu M ORDER BY M.nParentId, M.nMenuId;
+        RETURN NEXT c2;
+    ELSIF action = 'InsertUser' THEN
+        IF EXISTS (SELECT 1 FROM dbo.tblAdminUser U WHERE lower(U.sLoginId) = lower(sloginid)) THEN
+            nid := 0;
+        ELSE
+            INSERT INTO dbo.tblAdminUser (sLoginId, sPassword, sUserName, nStatus)
+                VALUES (sloginid, spassword, susername, coalesce(nstatus, 1)) RETURNING tblAdminUser.nUserId INTO nid;
+        END IF;
+        OPEN c FOR SELECT nid AS UserId;
+        RETURN NEXT c;
+    ELSIF action = 'EditUser' THEN
+        -- The login id and password are not edited here (the page hides them); ChangePassword sets the password.
+        UPDATE dbo.tblAdminUser U SET sUserName = susername, nStatus = coalesce(nstatus, U.nStatus) WHERE U.nUserId = nuserid;
+        OPEN c FOR SELECT nuserid AS UserId;
+        RETURN NEXT c;
+    ELSIF action = 'DeleteUser' THEN
+        IF nuserid = 1 THEN
+            OPEN c FOR SELECT 'The administrator cannot be deleted.'::varchar AS MSG;
+        ELSE
+            DELETE FROM dbo.tblAdminMenuRights R WHERE R.nUserId = nuserid;
+            DELETE FROM dbo.tblAdminUser U WHERE U.nUserId = nuserid;
+            OPEN c FOR SELECT 'User deleted successfully.'::varchar AS MSG WHERE FOUND;
+        END IF;
+        RETURN NEXT c;
+    ELSIF action = 'ChangePassword' THEN
+        UPDATE dbo.tblAdminUser U SET sPassword = newpassword WHERE U.nUserId = nuserid AND U.sPassword = spassword;
+        IF FOUND THEN
+            OPEN c FOR SELECT 'Password changed successfully.'::varchar AS MSG, 'Success'::varchar AS MSGType;
+        ELSE
+            OPEN c FOR SELECT 'Current password is not correct.'::varchar AS MSG, 'Error'::varchar AS MSGType;
+        END IF;
+        RETURN NEXT c;
+    ELSIF action = 'getPassword' THEN
+        OPEN c FOR SELECT U.sPassword FROM dbo.tblAdminUser U WHERE U.nUserId = nuserid;
+        RETURN NEXT c;
+    ELSIF action = 'checkUserRight' THEN
+        -- smodulelink: the page's path ("~/Admin/X.aspx[?Reset=..]") or its file name. A page that is not in the admin
+        -- menu needs no right; the super admin has every right.
+        OPEN c FOR SELECT nuserid = 1 OR NOT EXISTS (SELECT 1 FROM dbo.tblAdminMenu M WHERE lower(M.sUrlPath) = lower(smodulelink)
+                OR lower(M.sUrlPath) LIKE '%/' || lower(smodulelink))
+            OR EXISTS (SELECT 1 FROM dbo.tblAdminMenu M JOIN dbo.tblAdminMenuRights R ON R.nMenuId = M.nMenuId AND R.nUserId = nuserid
+                JOIN dbo.tblAdminUser U ON U.nUserId = R.nUserId AND U.nStatus = 1
+                WHERE lower(M.sUrlPath) = lower(smodulelink) OR lower(M.sUrlPath) LIKE '%/' || lower(smodulelink));
+        RETURN NEXT c;
+    ELSIF action = 'DeleteMenuRights' THEN
+        DELETE FROM dbo.tblAdminMenuRights R WHERE R.nUserId = nuserid;
+    ELSIF action = 'InsertMenuRights' THEN
+        INSERT INTO dbo.tblAdminMenuRights (nUserId, nMenuId) VALUES (nuserid, nmenuid) ON CONFLICT DO NOTHING;
+    END IF;
+END $$;
+
+-- The company type of each registered company (Fid, CompanyType of its address), as the admin pages join it.
+CREATE OR REPLACE VIEW dbo.vwCompanydetailSaaS AS
+    SELECT A.uCompID AS CompID, A.CompanyType, A.Fid FROM dbo.tblCompanyAddress A;
+
+-- Login sessions (whole procedure; the admin Actions FillGrid and GetDetails added). FillGrid: the current logins;
+-- GetDetails: the logins matching the page's filter text (clauses beginning "And", over LH, sCompanyId, CompanyType).
+CREATE OR REPLACE FUNCTION dbo.spLoginHistory(action varchar DEFAULT NULL, nuserid integer DEFAULT NULL,
+    nid integer DEFAULT NULL, ipaddress varchar DEFAULT NULL, spagename varchar DEFAULT NULL, query text DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'SetLogin' THEN
+        INSERT INTO dbo.tblLoginHistory (nUserId, LoginTime, IPAddress, LastSessionUpdateTime)
+            VALUES (nuserid, now(), ipaddress, now()) RETURNING tblLoginHistory.nId INTO nid;
+        OPEN c FOR SELECT nid AS nId;
+        RETURN NEXT c;
+    ELSIF action = 'CheckUserLogin' THEN
+        OPEN c FOR SELECT H.nId FROM dbo.tblLoginHistory H WHERE H.nUserId = nuserid AND H.LogoutTime IS NULL;
+        RETURN NEXT c;
+    ELSIF action = 'CheckSession' THEN
+        OPEN c FOR SELECT (H.LogoutTime IS NULL) AS MSG FROM dbo.tblLoginHistory H WHERE H.nId = nid;
+        RETURN NEXT c;
+    ELSIF action IN ('SetLogout', 'LogoutUserWithUserId') THEN
+        UPDATE dbo.tblLoginHistory H SET LogoutTime = now() WHERE H.nUserId = nuserid AND H.LogoutTime IS NULL;
+    ELSIF action = 'LogoutUser' THEN
+        UPDATE dbo.tblLoginHistory H SET LogoutTime = now() WHERE H.nId = nid AND H.LogoutTime IS NULL;
+    ELSIF action = 'SetLastPageName' THEN
+        UPDATE dbo.tblLoginHistory H SET sPageName = spagename, LastSessionUpdateTime = now()
+            WHERE H.LogoutTime IS NULL AND (H.nId = nid OR (nid IS NULL AND H.nUserId = nuserid));
+    ELSIF action = 'SetLastSessionUpdateTime' THEN
+        UPDATE dbo.tblLoginHistory H SET LastSessionUpdateTime = now(), sPageName = coalesce(nullif(spagename, ''), H.sPageName)
+            WHERE H.nId = nid;
+    ELSIF action IN ('FillGrid', 'GetDetails') THEN
+        OPEN c FOR EXECUTE 'SELECT (LH.LogoutTime IS NULL) AS Display, LH.nId AS nID, US.sLoginId AS sLoginID,
+                CO.sCompanyId || ''('' || coalesce(CD.CompanyType, '''') || '')'' AS compId_comptype, US.sUserFirstName,
+                CO.sCompanyName, LH.LoginTime, LH.LogoutTime, LH.IPAddress AS LoginIPAddress, LH.sPageName AS LastPageAddress
+            FROM dbo.tblLoginHistory LH JOIN dbo.tblUsers US ON US.nUserId = LH.nUserId
+            JOIN dbo.tblCompany CO ON CO.uCompID = US.uCompID LEFT JOIN dbo.vwCompanydetailSaaS CD ON CD.CompID = CO.uCompID
+            WHERE ' || CASE WHEN action = 'FillGrid' THEN 'LH.LogoutTime IS NULL ' ELSE '1 = 1 ' || coalesce(query, '') END
+            || ' ORDER BY LH.LoginTime DESC, LH.nId DESC';
+        RETURN NEXT c;
+    END IF;
+END $$;
+
+-- News events: the back-office Actions (EventGrid, EventDetails, Insert, Edit, Delete) beside Home's ShowMessage.
+-- EventDetails gives 1900-01-01 for "no expiry" (the page shows that date as blank); a blank expiry is stored as NULL.
+DROP FUNCTION IF EXISTS dbo.spEvents(varchar);
+DROP FUNCTION IF EXISTS dbo.spAdminEvent(varchar, integer, uuid);
+CREATE OR REPLACE FUNCTION dbo.spAdminEvent(action varchar DEFAULT NULL, nuserid integer DEFAULT NULL, ucompid uuid DEFAULT NULL,
+    neventid integer DEFAULT NULL, eventtitle varchar DEFAULT NULL, eventdescription text DEFAULT NULL,
+    eventstatus varchar DEFAULT NULL, expirydate varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'ShowMessage' THEN
+        OPEN c FOR SELECT e.nEventId, e.eventTitle, e.eventDescription, to_char(e.eventDate, 'DD-Mon-YYYY') AS eventDate1
+            FROM dbo.tblAdminEvent e
+            WHERE e.eventStatus = '1' AND (e.expiryDate IS NULL OR e.expiryDate >= current_date)
+            ORDER BY e.eventDate DESC, e.nEventId DESC;
+        RETURN NEXT c;
+    ELSIF action = 'EventGrid' THEN
+        OPEN c FOR SELECT e.nEventId, e.eventTitle, e.eventDescription,
+            CASE WHEN e.eventStatus = '1' THEN 'Active' ELSE 'Inactive' END AS eventStatus
+            FROM dbo.tblAdminEvent e ORDER BY e.eventDate DESC, e.nEventId DESC;
+        RETURN NEXT c;
+    ELSIF action = 'EventDetails' THEN
+        OPEN c FOR SELECT e.eventTitle, e.eventDescription, e.eventStatus, coalesce(e.expiryDate, '1900-01-01') AS expiryDate
+            FROM dbo.tblAdminEvent e WHERE e.nEventId = neventid;
+        RETURN NEXT c;
+    ELSIF action = 'Insert' THEN
+        INSERT INTO dbo.tblAdminEvent (eventTitle, eventDescription, eventStatus, expiryDate)
+            VALUES (eventtitle, eventdescription, coalesce(eventstatus, '1'), to_date(nullif(expirydate, ''), 'DD/Mon/YYYY'));
+    ELSIF action = 'Edit' THEN
+        UPDATE dbo.tblAdminEvent e SET eventTitle = eventtitle, eventDescription = eventdescription,
+            eventStatus = coalesce(eventstatus, e.eventStatus), expiryDate = to_date(nullif(expirydate, ''), 'DD/Mon/YYYY')
+            WHERE e.nEventId = neventid;
+    ELSIF action = 'Delete' THEN
+        DELETE FROM dbo.tblAdminEvent e WHERE e.nEventId = neventid;
+    END IF;
+END $$;
+
+-- HomeBlank: Action GetEvents, the list Home shows.
+CREATE OR REPLACE FUNCTION dbo.spEvents(action varchar DEFAULT NULL)
+RETURNS TABLE (nEventId integer, eventTitle varchar, eventDescription text, eventDate1 text)
+LANGUAGE sql STABLE AS $$
+    SELECT e.nEventId, e.eventTitle, e.eventDescription, to_char(e.eventDate, 'DD-Mon-YYYY')
+    FROM dbo.tblAdminEvent e
+    WHERE action = 'GetEvents' AND e.eventStatus = '1' AND (e.expiryDate IS NULL OR e.expiryDate >= current_date)
+    ORDER BY e.eventDate DESC, e.nEventId DESC
+$$;
+

@@ -30,21 +30,29 @@ public class BLLDirectorMaster
         return DCDC.tblDirectorMasters.FirstOrDefault(e => e.DIN == sDIN && e.nClientId == nClientId && e.sFinYear == sFinYear);
     }
 
-    /// <summary>"Insert" adds the record; any other action saves the changes of a record read here.</summary>
+    /// <summary>
+    /// A new record (nId 0) is added; a record read here has its changes saved. The detail page
+    /// passes its Action as it came in the query string (encoded), so the action text is not relied on.
+    /// </summary>
     public void Save(tblDirectorMaster Director, string sAction)
     {
-        if (sAction == "Insert")
+        if (Director.nId == 0)
         {
             DCDC.tblDirectorMasters.InsertOnSubmit(Director);
         }
         DCDC.SubmitChanges();
     }
 
-    /// <summary>True when the DIN is already in the current client's master for the year.</summary>
+    /// <summary>
+    /// True when the DIN is already in the current client's master for the year, in a record
+    /// other than the one the detail page is editing (its query string ID).
+    /// </summary>
     public bool IsExistDIN(string sDIN, string sFinYear)
     {
         int nClientId = Convert.ToInt32(HttpContext.Current.Session["ClientId"]);
-        return DCDC.tblDirectorMasters.Any(e => e.DIN == sDIN && e.nClientId == nClientId && e.sFinYear == sFinYear);
+        string sId = HttpContext.Current.Request.QueryString["ID"];
+        int nEditId = sId == null ? 0 : Convert.ToInt32(new Decode().QueryStringDecode(sId));
+        return DCDC.tblDirectorMasters.Any(e => e.DIN == sDIN && e.nClientId == nClientId && e.sFinYear == sFinYear && e.nId != nEditId);
     }
 
     public bool CheckExist(string sDIN, string sFinYear)

@@ -45,4 +45,14 @@ public class clsAdminUsers
             objMain.ExecuteNonQuery("spAdminLogin", CommandType.StoredProcedure, hst);
         }
     }
+
+    /// <summary>True when the admin user may open the page (app-relative path, "?Reset=..." included).</summary>
+    public bool CheckPermission(string sPath, string sUserId)
+    {
+        Hashtable hst = new Hashtable();
+        hst.Add("Action", "checkUserRight");
+        hst.Add("nUserId", sUserId);
+        hst.Add("sModuleLink", sPath);
+        return Convert.ToString(objMain.ExecuteScalar("spAdminLogin", CommandType.StoredProcedure, hst)) == "True";
+    }
 }

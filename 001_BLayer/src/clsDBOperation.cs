@@ -1484,6 +1484,7 @@ public class clsDBOperation
             SmtpServer.Credentials = myCreds;
             SmtpServer.EnableSsl = EnableSSL;
             MailMessage msg = new MailMessage(MailFrom, MailTo, Subject, Message);
+            msg.From = new MailAddress(MailFrom, Displayname);
             if (Attachedfile != "")
             {
                 // Only files that exist are attached, and a missing one is skipped silently.
@@ -1527,6 +1528,7 @@ public class clsDBOperation
             SmtpServer.Credentials = myCreds;
             SmtpServer.EnableSsl = EnableSSL;
             MailMessage msg = new MailMessage(MailFrom, MailTo, Subject, Message);
+            msg.From = new MailAddress(MailFrom, Displayname);
 
            
             if (dtAttachment != null && dtAttachment.Rows.Count > 0)

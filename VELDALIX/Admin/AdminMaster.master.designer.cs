@@ -1,0 +1,4 @@
+public partial class Admin_AdminMaster
+{
+    protected global::System.Web.UI.WebControls.Label lblusername;
+}

@@ -1,0 +1,35 @@
+<%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" Inherits="Forms_frmViewUsers" Title="" Theme="skinfile" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
+    <table width="100%" cellpadding="2" cellspacing="2" border="0">
+        <tr>
+            <td class="pageHeading"><asp:Label ID="Label1" runat="server" Text="User Master"></asp:Label></td>
+        </tr>
+        <tr>
+            <td>
+                <table id="tblMessage" runat="server" width="100%" class="msgStyle" visible="false">
+                    <tr><td><asp:Label ID="ltMessage" runat="server"></asp:Label></td></tr>
+                </table>
+            </td>
+        </tr>
+        <tr>
+            <td><asp:Button ID="btnAddUser" runat="server" SkinID="BtnBlue" Text="Add User" OnClick="btnAddUser_Click" /></td>
+        </tr>
+        <tr>
+            <td>
+                <asp:Repeater ID="rptOscarNominees" runat="server">
+                    <HeaderTemplate><table width="100%" class="grid"><tr><th>View</th><th>Edit</th><th>Delete</th><th>Login Id</th><th>Name</th></tr></HeaderTemplate>
+                    <ItemTemplate>
+                        <tr>
+                            <td><asp:ImageButton ID="imgSelect" runat="server" ImageUrl="~/Images/view.png" AlternateText="View" CommandArgument='<%# Eval("nUserId") %>' OnClick="imgSelect_Click" /></td>
+                            <td><asp:ImageButton ID="imgEdit" runat="server" ImageUrl="~/Images/edit.png" AlternateText="Edit" CommandArgument='<%# Eval("nUserId") %>' OnClick="imgEdit_Click" /></td>
+                            <td><asp:ImageButton ID="imgDelete" runat="server" ImageUrl="~/Images/delete.png" AlternateText="Delete" CommandArgument='<%# Eval("nUserId") %>' OnClick="imgDelete_Click" OnClientClick="return confirm('Are you sure you want to delete this record?');" /></td>
+                            <td><asp:Label ID="Label2" runat="server" Text='<%# Eval("sLoginId") %>'></asp:Label></td>
+                            <td><%# Eval("sUserFirstName") %> <%# Eval("sUserLastName") %></td>
+                        </tr>
+                    </ItemTemplate>
+                    <FooterTemplate></table></FooterTemplate>
+                </asp:Repeater>
+            </td>
+        </tr>
+    </table>
+</asp:Content>
