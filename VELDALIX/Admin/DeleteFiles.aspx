@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Admin/AdminMaster.master" AutoEventWireup="true"
-    CodeFile="DeleteFiles.aspx.cs" Inherits="Admin_DeleteFiles" EnableEventValidation="false"
+    Inherits="Admin_DeleteFiles" EnableEventValidation="false"
     Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>

@@ -21,14 +21,6 @@ public class Admin_OnlineBackup : System.Web.UI.Page, System.Web.SessionState.IR
     protected HtmlTableRow trBackup;
 
     BackupRestore BkRst = new BackupRestore();
-    protected DefaultProfile Profile
-    {
-        get { return (DefaultProfile)Context.Profile; }
-    }
-    protected ASP.global_asax ApplicationInstance
-    {
-        get { return (ASP.global_asax)Context.ApplicationInstance; }
-    }
 
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -15,6 +15,7 @@ public partial class SQLQuery : System.Web.UI.Page
 {
     DbLayer.DataClasses1DataContext DCDC = new DbLayer.DataClasses1DataContext();
     clsDBOperation objMain = new clsDBOperation();
+    int iCurSearPgIdx;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (clsVersion.IsSAAS())

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Admin/AdminMaster.master" AutoEventWireup="true"
-    CodeFile="~/SQLQuery.aspx.cs" Inherits="SQLQuery" EnableEventValidation="false"
+    Inherits="SQLQuery" EnableEventValidation="false"
     Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="Server">
@@ -23,6 +23,7 @@
                     <td colspan="4" style="width: 100%">
                         <asp:TextBox ID="txtQuery" runat="server" EnableTheming="false" TextMode="MultiLine"
                             Height="60px" Width="100%"></asp:TextBox>
+                        <asp:HiddenField ID="hdnQuery" runat="server" />
                     </td>
                 </tr>
                 <tr>

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Admin/AdminMaster.master" AutoEventWireup="true"
-    CodeBehind="ErrorMsg.aspx.cs" Inherits="Admin_ErrorMsg" EnableEventValidation="false"
+    Inherits="Admin_ErrorMsg" EnableEventValidation="false"
     Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="Server">
