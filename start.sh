@@ -53,7 +53,9 @@ python3 "$ROOT/stubs/OnlineServices/online.py" $ONLINEPORT "$SITE" "$RUN" >"$RUN
 wait_port $ONLINEPORT
 
 # mail: a real SMTP server (aiosmtpd) keeping each message in the Maildir $RUN/mail
-/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:${SMTPPORT:-2525} -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/logs/smtp.log" 2>&1 & echo $! >"$RUN/smtp.pid"
+# (lines up to 20,000 characters, as mail servers accept: the program sends long HTML lines unwrapped)
+/usr/bin/python3 -c 'import aiosmtpd.smtp, aiosmtpd.__main__ as m; aiosmtpd.smtp.SMTP.line_length_limit = 20000; m.main()' \
+  -n -l 127.0.0.1:${SMTPPORT:-2525} -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/logs/smtp.log" 2>&1 & echo $! >"$RUN/smtp.pid"
 wait_port ${SMTPPORT:-2525}
 
 # the site

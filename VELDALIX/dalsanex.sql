@@ -546,7 +546,7 @@ INSERT INTO dbo.tblListItem (nListId, nListItemId, sListItemName) VALUES
     (4, 1, 'Having share capital'), (4, 2, 'Not having share capital'),
     (5, 1, 'Public'), (5, 2, 'Private'),
     (6, 1, 'XBRL Single User'), (6, 2, 'XBRL Multi User'),
-    (7, 1, '2012-2013'), (7, 2, '2013-2014'), (7, 3, '2014-2015'), (7, 4, '2015-2016'),
+    (7, 2012, '2012-2013'), (7, 2013, '2013-2014'), (7, 2014, '2014-2015'), (7, 2015, '2015-2016'),
     (25, 1, 'Individual'), (25, 2, 'Auditor''s firm')
 ON CONFLICT DO NOTHING;
 
@@ -664,7 +664,7 @@ BEGIN
         UPDATE dbo.tblClientMaster T SET nStatus = 0 WHERE T.nClientId = nclientid AND T.uCompID = ucompid;
     ELSIF action = 'GetClientList' THEN
         OPEN c FOR SELECT row_number() OVER (ORDER BY V.nClientId) AS SNO, V.nClientId, V.uCompID, V.sClientCode, V.sCIN,
-            V.sCompanyName, V.sPermanentAccountNo, V.CompanyType, V.TaxonomyType, V.FullAddress, V.nCompanyType
+            V.sCompanyName, V.sPermanentAccountNo, V.CompanyType, V.TaxonomyType, V.FullAddress, V.nCompanyType, V.sCountryName
             FROM dbo.vwClientMaster V WHERE V.uCompID = ucompid AND V.nStatus <> 0
             AND (coalesce(ncompanytype, 0) = 0 OR V.nCompanyType = ncompanytype) ORDER BY V.nClientId;
     ELSIF action = 'GetClientById' THEN
@@ -1317,6 +1317,26 @@ BEGIN
             WHERE ' || CASE WHEN action = 'FillGrid' THEN 'LH.LogoutTime IS NULL ' ELSE '1 = 1 ' || coalesce(query, '') END
             || ' ORDER BY LH.LoginTime DESC, LH.nId DESC';
         RETURN NEXT c;
+    ELSIF action IN ('GetCompanyDetails', 'CompanyDetails') THEN
+        OPEN c FOR EXECUTE 'SELECT * FROM (SELECT US.nUserId AS UserId, CO.sCompanyId AS CompanyId, CO.sCompanyName AS CompanyName,
+                CD.CompanyType, trim(coalesce(US.sUserFirstName, '''') || '' '' || coalesce(US.sUserLastName, '''')) AS PersonName,
+                US.sUserFirstName AS FirstName, US.sLoginId, US.sPassword, US.sScrAnswer, Q.sQuestion AS sScrQuestion,
+                (SELECT D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = CO.uCompID AND D.nItemID = 8 LIMIT 1) AS EmailId,
+                (SELECT D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = CO.uCompID AND D.nItemID = 7 LIMIT 1) AS MobileNumber,
+                concat_ws('', '', nullif(CD.sOfficeNo, ''''), nullif(CD.sBuildingNo, ''''), nullif(CD.sBuildingName, ''''),
+                    nullif(CD.sArea, ''''), S.sStateName, nullif(CD.sPIN, '''')) AS FullAddress,
+                CASE WHEN EXISTS (SELECT 1 FROM dbo.tblLoginHistory H WHERE H.nUserId = US.nUserId AND H.LogoutTime IS NULL)
+                    THEN ''Logged in'' ELSE ''Logged out'' END AS Display
+            FROM dbo.tblUsers US JOIN dbo.tblCompany CO ON CO.uCompID = US.uCompID
+            LEFT JOIN dbo.tblCompanyAddress CD ON CD.uCompID = CO.uCompID LEFT JOIN dbo.tblTxStateMaster S ON S.nStateId = CD.nStateID
+            LEFT JOIN dbo.tblSecretQuestion Q ON Q.nQuestionId = US.nScrQestionId) T WHERE '
+            || CASE WHEN action = 'CompanyDetails' THEN 'T.UserId = $1' ELSE 'T.UserId IN (SELECT L.UserId FROM (SELECT U.nUserId AS UserId,
+                lower(C.sCompanyId) AS CompanyId, lower(C.sCompanyName) AS CompanyName, lower(U.sUserFirstName) AS FirstName,
+                (SELECT lower(D.sItemValue) FROM dbo.tblContactDetail D WHERE D.uCompID = C.uCompID AND D.nItemID = 8 LIMIT 1) AS EmailId,
+                (SELECT lower(D.sItemValue) FROM dbo.tblContactDetail D WHERE D.uCompID = C.uCompID AND D.nItemID = 7 LIMIT 1) AS MobileNumber
+                FROM dbo.tblUsers U JOIN dbo.tblCompany C ON C.uCompID = U.uCompID) L WHERE 1 = 1 ' || lower(coalesce(query, '')) || ')' END
+            || ' ORDER BY T.CompanyId, T.UserId' USING nuserid;
+        RETURN NEXT c;
     END IF;
 END $$;
 
@@ -1368,3 +1388,332 @@ LANGUAGE sql STABLE AS $$
     ORDER BY e.eventDate DESC, e.nEventId DESC
 $$;
 
+
+-- ---- Licence and registration (J7, J8, J9) ----
+
+-- Licence detail (J8): the firm's client companies with the returns of the year that count against the licence
+-- (a standalone or consolidated audit information record of the year), and the number of sub users (users other
+-- than the administrator, as the user list shows them).
+CREATE OR REPLACE FUNCTION dbo.spLicenseDetail(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, sfinyear varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; c2 refcursor;
+BEGIN
+    IF action = 'CmpnyDetail' THEN
+        OPEN c FOR SELECT CM.sClientCode, CM.sCompanyName, CM.sCIN,
+            (EXISTS (SELECT 1 FROM dbo.tblAuditInformation A WHERE A.uCompID = ucompid AND A.nClientId = CM.nClientId
+                AND A.sFinYear = sfinyear AND A.nIsConsolidate = 0))::int AS standalone,
+            (EXISTS (SELECT 1 FROM dbo.tblAuditInformation A WHERE A.uCompID = ucompid AND A.nClientId = CM.nClientId
+                AND A.sFinYear = sfinyear AND A.nIsConsolidate = 1))::int AS consolidate,
+            0 AS costaudit
+            FROM dbo.tblClientMaster CM WHERE CM.uCompID = ucompid AND CM.nStatus <> 0 ORDER BY CM.sClientCode;
+        RETURN NEXT c;
+        OPEN c2 FOR SELECT count(*)::int AS UserCount FROM dbo.tblUsers U
+            WHERE U.uCompID = ucompid AND U.sLoginId <> 'Administrator' AND U.UserType IS NULL;
+        RETURN NEXT c2;
+    END IF;
+END $$;
+
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (420, 400, 'License Detail', '~/Forms/frmLicenseDetail.aspx') ON CONFLICT DO NOTHING;
+
+-- ---- Company settings (J15, J17) ----
+
+-- ===== helper settings: group companies (J15), per-company report options (J17) =====
+
+-- Company menu
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (103, 100, 'Holding / Subsidiary Company', '~/Forms/frmClientDetail.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (104, 100, 'MCA Option', '~/Forms/FrmOption.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy) VALUES (105, 100, 'Custom Report', '~/Forms/CustomUserMaster.aspx', 'CI') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (106, 100, 'Parent-child Exempted', '~/Forms/frmDalsanexPreChildExe.aspx') ON CONFLICT DO NOTHING;
+
+-- frmClientDetail refuses a group company already entered (LINQ: name, CIN and country equal); SQL Server compares
+-- the text without regard to case, so these columns do too.
+CREATE COLLATION IF NOT EXISTS dbo.ci (provider = icu, locale = 'und-u-ks-level2', deterministic = false);
+ALTER TABLE dbo.tblClientDetail ALTER COLUMN sCompName TYPE varchar(200) COLLATE dbo.ci,
+    ALTER COLUMN sCinNumber TYPE varchar(50) COLLATE dbo.ci;
+
+-- FrmOption: auto-update of the balance sheet / P&L per client, year and report type ('0' = on, '1' = off).
+CREATE TABLE IF NOT EXISTS dbo.tblMCAOption (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0,
+    AutoUpdateBS varchar(1) NOT NULL DEFAULT '0',
+    AutoUpdatePL varchar(1) NOT NULL DEFAULT '0',
+    InsertUserId integer,
+    dInsertDate timestamp NOT NULL DEFAULT now()
+);
+
+CREATE OR REPLACE FUNCTION dbo.spMCAOption(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL,
+    insertuserid integer DEFAULT NULL, nid integer DEFAULT NULL, autoupdatebs varchar DEFAULT NULL, autoupdatepl varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; n integer := nid;
+BEGIN
+    IF action = 'Save' THEN
+        INSERT INTO dbo.tblMCAOption AS T (uCompID, nClientId, sFinYear, nIsConsolidate, AutoUpdateBS, AutoUpdatePL, InsertUserId)
+        VALUES (ucompid, nclientid, sfinyear, coalesce(nisconsolidate, 0), autoupdatebs, autoupdatepl, insertuserid) RETURNING T.nId INTO n;
+    ELSIF action = 'Update' THEN
+        UPDATE dbo.tblMCAOption T SET AutoUpdateBS = autoupdatebs, AutoUpdatePL = autoupdatepl, InsertUserId = insertuserid,
+            dInsertDate = now() WHERE T.nId = nid AND T.uCompID = ucompid;
+    END IF;
+    IF action IN ('Save', 'Update') THEN
+        OPEN c FOR SELECT n AS nID;
+    ELSIF action = 'GetRecord' THEN
+        OPEN c FOR SELECT T.nId, T.AutoUpdateBS, T.AutoUpdatePL FROM dbo.tblMCAOption T WHERE T.uCompID = ucompid
+            AND T.nClientId = nclientid AND T.sFinYear = sfinyear AND T.nIsConsolidate = coalesce(nisconsolidate, 0) ORDER BY T.nId;
+    ELSIF action = 'AutoUpdateStates' THEN
+        OPEN c FOR SELECT CASE WHEN reporttype = 'BS' THEN T.AutoUpdateBS ELSE T.AutoUpdatePL END AS AutoUpdateStates
+            FROM dbo.tblMCAOption T WHERE T.uCompID = ucompid AND T.nClientId = nclientid AND T.sFinYear = sfinyear
+            AND T.nIsConsolidate = coalesce(nisconsolidate, 0) ORDER BY T.nId;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- CustomUserMaster: which SY forms go into the balance sheet (BS), the P&L (PL) or both, per client, year and report type.
+ALTER TABLE dbo.tblSYFormMaster ADD COLUMN IF NOT EXISTS IsTupple integer NOT NULL DEFAULT 0;
+ALTER TABLE dbo.tblSYFormMaster ADD COLUMN IF NOT EXISTS ReportStatus varchar(10) NOT NULL DEFAULT '';
+UPDATE dbo.tblSYFormMaster M SET ReportStatus = v.s FROM (VALUES ('100100', 'BS'), ('100101', 'Both')) v(n, s)
+WHERE M.FormNumber = v.n AND M.ReportStatus = '';
+-- 2010-2011: the forms of the first MCA taxonomy (FormId, FormName, Status in this order: the page copies them with *).
+CREATE TABLE IF NOT EXISTS dbo.tblCustomMaster (
+    FormId varchar(10) PRIMARY KEY,
+    FormName varchar(200),
+    Status varchar(10) NOT NULL DEFAULT ''
+);
+CREATE TABLE IF NOT EXISTS dbo.tblCustomClientData (
+    nCompId varchar(50) NOT NULL,
+    nClientId integer NOT NULL,
+    nFinYear varchar(20) NOT NULL,
+    IsConsolidated varchar(1) NOT NULL,
+    FormId varchar(10) NOT NULL,
+    FormName varchar(200),
+    Status varchar(10)
+);
+
+-- GetCustomReportList: the client's saved choices, else each (non-tuple) form's own report.
+CREATE OR REPLACE FUNCTION dbo.spCustomReportlist(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'GetCustomReportList' THEN
+        IF EXISTS (SELECT 1 FROM dbo.tblCustomClientData D WHERE D.nCompId = compid AND D.nClientId = clientid
+                   AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated) THEN
+            OPEN c FOR SELECT D.FormId, D.FormName, D.Status FROM dbo.tblCustomClientData D WHERE D.nCompId = compid
+                AND D.nClientId = clientid AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated ORDER BY D.FormId;
+        ELSE
+            OPEN c FOR SELECT M.FormNumber AS FormId, M.FormName, M.ReportStatus AS Status FROM dbo.tblSYFormMaster M
+                WHERE M.ReportStatus <> '' AND M.IsTupple = 0 ORDER BY M.FormNumber;
+        END IF;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- frmDalsanexPreChildExe: the business rules' parent-child elements (ParentId 0 = a parent at the top, else the
+-- parent's nID; NULL = not in such a rule) and the ones a client exempts from its XBRL output.
+ALTER TABLE dbo.tblSYFormDetail ADD COLUMN IF NOT EXISTS ParentId integer;
+UPDATE dbo.tblSYFormDetail SET ParentId = 0 WHERE FormNameId = '100100' AND Name = 'ShareholdersFunds' AND ParentId IS NULL;
+UPDATE dbo.tblSYFormDetail D SET ParentId = P.nID FROM dbo.tblSYFormDetail P
+WHERE P.FormNameId = '100100' AND P.Name = 'ShareholdersFunds' AND D.FormNameId = '100100'
+  AND D.Name IN ('ShareCapital', 'ReservesAndSurplus') AND D.ParentId IS NULL;
+CREATE TABLE IF NOT EXISTS dbo.tblMCAPreChildExe (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0,
+    Id integer NOT NULL,
+    IsChecked integer NOT NULL DEFAULT 1,
+    InsertUserId integer,
+    dInsertDate timestamp NOT NULL DEFAULT now()
+);
+
+-- Report: the exempted element ids as one comma-separated list (the reports put it in "nID not in (...)").
+CREATE OR REPLACE FUNCTION dbo.spMCAPreChildExe(action varchar DEFAULT NULL, compid uuid DEFAULT NULL, clientid integer DEFAULT NULL,
+    finyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, id integer DEFAULT NULL,
+    ischecked integer DEFAULT NULL, insertuserid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'Delete' THEN
+        DELETE FROM dbo.tblMCAPreChildExe E WHERE E.uCompID = compid AND E.nClientId = clientid AND E.sFinYear = finyear
+            AND E.nIsConsolidate = coalesce(nisconsolidate, 0);
+    ELSIF action = 'Save' THEN
+        INSERT INTO dbo.tblMCAPreChildExe (uCompID, nClientId, sFinYear, nIsConsolidate, Id, IsChecked, InsertUserId)
+        VALUES (compid, clientid, finyear, coalesce(nisconsolidate, 0), id, coalesce(ischecked, 1), insertuserid);
+    ELSIF action = 'GetPreChildElements' THEN
+        OPEN c FOR SELECT D.nID AS Id, D.Label, D.ParentId AS nPid,
+            EXISTS (SELECT 1 FROM dbo.tblMCAPreChildExe E WHERE E.Id = D.nID AND E.uCompID = compid AND E.nClientId = clientid
+                    AND E.sFinYear = finyear AND E.nIsConsolidate = coalesce(nisconsolidate, 0) AND E.IsChecked = 1) AS IsChecked
+            FROM dbo.tblSYFormDetail D WHERE D.ParentId IS NOT NULL ORDER BY D.nID;
+    ELSIF action = 'Report' THEN
+        OPEN c FOR SELECT string_agg(E.Id::text, ',' ORDER BY E.Id) AS ParentChildList FROM dbo.tblMCAPreChildExe E
+            WHERE E.uCompID = compid AND E.nClientId = clientid AND E.sFinYear = finyear
+            AND E.nIsConsolidate = coalesce(nisconsolidate, 0) AND E.IsChecked = 1;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- frmClientDetail lists the companies of a type with their country (sCountryName): spClientMaster as in the base script, GetClientList extended.
+
+-- ---- Backup, restore and repair (J52, J53) ----
+
+-- ===== Backup / restore (J52) =====
+-- sp_ClientWiseBackUpRestore: GetTableName lists the tables of one company's data (the masters first, then every
+-- table kept per client, year and standalone/consolidated); GetTableData returns one table's rows of that company,
+-- in column order (tblClientMaster without nClientId, which the restore script takes from the identity).
+CREATE OR REPLACE FUNCTION dbo.sp_ClientWiseBackUpRestore(action varchar DEFAULT NULL, taxonomy varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, tablename varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := 'c0'; cols text; y int := left(sfinyear, 4)::int;
+    py text := (y - 1)::text || CASE WHEN sfinyear LIKE '%-%' THEN '-' ELSE '' END || y::text;
+BEGIN
+    IF action = 'GetTableName' THEN
+        OPEN c FOR SELECT t.n AS InsertTableName, t.n AS TableName FROM (
+            SELECT v.o, v.n FROM (VALUES (0, 'tblClientMaster'), (1, 'tblAuditorMaster'), (1, 'tblDirectorMaster')) v(o, n)
+            UNION ALL
+            SELECT 2, coalesce((SELECT name FROM public.tds_names WHERE lname = k.table_name), k.table_name)
+            FROM information_schema.columns k WHERE k.table_schema = 'dbo'
+                AND k.column_name IN ('ucompid', 'nclientid', 'sfinyear', 'nisconsolidate')
+            GROUP BY k.table_name HAVING count(*) = 4) t ORDER BY t.o, t.n;
+    ELSIF action = 'GetTableData' THEN
+        SELECT string_agg(quote_ident(k.column_name), ',' ORDER BY k.ordinal_position) INTO cols
+        FROM information_schema.columns k WHERE k.table_schema = 'dbo' AND k.table_name = lower(tablename)
+            AND (lower(tablename) <> 'tblclientmaster' OR k.column_name <> 'nclientid');
+        OPEN c FOR EXECUTE format('SELECT %s FROM dbo.%I WHERE ucompid = $1', cols, lower(tablename))
+            || CASE lower(tablename) WHEN 'tblauditormaster' THEN ''
+                    WHEN 'tblclientmaster' THEN ' AND nclientid = $2'
+                    WHEN 'tbldirectormaster' THEN ' AND nclientid = $2 AND sfinyear IN ($3, $4)'
+                    ELSE ' AND nclientid = $2 AND sfinyear IN ($3, $4) AND nisconsolidate = $5' END
+            USING ucompid, nclientid, sfinyear, py, nisconsolidate;
+    END IF;
+    RETURN NEXT c;
+END $$;
+
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (320, 300, 'Backup', '~/Forms/BackupRestore.aspx?Type=Backup') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (321, 300, 'Restore', '~/Forms/BackupRestore.aspx?Type=Restore') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (322, 300, 'Repair Data', '~/Forms/frmRepairData.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (323, 300, 'Previous Year Re-import', '~/Forms/frmClinetInfo.aspx') ON CONFLICT DO NOTHING;
+
+-- ===== Repair a year's data (J53) =====
+-- The C&I 2018-19 form tables (tblSYnew<form>) that frmRepairData and frmClinetInfo move between year spellings: each
+-- keeps one company's rows per client, year and standalone/consolidated. Only those key columns here; a form's own
+-- columns come with its data-entry page.
+DO $$
+DECLARE f text;
+BEGIN
+    FOREACH f IN ARRAY string_to_array('100100, 100200, 100300, 100400, 200100, 200101, 200102, 200200, 200201, 200300, 200301, 200302, 200400, 200401, 200500, 200501, 200600, 200601, 200602, 200603, 200604, 200605, 200606, 200607, 200608, 200609, 200700, 200701, 200702, 200703, 200800, 200900, 201000, 201001, 201002, 201100, 201101, 201102, 201103, 201200, 201201, 201300, 201301, 201302, 201303, 201304, 201400, 201401, 201402, 201403, 201404, 201500, 201501, 201502, 201503, 201600, 201601, 201700, 201800, 201900, 202000, 202001, 202100, 202101, 202102, 202200, 202300, 202301, 202400, 202401, 202402, 202403, 202500, 202501, 202502, 202503, 202600, 202601, 202602, 202700, 202800, 202801, 202802, 202803, 300100, 300200, 300300, 300400, 300401, 300402, 300403, 300500, 300600, 300601, 300602, 300603, 300604, 300605, 300606, 300700, 300701, 300800, 300900, 301000, 301001, 301002, 400100, 400101, 400200, 400201, 400202, 400300, 400301, 400302, 400400, 400401, 400402, 400403, 400404, 400405, 400406, 400407, 400408, 400409, 400410, 400411, 400412, 400413, 400414, 400415, 400416, 400417, 400500, 400501, footnote, sy202401, sy202402, sy202403, textblock', ', ') LOOP
+        EXECUTE format('CREATE TABLE IF NOT EXISTS dbo.%I (nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, '
+            'nClientId integer NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0, sFinYear varchar(20), uInsertBy integer, dInsertDate timestamp DEFAULT now())', 'tblsynew' || f);
+    END LOOP;
+END $$;
+
+-- ---- Admin back office: companies, registrations, SQL, housekeeping (J56, J58, J60, J61) ----
+-- Admin back office, part 2 (J56, J58, J60, J61).
+-- passwordencrypt.aspx (hosted edition) encrypts the passwords of users whose PwdFlag is 0 or unset, rows an older
+-- version left; rows this version writes are marked done (1) and keep the password as its login compares it.
+ALTER TABLE dbo.tblUsers ADD COLUMN IF NOT EXISTS PwdFlag integer DEFAULT 1;
+
+-- Company search and details of the admin back office (GetCompanyDetails, CompanyDetails): spLoginHistory, whole
+-- procedure, with the Actions GetCompanyDetails (registered users matching the page's "AND <column> like .." clauses over
+-- CompanyId, CompanyName, EmailId, MobileNumber, FirstName, matched without regard to case as SQL Server does) and
+-- CompanyDetails (one user, by nUserId) added.
+-- Online registration records of the hosted edition (RegistrationOnline, RegistrationOnlineIMS, RegistrationDetail,
+-- ChangeUserCIN): the admin lists, saves and deletes them. A record is no licence: GetRegDetail (clsGeneralInfo's
+-- licence session) finds none, since registration is the licence service's, which refuses here.
+CREATE TABLE IF NOT EXISTS dbo.tblRegistrationOnline (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    CompanyId varchar(100),
+    uCompId uuid NOT NULL,
+    sFinYear varchar(20),
+    ProductId integer,
+    NoOfReturn integer,
+    NoofSubUsers integer,
+    NameSalesPerson varchar(200),
+    InsertUserId integer,
+    dInsertDate timestamp NOT NULL DEFAULT now()
+);
+
+CREATE OR REPLACE FUNCTION dbo.spRegistrationOnline(action varchar DEFAULT NULL, query text DEFAULT NULL, nid integer DEFAULT NULL,
+    companyid varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, sfinyear varchar DEFAULT NULL, prodectid integer DEFAULT NULL,
+    noofreturn integer DEFAULT NULL, noofsubusers integer DEFAULT NULL, namesalesperson varchar DEFAULT NULL,
+    insertuserid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'GetcompanyDetails' THEN
+        -- query: clauses "AND <column> = '..'" over the columns below, matched without regard to case as SQL Server does.
+        OPEN c FOR EXECUTE 'WITH T AS (SELECT row_number() OVER () AS nRow, CO.uCompID AS CompID, CO.sCompanyId AS CompanyID,
+                CD.CompanyType, R.nId AS RegRecordId, R.ProductId, P.sListItemName AS ProductName, R.sFinYear,
+                R.sFinYear AS LicRegYear, R.NoOfReturn AS NoofReturnAllow, R.NoofSubUsers AS NoofSubUser,
+                R.NameSalesPerson AS NameOfSalesPerson, CASE WHEN R.nId IS NULL THEN ''Unregistered'' ELSE ''Registered'' END AS Display
+            FROM dbo.tblCompany CO LEFT JOIN dbo.tblCompanyAddress CD ON CD.uCompID = CO.uCompID
+            LEFT JOIN dbo.tblRegistrationOnline R ON R.uCompId = CO.uCompID
+            LEFT JOIN dbo.tblListItem P ON P.nListId = 6 AND P.nListItemId = R.ProductId)
+            SELECT T.* FROM T WHERE T.nRow IN (SELECT L.nRow FROM (SELECT nRow, lower(CompanyID) AS CompanyId,
+                lower(CompanyType) AS CompanyType, lower(Display) AS Display, ProductId, LicRegYear FROM T) L WHERE 1 = 1 '
+            || lower(coalesce(query, '')) || ') ORDER BY T.CompanyID';
+        RETURN NEXT c;
+    ELSIF action = 'Save' THEN
+        INSERT INTO dbo.tblRegistrationOnline (CompanyId, uCompId, sFinYear, ProductId, NoOfReturn, NoofSubUsers, NameSalesPerson, InsertUserId)
+            VALUES (companyid, ucompid, sfinyear, prodectid, noofreturn, noofsubusers, namesalesperson, insertuserid);
+        OPEN c FOR SELECT 'Record saved successfully !'::varchar AS Msg;
+        RETURN NEXT c;
+    ELSIF action = 'Update' THEN
+        UPDATE dbo.tblRegistrationOnline R SET sFinYear = sfinyear, ProductId = prodectid, NoOfReturn = noofreturn,
+            NoofSubUsers = noofsubusers, NameSalesPerson = namesalesperson, InsertUserId = insertuserid WHERE R.nId = nid;
+        OPEN c FOR SELECT 'Record updated successfully !'::varchar AS Msg WHERE FOUND;
+        RETURN NEXT c;
+    ELSIF action = 'GetRegDetail' THEN
+        OPEN c FOR SELECT R.uCompId, R.sFinYear, R.ProductId, R.NoOfReturn, R.NoofSubUsers FROM dbo.tblRegistrationOnline R WHERE false;
+        RETURN NEXT c;
+    END IF;
+END $$;
+
+-- Companies signed up for mapping to IMS accounts (DalsanexIMSMapping; rows written at sign-up), and their details.
+CREATE TABLE IF NOT EXISTS dbo.tblexbaceimsmapped (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    ucompid uuid NOT NULL,
+    exbacecompanyid varchar(100),
+    imscompanyid bigint,
+    imspersonid bigint,
+    Password varchar(200),
+    isemailverified integer NOT NULL DEFAULT 0,
+    ismobileverified integer NOT NULL DEFAULT 0,
+    isimsmapped integer NOT NULL DEFAULT 0,
+    iscompanynew integer NOT NULL DEFAULT 1
+);
+
+CREATE OR REPLACE FUNCTION dbo.spISExistEmailMobile(action varchar DEFAULT NULL, emailid varchar DEFAULT NULL,
+    mobileno varchar DEFAULT NULL, ucompid uuid DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'Mapped' THEN
+        OPEN c FOR SELECT M.exbacecompanyid AS dalsanexCompanyID, CO.sCompanyName AS scompanyName,
+                CASE WHEN M.isimsmapped = 1 THEN 'Mapped' ELSE 'Not Mapped' END AS IMSMapped
+            FROM dbo.tblexbaceimsmapped M JOIN dbo.tblCompany CO ON CO.uCompID = M.ucompid
+            WHERE M.isimsmapped = 0 ORDER BY M.nId;
+        RETURN NEXT c;
+    ELSIF action = 'GetDetail' THEN
+        OPEN c FOR SELECT CO.sCompanyName AS scompanyname, CD.sOfficeNo AS sOfficeNO, CD.sBuildingNo AS SBuildingNo,
+                CD.sBuildingName AS SBuildingName, CD.sArea AS SArea, CD.nCityID, CD.sPIN AS SPIN,
+                (SELECT D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = CO.uCompID AND D.nItemID = 9 LIMIT 1) AS stdcode,
+                (SELECT D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = CO.uCompID AND D.nItemID = 6 LIMIT 1) AS PhoneNo,
+                (SELECT D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = CO.uCompID AND D.nItemID = 8 LIMIT 1) AS email,
+                (SELECT D.sItemValue FROM dbo.tblContactDetail D WHERE D.uCompID = CO.uCompID AND D.nItemID = 7 LIMIT 1) AS MobileNO,
+                U.sUserFirstName, U.sUserLastName AS sUserLastname
+            FROM dbo.tblCompany CO LEFT JOIN dbo.tblCompanyAddress CD ON CD.uCompID = CO.uCompID
+            LEFT JOIN LATERAL (SELECT * FROM dbo.tblUsers U WHERE U.uCompID = CO.uCompID ORDER BY U.nUserId LIMIT 1) U ON true
+            WHERE CO.uCompID = ucompid;
+        RETURN NEXT c;
+    END IF;
+END $$;

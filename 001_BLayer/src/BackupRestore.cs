@@ -35,7 +35,7 @@ public class BackupRestore
             }
             strSource_MdfPath = "";
             Random ro;
-            ro = new Random(999999999);
+            ro = new Random();
             strFileName = ro.Next(99999999).ToString();
             strFileDestination = "";
             if (!Directory.Exists(HttpContext.Current.Server.MapPath("~/attachments/" + strFileName + "/")))

@@ -1775,8 +1775,7 @@ public class clsDBOperation
 
             DirectoryInfo dinfo = new DirectoryInfo(HttpContext.Current.Server.MapPath("~/attachments")); 
             FileInfo[] Files = dinfo.GetFiles("*.*", SearchOption.AllDirectories);
-            // This returns the number of files found before deletion, not the number deleted.
-            beforeHoursDown = Files.Length;
+            beforeHoursDown = 0;
             Array.Sort(Files, delegate(FileInfo f1, FileInfo f2)
             { return f1.LastWriteTime.CompareTo(f2.LastWriteTime); });
             foreach (FileInfo file in Files)
@@ -1785,6 +1784,7 @@ public class clsDBOperation
                 {
 
                     file.Delete();
+                    beforeHoursDown++;
                 }
                 else
                 {

@@ -25,6 +25,11 @@ public class clsVersion
         return Setting("VersionName", "");
     }
 
+    public static string GetDownloadFile()
+    {
+        return Setting("DownloadFile", "");
+    }
+
     public static string VersionNumber()
     {
         return GetVersionName();

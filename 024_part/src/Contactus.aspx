@@ -1,6 +1,0 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true"
-    CodeFile="Contactus.aspx.cs" Inherits="Contactus" EnableEventValidation="false"
-    Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
-
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
-</asp:Content>

@@ -1,0 +1,4 @@
+public partial class Forms_CustomUserMaster
+{
+    protected global::System.Web.UI.WebControls.GridView grdeGalvevia;
+}

@@ -1,0 +1,2 @@
+USE dalsanex
+SELECT 1;

@@ -1,0 +1,5 @@
+<%@ Page Title="Flexible Solution" Language="C#" MasterPageFile="~/MasterPage.master" AutoEventWireup="true" Inherits="Aboutexbace" Theme="skinfile" StyleSheetTheme="skinfile" %>
+
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
+    <h2>Flexible Solution</h2>
+</asp:Content>
