@@ -20,9 +20,12 @@ public class Z9SiteTests
     {
         var query = new Dictionary<string, string> { ["Forms/Mesage.aspx"] = "?MessageId=" + C1HomeTests.MessageId("NoRights"),
             ["Forms/DirectorMasterDetail.aspx"] = "?Action=" + C1HomeTests.MessageId("Insert"),
-            ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com" };
-        // reached only with a licence id from the registration service, which (a licence stand-in) never gives one
-        var unreachable = new HashSet<string> { "NLPUpdateCustomerInformation.aspx" };
+            ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com",
+            ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com" };
+        // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
+        // subscriber's, from the subscriber list (N1 goes that way)
+        var unreachable = new HashSet<string> { "NLPUpdateCustomerInformation.aspx", "SignupAdditionalInfo.aspx", "UserInformation.aspx",
+            "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx" };
         var failed = new List<string>();
         foreach (var f in Directory.GetFiles(SiteDir, "*.aspx", SearchOption.AllDirectories).OrderBy(x => x))
         {

@@ -13,8 +13,9 @@ namespace BLayer
         private DataClasses1DataContext DCDC = new DataClasses1DataContext();
         private clsPropertiesFunction clsPropFunc = new clsPropertiesFunction();
 
-        public bool Save1415(clsCPfrmSignUp Prop, ref Guid ucompid)
+        public bool Save1415(clsCPfrmSignUp Prop, out Guid ucompid)
         {
+            ucompid = Guid.Empty;
             try
             {
                 tblCompany pform = clsPropFunc.getPropCompanyform(Prop);
@@ -184,6 +185,10 @@ namespace BLayer
                 if (clsVersion.IsSAAS())
                 {
                     sPasswordEncrypt = clsAdminUsers.PasswordEncrypt(sPassword);
+                }
+                else
+                {
+                    sPasswordEncrypt = sPassword;
                 }
                 var User = DCDC.tblUsers.SingleOrDefault(e => e.uCompID == new Guid(CM.uCompID.ToString()) && e.sLoginId == sLoginId);
                 User.sPassword = sPasswordEncrypt;

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="EmailConfirmation" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" EnableEventValidation="false" %>
+
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body>
+   
+
+     <form id="form1" runat="server">
+     <div><asp:Label ID="lblMsg" runat="server"></asp:Label>
+         <asp:Literal ID="litEmailID" runat="server" Text="##"></asp:Literal>
+     </div>
+    </form>
+</body>
+</html>

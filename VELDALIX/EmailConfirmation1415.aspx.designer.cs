@@ -1,0 +1,5 @@
+public partial class EmailConfirmation1415
+{
+    protected global::System.Web.UI.WebControls.Literal litEmailID;
+    protected global::System.Web.UI.HtmlControls.HtmlGenericControl div1;
+}
