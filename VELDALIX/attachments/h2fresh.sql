@@ -1,2 +1,0 @@
-USE dalsanex
-SELECT 1;
