@@ -30,11 +30,6 @@ public class clsVersion
         return Setting("DownloadFile", "");
     }
 
-    public static string VersionNumber()
-    {
-        return GetVersionName();
-    }
-
     public static string GetProductName()
     {
         return Setting("ProductName", "");
