@@ -10,7 +10,7 @@
 #   ./start.sh --fresh ...  begin with an empty database server
 set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
-# Another instance (a copy of the site with its own ports) can be run by setting SITE, RUN and the ports.
+# Another instance (a checkout of its own, or a copy of the site) can be run by setting RUN and the ports (SITE too for a copy).
 RUN=${RUN:-$ROOT/.run} SITE=${SITE:-$ROOT/VELDALIX}
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 PGPORT=${PGPORT:-5433} SQLPORT=${SQLPORT:-1433} FCGIPORT=${FCGIPORT:-9000} HTTPPORT=${HTTPPORT:-8080} ONLINEPORT=${ONLINEPORT:-8090}
@@ -58,6 +58,13 @@ wait_port $ONLINEPORT
   -n -l 127.0.0.1:${SMTPPORT:-2525} -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/logs/smtp.log" 2>&1 & echo $! >"$RUN/smtp.pid"
 wait_port ${SMTPPORT:-2525}
 
+# another instance's ports: its site is a folder of links to the site's files, with web.config pointing at them
+if [ "$SQLPORT:$ONLINEPORT" != 1433:8090 ]; then
+  rm -rf "$RUN/site"; mkdir -p "$RUN/site"
+  for f in "$SITE"/*; do [ "${f##*/}" = web.config ] || ln -s "$f" "$RUN/site/"; done
+  sed -e "s/127.0.0.1,1433;/127.0.0.1,$SQLPORT;/g" -e "s/127.0.0.1:8090/127.0.0.1:$ONLINEPORT/g" "$SITE/web.config" >"$RUN/site/web.config"
+  SITE=$RUN/site
+fi
 # the site
 fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGIPORT /printlog \
   >"$RUN/logs/fastcgi.log" 2>&1 & echo $! >"$RUN/fastcgi.pid"
