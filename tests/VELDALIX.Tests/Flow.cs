@@ -61,4 +61,27 @@ public static class Flow
         int bar = body.IndexOf('|'); // "<length>|<event validation><result>"
         return body[(bar + 1 + int.Parse(body[..bar]))..];
     }
+
+    /// <summary>Creates a company on frmSelectClientMaster (code, name and CIN as given), selects it, and picks the year,
+    /// taxonomy ("CI" or "CA") and taxonomy type ("1" Old, "2" New) on frmSelectYear, as a user does after logging in.</summary>
+    public static async Task CompanyAndYear(Browser b, string code, string name, string cin, string taxonomy, string year, string type = "2")
+    {
+        var p = await b.PostBack(await b.Get("Forms/frmSelectClientMaster.aspx"), "btnAddNew");
+        p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = "21" });
+        await b.PostBack(p, "btnSave", new()
+        {
+            ["txtClientCode"] = code, ["txtCinNummber"] = cin, ["txtClientCompanyName"] = name,
+            ["txtAddress1"] = "7 Hill Road", ["ddlDistrict"] = "44", ["txtCity"] = "Pune", ["txtPinCode"] = "411001",
+            ["txtEmailId"] = "accounts@example.com", ["txtAccountNumber"] = "AABCD1234E", ["ddlTypeofCompany"] = "1",
+            ["ddlHavingShareCapital"] = "1", ["rbClassofCompany"] = "2", ["ddlCompanyType"] = "3",
+        });
+        var list = await b.Get("Forms/frmSelectClientMaster.aspx");
+        string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(name)).OuterHtml;
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = System.Text.RegularExpressions.Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
+        p = await b.Get("Forms/frmSelectYear.aspx");
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        p = await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type });
+        if (Browser.IsError(p)) throw new Exception("year not taken: " + p.Url + "\n" + p.Text);
+    }
 }
