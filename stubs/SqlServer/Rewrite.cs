@@ -225,6 +225,8 @@ public static class Rewrite
             }
             if (x.IsSym("+") && ((i > a && t[i - 1].Kind == K.Str) || (i + 1 < b && t[i + 1].Kind == K.Str))) { Out(sb, x, "||"); continue; }
             if (x.Kind == K.Num && x.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) { Out(sb, x, "'\\x" + x.Text[2..] + "'::bytea"); continue; }
+            // column = number: SQL Server converts a text column to the number (FormNameID = 200101); an untyped literal takes the column's type
+            if (x.Kind == K.Num && i - 2 >= a && t[i - 1].IsSym("=") && IsName(t[i - 2])) { Out(sb, x, "'" + x.Text + "'"); continue; }
             Out(sb, x, x.Text);
         }
         if (limit != null) sb.Append(" LIMIT ").Append(limit);
