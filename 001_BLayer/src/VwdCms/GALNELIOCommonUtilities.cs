@@ -42,7 +42,19 @@ public enum GALNELIOValidationDataType
     Integer,
     IntegerAllowNagetive,
     String,
-    Percentage
+    Percentage,
+    None,
+    // The names the text control (~/CONTROLS/GALNELIOText.ascx) and the data-entry pages give the same kinds.
+    DateType = Date, NDate = Date, theDate = Date, Text = Date,
+    DecimalType = Double, DecimalNotNegative = Double, DecimalNotNegitive = Double, NDecimal = Double,
+    NegativeDecimal = DoubleAllowNagetive, Decimal = DoubleAllowNagetive, DNDecimal = DoubleAllowNagetive, theDecimal = DoubleAllowNagetive,
+    PositiveNumber = Currency,
+    SignedDecimal = CurrencyAllowNagetive, theAllNumeric = CurrencyAllowNagetive,
+    NumberType = Integer, SharesNotNegative = Integer, NInteger = Integer,
+    NegativeNumber = IntegerAllowNagetive, Shares = IntegerAllowNagetive, DNInteger = IntegerAllowNagetive, theNumeric = IntegerAllowNagetive,
+    AlphaType = String, NText = String, theString = String,
+    Percent = Percentage, NPercent = Percentage, theDouble = Percentage,
+    theProfitStatement = None
 }
 namespace VwdCms
 {

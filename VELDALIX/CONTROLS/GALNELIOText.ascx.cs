@@ -9,12 +9,6 @@ using System.Xml.Linq;
 using AjaxControlToolkit;
 
 /// <summary>
-/// Input kinds for CONTROLS_GALNELIOText; Page_Load selects the allowed characters, the blur check
-/// and the style from this value.
-/// </summary>
-public enum GALNELIOValidationDataType { DateType, DecimalType, NegativeDecimal, PositiveNumber, SignedDecimal, NumberType, NegativeNumber, AlphaType, Percentage, None };
-
-/// <summary>
 /// Typed input box: Page_Load sets the character filter, browser format check, footnote icon and
 /// locked or read-only styling from the properties set before it runs.
 /// </summary>
