@@ -1,4 +1,4 @@
-<%@ Page Theme="skinfile" Language="C#" AutoEventWireup="true" CodeFile="frmTagErrorList.aspx.cs" Inherits="Forms_frmTagErrorList" EnableEventValidation="false" ViewStateEncryptionMode="Always" EnableViewStateMac="true" %>
+<%@ Page Theme="skinfile" Language="C#" AutoEventWireup="true" Inherits="Forms_frmTagErrorList" EnableEventValidation="false" ViewStateEncryptionMode="Always" EnableViewStateMac="true" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 

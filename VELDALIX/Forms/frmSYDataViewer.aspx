@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" MasterPageFile="~/Forms/MasterPage.master" CodeFile="frmSYDataViewer.aspx.cs" Inherits="Forms_frmSYDataViewer" Culture="en-IN" UICulture="en-IN" Title="" Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" MasterPageFile="~/Forms/MasterPage.master" Inherits="Forms_frmSYDataViewer" Culture="en-IN" UICulture="en-IN" Title="" Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <table id="tbUpper" runat="server" cellpadding="2" cellspacing="2" style="width: 98%">

@@ -1,0 +1,4 @@
+public partial class Forms_frmTagErrorList
+{
+    protected global::System.Web.UI.WebControls.TextBox OutputTextBlock;
+}

@@ -1,0 +1,95 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+/// <summary>The C&amp;I taxonomy before 2014-15 (year 2013-2014, taxonomy type New): J21 data entry on frmSYeGalveViaNew,
+/// J23 the tag search, J24 the data viewer, for company P2SY.</summary>
+public class P2SyEntryTests
+{
+    const string Code = "P2SY", Company = "Sy Entry Private Limited";
+
+    static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        Assert.False(Browser.IsError(p), p.Html);
+        return p;
+    }
+
+    /// <summary>Logs in and picks the company (made on the first call) and the year.</summary>
+    static async Task<Browser> Open(string year = "2013-2014")
+    {
+        var b = await Flow.LoggedIn();
+        if (!(await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(Company))
+            await Flow.CompanyAndYear(b, Code, Company, "U74999MH2012PTC600002", "CI", year);
+        var list = await b.Get("Forms/frmSelectClientMaster.aspx");
+        string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(Company)).OuterHtml;
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
+        var p = await b.Get("Forms/frmSelectYear.aspx");
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = "CI" });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        Assert.Contains("main.htm", (await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }))).Html);
+        return b;
+    }
+
+    /// <summary>Opens an item of the home page's menu, as the user does.</summary>
+    static async Task<Page> FromMenu(Browser b, string item)
+    {
+        var home = await b.Get("Forms/Home.aspx");
+        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
+        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
+        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
+        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+    }
+
+    /// <summary>The value of a tag's box (GALNELIO_ the year's, GALNELIO_P_ the year before's).</summary>
+    static string Box(Page p, string box) => p.Fields()[p.Name(box + "$GALNELIOText")];
+
+    static Dictionary<string, string> Boxes(params string[] kv)
+    {
+        var d = new Dictionary<string, string>();
+        for (int i = 0; i < kv.Length; i += 2) d[kv[i] + "$GALNELIOText"] = kv[i + 1];
+        return d;
+    }
+
+    /// <summary>The text of a grid's rows, cells joined by " | ".</summary>
+    static List<string> Rows(Page p, string grid) =>
+        p.Doc.DocumentNode.Descendants("table").First(t => t.Id.EndsWith(grid)).Descendants("tr").Skip(1)
+            .Select(r => string.Join(" | ", r.Elements("td").Select(c => Regex.Replace(WebUtility.HtmlDecode(c.InnerText), "\\s+", " ").Trim()))).ToList();
+
+    [Fact]
+    public async Task J21_EnterAForm_SaveReopen_AndAClassesTableTotalsItsMembers()
+    {
+        var b = await Open();
+        var p = await FromMenu(b, "Balance Sheet");
+        Assert.Contains("Balance sheet", p.Text);
+        Assert.Contains("Previous Year", p.Text);
+        p = await Ok(b.PostBack(p, "btnOK", Boxes("GALNELIO_ShareCapital", "1000", "GALNELIO_P_ShareCapital", "900",
+            "GALNELIO_ReservesAndSurplus", "250", "GALNELIO_TradePayables", "75")));
+        Assert.Contains("Record saved successfully", p.Html);
+        p = await FromMenu(b, "Balance Sheet");
+        Assert.Equal(("1000", "900", "250", "75"), (Box(p, "GALNELIO_ShareCapital"), Box(p, "GALNELIO_P_ShareCapital"),
+            Box(p, "GALNELIO_ReservesAndSurplus"), Box(p, "GALNELIO_TradePayables")));
+        Assert.Equal("Update", p.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith("btnOK")).GetAttributeValue("value", ""));
+
+        // the classes of share capital are records of a table under an axis: each class's parent member totals its children
+        p = await FromMenu(b, "Share Capital");
+        foreach (var (member, shares, value) in new[] { ("EquitySharesWithVotingRightsMember", "1000", "10000"), ("EquitySharesWithDifferentialVotingRightsMember", "400", "4000") })
+        {
+            var add = p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Add Record");
+            var rec = await Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(add.GetAttributeValue("href", ""))).ToString()));
+            var set = Boxes("GALNELIO_NumberOfSharesAuthorised", shares, "GALNELIO_ValueOfSharesAuthorised", value);
+            set["axis_ClassesOfShareCapitalAxis"] = member;
+            p = await Ok(b.PostBack(rec, "btnOK", set));
+        }
+        Assert.EndsWith("frmId=200100", p.Url.ToString());
+        Assert.Equal(new[]
+        {
+            "Modify | 2013-2014 | EquitySharesWithVotingRightsMember | 1000 | 10000",
+            "Modify | 2013-2014 | EquitySharesMember | 1400 | 14000",
+            "Modify | 2013-2014 | ClassesOfShareCapitalDomain | 1400 | 14000",
+            "Modify | 2013-2014 | EquitySharesWithDifferentialVotingRightsMember | 400 | 4000",
+        }.Order(), Rows(p, "grv_200101").Order());
+    }
+}
