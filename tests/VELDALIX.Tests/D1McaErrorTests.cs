@@ -6,7 +6,7 @@ using Xunit;
 namespace VELDALIX.Tests;
 
 /// <summary>J25 upload the MCA validation tool's error file on frmCheckErrorsWithMCATool: its lines are looked up in the
-/// SY taxonomy, stored by bulk copy into tblSYtxtErrorFile and listed with links to the tags' forms.</summary>
+/// SY taxonomy, stored by bulk copy into tblSYtxtErrorFile and listed with links that open the tags' forms at the tag.</summary>
 public class D1McaErrorTests
 {
     static string Data(string name, [CallerFilePath] string src = "") => Path.Combine(Path.GetDirectoryName(src)!, "..", "data", name);
@@ -75,6 +75,14 @@ public class D1McaErrorTests
         // Go To: one form opens it at the tag; a tag on two forms lists both to choose from
         var r = await Post(b, p, "rptOscarNominees$ctl02$imgEdit", follow: false);
         Assert.Matches("frmSYeGalveViaNew\\.aspx\\?frmId=100100&TagId=\\d+&errorcmd=errorlink$", r.Headers.Location.ToString());
+        // the form opens at the tag, marked, with a link back to the errors
+        var form = await b.Get(new Uri(p.Url, r.Headers.Location).ToString());
+        Assert.False(Browser.IsError(form), form.Html);
+        Assert.Contains("<b><span class='_lableError'>Share capital</span></b>", form.Html);
+        Assert.Contains(">Import error</a>", form.Html);
+        var back = await b.PostBack(form, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$lnkgotoerror" });
+        Assert.EndsWith("frmCheckErrorsWithMCATool.aspx", back.Url.AbsolutePath);
+        Assert.Equal(4, Rows(back, "rptOscarNominees").Count);
         r = await Post(b, p, "rptOscarNominees$ctl05$imgEdit", follow: false);
         Assert.Matches("frmId=100101&PfrmId=100100&TagId=\\d+&errorcmd=errorlink$", r.Headers.Location.ToString());
         var choose = await Read(await Post(b, p, "rptOscarNominees$ctl04$imgEdit"));

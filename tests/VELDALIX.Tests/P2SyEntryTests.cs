@@ -92,4 +92,77 @@ public class P2SyEntryTests
             "Modify | 2013-2014 | EquitySharesWithDifferentialVotingRightsMember | 400 | 4000",
         }.Order(), Rows(p, "grv_200101").Order());
     }
+
+    static string Button(Page p, string id) => p.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith(id)).GetAttributeValue("value", "");
+
+    [Fact]
+    public async Task J21_Table_ANewRecordNeedsItsClass_ADeletedOneLeavesItsParentsTotals()
+    {
+        var b = await Open();
+        var p = await FromMenu(b, "Share Capital");
+        var add = p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Add Record");
+        var rec = await Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(add.GetAttributeValue("href", ""))).ToString()));
+        var back = await Ok(b.PostBack(rec, "btnOK", Boxes("GALNELIO_NumberOfSharesAuthorised", "5")));
+        Assert.Contains("frmId=200101", back.Url.ToString());
+        Assert.Equal(4, Rows(await FromMenu(b, "Share Capital"), "grv_200101").Count);
+
+        var modify = p.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("EquitySharesWithVotingRightsMember")).Descendants("a").First();
+        rec = await Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(modify.GetAttributeValue("href", ""))).ToString()));
+        Assert.Equal(("1000", "Update"), (Box(rec, "GALNELIO_NumberOfSharesAuthorised"), Button(rec, "btnOK")));
+        p = await Ok(b.PostBack(rec, "btnDelete"));
+        Assert.Equal(new[]
+        {
+            "Modify | 2013-2014 | ClassesOfShareCapitalDomain | 400 | 4000",
+            "Modify | 2013-2014 | EquitySharesMember | 400 | 4000",
+            "Modify | 2013-2014 | EquitySharesWithDifferentialVotingRightsMember | 400 | 4000",
+        }, Rows(p, "grv_200101").Order());
+    }
+
+    [Fact]
+    public async Task J21_PreviousYearBoxes_TakeTheEarlierYearsFiling_ImportKeepsThem()
+    {
+        var b = await Open("20122013");
+        var p = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Contains("Record saved successfully", (await Ok(b.PostBack(p, "btnOK", Boxes("GALNELIO_RevenueFromOperations", "700", "GALNELIO_OtherIncome", "30")))).Html);
+        b = await Open();
+        p = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Equal(("700", "30", "", "Save"), (Box(p, "GALNELIO_P_RevenueFromOperations"), Box(p, "GALNELIO_P_OtherIncome"),
+            Box(p, "GALNELIO_RevenueFromOperations"), Button(p, "btnOK")));
+        // "Import From Previous Year" stores them as this filing's previous year
+        p = await Ok(b.PostBack(p, "btnImportpYear"));
+        Assert.Equal(("700", "30", "Update"), (Box(p, "GALNELIO_P_RevenueFromOperations"), Box(p, "GALNELIO_P_OtherIncome"), Button(p, "btnOK")));
+    }
+
+    [Fact]
+    public async Task J23_TagSearch_FindsALabel_ItsPropertiesAndGoesToTheFormAtTheTag()
+    {
+        var b = await Open();
+        var p = await FromMenu(b, "Tag Search");
+        p = await Ok(b.PostBack(p, "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "reserves", ["DDLSearchwith"] = "1" }));
+        Assert.Equal(new[] { "1 |  | Balance Sheet | Reserves and surplus | ReservesAndSurplus" }, Rows(p, "GrdFormSelection"));
+        var shown = await Ok(b.PostBack(p, "GrdFormSelection$ctl02$imgProperty"));
+        Assert.Equal(("Reserves and surplus", "ReservesAndSurplus", "Monetary", "instant"), (shown.Doc.GetElementbyId("ctl00_ContentPlaceHolder1_lblElemntName").InnerText,
+            shown.Doc.GetElementbyId("ctl00_ContentPlaceHolder1_lblDefn").InnerText, shown.Doc.GetElementbyId("ctl00_ContentPlaceHolder1_lblDType").InnerText,
+            shown.Doc.GetElementbyId("ctl00_ContentPlaceHolder1_lblPerdType").InnerText));
+        var form = await Ok(b.PostBack(p, "GrdFormSelection$ctl02$imgEdit"));
+        Assert.Matches("frmSYeGalveViaNew\\.aspx\\?frmId=100100&TagId=\\d+$", form.Url.ToString());
+        Assert.Contains("<b><span class='_lableError'>Reserves and surplus</span></b>", form.Html);
+        // nothing found: the grid says so
+        p = await Ok(b.PostBack(p, "BtnSearch", new() { ["DDLtag"] = "TagName", ["txtSearch"] = "Reserves", ["DDLSearchwith"] = "2" }));
+        Assert.Contains("No Records Found !", p.Text);
+    }
+
+    [Fact]
+    public async Task J24_DataViewer_ShowsAFormsValuesOfBothYears_AndATablesRecords()
+    {
+        var b = await Open();
+        var p = await FromMenu(b, "Data Viewer");
+        p = await Ok(b.PostBack(p, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY100100" }));
+        Assert.Equal(new[] { "Equity and liabilities |  | ", "Share capital | 1000 | 900", "Reserves and surplus | 250 | ",
+            "Total shareholders' funds |  | ", "Trade payables | 75 | " }, Rows(p, "grdeGalvevia"));
+        p = await Ok(b.PostBack(p, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY200101" }));
+        var head = p.Doc.DocumentNode.Descendants("table").First(t => t.Id.EndsWith("gv")).Descendants("th").Select(c => WebUtility.HtmlDecode(c.InnerText).Trim());
+        Assert.Equal("Year | Classes of share capital | Number of shares authorised | Value of shares authorised", string.Join(" | ", head));
+        Assert.Contains("2013-2014 | EquitySharesMember | [shares] 400 | 4000", Rows(p, "gv"));
+    }
 }

@@ -26,6 +26,8 @@ public class Z9SiteTests
         // subscriber's, from the subscriber list (N1 goes that way)
         var unreachable = new HashSet<string> { "NLPUpdateCustomerInformation.aspx", "SignupAdditionalInfo.aspx", "UserInformation.aspx",
             "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx" };
+        // a developer page that lists a fixed file on its developer's desktop: it runs up to opening that file
+        var devFile = new Dictionary<string, string> { ["Forms/frmTagErrorList.aspx"] = "Desktop/BS_2011_STD_U12345UU1234UUU123455.xml" };
         var failed = new List<string>();
         foreach (var f in Directory.GetFiles(SiteDir, "*.aspx", SearchOption.AllDirectories).OrderBy(x => x))
         {
@@ -33,7 +35,8 @@ public class Z9SiteTests
             if (rel.StartsWith("bin/") || rel.StartsWith("obj/") || unreachable.Contains(rel)) continue;
             var b = await Flow.LoggedIn(); // a fresh session each: sign-out and admin pages end theirs
             var p = await b.Get(rel + query.GetValueOrDefault(rel, ""));
-            if (Browser.IsError(p)) failed.Add(rel + ": " + System.Text.RegularExpressions.Regex.Match(p.Html, "<title>(.*?)</title>", System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value.Trim());
+            if (Browser.IsError(p) && !(devFile.TryGetValue(rel, out var file) && p.Html.Contains("Could not find a part of the path") && p.Html.Contains(file)))
+                failed.Add(rel + ": " + System.Text.RegularExpressions.Regex.Match(p.Html, "<title>(.*?)</title>", System.Text.RegularExpressions.RegexOptions.Singleline).Groups[1].Value.Trim());
         }
         Assert.True(failed.Count == 0, string.Join("\n", failed));
     }
