@@ -53,6 +53,14 @@ public class P2SyEntryTests
         return d;
     }
 
+    static string Button(Page p, string id) => p.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith(id)).GetAttributeValue("value", "");
+
+    /// <summary>Follows a link of the page (an a element).</summary>
+    static Task<Page> Follow(Browser b, Page p, HtmlAgilityPack.HtmlNode a) =>
+        Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+
+    static HtmlAgilityPack.HtmlNode AddRecord(Page p) => p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Add Record");
+
     /// <summary>The text of a grid's rows, cells joined by " | ".</summary>
     static List<string> Rows(Page p, string grid) =>
         p.Doc.DocumentNode.Descendants("table").First(t => t.Id.EndsWith(grid)).Descendants("tr").Skip(1)
@@ -71,14 +79,13 @@ public class P2SyEntryTests
         p = await FromMenu(b, "Balance Sheet");
         Assert.Equal(("1000", "900", "250", "75"), (Box(p, "GALNELIO_ShareCapital"), Box(p, "GALNELIO_P_ShareCapital"),
             Box(p, "GALNELIO_ReservesAndSurplus"), Box(p, "GALNELIO_TradePayables")));
-        Assert.Equal("Update", p.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith("btnOK")).GetAttributeValue("value", ""));
+        Assert.Equal("Update", Button(p, "btnOK"));
 
         // the classes of share capital are records of a table under an axis: each class's parent member totals its children
         p = await FromMenu(b, "Share Capital");
         foreach (var (member, shares, value) in new[] { ("EquitySharesWithVotingRightsMember", "1000", "10000"), ("EquitySharesWithDifferentialVotingRightsMember", "400", "4000") })
         {
-            var add = p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Add Record");
-            var rec = await Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(add.GetAttributeValue("href", ""))).ToString()));
+            var rec = await Follow(b, p, AddRecord(p));
             var set = Boxes("GALNELIO_NumberOfSharesAuthorised", shares, "GALNELIO_ValueOfSharesAuthorised", value);
             set["axis_ClassesOfShareCapitalAxis"] = member;
             p = await Ok(b.PostBack(rec, "btnOK", set));
@@ -91,31 +98,6 @@ public class P2SyEntryTests
             "Modify | 2013-2014 | ClassesOfShareCapitalDomain | 1400 | 14000",
             "Modify | 2013-2014 | EquitySharesWithDifferentialVotingRightsMember | 400 | 4000",
         }.Order(), Rows(p, "grv_200101").Order());
-    }
-
-    static string Button(Page p, string id) => p.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith(id)).GetAttributeValue("value", "");
-
-    [Fact]
-    public async Task J21_Table_ANewRecordNeedsItsClass_ADeletedOneLeavesItsParentsTotals()
-    {
-        var b = await Open();
-        var p = await FromMenu(b, "Share Capital");
-        var add = p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Add Record");
-        var rec = await Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(add.GetAttributeValue("href", ""))).ToString()));
-        var back = await Ok(b.PostBack(rec, "btnOK", Boxes("GALNELIO_NumberOfSharesAuthorised", "5")));
-        Assert.Contains("frmId=200101", back.Url.ToString());
-        Assert.Equal(4, Rows(await FromMenu(b, "Share Capital"), "grv_200101").Count);
-
-        var modify = p.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("EquitySharesWithVotingRightsMember")).Descendants("a").First();
-        rec = await Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(modify.GetAttributeValue("href", ""))).ToString()));
-        Assert.Equal(("1000", "Update"), (Box(rec, "GALNELIO_NumberOfSharesAuthorised"), Button(rec, "btnOK")));
-        p = await Ok(b.PostBack(rec, "btnDelete"));
-        Assert.Equal(new[]
-        {
-            "Modify | 2013-2014 | ClassesOfShareCapitalDomain | 400 | 4000",
-            "Modify | 2013-2014 | EquitySharesMember | 400 | 4000",
-            "Modify | 2013-2014 | EquitySharesWithDifferentialVotingRightsMember | 400 | 4000",
-        }, Rows(p, "grv_200101").Order());
     }
 
     [Fact]
@@ -131,6 +113,29 @@ public class P2SyEntryTests
         // "Import From Previous Year" stores them as this filing's previous year
         p = await Ok(b.PostBack(p, "btnImportpYear"));
         Assert.Equal(("700", "30", "Update"), (Box(p, "GALNELIO_P_RevenueFromOperations"), Box(p, "GALNELIO_P_OtherIncome"), Button(p, "btnOK")));
+    }
+
+    [Fact]
+    public async Task J21_Table_ANewRecordNeedsItsClass_ADeletedOneLeavesItsParentsTotals()
+    {
+        var b = await Open();
+        var p = await FromMenu(b, "Share Capital");
+        // the class is required: a record without one is not saved
+        var back = await Ok(b.PostBack(await Follow(b, p, AddRecord(p)), "btnOK", Boxes("GALNELIO_NumberOfSharesAuthorised", "5")));
+        Assert.Contains("frmId=200101", back.Url.ToString());
+        Assert.Equal(4, Rows(await FromMenu(b, "Share Capital"), "grv_200101").Count);
+
+        // a record opened from the grid shows its values; deleting it takes it out of its parents' totals
+        var modify = p.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("EquitySharesWithVotingRightsMember")).Descendants("a").First();
+        var rec = await Follow(b, p, modify);
+        Assert.Equal(("1000", "Update"), (Box(rec, "GALNELIO_NumberOfSharesAuthorised"), Button(rec, "btnOK")));
+        p = await Ok(b.PostBack(rec, "btnDelete"));
+        Assert.Equal(new[]
+        {
+            "Modify | 2013-2014 | ClassesOfShareCapitalDomain | 400 | 4000",
+            "Modify | 2013-2014 | EquitySharesMember | 400 | 4000",
+            "Modify | 2013-2014 | EquitySharesWithDifferentialVotingRightsMember | 400 | 4000",
+        }, Rows(p, "grv_200101").Order());
     }
 
     [Fact]
