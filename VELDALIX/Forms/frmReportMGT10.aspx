@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" Theme="skinfile" StyleSheetTheme="skinfile"
     EnableEventValidation="false" ViewStateEncryptionMode="Always" EnableViewStateMac="true"
-    AutoEventWireup="true" CodeFile="frmreportmgt10.aspx.cs" Inherits="Forms_frmReportMGT10"
+    AutoEventWireup="true" Inherits="Forms_frmReportMGT10"
     Title="" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    CodeFile="frmsyreportmgt15.aspx.cs" Inherits="forms_frmsyreportmgt15" Theme="skinfile"
+    Inherits="forms_frmsyreportmgt15" Theme="skinfile"
     EnableEventValidation="true" %>
 
 <%@ Import Namespace="System.Data" %>
