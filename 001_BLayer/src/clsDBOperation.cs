@@ -1663,7 +1663,7 @@ public class clsDBOperation
     {
         string path = HttpContext.Current.Server.MapPath("~");
         string downloadFile = string.Empty;
-        downloadFile = GetPathInFolder(path + "\\downloads", FileName);
+        downloadFile = GetPathInFolder(path + "\\Downloads", FileName);
         FileStream objFileStream = new FileStream(downloadFile, FileMode.Open);
         //Get the length of the file  
         byte[] objBytes = new byte[objFileStream.Length];
