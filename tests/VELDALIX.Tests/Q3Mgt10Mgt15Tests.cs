@@ -176,6 +176,8 @@ public class Q3Mgt10Mgt15Tests
 
         var report = await Ok(b.PostBack(form, "btnReport"));
         Assert.EndsWith("/Forms/frmReportMGT15.aspx", report.Url.AbsolutePath);
+        var blank = await b.PostBack(report, set: new() { ["__EVENTTARGET"] = Regex.Match(report.Html, "__doPostBack\\(&#39;([^&]*\\$lnkDonwload)&#39;").Groups[1].Value });
+        Assert.StartsWith("%PDF", blank.Html); // Download Blank Form
         var (done, file) = await Generate(b, report);
         Assert.DoesNotContain("disabled", Button(done, "tbnDownloadPDF").OuterHtml);
         var refused = await Ok(b.PostBack(done, "tbnDownloadXML"));
