@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    CodeFile="frmCAROreport.aspx.cs" Inherits="Forms_frmCAROreport" Title="" Theme="skinfile"
+    Inherits="Forms_frmCAROreport" Title="" Theme="skinfile"
     StyleSheetTheme="skinfile" EnableTheming="false" EnableEventValidation="false"
     ViewStateEncryptionMode="Always" %>
 

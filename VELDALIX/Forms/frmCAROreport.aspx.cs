@@ -5,7 +5,6 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using GALVEVIA_UTIL;
 using System.Data;
 using System.Data.SqlClient;
 
