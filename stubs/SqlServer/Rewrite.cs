@@ -204,6 +204,7 @@ public static class Rewrite
                     case "WITH" when i + 2 < b && t[i + 1].IsSym("(") && t[i + 2].Kind == K.Word && t[i + 2].Up is "NOLOCK" or "ROWLOCK" or "UPDLOCK" or "READUNCOMMITTED" or "HOLDLOCK" or "NOWAIT" or "READPAST" or "TABLOCK":
                         i = Match(t, i + 1, b); continue;
                     case "NOLOCK": continue;
+                    case "INSERT" when i + 1 < b && !t[i + 1].Is("INTO"): Out(sb, x, "INSERT INTO"); continue; // INTO is optional in T-SQL
                 }
                 if (x.Is("INFORMATION_SCHEMA") && i + 2 < b && t[i + 1].IsSym(".") && t[i + 2].Is("COLUMNS")) { Out(sb, x, "public.tds_columns"); i += 2; continue; }
                 // a.b.c or a..c: drop the database part
