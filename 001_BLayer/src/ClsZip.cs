@@ -123,9 +123,9 @@ public class ClsZip
             if (!file.EndsWith("/"))
             {
                 FileStream FileStream;
-                // Entry names keep the OS separator left after trimming, so this match holds only
-                // with backslash paths and with ZipRoot true, where the name starts at "word".
-                if (entry.ToString().ToLower() == "word\\document.xml")
+                // Entry names keep the OS separator left after trimming; the match takes either
+                // separator, and holds with ZipRoot true, where the name starts at "word".
+                if (entry.ToString().ToLower().Replace('/', '\\') == "word\\document.xml")
                 { 
                    FileStream=File.OpenRead(DocFile);
                 }
