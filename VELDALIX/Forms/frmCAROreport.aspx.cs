@@ -251,7 +251,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
         foreach (GridViewRow row in GrdCaroSuggestions.Rows)
         {
             ImageButton imgCopyData = (ImageButton)row.FindControl("imgCopyData");
-            nHeadingsId = Convert.ToInt16(imgCopyData.Attributes["Headingsid"]);
+            nHeadingsId = Convert.ToInt16(imgCopyData.Attributes["HeadingsId"]);
             break;
         }
         if (GrdCaroSuggestions.Rows.Count == 0)

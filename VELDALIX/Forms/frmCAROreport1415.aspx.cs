@@ -235,7 +235,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         foreach (GridViewRow grd in GrdCaroSuggestions.Rows)
         {
             ImageButton img1 = (ImageButton)grd.FindControl("imgCopyData");
-            headingIdValue = Convert.ToInt16(img1.Attributes["Headingsid"]);
+            headingIdValue = Convert.ToInt16(img1.Attributes["HeadingsId"]);
             break;
         }
         if (GrdCaroSuggestions.Rows.Count == 0)

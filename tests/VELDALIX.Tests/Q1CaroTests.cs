@@ -1,0 +1,137 @@
+using System.IO.Compression;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+/// <summary>J36 CARO report: the answers entered on frmCAROreport1415 (frmCAROreport for the 2011-2013 years) come out in
+/// the Word report that frmReportCAROreport1415 (frmReportCAROreport) writes; the download itself is refused while the
+/// product is unregistered, so the report is read where the program writes it (attachments/).</summary>
+public class Q1CaroTests
+{
+    const string Code = "Q1CARO", Name = "Q1CARO Private Limited";
+
+    static string Attachments([CallerFilePath] string src = "") =>
+        Path.Combine(Path.GetDirectoryName(src)!, "..", "..", "VELDALIX", "attachments");
+
+    /// <summary>Logs in with the class's company (made on first use) and the year given, C&amp;I.</summary>
+    static async Task<Browser> InYear(string year, string type)
+    {
+        var b = await Flow.LoggedIn();
+        var list = await b.Get("Forms/frmSelectClientMaster.aspx");
+        if (!list.Text.Contains(Name))
+        {
+            await Flow.CompanyAndYear(b, Code, Name, "U74999MH2016PTC600011", "CI", year, type);
+            return b;
+        }
+        string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(Name)).OuterHtml;
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Target(row, "lnkSelect") });
+        var p = await b.PostBack(await b.Get("Forms/frmSelectYear.aspx"), eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = "CI" });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        p = await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type });
+        Assert.Contains("main.htm", p.Html);
+        return b;
+    }
+
+    /// <summary>The full name of a control (an image button's name, a link's __doPostBack target) ending in id.</summary>
+    static string Target(string html, string id) =>
+        Regex.Match(html, "(?:name=\"|__doPostBack\\(&#39;)([^\"&]*\\$" + Regex.Escape(id) + ")[\"&]").Groups[1].Value;
+
+    static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        Assert.False(Browser.IsError(p), p.Html);
+        return p;
+    }
+
+    /// <summary>Home's menu item CARO Report, followed: the page of the year's variant.</summary>
+    static async Task<Page> FromMenu(Browser b, string page)
+    {
+        var home = await Ok(b.Get("Forms/Home.aspx"));
+        Assert.Contains("href=\"" + page + "\"", home.Html);
+        return await Ok(b.Get("Forms/" + page));
+    }
+
+    /// <summary>Generate Report on the report page, then Download Report as the user does; returns the text of the
+    /// Word report the program wrote (word/document.xml of the .docx named in hfValue).</summary>
+    static async Task<string> Report(Browser b, Page p)
+    {
+        p = await Ok(b.PostBack(p, "btnReport"));
+        string file = Regex.Match(p.Html, "value=\"([^\"]*\\.docx)\\*[^\"]*\" />").Groups[1].Value;
+        Assert.NotEqual("", file);
+        p = await Ok(b.PostBack(p, "Button1"));
+        Assert.Contains("Your software is unregistered, please register your product to download report.", p.Html);
+        using var zip = ZipFile.OpenRead(Path.Combine(Attachments(), System.Net.WebUtility.HtmlDecode(file)));
+        using var doc = new StreamReader(zip.GetEntry("word/document.xml")!.Open());
+        return string.Join("|", Regex.Matches(doc.ReadToEnd(), "<w:t[^>]*>([^<]*)</w:t>").Select(m => System.Net.WebUtility.HtmlDecode(m.Groups[1].Value)));
+    }
+
+    [Fact]
+    public async Task J36_AnswersEnteredComeOutInTheWordReport()
+    {
+        var b = await InYear("2015-2016", "2");
+        var p = await FromMenu(b, "frmCAROreport1415.aspx");
+        Assert.Contains("(vii)(a)", p.Text);
+        // question (i)(a): the suggested answer, picked from its list
+        p = await Ok(b.PostBack(p, "grdeGalvevia1$ctl02$imgSelectQuestion"));
+        Assert.Contains("The company has maintained proper records", p.Text);
+        p = await Ok(b.PostBack(p, "GrdCaroSuggestions$ctl02$imgCopyData"));
+        // (vii)(a) and (x) typed, and a row of annexure 7(a)
+        p = await Ok(b.PostBack(p, set: new()
+        {
+            ["grdeGalvevia1$ctl10$txtSuggestions"] = "Goods and services tax of the March quarter was paid late.",
+            ["grdeGalvevia1$ctl14$txtSuggestions"] = "No fraud was noticed or reported during the year.",
+            ["__EVENTTARGET"] = Target(p.Html, "grdeGalvevia1$ctl10$lnkAnnexure"),
+        }));
+        p = await Ok(b.PostBack(p, "btnsave7a", new()
+        {
+            ["GrdSourceCompanies$ctl02$txtRelatedTo7a"] = "Goods and Services Tax", ["GrdSourceCompanies$ctl02$txtAuthority7a"] = "GST Council",
+            ["GrdSourceCompanies$ctl02$ddlFinYear7a"] = "2015-2016", ["GrdSourceCompanies$ctl02$txtAmount7a"] = "5000",
+        }));
+        Assert.Contains("alert('Record saved successfully')", p.Html);
+        p = await Ok(b.PostBack(p, "btnSavereport"));
+        Assert.Contains("alert('Report saved successfully')", p.Html);
+        p = await Ok(b.PostBack(p, "btnReport"));
+        Assert.EndsWith("/Forms/frmReportCAROreport1415.aspx", p.Url.AbsolutePath);
+
+        string report = await Report(b, p);
+        Assert.Contains("The company has maintained proper records showing full particulars of its fixed assets.", report);
+        Assert.Contains("Deposit of Statutory Dues|Goods and services tax of the March quarter was paid late.", report);
+        Assert.Contains("Goods and Services Tax|GST Council|2015-2016|5000.00", report);
+        Assert.Contains("Reporting of Fraud During the Year|No fraud was noticed or reported during the year.", report);
+
+        // the answers are there again when the entry page is opened
+        p = await Ok(b.Get("Forms/frmCAROreport1415.aspx"));
+        Assert.Contains("No fraud was noticed or reported during the year.", p.Text);
+    }
+
+    [Fact]
+    public async Task EarlierYearWithNoAnswersSavedGivesNAForEveryClause()
+    {
+        var b = await InYear("2013-2014", "1");
+        var p = await FromMenu(b, "frmCAROreport.aspx");
+        p = await Ok(b.PostBack(p, "btnReport"));
+        Assert.EndsWith("/Forms/frmReportCAROreport.aspx", p.Url.AbsolutePath);
+        string report = await Report(b, p);
+        Assert.Contains("In Respect of Fixed Assets|N.A.|N.A.|In Respect of Inventory", report);
+        Assert.EndsWith("According to the information and explanations given to us in respect of statutory dues|N.A.|N.A.", report);
+        Assert.Equal(9, Regex.Matches(report, @"\|N\.A\.(?=\||$)").Count); // one for each of the nine questions
+    }
+
+    [Fact]
+    public async Task BlankSuggestedAnswerIsRefusedAndAnOwnOneIsListed()
+    {
+        var b = await InYear("2015-2016", "2");
+        var p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmCAROreport1415.aspx")), "grdeGalvevia1$ctl02$imgSelectQuestion"));
+        Assert.Contains("The company has maintained proper records", p.Text); // question (i)(a)'s suggestion shipped with the product
+        p = await Ok(b.PostBack(p, "btnNew"));
+        p = await Ok(b.PostBack(p, "btnsave", new() { ["txtsuggestion"] = "  " }));
+        Assert.Contains("alert('Can not save blank Answer !')", p.Html);
+        p = await Ok(b.PostBack(p, "btnNew"));
+        p = await Ok(b.PostBack(p, "btnsave", new() { ["txtsuggestion"] = "Verified by the management in March." }));
+        Assert.Contains("alert('Record saved successfully')", p.Html);
+        Assert.Contains("Verified by the management in March.", p.Text);
+        Assert.Contains("The company has maintained proper records", p.Text);
+    }
+}
