@@ -113,6 +113,7 @@ public class ClsZip
             OutputStream.Password = password;
 
         OutputStream.SetLevel(9); // Specify the desired Compression Level, from 1 to 9
+        OutputStream.UseZip64 = UseZip64.Off; // a Word package: no Zip64 headers, which word processors may refuse
 
         foreach (string file in ar)
         {
@@ -123,9 +124,9 @@ public class ClsZip
             if (!file.EndsWith("/"))
             {
                 FileStream FileStream;
-                // Entry names keep the OS separator left after trimming, so this match holds only
-                // with backslash paths and with ZipRoot true, where the name starts at "word".
-                if (entry.ToString().ToLower() == "word\\document.xml")
+                // Entry names keep the OS separator left after trimming, so either separator is
+                // matched; with ZipRoot true the name starts at "word".
+                if (entry.ToString().ToLower().Replace('/', '\\') == "word\\document.xml")
                 { 
                    FileStream=File.OpenRead(DocFile);
                 }
