@@ -1730,3 +1730,227 @@ CREATE TABLE IF NOT EXISTS dbo.tblemailverify (
     validate integer
 );
 
+
+-- ===== MGT-8 certificate and MR-3 secretarial audit report (J37, J38) =====
+-- The two reports in the Reports menu (rows 240/241 also key their letterhead, FrmLaterHeadSetting).
+UPDATE dbo.tblmenu SET sUrlPath = '~/Forms/frmMR3.aspx' WHERE nMenuID = 240;
+UPDATE dbo.tblmenu SET sUrlPath = '~/Forms/frmMGT8Heading.aspx' WHERE nMenuID = 241;
+
+-- spRunQuery: with no Action it runs the text of @Query (frmMGT8Heading's INSERT/UPDATE), which the SQL Server
+-- stand-in has rewritten for public.tds_exec; the parameters are every key its callers pass.
+CREATE OR REPLACE FUNCTION dbo.spRunQuery(action varchar DEFAULT NULL, tablename varchar DEFAULT NULL, ucompid uuid DEFAULT NULL,
+    nclientid varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, query text DEFAULT NULL,
+    member varchar DEFAULT NULL, member1 varchar DEFAULT NULL, member2 varchar DEFAULT NULL, axisname varchar DEFAULT NULL,
+    axisname1 varchar DEFAULT NULL, axisname2 varchar DEFAULT NULL, formname varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL,
+    nid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, formid varchar DEFAULT NULL, axis1 varchar DEFAULT NULL,
+    columnname varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL, nmasterid varchar DEFAULT NULL,
+    functionname varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+BEGIN
+    IF action IS NULL AND coalesce(query, '') <> '' THEN
+        RETURN QUERY SELECT * FROM public.tds_exec(query);
+    END IF;
+END $$;
+
+-- MGT-8: the certificate's headings (the points of form MGT-8), the suggested texts for each (IsDefault 1: the
+-- program's own, shown to every company; else a company's own, IsForAll 1 for all its clients), and the texts a
+-- company chose, one SuggestionN column per heading in HeadingId order.
+CREATE TABLE IF NOT EXISTS dbo.tblMGT8HeadingMaster (
+    HeadingId integer PRIMARY KEY,
+    HeadingLabel varchar(500) NOT NULL
+);
+INSERT INTO dbo.tblMGT8HeadingMaster (HeadingId, HeadingLabel) VALUES
+(1, 'The Annual Return states the facts as at the close of the aforesaid financial year correctly and adequately.'),
+(2, 'During the aforesaid financial year the Company has complied with provisions of the Act & Rules made there under in respect of:'),
+(3, 'its status under the Act;'),
+(4, 'maintenance of registers/records & making entries therein within the time prescribed therefor;'),
+(5, 'filing of forms and returns as stated in the annual return, with the Registrar of Companies, Regional Director, Central Government, the Tribunal, Court or other authorities within/beyond the prescribed time;'),
+(6, 'calling/ convening/ holding meetings of Board of Directors or its committees, if any, and the meetings of the members of the company on due dates as stated in the annual return in respect of which meetings, proper notices were given and the proceedings including the circular resolutions and resolutions passed by postal ballot, if any, have been properly recorded in the Minute Book/registers maintained for the purpose and the same have been signed;'),
+(7, 'closure of Register of Members/Security holders, as the case may be;'),
+(8, 'advances/loans to its directors and/or persons or firms or companies referred in section 185 of the Act;'),
+(9, 'contracts/arrangements with related parties as specified in section 188 of the Act;'),
+(10, 'issue or allotment or transfer or transmission or buy back of securities/ redemption of preference shares or debentures/ alteration or reduction of share capital/ conversion of shares/ securities and issue of security certificates in all instances;'),
+(11, 'keeping in abeyance the rights to dividend, rights shares and bonus shares pending registration of transfer of shares in compliance with the provisions of the Act;'),
+(12, 'declaration/payment of dividend; transfer of unpaid/ unclaimed dividend/ other amounts as applicable to the Investor Education and Protection Fund in accordance with section 125 of the Act;'),
+(13, 'signing of audited financial statement as per the provisions of section 134 of the Act and report of directors is as per sub-sections (3), (4) and (5) thereof;'),
+(14, 'constitution/ appointment/ re-appointments/ retirement/ filling up casual vacancies/ disclosures of the Directors, Key Managerial Personnel and the remuneration paid to them;'),
+(15, 'appointment/ reappointment/ filling up casual vacancies of auditors as per the provisions of section 139 of the Act;'),
+(16, 'approvals required to be taken from the Central Government, Tribunal, Regional Director, Registrar, Court or such other authorities under the various provisions of the Act;'),
+(17, 'acceptance/ renewal/ repayment of deposits;'),
+(18, 'borrowings from its directors, members, public financial institutions, banks and others and creation/ modification/ satisfaction of charges in that respect, wherever applicable;'),
+(19, 'loans and investments or guarantees given or providing of securities to other bodies corporate or persons falling under the provisions of section 186 of the Act;'),
+(20, 'alteration of the provisions of the Memorandum and/ or Articles of Association of the Company;')
+ON CONFLICT DO NOTHING;
+
+CREATE TABLE IF NOT EXISTS dbo.tblMGT8SuggestionMaster (
+    SuggestionnID integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompId uuid,
+    nClientId integer,
+    sFinYear varchar(20),
+    nIsConsolidate integer,
+    dInsertDate timestamp,
+    HeadingId integer NOT NULL,
+    Suggestions text NOT NULL,
+    IsDefault integer NOT NULL DEFAULT 0,
+    IsForAll integer NOT NULL DEFAULT 0
+);
+INSERT INTO dbo.tblMGT8SuggestionMaster (HeadingId, Suggestions, IsDefault, IsForAll)
+SELECT H.HeadingId, H.HeadingLabel, 1, 0 FROM dbo.tblMGT8HeadingMaster H
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblMGT8SuggestionMaster S WHERE S.IsDefault = 1 AND S.HeadingId = H.HeadingId);
+
+CREATE TABLE IF NOT EXISTS dbo.tblMGT8SuggestionReport (
+    ReportId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompId uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0,
+    uInsertBy integer,
+    dInsertdate timestamp,
+    DateOfSubmit timestamp,
+    NameOfFirm varchar(100),
+    PlaceOfSubmit varchar(50),
+    NameOfCS varchar(100),
+    Status varchar(20),
+    CPNO varchar(10)
+);
+DO $$
+BEGIN
+    FOR i IN 1..20 LOOP
+        EXECUTE format('ALTER TABLE dbo.tblMGT8SuggestionReport ADD COLUMN IF NOT EXISTS Suggestion%s text', i);
+    END LOOP;
+END $$;
+
+-- MR-3: the report's header (observations, reporting on the board, signatory) and its lists per company, client
+-- and year: flag 1 acts, 2 SEBI regulations, 3 other laws, 5 specific events; SelectFlag '1' puts a row in the
+-- report. Until a list is saved the form's standard rows stand (flag 4: the standard reporting on the board).
+CREATE TABLE IF NOT EXISTS dbo.tblMR3 (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    uInsertBy integer,
+    dInsertDate timestamp NOT NULL DEFAULT now(),
+    observation text,
+    Reportingonboard text,
+    Date timestamp,
+    Nameoffirm varchar(100),
+    Place varchar(50),
+    NameofCs varchar(100),
+    Status varchar(10),
+    MembershipNo varchar(10),
+    Associatefellow varchar(10),
+    cpno varchar(10)
+);
+CREATE TABLE IF NOT EXISTS dbo.tblMR3Detail (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid NOT NULL,
+    nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL,
+    uInsertBy integer,
+    flag integer NOT NULL,
+    SelectFlag varchar(1) NOT NULL DEFAULT '0',
+    Data text
+);
+CREATE TABLE IF NOT EXISTS dbo.tblMR3Default (
+    flag integer NOT NULL,
+    nOrder integer NOT NULL,
+    SelectFlag varchar(1) NOT NULL,
+    Data text NOT NULL,
+    PRIMARY KEY (flag, nOrder)
+);
+INSERT INTO dbo.tblMR3Default (flag, nOrder, SelectFlag, Data) VALUES
+(1, 1, '1', 'The Companies Act, 2013 (the Act) and the rules made thereunder;'),
+(1, 2, '0', 'The Securities Contracts (Regulation) Act, 1956 (''SCRA'') and the rules made thereunder;'),
+(1, 3, '0', 'The Depositories Act, 1996 and the Regulations and Bye-laws framed thereunder;'),
+(1, 4, '0', 'Foreign Exchange Management Act, 1999 and the rules and regulations made thereunder to the extent of Foreign Direct Investment, Overseas Direct Investment and External Commercial Borrowings;'),
+(2, 1, '0', 'The Securities and Exchange Board of India (Substantial Acquisition of Shares and Takeovers) Regulations, 2011;'),
+(2, 2, '0', 'The Securities and Exchange Board of India (Prohibition of Insider Trading) Regulations, 1992;'),
+(2, 3, '0', 'The Securities and Exchange Board of India (Issue of Capital and Disclosure Requirements) Regulations, 2009;'),
+(2, 4, '0', 'The Securities and Exchange Board of India (Employee Stock Option Scheme and Employee Stock Purchase Scheme) Guidelines, 1999;'),
+(2, 5, '0', 'The Securities and Exchange Board of India (Issue and Listing of Debt Securities) Regulations, 2008;'),
+(2, 6, '0', 'The Securities and Exchange Board of India (Registrars to an Issue and Share Transfer Agents) Regulations, 1993 regarding the Companies Act and dealing with client;'),
+(2, 7, '0', 'The Securities and Exchange Board of India (Delisting of Equity Shares) Regulations, 2009;'),
+(2, 8, '0', 'The Securities and Exchange Board of India (Buyback of Securities) Regulations, 1998;'),
+(3, 1, '1', 'Secretarial Standards issued by The Institute of Company Secretaries of India;'),
+(3, 2, '0', 'The Listing Agreements entered into by the Company with Stock Exchange(s);'),
+(4, 1, '1', E'I/We further report that the Board of Directors of the Company is duly constituted with proper balance of Executive Directors, Non-Executive Directors and Independent Directors. The changes in the composition of the Board of Directors that took place during the period under review were carried out in compliance with the provisions of the Act.\nAdequate notice is given to all directors to schedule the Board Meetings, agenda and detailed notes on agenda were sent at least seven days in advance, and a system exists for seeking and obtaining further information and clarifications on the agenda items before the meeting and for meaningful participation at the meeting.\nMajority decision is carried through while the dissenting members'' views are captured and recorded as part of the minutes.')
+ON CONFLICT DO NOTHING;
+
+-- A list of the company's year: its saved rows, else the form's standard rows.
+CREATE OR REPLACE FUNCTION dbo.fnMR3Rows(p_comp uuid, p_client integer, p_year varchar, p_flag integer)
+RETURNS TABLE (nOrder bigint, SelectFlag varchar, Data text) LANGUAGE sql STABLE AS $$
+    SELECT row_number() OVER (ORDER BY D.nId), D.SelectFlag, D.Data FROM dbo.tblMR3Detail D
+    WHERE D.uCompID = p_comp AND D.nClientId = p_client AND D.sFinYear = p_year AND D.flag = p_flag
+    UNION ALL
+    SELECT M.nOrder, M.SelectFlag, M.Data FROM dbo.tblMR3Default M
+    WHERE M.flag = p_flag AND NOT EXISTS (SELECT 1 FROM dbo.tblMR3Detail D WHERE D.uCompID = p_comp AND D.nClientId = p_client
+        AND D.sFinYear = p_year AND D.flag = p_flag)
+    ORDER BY 1
+$$;
+
+CREATE OR REPLACE FUNCTION dbo.spMR3(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, clientid integer DEFAULT NULL,
+    finyear varchar DEFAULT NULL, insertby integer DEFAULT NULL, flag integer DEFAULT NULL, observations text DEFAULT NULL,
+    reportingonboard text DEFAULT NULL, date varchar DEFAULT NULL, nameoffirm varchar DEFAULT NULL, place varchar DEFAULT NULL,
+    nameofcs varchar DEFAULT NULL, status varchar DEFAULT NULL, membershipno varchar DEFAULT NULL,
+    associatefellow varchar DEFAULT NULL, cpno varchar DEFAULT NULL, selectflag varchar DEFAULT NULL, data text DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; n integer := 0; d timestamp := CAST(nullif(trim($9), '') AS timestamp); k integer;
+BEGIN
+    IF action = 'GetMR3Detail' THEN
+        OPEN c FOR SELECT R.nOrder::int AS RowNumber, R.SelectFlag::varchar AS Col1, R.Data AS Col2
+            FROM dbo.fnMR3Rows(ucompid, clientid, finyear, flag) R;
+    ELSIF action = 'Deletegrid' THEN
+        DELETE FROM dbo.tblMR3Detail D WHERE D.uCompID = ucompid AND D.nClientId = clientid AND D.sFinYear = finyear AND D.flag = flag;
+        RETURN;
+    ELSIF action = 'InsertGrid' THEN
+        INSERT INTO dbo.tblMR3Detail (uCompID, nClientId, sFinYear, uInsertBy, flag, SelectFlag, Data)
+            VALUES (ucompid, clientid, finyear, insertby, flag, coalesce(selectflag, '0'), data);
+        OPEN c FOR SELECT 1 AS Result;
+    ELSIF action = 'GetMR3' THEN
+        OPEN c FOR SELECT M.observation, M.Date, M.Reportingonboard, M.Nameoffirm, M.Place, M.NameofCs, M.Status, M.MembershipNo,
+            M.Associatefellow, M.cpno FROM dbo.tblMR3 M WHERE M.uCompID = ucompid AND M.nClientId = clientid AND M.sFinYear = finyear;
+    ELSIF action IN ('SaveMR3', 'UpdateMR3') THEN
+        UPDATE dbo.tblMR3 M SET observation = observations, Reportingonboard = reportingonboard, Date = d, Nameoffirm = nameoffirm,
+            Place = place, NameofCs = nameofcs, Status = status, MembershipNo = membershipno, Associatefellow = associatefellow,
+            cpno = cpno, uInsertBy = insertby
+        WHERE M.uCompID = ucompid AND M.nClientId = clientid AND M.sFinYear = finyear;
+        GET DIAGNOSTICS n = ROW_COUNT;
+        IF n = 0 AND action = 'SaveMR3' THEN
+            INSERT INTO dbo.tblMR3 (uCompID, nClientId, sFinYear, uInsertBy, observation, Reportingonboard, Date, Nameoffirm, Place,
+                NameofCs, Status, MembershipNo, Associatefellow, cpno)
+            VALUES (ucompid, clientid, finyear, insertby, observations, reportingonboard, d, nameoffirm, place, nameofcs, status,
+                membershipno, associatefellow, cpno);
+            GET DIAGNOSTICS n = ROW_COUNT;
+        END IF;
+        OPEN c FOR SELECT n AS Result WHERE n > 0;
+    ELSIF action = 'MR3Report' THEN
+        -- 0: the return's year end and company name; 1-3, 5: the ticked acts, regulations, other laws, events;
+        -- 4: the reporting on the board; 6: the header; 7: year end and name from the company master.
+        OPEN c FOR SELECT left(G.DateOfEndOfReportingPeriod, 10) AS DateOfEndOfReportingPeriod, G.NameOfCompany
+            FROM dbo.tblMCA610000 G WHERE G.uCompID = ucompid AND G.nClientId = clientid AND G.sFinYear = finyear
+            AND coalesce(G.DateOfEndOfReportingPeriod, '') <> '' LIMIT 1;
+        RETURN NEXT c;
+        FOREACH k IN ARRAY ARRAY[1, 2, 3] LOOP
+            c := NULL;
+            OPEN c FOR SELECT R.Data FROM dbo.fnMR3Rows(ucompid, clientid, finyear, k) R WHERE R.SelectFlag = '1' ORDER BY R.nOrder;
+            RETURN NEXT c;
+        END LOOP;
+        c := NULL;
+        OPEN c FOR SELECT coalesce(M.Reportingonboard, R.Data) AS Reportingonboard
+            FROM dbo.fnMR3Rows(NULL, NULL, NULL, 4) R LEFT JOIN dbo.tblMR3 M ON M.uCompID = ucompid AND M.nClientId = clientid
+            AND M.sFinYear = finyear WHERE coalesce(M.Reportingonboard, R.Data) <> '';
+        RETURN NEXT c;
+        c := NULL;
+        OPEN c FOR SELECT R.Data FROM dbo.fnMR3Rows(ucompid, clientid, finyear, 5) R WHERE R.SelectFlag = '1' ORDER BY R.nOrder;
+        RETURN NEXT c;
+        c := NULL;
+        OPEN c FOR SELECT M.observation, M.Nameoffirm, M.NameofCs, M.Place, M.Date, M.Status, M.MembershipNo, M.Associatefellow,
+            M.cpno AS CPNO FROM dbo.tblMR3 M WHERE M.uCompID = ucompid AND M.nClientId = clientid AND M.sFinYear = finyear;
+        RETURN NEXT c;
+        c := NULL;
+        OPEN c FOR SELECT to_char(make_date(right(finyear, 4)::int, 3, 31), 'YYYY-MM-DD') AS DateOfEndOfReportingPeriod,
+            CM.sCompanyName AS NameOfCompany FROM dbo.tblClientMaster CM WHERE CM.uCompID = ucompid AND CM.nClientId = clientid;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;

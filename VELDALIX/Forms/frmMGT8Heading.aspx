@@ -1,6 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    CodeFile="frmMGT8Heading.aspx.cs" EnableEventValidation="false" Inherits="Forms_frmMGT8Heading"
+    EnableEventValidation="false" Inherits="Forms_frmMGT8Heading"
     Title="" Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
+<%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajaxToolkit" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <br />

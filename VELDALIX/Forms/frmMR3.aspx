@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    CodeFile="frmMR3.aspx.cs" Inherits="Forms_frmMR3" Theme="skinfile" StyleSheetTheme="skinfile" EnableEventValidation="false"
+    Inherits="Forms_frmMR3" Theme="skinfile" StyleSheetTheme="skinfile" EnableEventValidation="false"
     ViewStateEncryptionMode="Always" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>
 

@@ -322,7 +322,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         foreach (GridViewRow gr in GrdSuggestions.Rows)
         {
             ImageButton imgCopy = (ImageButton)gr.FindControl("imgCopyData");
-            HeadingsId = Convert.ToInt16(imgCopy.Attributes["Headingsid"]);
+            HeadingsId = Convert.ToInt16(imgCopy.Attributes["HeadingsId"]);
             break;
         }
         if (txtsuggestion.Text.Trim() != "" && HeadingsId != 0)
