@@ -457,7 +457,6 @@ sealed class Session : IRewriteContext
             if (st.First is "SET" or "SELECT" && t.Count > 2 && t[1].Kind == K.Var && t[2].IsSym("="))
             { sub.Vars[t[1].Text[1..]] = "(" + Rewrite.Expr(t, 3, t.Count, sub) + ")"; continue; }
             if (st.First == "SET") continue;
-            if (st.First == "INSERT" && t.Count > 1 && !t[1].Is("INTO")) t.Insert(1, new Tok { Kind = K.Word, Text = "INTO", Space = true });
             parts.Add(Rewrite.Expr(t, 0, t.Count, sub));
         }
         return string.Join(" /*tds*/; ", parts);
