@@ -514,6 +514,7 @@ sealed class Session : IRewriteContext
         for (int k = 0; k < args.Count; k++)
         {
             string an = args[k].name ?? (k < info.Order.Count ? info.Order[k] : null);
+            if (an?.Length > 63) an = an[..63]; // PostgreSQL keeps 63 characters of a name
             if (an == null || !info.Args.TryGetValue(an, out var type))
                 throw new SqlError(8145, $"@{args[k].name ?? k.ToString()} is not a parameter for procedure {fullName}.");
             parts.Add($"{Rewrite.Quote(an)} => ({args[k].expr})::{type}");
@@ -527,7 +528,8 @@ sealed class Session : IRewriteContext
         if (own) Backend.Exec(pg, "BEGIN");
         try
         {
-            long before = own ? 0 : Convert.ToInt64(Backend.Scalar(pg, stats));
+            // counted in this transaction too: the session's counts of earlier transactions may not be flushed yet
+            long before = Convert.ToInt64(Backend.Scalar(pg, stats));
             var cursors = new List<string>();
             using (var cmd = new NpgsqlCommand(call, pg))
             {

@@ -340,6 +340,9 @@ public static class Rewrite
     {
         foreach (var x in Lex(sql))
             if ((x.Kind == K.Word || x.Kind == K.QIdent) && !map.ContainsKey(x.Text.ToLowerInvariant()))
+            {
                 map[x.Text.ToLowerInvariant()] = x.Text;
+                if (x.Text.Length > 63) map.TryAdd(x.Text[..63].ToLowerInvariant(), x.Text); // the name PostgreSQL kept
+            }
     }
 }
