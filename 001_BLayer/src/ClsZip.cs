@@ -123,9 +123,9 @@ public class ClsZip
             if (!file.EndsWith("/"))
             {
                 FileStream FileStream;
-                // Entry names keep the OS separator left after trimming, so this match holds only
-                // with backslash paths and with ZipRoot true, where the name starts at "word".
-                if (entry.ToString().ToLower() == "word\\document.xml")
+                // Entry names keep the OS separator left after trimming; with ZipRoot true the name
+                // starts at "word".
+                if (entry.ToString().ToLower().Replace('/', '\\') == "word\\document.xml")
                 { 
                    FileStream=File.OpenRead(DocFile);
                 }
