@@ -1,8 +1,14 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    CodeFile="frmReport23.aspx.cs" Inherits="Forms_frmReport23" EnableEventValidation="false"
+    Inherits="Forms_frmReport23" EnableEventValidation="false"
     Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
+    <script type="text/javascript">
+        // setcinLocked: the page found this company's return already counted (or no more can be): no question then.
+        var cinLocked = false;
+        function setcinLocked() { cinLocked = true; }
+        function confirmMsg() { return cinLocked || confirm('Generating the form counts this company and year as a return of your licence. Continue?'); }
+    </script>
     <asp:UpdatePanel ID="up1" runat="server">
         <ContentTemplate>
             <table id="trMessage" runat="server" width="100%" class="msgStyle" visible="false">

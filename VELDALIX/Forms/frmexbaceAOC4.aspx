@@ -1,10 +1,34 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    CodeFile="frmexbaceAOC4.aspx.cs" Inherits="Forms_frmexbaceAOC4" EnableEventValidation="false"
+    Inherits="Forms_frmexbaceAOC4" EnableEventValidation="false"
     Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <%@ Register Src="~/CONTROLS/txtDate.ascx" TagName="txtDate" TagPrefix="uc1" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<script type="text/javascript">
+function el(id) { return document.querySelector('[id$="_' + id + '"]'); }
+function lock(id, off) { var e = el(id); if (e) { e.disabled = off; if (off && e.tagName == 'INPUT') e.value = ''; } }
+// The answers that go with the nature of the financial statements (the page's save and report read the same rules).
+function validatioOct4() {
+    var fs = el('ddlNatureOfFS').value, oafs = fs == 'OAFS', rev = fs == 'R130' || fs == 'R131';
+    lock('ddlWhetherProvisionalFnStFlElr', !oafs); lock('ddlWhetherAdoptedAdrndAGM', !oafs);
+    lock('ddlNatureofRevision', fs != 'R131'); lock('txtSRNFrmInc28', !rev);
+    lock('txtSRNFormAoc4XBRL', !(rev || (oafs && el('ddlWhetherProvisionalFnStFlElr').value == 'YES')));
+    lock('txtDateOfAdjournedAGMWchFSAdopted_TextBox1', !(oafs && el('ddlWhetherAdoptedAdrndAGM').value == 'YES'));
+    lock('txtDateOfOrderComptentAuthority_TextBox1', !rev);
+}
+// Closing cash per row: opening + permitted receipts - permitted payments - deposited; totals add both rows.
+function CalSum() {
+    var n = function (id) { return parseFloat(el(id).value) || 0; };
+    for (var i = 1; i <= 4; i++) el('txtTotal' + i).value = n('txtSBN' + i) + n('txtODN' + i);
+    el('txtSumSBN').value = n('txtSBN1') + n('txtSBN2') - n('txtSBN3') - n('txtSBN4');
+    el('txtSumODN').value = n('txtODN1') + n('txtODN2') - n('txtODN3') - n('txtODN4');
+    el('txtSumTotal').value = n('txtSumSBN') + n('txtSumODN');
+}
+// A date goes with its Yes/No answer: any answer but Yes clears and locks the date.
+function RemoveDate(ddl, txt) { lock(txt + '_TextBox1', el(ddl).value.toLowerCase() != 'yes'); return true; }
+function CheckBLValidationStaticForms() { return typeof (Page_ClientValidate) != 'function' || Page_ClientValidate('BL'); }
+</script>
     <asp:Panel ID="pan" runat="server">
         <div>
             <table>

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Xml;
 
-using clsDBOperations;
 using System.Text;
 using iTextSharp.text.xml;
 using iTextSharp.text.pdf;

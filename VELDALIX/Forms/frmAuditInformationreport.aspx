@@ -1,0 +1,63 @@
+<%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" Inherits="Forms_frmAuditInformationreport"
+    EnableEventValidation="false" Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
+    <asp:UpdatePanel ID="up1" runat="server">
+        <ContentTemplate>
+            <table id="trMessage" runat="server" width="100%" class="msgStyle" visible="false">
+                <tr>
+                    <td valign="top" width="24" align="left">
+                        <img border="0" src="../images/icon_info.gif" alt='' />
+                    </td>
+                    <td align="left">
+                        <asp:Literal ID="ltMessage" runat="server"></asp:Literal>
+                    </td>
+                </tr>
+            </table>
+            <table cellspacing="1" width="100%" class="tableStyle" cellpadding="5px" id="tbMain">
+                <tr>
+                    <td align="left" colspan="2" class="heading">
+                        <asp:Literal ID="ltTitle" runat="server" Text="Audit Information Report"></asp:Literal>
+                    </td>
+                </tr>
+                <tr id="tr1" runat="server">
+                    <td colspan="2" align="left">
+                        <table width="100%">
+                            <tr>
+                                <td>
+                                    <asp:HiddenField ID="hfValue" runat="server" />
+                                    <asp:Button ID="btnGenerate" runat="server" Text="Generate Form" OnClick="btnGenerate_Click" />
+                                    <br />
+                                </td>
+                            </tr>
+                            <tr>
+                                <td align="center">
+                                    <asp:Button ID="btnDownloadDocs" runat="server" Enabled="false" Text="Download Report" Width="150px"
+                                        OnClick="tbnDownloadDocs_Click" />
+                                </td>
+                            </tr>
+                            <tr>
+                                <td align="center">
+                                    <asp:UpdateProgress ID="UpdProgress" runat="server" AssociatedUpdatePanelID="up1" DisplayAfter="1">
+                                        <ProgressTemplate>
+                                            <table width="100%">
+                                                <tr>
+                                                    <td align="center">
+                                                        <asp:Image ID="imgprogress" runat="server" ImageUrl="~/Images/progress5.gif" />
+                                                        <asp:Label ID="lblMessage" runat="server" ForeColor="Red" Text="Please wait ..."></asp:Label>
+                                                    </td>
+                                                </tr>
+                                            </table>
+                                        </ProgressTemplate>
+                                    </asp:UpdateProgress>
+                                </td>
+                            </tr>
+                        </table>
+                    </td>
+                </tr>
+            </table>
+        </ContentTemplate>
+        <Triggers>
+            <asp:PostBackTrigger ControlID="btnDownloadDocs" />
+        </Triggers>
+    </asp:UpdatePanel>
+</asp:Content>
