@@ -20,5 +20,5 @@ public class ByName : ITestCollectionOrderer
 public class ByLine : ITestCaseOrderer
 {
     public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> cases) where T : ITestCase =>
-        cases.OrderBy(x => x.SourceInformation?.LineNumber ?? 0).ThenBy(x => x.TestMethod.Method.Name);
+        cases.OrderBy(x => (x.TestMethod.Method as IReflectionMethodInfo)?.MethodInfo.MetadataToken ?? 0).ThenBy(x => x.TestMethod.Method.Name);
 }
