@@ -1871,17 +1871,17 @@ CREATE TABLE IF NOT EXISTS dbo.tblSYNew400417 (
 -- The seeded forms: general information, balance sheet, profit and loss, share capital with its classes of shares
 -- (a table on the classes-of-share-capital axis, whose members roll up), and the director tuples' masters and details.
 INSERT INTO dbo.tblSYFormMaster1415 (FormNumber, FormName, HeadingName, InsertTableName, DisplayTableName, IsTupple) VALUES
-    ('400100', 'General information about financial statements', 'General information about financial statements', 'tblSYnew400100', 'tblSYnew400100', 0),
-    ('100100', 'Balance sheet', 'Balance sheet', 'tblSYnew100100', 'tblSYnew100100', 0),
-    ('100200', 'Statement of profit and loss', 'Statement of profit and loss', 'tblSYnew100200', 'tblSYnew100200', 0),
-    ('200100', 'Share capital', 'Notes - Share capital', 'tblSYnew200100', 'tblSYnew200100', 0),
-    ('200101', 'Classes of share capital', 'Details of classes of share capital', 'tblSYnew200101', 'tblSYnew200101', 1),
-    ('300700', 'Remuneration to directors', 'Details of remuneration to key managerial personnel and directors', 'tblSYnew300700', 'tblSYnew300700', 0),
-    ('300701', 'Remuneration to key managerial personnel or director', 'Remuneration to key managerial personnel or director', 'tblSYnew300701', 'vwSYnewDirector300701', 1),
-    ('400300', 'Directors signing balance sheet', 'Details of directors signing balance sheet', 'tblSYnew400300', 'tblSYnew400300', 0),
-    ('400301', 'Director signing balance sheet', 'Director signing balance sheet', 'tblSYnew400301', 'tblSYnew400301', 1),
-    ('400400', 'Directors signing board report', 'Details of directors signing board report', 'tblSYnew400400', 'tblSYnew400400', 0),
-    ('400417', 'Director signing board report', 'Director signing board report', 'tblSYNew400417', 'tblSYNew400417', 1)
+    ('400100', 'General information about financial statements', 'General information about financial statements', 'tblsynew400100', 'tblsynew400100', 0),
+    ('100100', 'Balance sheet', 'Balance sheet', 'tblsynew100100', 'tblsynew100100', 0),
+    ('100200', 'Statement of profit and loss', 'Statement of profit and loss', 'tblsynew100200', 'tblsynew100200', 0),
+    ('200100', 'Share capital', 'Notes - Share capital', 'tblsynew200100', 'tblsynew200100', 0),
+    ('200101', 'Classes of share capital', 'Details of classes of share capital', 'tblsynew200101', 'tblsynew200101', 1),
+    ('300700', 'Remuneration to directors', 'Details of remuneration to key managerial personnel and directors', 'tblsynew300700', 'tblsynew300700', 0),
+    ('300701', 'Remuneration to key managerial personnel or director', 'Remuneration to key managerial personnel or director', 'tblsynew300701', 'vwSYnewDirector300701', 1),
+    ('400300', 'Directors signing balance sheet', 'Details of directors signing balance sheet', 'tblsynew400300', 'tblsynew400300', 0),
+    ('400301', 'Director signing balance sheet', 'Director signing balance sheet', 'tblsynew400301', 'tblsynew400301', 1),
+    ('400400', 'Directors signing board report', 'Details of directors signing board report', 'tblsynew400400', 'tblsynew400400', 0),
+    ('400417', 'Director signing board report', 'Director signing board report', 'tblsynew400417', 'tblsynew400417', 1)
 ON CONFLICT DO NOTHING;
 
 -- nID values of the director tuples' elements are the ones their pages and the Excel import name (3323, 2522, 3598...).

@@ -59,6 +59,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public PublishObjects PublishObjects => new PublishObjects(this);
         public Sheets Sheets => new Sheets(this);
+        public Sheets Worksheets => new Sheets(this, false);
+        public Sheets Charts => new Sheets(this, true);
 
         // the workbook's sheets, read with EPPlus (from an .xlsx copy LibreOffice makes when the file is in another format)
         internal ExcelPackage Package
@@ -162,11 +164,18 @@ namespace Microsoft.Office.Interop.Excel
         public void Publish([Optional] object Create) { book.Publish(sheet, file); }
     }
 
-    public class Sheets
+    public class Sheets : System.Collections.IEnumerable
     {
         readonly Workbook book;
+        readonly bool? charts;   // Worksheets: false, Charts (chart sheets): true, Sheets: both
 
-        internal Sheets(Workbook book) { this.book = book; }
+        internal Sheets(Workbook book, bool? charts = null) { this.book = book; this.charts = charts; }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            foreach (ExcelWorksheet ws in book.Package.Workbook.Worksheets)
+                if (charts == null || (ws is ExcelChartsheet) == charts) yield return ws is ExcelChartsheet ? (object)new Chart(ws) : new Worksheet(ws);
+        }
 
         // Index: the sheet's number (from 1) or its name
         public object get_Item(object Index)
@@ -178,9 +187,17 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Worksheet
     {
-        internal Worksheet(ExcelWorksheet sheet) { Cells = new Range(sheet, sheet.Cells); }
+        internal Worksheet(ExcelWorksheet sheet) { Cells = new Range(sheet, sheet.Cells); Name = sheet.Name; }
 
         public Range Cells { get; }
+        public string Name { get; }
+    }
+
+    public class Chart
+    {
+        internal Chart(ExcelWorksheet sheet) { Name = sheet.Name; }
+
+        public string Name { get; }
     }
 
     public class Range

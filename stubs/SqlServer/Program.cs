@@ -516,6 +516,9 @@ sealed class Session : IRewriteContext
             string an = args[k].name ?? (k < info.Order.Count ? info.Order[k] : null);
             if (an == null || !info.Args.TryGetValue(an, out var type))
                 throw new SqlError(8145, $"@{args[k].name ?? k.ToString()} is not a parameter for procedure {fullName}.");
+            // T-SQL takes '' for 0 where an int is wanted (CAST('' AS int) = 0)
+            if (type is "integer" or "smallint" or "bigint" && args[k].expr.StartsWith("$") && int.TryParse(args[k].expr[1..], out int pi)
+                && ps[pi - 1].Value is string sv && sv.Trim() == "") ps[pi - 1].Value = "0";
             parts.Add($"{Rewrite.Quote(an)} => ({args[k].expr})::{type}");
         }
         string call = (info.Kind == "p" ? "CALL dbo." : "SELECT * FROM dbo.") + Rewrite.Quote(info.Name) + "(" + string.Join(", ", parts) + ")";

@@ -46,6 +46,7 @@ namespace BLayer
         public void FillItemList(DropDownList ddl, short nListId, string sTextField, string sValueField)
         {
             Bind(ddl, GetList("ItemList", "nListId", nListId), sTextField, sValueField, true, null);
+            ddl.Items[0].Text = "-- Select One --"; // the empty choice the data-entry pages test for
         }
 
         public void FillItemList(ListControl Ctrl, int nListId)

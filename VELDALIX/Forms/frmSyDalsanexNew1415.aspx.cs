@@ -14,6 +14,7 @@ using System.IO;
 using System.Drawing;
 using System.Linq;
 using BLayer;
+using Excel = Microsoft.Office.Interop.Excel;
 
 public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
 {
@@ -2783,7 +2784,8 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
                 #endregion
                 if (dr.Length > 0)
                 {
-                    objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
+                    DataTable dsTemp = objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
+                    if (dsTemp != null && dsTemp.Rows.Count > 0) nID = dsTemp.Rows[0]["nID"].ToString();
                 }
                 else
                 {
@@ -2826,7 +2828,8 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
             }
             else
             {
-                objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
+                DataTable dsTemp = objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
+                if (dsTemp != null && dsTemp.Rows.Count > 0) nID = dsTemp.Rows[0]["nID"].ToString();
             }
         }
 
@@ -3081,6 +3084,28 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
             }
         }
         ScriptManager.RegisterStartupScript(this, this.GetType(), "34312", "SetHeight('show');", true);
+    }
+
+    public void GetListofSheetsAndCharts(string strFileName, bool bSelectOne, DropDownList drpList)
+    {
+        Excel.ApplicationClass excel = new Excel.ApplicationClass();
+        excel.DisplayAlerts = false;
+        Excel.Workbook xlWorkbook = excel.Workbooks.Open(strFileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+
+        if (bSelectOne)
+        {
+            drpList.Items.Add(new ListItem("Select One"));
+        }
+        foreach (Excel.Worksheet xlSheet in xlWorkbook.Worksheets)
+        {
+            drpList.Items.Add(new ListItem(xlSheet.Name + "*WorkSheet"));
+        }
+        foreach (Excel.Chart xlChart in xlWorkbook.Charts)
+        {
+            drpList.Items.Add(new ListItem(xlChart.Name + "*Chart"));
+        }
+        xlWorkbook.Close(false, Type.Missing, Type.Missing);
+        excel.Quit();
     }
 
     public string ConvertWordtoHtml(string strFileName, System.Web.UI.WebControls.Label lblErrorText)
