@@ -1,4 +1,5 @@
 using System.Net;
+using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -44,6 +45,17 @@ public class P1Sy1415EntryTests
         p.Doc.DocumentNode.Descendants("table").First(t => t.Id.EndsWith(id)).Descendants("tr").Skip(1)
             .Select(r => Regex.Replace(string.Join(" ", r.Elements("td").Select(c => WebUtility.HtmlDecode(c.InnerText))), "\\s+", " ").Trim()).ToList();
 
+    /// <summary>On frmSelectYear: the C&I taxonomy, the year, type New.</summary>
+    static async Task Year(Browser b, string year)
+    {
+        var p = await b.Get("Forms/frmSelectYear.aspx");
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = "CI" });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        Assert.False(Browser.IsError(await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" })));
+    }
+
+    static string Data(string name, [CallerFilePath] string src = "") => Path.Combine(Path.GetDirectoryName(src)!, "..", "data", name);
+
     [Fact]
     public async Task J21_EnterSharesAndBalanceSheet_ValuesAndTheComputedTotalShownAgain()
     {
@@ -68,6 +80,74 @@ public class P1Sy1415EntryTests
         bs = await FromMenu(b, "Balance Sheet");
         Assert.Equal(new[] { "1500", "250", "200", "75", "" }, new[] { Value(bs, "GALNELIO_ShareCapital"), Value(bs, "GALNELIO_ReservesAndSurplus"),
             Value(bs, "GALNELIO_P_ReservesAndSurplus"), Value(bs, "GALNELIO_TradePayables"), Value(bs, "GALNELIO_P_TradePayables") });
-        File.WriteAllText("/tmp/p1-bs.html", bs.Html);
+    }
+
+    [Fact]
+    public async Task J21_RequiredValueLeftEmpty_NothingSaved()
+    {
+        var b = await Company();
+        var bs = await FromMenu(b, "Balance Sheet");
+        string payables = Value(bs, "GALNELIO_TradePayables");
+        bs = await b.PostBack(bs, "btnOK", new() { ["GALNELIO_ReservesAndSurplus$GALNELIOText"] = "", ["GALNELIO_P_ReservesAndSurplus$GALNELIOText"] = "200",
+            ["GALNELIO_TradePayables$GALNELIOText"] = "90" });
+        Assert.False(Browser.IsError(bs), bs.Html);
+        Assert.DoesNotContain("successfully", bs.Html);
+        bs = await FromMenu(b, "Balance Sheet");
+        Assert.Equal(payables, Value(bs, "GALNELIO_TradePayables"));
+    }
+
+    [Fact]
+    public async Task J23_SearchALabel_TheHitOpensItsFormAtTheTag()
+    {
+        var b = await Company();
+        var p = await FromMenu(b, "Tag Search");
+        p = await b.PostBack(p, "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "reserves", ["DDLSearchwith"] = "0" });
+        Assert.False(Browser.IsError(p), p.Html);
+        Assert.Equal(new[] { "1 Balance sheet Reserves and surplus ReservesAndSurplus" }, Grid(p, "GrdFormSelection"));
+        var form = await b.PostBack(p, "GrdFormSelection$ctl02$imgEdit");
+        Assert.False(Browser.IsError(form), form.Html);
+        Assert.Contains("frmId=100100&TagId=1004", form.Url.Query);
+        Assert.Contains("<b><span class='_lableError'>Reserves and surplus</span></b>", form.Html);
+    }
+
+    [Fact]
+    public async Task J21_ImportFromPreviousYear_LastYearsFiguresBecomeThePreviousYearColumn()
+    {
+        var b = await Company();
+        await Year(b, "20142015"); // 2014-2015
+        var pl = await FromMenu(b, "Statement of Profit and Loss");
+        pl = await b.PostBack(pl, "btnOK", new() { ["GALNELIO_RevenueFromOperations$GALNELIOText"] = "900", ["GALNELIO_ProfitLossForPeriod$GALNELIOText"] = "120" });
+        Assert.Contains("Record saved successfully", pl.Html);
+
+        await Year(b, "2015-2016");
+        pl = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Equal("", Value(pl, "GALNELIO_P_RevenueFromOperations"));
+        pl = await b.PostBack(pl, "btnImportpYear22");
+        Assert.False(Browser.IsError(pl), pl.Html);
+        Assert.Equal(new[] { "900", "120", "" }, new[] { Value(pl, "GALNELIO_P_RevenueFromOperations"), Value(pl, "GALNELIO_P_ProfitLossForPeriod"),
+            Value(pl, "GALNELIO_RevenueFromOperations") });
+    }
+
+    [Fact]
+    public async Task J21_TagDataPane_ShowsASheetOfAnUploadedWorkbook()
+    {
+        var b = await Company();
+        var bs = await FromMenu(b, "Balance Sheet");
+        bs = await b.PostBack(bs, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$LinkButton1" }); // Tag Data Show
+        // the workbook goes up with "List..", which lists its sheets; picking one shows it beside the form
+        var form = new MultipartFormDataContent();
+        foreach (var f in bs.Fields()) form.Add(new StringContent(f.Value), f.Key);
+        form.Add(new StringContent("List.."), bs.Name("btnAvailableShtAndChrt"));
+        form.Add(new ByteArrayContent(File.ReadAllBytes(Data("p1-schedule.xlsx"))), bs.Name("txtfileValue"), "p1-schedule.xlsx");
+        var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 Chrome/120.0 Safari/537.36"); // the master page reads it
+        var r = await http.PostAsync(bs.Url, form);
+        bs = new Page(r.RequestMessage.RequestUri, r.StatusCode, await r.Content.ReadAsStringAsync());
+        Assert.False(Browser.IsError(bs), bs.Html);
+        var sheets = bs.Doc.DocumentNode.Descendants("select").First(s => s.Id.EndsWith("drpShtAndChrt")).Descendants("option").Select(o => o.InnerText).ToList();
+        Assert.Equal(new[] { "Select One", "schedule*WorkSheet" }, sheets);
+        bs = await b.PostBack(bs, eventTarget: "drpShtAndChrt", set: new() { ["drpShtAndChrt"] = "schedule*WorkSheet" });
+        Assert.False(Browser.IsError(bs), bs.Html);
+        Assert.Contains("Reserves and surplus", bs.Doc.DocumentNode.Descendants("div").First(d => d.Id.EndsWith("pnlBottPane")).InnerText);
     }
 }
