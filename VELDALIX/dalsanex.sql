@@ -1730,3 +1730,13 @@ CREATE TABLE IF NOT EXISTS dbo.tblemailverify (
     validate integer
 );
 
+
+-- ===== Account doors (J1 ICAIxbrl, J2 Default, J4/J5 SD sign-up and password, J11 sign in as another user) =====
+-- The partner (EVROTEC) edition's registration settings that ICAIxbrl reads (download and on-premise sign-up
+-- addresses, RegistrationMode: SaaS and on-premise both offered); no row: the partner has set none.
+CREATE TABLE IF NOT EXISTS dbo.tblEVROTECAdminSetting (
+    DownloadUrl varchar(300),
+    RegistrationMode boolean NOT NULL DEFAULT false,
+    PremiseUrl varchar(300)
+);
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (950, 0, 'Sign In as Another User', '~/Forms/frmSignUpDifferentUser.aspx') ON CONFLICT DO NOTHING;

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
 using BLayer;
-using DBOperations;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 

@@ -27,8 +27,7 @@ public partial class Forms_frmSignUpDifferentUser : System.Web.UI.Page
         Session["CompID"] = frmSignUp.getCompany(Session["CompID"].ToString());
         // Logout
         Session["UserID"] = null;
-        // Relative path, so this opens the default page in this Forms folder; without the UserID
-        // that page shows sign-in.
-        Response.Write("<script>window.open('default.aspx','_parent');</script>");
+        // The company-ID sign-in, with this company filled in; without the UserID it shows sign-in.
+        Response.Write("<script>window.open('../default.aspx','_parent');</script>");
     }
 }

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using BLayer;
 using System.Security.Cryptography;
-using DownloadCDKeys;
 using System.Text;
 using Microsoft.Win32;
 using System.Security.Principal;
@@ -35,7 +34,7 @@ public partial class ICAIxbrl : System.Web.UI.Page, System.Web.SessionState.IReq
 
 
 
-    protected void Page_preInit(object sender, EventArgs e)
+    protected void Page_PreInit(object sender, EventArgs e)
     { 
         if (clsVersion.SAAStype().ToLower() == "evrotec")
         {

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/MasterPage.master"  AutoEventWireup="true" 
-CodeFile="ICAIxbrl.aspx.cs" Inherits="ICAIxbrl" %>
+Inherits="ICAIxbrl" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" Runat="Server">
     <table width="100%" id="tblMain" border="0">
         <tr> 
