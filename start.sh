@@ -3,7 +3,8 @@
 # stubs/OnlineServices (8090: internet/version check, MCA portal, SMS), an SMTP server (2525, aiosmtpd: each mail kept
 # in the Maildir .run/mail), fastcgi-mono-server4 serving
 # VELDALIX (9000) and nginx in front of it (8080; the hosted edition of the same site, whose admin back office opens,
-# on 8081 through 9001), then prints the start URLs and stays up until stopped (Ctrl-C).
+# on 8081 through 9001; the SD (subscription, mobile/OTP) workflow edition on 8082 through 9002), then prints the start
+# URLs and stays up until stopped (Ctrl-C).
 #   ./start.sh              build if needed, start, wait
 #   ./start.sh --background start and return (used by test.sh)
 #   ./start.sh stop         stop what a --background start left running
@@ -14,7 +15,7 @@ ROOT=$(cd "$(dirname "$0")" && pwd)
 RUN=${RUN:-$ROOT/.run} SITE=${SITE:-$ROOT/VELDALIX}
 PGBIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 PGPORT=${PGPORT:-5433} SQLPORT=${SQLPORT:-1433} FCGIPORT=${FCGIPORT:-9000} HTTPPORT=${HTTPPORT:-8080} ONLINEPORT=${ONLINEPORT:-8090}
-SAASPORT=${SAASPORT:-$((HTTPPORT+1))}
+SAASPORT=${SAASPORT:-$((HTTPPORT+1))} SDPORT=${SDPORT:-$((HTTPPORT+2))}
 
 stop_all() {
   for f in "$RUN"/*.pid; do [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; }; rm -f "$f"; done
@@ -68,13 +69,17 @@ fi
 # the site
 fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGIPORT /printlog \
   >"$RUN/logs/fastcgi.log" 2>&1 & echo $! >"$RUN/fastcgi.pid"
-# the same site as the hosted (SaaS) edition, on the same database: the edition whose admin back office (~/Admin) opens;
-# its folder is made of links to the site's files, with web.config's IsSAAS set to true
-rm -rf "$RUN/saas"; mkdir -p "$RUN/saas"
-for f in "$SITE"/*; do [ "${f##*/}" = web.config ] || ln -s "$f" "$RUN/saas/"; done
-sed 's/key="IsSAAS" value="false"/key="IsSAAS" value="true"/' "$SITE/web.config" >"$RUN/saas/web.config"
-fastcgi-mono-server4 /applications=/:"$RUN/saas" /socket=tcp:127.0.0.1:$((FCGIPORT+1)) /printlog \
-  >"$RUN/logs/fastcgi-saas.log" 2>&1 & echo $! >"$RUN/fastcgi-saas.pid"
+# the same site as another edition, on the same database: a folder of links to the site's files, with the web.config
+# setting $2 set to true, served on fastcgi port $3
+edition() {
+  rm -rf "$RUN/$1"; mkdir -p "$RUN/$1"
+  for f in "$SITE"/*; do [ "${f##*/}" = web.config ] || ln -s "$f" "$RUN/$1/"; done
+  sed "s/key=\"$2\" value=\"false\"/key=\"$2\" value=\"true\"/" "$SITE/web.config" >"$RUN/$1/web.config"
+  fastcgi-mono-server4 /applications=/:"$RUN/$1" /socket=tcp:127.0.0.1:$3 /printlog \
+    >"$RUN/logs/fastcgi-$1.log" 2>&1 & echo $! >"$RUN/fastcgi-$1.pid"
+}
+edition saas IsSAAS $((FCGIPORT+1))      # the hosted (SaaS) edition: the one whose admin back office (~/Admin) opens
+edition sd IsSDWorkFlow $((FCGIPORT+2))  # the SD workflow: sign-in, sign-up and password by mobile number and OTP
 cat >"$RUN/nginx.conf" <<NGINX
 daemon off;
 pid $RUN/nginx.ngxpid;
@@ -108,10 +113,22 @@ http {
       fastcgi_pass 127.0.0.1:$((FCGIPORT+1));
     }
   }
+  server {
+    listen 127.0.0.1:$SDPORT;
+    root $RUN/sd;
+    location = / { return 302 /Welcome.aspx; }
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_pass 127.0.0.1:$((FCGIPORT+2));
+    }
+  }
 }
 NGINX
 nginx -c "$RUN/nginx.conf" >"$RUN/logs/nginx.out" 2>&1 & echo $! >"$RUN/nginx.pid"
-wait_port $FCGIPORT; wait_port $HTTPPORT; wait_port $((FCGIPORT+1)); wait_port $SAASPORT
+wait_port $FCGIPORT; wait_port $HTTPPORT; wait_port $((FCGIPORT+1)); wait_port $SAASPORT; wait_port $((FCGIPORT+2)); wait_port $SDPORT
 echo "http://127.0.0.1:$HTTPPORT/Welcome.aspx"
 echo "admin back office (hosted edition): http://127.0.0.1:$SAASPORT/Admin/Default.aspx"
+echo "SD workflow edition: http://127.0.0.1:$SDPORT/Welcome.aspx"
 if [ $BG = 0 ]; then trap 'stop_all; exit 0' INT TERM; while true; do sleep 3600 & wait $!; done; fi

@@ -1740,3 +1740,39 @@ CREATE TABLE IF NOT EXISTS dbo.tblEVROTECAdminSetting (
     PremiseUrl varchar(300)
 );
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (950, 0, 'Sign In as Another User', '~/Forms/frmSignUpDifferentUser.aspx') ON CONFLICT DO NOTHING;
+
+-- The local copy of the SD subscription (clsIMS2SD): CreateTable (the table above is there already); GetValue: one
+-- column of the newest row, decrypted (NULL when there is none); the writes after the subscription service accepted a
+-- call: Login (a row for the mobile number, with its password, remember-me and the plan the service sent),
+-- Password, MobileNo (the newest row's), UpdatePlan and CleanPlan (the plan columns, from PlanJSON or emptied).
+CREATE OR REPLACE FUNCTION dbo.spSDUsers(action varchar DEFAULT NULL, passcode varchar DEFAULT NULL,
+    spassword varchar DEFAULT NULL, mobileno varchar DEFAULT NULL, newmobileno varchar DEFAULT NULL,
+    rememberme varchar DEFAULT NULL, planjson text DEFAULT NULL, columnname varchar DEFAULT NULL)
+RETURNS TABLE (sValue text) LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE nid integer := (SELECT max(U.Id) FROM dbo.tblSDUsers U); c text;
+    p jsonb := CASE WHEN coalesce(planjson, '') LIKE '{%' THEN planjson::jsonb END;
+BEGIN
+    IF action = 'GetValue' THEN
+        IF EXISTS (SELECT 1 FROM information_schema.columns I WHERE I.table_schema = 'dbo' AND I.table_name = 'tblsdusers'
+                   AND I.column_name = lower(columnname) AND I.data_type = 'bytea') THEN
+            RETURN QUERY EXECUTE format('SELECT dbo.DecryptByPassphrase($1, %I) FROM dbo.tblSDUsers WHERE Id = $2', lower(columnname))
+                USING passcode, nid;
+        END IF;
+    ELSIF action = 'Login' THEN
+        INSERT INTO dbo.tblSDUsers (RememberMe, MobileNo, sPassword)
+            VALUES (coalesce(rememberme, '0')::integer, public.pgp_sym_encrypt(mobileno, passcode), public.pgp_sym_encrypt(spassword, passcode))
+            RETURNING Id INTO nid;
+    ELSIF action = 'Password' THEN
+        UPDATE dbo.tblSDUsers U SET sPassword = public.pgp_sym_encrypt(spassword, passcode) WHERE U.Id = nid;
+    ELSIF action = 'MobileNo' THEN
+        UPDATE dbo.tblSDUsers U SET MobileNo = public.pgp_sym_encrypt(mobileno, passcode) WHERE U.Id = nid;
+    END IF;
+    IF action IN ('Login', 'UpdatePlan', 'CleanPlan') THEN
+        FOREACH c IN ARRAY ARRAY['plan_id', 'plan_name', 'display_plan_name', 'plan_type', 'is_visible', 'plan_version_id',
+                                 'subscription_id', 'plan_status', 'created_at', 'is_next_sub_renewal', 'end_at'] LOOP
+            EXECUTE format('UPDATE dbo.tblSDUsers SET %I = $1 WHERE Id = $2', c)
+                USING CASE WHEN p ->> c IS NOT NULL THEN public.pgp_sym_encrypt(p ->> c, passcode) END, nid;
+        END LOOP;
+    END IF;
+END $$;

@@ -16,8 +16,9 @@ using Newtonsoft.Json;
 /// <summary>
 /// The SD (subscription, mobile/OTP) workflow: switches from appSettings (IsSDWorkFlow, off by
 /// default), calls to the subscription service at appSettings SDApiURL, and the local copy of the
-/// subscription (tblSDUsers, columns encrypted with PASS_CODE). A service that cannot be reached
-/// answers StatusCode 0.
+/// subscription (tblSDUsers, columns encrypted with PASS_CODE). A call the service accepts answers
+/// StatusCode 1 (the service's success status, which the pages test), a refused one the HTTP status;
+/// a service that cannot be reached answers StatusCode 0.
 /// </summary>
 public class clsIMS2SD
 {
@@ -173,7 +174,7 @@ public class clsIMS2SD
             {
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json";
                 string sResult = wc.UploadString(Setting("SDApiURL").TrimEnd('/') + "/" + sMethod, JsonConvert.SerializeObject(oBody));
-                return new submitAPIResult(200, sResult);
+                return new submitAPIResult(1, sResult);
             }
         }
         catch (WebException ex)
@@ -193,7 +194,7 @@ public class clsIMS2SD
     public bool loginAPI(string sMobileNo, string sMacAddress, string sEmail, string sPassword, int nDeviceType, int nAppType, int nRememberMe, string sFlow)
     {
         submitAPIResult r = CallAPI("login", new { mobile_no = sMobileNo, mac_address = sMacAddress, email_id = sEmail, password = sPassword, device_type = nDeviceType, app_type = nAppType, flow = sFlow });
-        if (r.StatusCode == 200)
+        if (r.StatusCode == 1)
         {
             updateDataInLocalTable("Login", sPassword, sMobileNo, null, nRememberMe.ToString(), r.Message);
             return true;
@@ -204,7 +205,7 @@ public class clsIMS2SD
     public void signUpAPI(string sOtpVerificationId, string sMobileNo, string sEmail, string sFullName, string sPassword, string sConfirmPassword, string sMacAddress, string sFirmName, string sOrgType, string sClientIp, string sPinCode)
     {
         submitAPIResult r = CallAPI("signup", new { otp_verification_id = sOtpVerificationId, mobile_no = sMobileNo, email_id = sEmail, full_name = sFullName, password = sPassword, confirm_password = sConfirmPassword, mac_address = sMacAddress, firm_name = sFirmName, org_type = sOrgType, client_ip = sClientIp, pin_code = sPinCode });
-        if (r.StatusCode != 200)
+        if (r.StatusCode != 1)
         {
             showPopupMessage(r.Message, "");
         }
@@ -215,9 +216,9 @@ public class clsIMS2SD
         return CallAPI("send-otp", new { mobile_no = sMobileNo, email_id = sEmail, channel = sSendOTPOnWhatsAppOrOnEmail });
     }
 
-    public submitAPIResult verifyOTPAPI(string sOtpVerificationId, string sOtp, string sMobileNo, string sEmail, string sAction)
+    public submitAPIResult verifyOTPAPI(string sAction, string sMobileNo, string sOtpVerificationId, string sOtp, string sClientIp)
     {
-        return CallAPI("verify-otp", new { otp_verification_id = sOtpVerificationId, otp = sOtp, mobile_no = sMobileNo, email_id = sEmail, action = sAction });
+        return CallAPI("verify-otp", new { action = sAction, mobile_no = sMobileNo, otp_verification_id = sOtpVerificationId, otp = sOtp, client_ip = sClientIp });
     }
 
     public submitAPIResult getOTPForgotPassword(string sMobileNo)
@@ -235,18 +236,19 @@ public class clsIMS2SD
         return CallAPI("forgot-password/update", new { otp_verification_id = sOtpVerificationId, tenant_user_id = sTenantUserId, mobile_no = sMobileNo, password = sPassword, confirm_password = sConfirmPassword });
     }
 
+    /// <summary>The code for a new mobile number or e-mail of the signed-in account (a profile call).</summary>
     public void sendOTPToUpdateMobileOrEmail(string sMobileNo, string sEmail)
     {
-        submitAPIResult r = submitAPI(sMobileNo, sEmail);
-        if (r.StatusCode != 200)
+        submitAPIResult r = CallAPI("profile/contact/otp", new { mobile_no = sMobileNo, email_id = sEmail, channel = sSendOTPOnWhatsAppOrOnEmail });
+        if (r.StatusCode != 1)
         {
             showPopupMessage(r.Message, "");
         }
     }
 
-    public submitAPIResult updateMobileNoEmailAPI(string sOtpVerificationId, string sOldValue, string sMobileNo, string sEmail)
+    public submitAPIResult updateMobileNoEmailAPI(string sAction, string sOldValue, string sOtpVerificationId, string sNewValue)
     {
-        return CallAPI("profile/contact", new { otp_verification_id = sOtpVerificationId, old_value = sOldValue, mobile_no = sMobileNo, email_id = sEmail });
+        return CallAPI("profile/contact", new { action = sAction, old_value = sOldValue, otp_verification_id = sOtpVerificationId, new_value = sNewValue });
     }
 
     public submitAPIResult getUserDetailsAPI(string sMobileNo)
@@ -262,7 +264,7 @@ public class clsIMS2SD
     public string getPlanDetailsAPI(string sMobileNo, string sPlanId)
     {
         submitAPIResult r = CallAPI("plan-details", new { mobile_no = sMobileNo, plan_id = sPlanId });
-        return r.StatusCode == 200 ? r.Message : "";
+        return r.StatusCode == 1 ? r.Message : "";
     }
 
     public string generateBase64EncodedPasswordForAutoSignIn(string sPassword)
@@ -272,7 +274,7 @@ public class clsIMS2SD
 
     public bool updatePassword(string sMobileNo, string sEncodedPassword, string sPassword)
     {
-        return CallAPI("password", new { mobile_no = sMobileNo, password = sEncodedPassword }).StatusCode == 200
+        return CallAPI("password", new { mobile_no = sMobileNo, password = sEncodedPassword }).StatusCode == 1
             && updateDataInLocalTable("Password", sPassword, sMobileNo, null, null, "");
     }
 
@@ -280,7 +282,7 @@ public class clsIMS2SD
         bool bFullName, bool bEmpNo, bool bDesignation, bool bDepartment, bool bOrgName)
     {
         submitAPIResult r = CallAPI("profile", new { section = sSection, mobile_no = sMobileNo, full_name = bFullName ? sFullName : null, employee_number = bEmpNo ? sEmpNo : null, designation = bDesignation ? sDesignation : null, department = bDepartment ? sDepartment : null, organization_name = bOrgName ? sOrgName : null, old_password = sOldPassword, new_password = sNewPassword });
-        showPopupMessage(r.StatusCode == 200 ? "Profile updated successfully." : r.Message, "");
+        showPopupMessage(r.StatusCode == 1 ? "Profile updated successfully." : r.Message, "");
     }
 
     public void updatePasswordInOldUserTable(string sPassword)

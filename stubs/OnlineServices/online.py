@@ -7,9 +7,14 @@
 #    form ZI29) and the company master / signatory pages of the portal and of its older DCA portal, from its own
 #    data file mca-data.json;
 #  - the SMS gateway (SMSGatewayURL, /sms): records each message as a JSON line in <run dir>/sms.txt;
-#  - the subscription service (SDApiURL, /sd/...): refuses.
+#  - the subscription service (SDApiURL, /sd/...): its one-time codes work as an OTP gateway does (send-otp,
+#    forgot-password/otp: a 6-digit code recorded as an SMS in sms.txt; forgot-password/otp-email: mailed, through the
+#    SMTP server on SMTPPORT, to the address last given with that mobile number; verify-otp: the code of that
+#    verification id and mobile number, once, within 2 minutes); everything else it refuses (sign-up, login, password,
+#    profile, plans): no account is ever made.
 # Usage: online.py PORT SITE_DIR RUN_DIR
-import json, os, re, sys, urllib.parse
+import json, os, re, secrets, smtplib, sys, time, urllib.parse
+from email.message import EmailMessage
 from html import escape
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
@@ -20,6 +25,44 @@ DATA = json.load(open(os.path.join(os.path.dirname(os.path.abspath(__file__)), '
 def version():
     m = re.search(r'key="VersionName"\s+value="([^"]*)"', open(os.path.join(SITE, 'web.config')).read())
     return m.group(1) if m else ''
+
+
+OTPS, EMAILS = {}, {}  # verification id -> (code, mobile, time sent); mobile -> e-mail
+REFUSED = '{"message":"Subscription service refused","errors":["Subscription service refused"]}'
+
+
+def sms(mobile, message, sender):
+    with open(os.path.join(RUN, 'sms.txt'), 'a') as f:
+        f.write(json.dumps({'mobile': mobile, 'message': message, 'sender': sender}) + '\n')
+
+
+def otp(path, q):
+    """The OTP part of the subscription service: (status, answer), or None for the calls it refuses."""
+    mobile = str(q.get('mobile_no') or '')
+    if path == '/sd/verify-otp':
+        code, to, sent = OTPS.get(q.get('otp_verification_id'), ('', '', 0))
+        if code and code == str(q.get('otp') or '') and to == mobile and time.time() - sent <= 120:
+            del OTPS[q['otp_verification_id']]
+            return 200, q['otp_verification_id']
+        return 400, '{"message":"Invalid OTP","errors":["Invalid or expired OTP."]}'
+    if path not in ('/sd/send-otp', '/sd/forgot-password/otp', '/sd/forgot-password/otp-email'):
+        return None
+    if q.get('email_id'):
+        EMAILS[mobile] = q['email_id']
+    code, vid = '%06d' % secrets.randbelow(10 ** 6), secrets.token_hex(8)
+    text = '%s is your OTP to verify your account. It is valid for 2 minutes.' % code
+    if path.endswith('otp-email'):
+        if mobile not in EMAILS:
+            return 404, '{"message":"No e-mail is registered for this mobile number","errors":["No e-mail is registered for this mobile number"]}'
+        m = EmailMessage()
+        m['From'], m['To'], m['Subject'] = 'no-reply@subscriptions.example', EMAILS[mobile], 'Your OTP'
+        m.set_content(text)
+        with smtplib.SMTP('127.0.0.1', int(os.environ.get('SMTPPORT', '2525'))) as smtp:
+            smtp.send_message(m)
+    else:
+        sms(mobile, text, q.get('channel') or 'SMS')
+    OTPS[vid] = (code, mobile, time.time())
+    return 200, vid
 
 
 def tag(name, body):
@@ -123,7 +166,7 @@ class Handler(BaseHTTPRequestHandler):
                 f.write(json.dumps(msg) + '\n')
             return self.answer(200, 'OK', 'text/plain')
         if u.path.startswith('/sd'):
-            return self.answer(403, '{"message":"Subscription service refused"}', 'application/json')
+            return self.answer(403, REFUSED, 'application/json')
         if u.path == '/DCAPortalWeb/dca/CompanyMaster.do':
             return self.answer(200, dca_master_page(q.get('cmpnyID', [''])[0].strip().upper()))
         if u.path == '/DCAPortalWeb/dca/AuthorizedSignDtls.do':
@@ -134,7 +177,11 @@ class Handler(BaseHTTPRequestHandler):
         u = urllib.parse.urlparse(self.path)
         body = self.rfile.read(int(self.headers.get('Content-Length') or 0)).decode('utf-8', 'replace')
         if u.path.startswith('/sd'):
-            return self.answer(403, '{"message":"Subscription service refused"}', 'application/json')
+            try:
+                r = otp(u.path, json.loads(body or '{}'))
+            except ValueError:
+                r = None
+            return self.answer(r[0], r[1], 'text/plain' if r[0] == 200 else 'application/json') if r else self.answer(403, REFUSED, 'application/json')
         if u.path == '/FOServicesWeb/NCAPrefillService':
             return self.answer(200, prefill(body), 'text/xml; charset=utf-8')
         cin = urllib.parse.parse_qs(body).get('companyID', [''])[0].strip().upper()

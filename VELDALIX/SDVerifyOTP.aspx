@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SDVerifyOTP.aspx.cs" Inherits="SDVerifyOTP" EnableEventValidation="false" Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SDVerifyOTP" EnableEventValidation="false" Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <!DOCTYPE html>
 <html xmlns="http://www.w3.org/1999/xhtml">
@@ -7,6 +7,28 @@
     <script type="text/javascript">
         function handleNoWhatsAppClick() {
             alert("Please contact support for an alternative verification method.");
+        }
+        // The resend countdown the page's code starts (startCountdown): kept in hfCountdown and in sessionStorage
+        // 'otpCountdown', which the scripts going to SDSendOTPOnEmail and back read.
+        var otpTimer;
+        function startCountdown(seconds) {
+            clearInterval(otpTimer);
+            var tick = function () {
+                document.getElementById('hfCountdown').value = seconds;
+                sessionStorage.setItem('otpCountdown', seconds);
+                if (seconds-- <= 0) clearInterval(otpTimer);
+            };
+            tick();
+            otpTimer = setInterval(tick, 1000);
+        }
+        function saveCountdownBeforePostback() {
+            sessionStorage.setItem('otpCountdown', document.getElementById('hfCountdown').value);
+        }
+        function validateOTP() {
+            var box = document.getElementById('txtOTP') || document.getElementById('txtOTPModified');
+            if (box && box.value.trim() != '') return true;
+            alert('Please enter the OTP.');
+            return false;
         }
    </script>
 </head>

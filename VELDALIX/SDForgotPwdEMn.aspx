@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="SDForgotPwdEMn.aspx.cs" Inherits="SDForgotPwdEMn" Theme="skinfile" StyleSheetTheme="skinfile" EnableEventValidation="false" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SDForgotPwdEMn" Theme="skinfile" StyleSheetTheme="skinfile" EnableEventValidation="false" ViewStateEncryptionMode="Always" %>
 
 <!DOCTYPE html>
 

@@ -278,7 +278,9 @@ public partial class SDVerifyOTP : System.Web.UI.Page
                         case "ForgotPassword":
                         case "OTPInEmail":
                             // Response.Redirect with no second argument ends the response, so the
-                            // break after it is not reached.
+                            // break after it is not reached. The verified answer names the user
+                            // whose password SDForgotPwdENp resets.
+                            Session["tenant_user_id"] = sMessage;
                             Response.Redirect("SDForgotPwdENp.aspx");
                             break;
                         case "SignUp":
