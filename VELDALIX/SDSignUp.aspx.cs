@@ -11,7 +11,7 @@ public class SDSignUp : System.Web.UI.Page
     protected string sMobileNumber;
     protected string emailAddress;
     protected string sPassword;
-    protected string confirmPassword;
+    protected string sConfirmPassword;
     protected string sPinCode;
     protected string organizationType;
     protected bool termsAgreed;
@@ -56,7 +56,7 @@ public class SDSignUp : System.Web.UI.Page
         sMobileNumber = Request.Form["mobileNumber"];
         emailAddress = Request.Form["email"];
         sPassword = Request.Form["password"];
-        confirmPassword = Request.Form["confirmpassword"];
+        sConfirmPassword = Request.Form["confirmpassword"];
         sPinCode = Request.Form["pincode"];
         string sGetOrgType = Request.Form["orgType"];
         // Maps the radio group value to the back end's org type code; any other value, including

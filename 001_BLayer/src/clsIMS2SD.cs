@@ -141,6 +141,13 @@ public class clsIMS2SD
             return;
         }
         string sScript = "alert(" + HttpUtility.JavaScriptStringEncode(sMessage, true) + ");" + (sRedirectUrl != "" ? "window.location.href=" + HttpUtility.JavaScriptStringEncode(sRedirectUrl, true) + ";" : "");
+        // A page without a ScriptManager (the SD pages) gets it through its ClientScript, as ASP.NET does; Mono's
+        // ScriptManager drops it.
+        if (ScriptManager.GetCurrent(page) == null)
+        {
+            page.ClientScript.RegisterStartupScript(page.GetType(), "popup" + Guid.NewGuid().ToString("N"), sScript, true);
+            return;
+        }
         ScriptManager.RegisterStartupScript(page, page.GetType(), "popup" + Guid.NewGuid().ToString("N"), sScript, true);
     }
 

@@ -23,9 +23,10 @@ public class Z9SiteTests
             ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com",
             ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com" };
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
-        // subscriber's, from the subscriber list (N1 goes that way)
+        // subscriber's, from the subscriber list (N1 goes that way); or only from the SD workflow step that names the
+        // flow it verifies (SDVerifyOTP: S1 goes that way)
         var unreachable = new HashSet<string> { "NLPUpdateCustomerInformation.aspx", "SignupAdditionalInfo.aspx", "UserInformation.aspx",
-            "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx" };
+            "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx", "SDVerifyOTP.aspx" };
         var failed = new List<string>();
         foreach (var f in Directory.GetFiles(SiteDir, "*.aspx", SearchOption.AllDirectories).OrderBy(x => x))
         {
