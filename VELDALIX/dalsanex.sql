@@ -2333,7 +2333,7 @@ CREATE TABLE IF NOT EXISTS dbo.tblEVROTECAdminSetting (
     RegistrationMode boolean NOT NULL DEFAULT false,
     PremiseUrl varchar(300)
 );
-INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (950, 0, 'Sign In as Another User', '~/Forms/frmSignUpDifferentUser.aspx') ON CONFLICT DO NOTHING;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (950, 400, 'Sign In as Another User', '~/Forms/frmSignUpDifferentUser.aspx') ON CONFLICT DO NOTHING;
 
 -- The local copy of the SD subscription (clsIMS2SD): CreateTable (the table above is there already); GetValue: one
 -- column of the newest row, decrypted (NULL when there is none); the writes after the subscription service accepted a

@@ -45,8 +45,8 @@ public class N1SaasTests
     [Fact]
     public async Task J10_UserChoosesAPlanAndIsNotChargedForIt()
     {
-        // The hosted edition's own entry (Welcome -> default.aspx) is not served, so the plan pages are opened with the
-        // session of a user logged in to the site; the pages themselves do not depend on the edition.
+        // The hosted edition's own entry (Welcome -> default.aspx) has no company to log in (its sign-up is refused), so the
+        // plan pages are opened with the session of a user logged in to the site; the pages do not depend on the edition.
         var b = await Flow.LoggedIn();
         var p = await b.Get("SDProfileSubscriptions.aspx"); // Login's "Show Profile"
         Assert.False(Browser.IsError(p), p.Text);

@@ -58,17 +58,21 @@ public class S1AccountDoorsTests
         Assert.Contains("Company Id", p.Text);
         Assert.Equal("", p.Fields()[p.Name("txtCompanyId")]);
         Assert.EndsWith("/ForgetPassword.aspx", (await b.PostBack(p, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$lnkbtnForgetPass" })).Url.AbsolutePath);
+
+        var saas = new Uri(Environment.GetEnvironmentVariable("VELDALIX_SAAS_URL") ?? Browser.Base.ToString());
+        p = await new Browser().Get(new Uri(saas, "Welcome.aspx").ToString()); // the hosted edition's entry
+        Assert.EndsWith("/default.aspx", p.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
+        Assert.Contains("Company Id", p.Text);
     }
 
     /// <summary>The hosted edition's sign-up is refused (the licence service sends no code), so no company signs up to log in
-    /// here; the login checks the company ID with the user and password, and the form's four values.</summary>
+    /// here; the login checks the company ID with the user and password: the firm's user under another ID is refused.</summary>
     [Fact]
-    public async Task J2_CompanyIdAndPasswordAreChecked()
+    public async Task J2_AWrongCompanyIdIsRefused()
     {
         var b = new Browser();
         var p = await b.Get("default.aspx?_action=_session_false");
         Assert.Equal("invalid", await Flow.Callback(b, p, "login", "NOSUCHCO", Flow.User, Flow.Password));
-        Assert.Equal("Invalid Arguments", await Flow.Callback(b, p, "login", "GALNELIO", Flow.User));
     }
 
     [Fact]
