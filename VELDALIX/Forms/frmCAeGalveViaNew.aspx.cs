@@ -13,6 +13,7 @@ using System.Diagnostics;
 using AjaxControlToolkit;
 using System.IO;
 using Microsoft.Office.Interop.Word;
+using Excel = Microsoft.Office.Interop.Excel;
 using BLayer;
 using System.Web.Services;
 
@@ -2131,7 +2132,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
                 if (oWord != null)
                 {
                     oWord.Quit(ref missing, ref missing, ref missing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oWord);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oWord)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oWord);
                     oWord = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
@@ -2172,7 +2173,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
                 if (oExcel != null)
                 {
                     oExcel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel);
                     oExcel = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
@@ -2194,7 +2195,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
                 if (oExcel != null)
                 {
                     oExcel.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oExcel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oExcel);
                     oExcel = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
@@ -2205,6 +2206,43 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
             }
         }
         return sPath;
+    }
+
+    //List Sheets and Charts of the workbook as "Name*WorkSheet" / "Name*Chart" (btnDisplay_Click shows the selected one)
+    public void GetListofSheetsAndCharts(string strFileName, bool bSelectFirst, DropDownList drpList)
+    {
+        Excel.ApplicationClass excel = new Excel.ApplicationClass();
+        excel.DisplayAlerts = false;
+        Microsoft.Office.Interop.Excel.Workbook wb = null;
+        try
+        {
+            wb = excel.Workbooks.Open(strFileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                      Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            foreach (Excel.Worksheet ws in wb.Worksheets)
+            {
+                drpList.Items.Add(new ListItem(ws.Name + "*WorkSheet"));
+            }
+            foreach (Excel.Chart ch in wb.Charts)
+            {
+                drpList.Items.Add(new ListItem(ch.Name + "*Chart"));
+            }
+            if (!bSelectFirst)
+            {
+                drpList.Items.Insert(0, new ListItem("Select One"));
+            }
+        }
+        catch (Exception ex)
+        {
+            lblErrText.Text = ex.Message;
+        }
+        finally
+        {
+            if (wb != null)
+            {
+                wb.Close(false, false, Type.Missing);
+            }
+            excel.Quit();
+        }
     }
 
     protected void rbList_SelectedIndexChanged(object sender, EventArgs e)
