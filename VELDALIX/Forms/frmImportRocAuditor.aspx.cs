@@ -87,7 +87,7 @@ public partial class Forms_frmImportRocAuditor : System.Web.UI.Page
         if (flag)
         {
 
-            Response.Redirect("AuditorMaster.aspx?Action=Import", true);
+            Response.Redirect("AuditorMaster.aspx?Action=" + new Decode().QueryStringEncode("Import"), true);
         }
         else
         {

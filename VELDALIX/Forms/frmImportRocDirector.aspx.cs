@@ -163,7 +163,7 @@ public class Forms_frmImportRocDirector : System.Web.UI.Page
 
         if (isImported)
         {
-            Response.Redirect("DirectorMaster.aspx?Action=Import", true);
+            Response.Redirect("DirectorMaster.aspx?Action=" + new Decode().QueryStringEncode("Import"), true);
             return;
         }
         // This redirect is reached whenever nothing was inserted, even when rows were skipped for

@@ -60,12 +60,12 @@ public partial class Forms_frmImportSetting : System.Web.UI.Page
         clsROC.SaveImportSetting(new Guid(Session["CompId"].ToString()), txtServerName.Text, txtDatabaseName.Text, txtUserName.Text, txtPassword.Text, txtPort.Text);
         if (Request.QueryString["Type"] != null)
         {
-            if (Request.QueryString["Type"].ToString().ToLower() == "director")
+            if (new Decode().QueryStringDecode(Request.QueryString["Type"]).ToLower() == "director")
             {
 
                 Response.Redirect("frmImportRocDirector.aspx", true);
             }
-            else if (Request.QueryString["Type"].ToString().ToLower() == "auditor")
+            else if (new Decode().QueryStringDecode(Request.QueryString["Type"]).ToLower() == "auditor")
             {
 
                 Response.Redirect("frmImportRocAuditor.aspx", true);
