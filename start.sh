@@ -40,13 +40,27 @@ dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q -p:BaseInterm
 if [ ! -f "$RUN/pg/PG_VERSION" ]; then
   as_pg "$PGBIN/initdb -D '$RUN/pg' -U postgres --auth=trust -E UTF8 --locale=C.UTF-8" >"$RUN/logs/initdb.log" 2>&1
 fi
-as_pg "$PGBIN/pg_ctl -D '$RUN/pg' -l '$RUN/logs/postgres.log' -o '-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1' -w start" >/dev/null
+# (veldalix.site: the site's folder, where a procedure writes the files the site hands out: sp_EX_BA_CE's backups)
+mkdir -p "$SITE/FinalProcess/BackUp"; [ "$(id -u)" = 0 ] && chown postgres "$SITE/FinalProcess/BackUp"
+as_pg "$PGBIN/pg_ctl -D '$RUN/pg' -l '$RUN/logs/postgres.log' -o '-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1 -c veldalix.site=$SITE' -w start" >/dev/null
 export PATH="$ROOT/stubs/SQLCMD:$PATH" MONO_IOMAP=all PGPORT
 
 # SQL Server stand-in
 dotnet "$RUN/SqlServer/SqlServer.dll" --port $SQLPORT --pg "Host=127.0.0.1;Port=$PGPORT;Username=postgres" \
   >"$RUN/logs/sqlserver.log" 2>&1 & echo $! >"$RUN/sqlserver.pid"
 wait_port $SQLPORT
+
+# the eROC tool's MySQL database, which the eROC imports read through ODBC ("MySQL ODBC 3.51 Driver", here MariaDB's
+# Connector/ODBC under that name): a private MariaDB server on MYSQLPORT (3306 beside the default ports), user root
+MYSQLPORT=${MYSQLPORT:-$((3306 + SQLPORT - 1433))}
+if [ ! -d "$RUN/mysql/mysql" ]; then
+  mariadb-install-db --no-defaults --datadir="$RUN/mysql" --user="$(id -un)" --auth-root-authentication-method=normal >"$RUN/logs/mysql-install.log" 2>&1
+fi
+mariadbd --no-defaults --datadir="$RUN/mysql" --user="$(id -un)" --port=$MYSQLPORT --bind-address=127.0.0.1 \
+  --socket="$RUN/mysql.sock" --skip-name-resolve >"$RUN/logs/mysql.log" 2>&1 & echo $! >"$RUN/mysql.pid"
+wait_port $MYSQLPORT
+printf '[MySQL ODBC 3.51 Driver]\nDriver=libmaodbc.so\n' >"$RUN/odbcinst.ini"
+export ODBCSYSINI="$RUN"
 
 # the outside hosts (web.config appSettings point at 127.0.0.1:8090)
 python3 "$ROOT/stubs/OnlineServices/online.py" $ONLINEPORT "$SITE" "$RUN" >"$RUN/logs/online.log" 2>&1 & echo $! >"$RUN/online.pid"
