@@ -51,7 +51,7 @@ public partial class Forms_frmDALSANEX : System.Web.UI.Page
             DateTime.Now.ToShortDateString() + "*";
 
         string prefix = Session["CompID"].ToString() + "$" + nClientId;
-        using (DataSet ds = objCommon.FillDropdown($"DALSANEX_Backup", "*", $@"nClientId={nClientId} and (sFileName = '{filename}') and nCompId = {Session["CompID"]} and bStatus = 1"))
+        using (DataSet ds = objCommon.FillDropdown($"DALSANEX_Backup", "*", $@"nClientId={nClientId} and (sFileName = '{filename}') and nCompId = '{Session["CompID"]}' and bStatus = 1"))
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -109,7 +109,7 @@ public partial class Forms_frmDALSANEX : System.Web.UI.Page
 
         }
         clsDocOperation objclsDocOperation = new clsDocOperation();
-        objclsDocOperation.DownloadTemplate("FinalProcess//BackUp//", _filePath.Split(new char[] { '/' })[2], true);
+        objclsDocOperation.DownloadTemplate("FinalProcess//BackUp//", System.IO.Path.GetFileName(_filePath), true);
     }
 
 
