@@ -1,10 +1,9 @@
-<%@ Page Theme="skinfile" Language="C#" AutoEventWireup="true" CodeFile="HelpOnlineActivity.aspx.cs" Inherits="Forms_HelpOnlineActivity" EnableEventValidation="false" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_help" EnableEventValidation="false" Theme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
-
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title>Help</title>
 </head>
 <body>
     <form id="form1" runat="server">

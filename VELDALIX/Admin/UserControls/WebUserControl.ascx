@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="WebUserControl.ascx.cs" Inherits="Admin_UserControls_WebUserControl" %>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="Admin_UserControls_WebUserControl" %>
 
 <style type="text/css">
     .style1
