@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts VELDALIX on 127.0.0.1: PostgreSQL (5433), the SQL Server stand-in (1433), the outside-hosts stand-in
+# Starts VELDALIX on 127.0.0.1: PostgreSQL (5433), the SQL Server stand-in (1433), MariaDB (3306: the eROC tool's
+# database the eROC imports read through ODBC), the outside-hosts stand-in
 # stubs/OnlineServices (8090: internet/version check, MCA portal, SMS), an SMTP server (2525, aiosmtpd: each mail kept
 # in the Maildir .run/mail), fastcgi-mono-server4 serving
 # VELDALIX (9000) and nginx in front of it (8080; the hosted edition of the same site, whose admin back office opens,
