@@ -3307,7 +3307,7 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
         {
             tr1.Visible = true;
             drpShtAndChrt.Items.Clear();
-            GetListofSheetsAndCharts(m_strFileName, true, drpShtAndChrt);
+            ExcelToHTML.GetListofSheetsAndCharts(m_strFileName, true, drpShtAndChrt);
         }
         else if (sExt == "DOC" || sExt == "DOCX" || sExt == "DOCM")
         {
@@ -3432,7 +3432,7 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
                 if (wd != null)
                 {
                     wd.Quit(ref missing, ref missing, ref missing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wd);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(wd)) System.Runtime.InteropServices.Marshal.ReleaseComObject(wd);
                     wd = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
@@ -3471,7 +3471,7 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
                 if (app != null)
                 {
                     app.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(app)) System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
                     app = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
@@ -3492,7 +3492,7 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
                 if (app != null)
                 {
                     app.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(app)) System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
                     app = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
