@@ -448,7 +448,7 @@ namespace DbLayer
         [Column] public DateTime? DateOfEndOfReportingPeriod { get; set; }
     }
 
-    [Table(Name = "dbo.tblMCA401000_DetailsOfRelatedPartyTransaction")]
+    [Table(Name = "dbo.tblMCA401000_DetailsOfRelatedPartyTransactions")]
     public class tblMCA401000_DetailsOfRelatedPartyTransaction
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int nId { get; set; }
@@ -472,7 +472,7 @@ namespace DbLayer
         [Column] public string ExplanationOfDetailsOfGuaranteesGivenOrReceivedOfOutstandingBalancesForRelatedPartyTransaction { get; set; }
     }
 
-    [Table(Name = "dbo.tblMCA401000_Detailsofamountandnatureofrelatedpartytransaction")]
+    [Table(Name = "dbo.tblMCA401000_Detailsofamountandnatureofrelatedpartytransactions")]
     public class tblMCA401000_Detailsofamountandnatureofrelatedpartytransaction
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int nId { get; set; }
