@@ -104,6 +104,35 @@ public class P5OldEntryTests
         Assert.DoesNotContain("txt_", p.Html);
     }
 
+    /// <summary>Posts the page's form as multipart, with the file (from tests/data) in txtfileValue and the button pressed.</summary>
+    static async Task<Page> Upload(Browser b, Page p, string file)
+    {
+        var form = new MultipartFormDataContent();
+        foreach (var f in p.Fields()) form.Add(new StringContent(f.Value), f.Key);
+        form.Add(new StringContent("Show"), p.Name("btnAvailableShtAndChrt"));
+        form.Add(new ByteArrayContent(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(Here()), "../data", file))), p.Name("txtfileValue"), file);
+        var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 Chrome/120.0 Safari/537.36");
+        var r = await http.PostAsync(p.Url, form);
+        return await Ok(Task.FromResult(new Page(r.RequestMessage.RequestUri, r.StatusCode, await r.Content.ReadAsStringAsync())));
+    }
+
+    static string Here([System.Runtime.CompilerServices.CallerFilePath] string path = "") => path;
+
+    [Fact]
+    public async Task J21_OldForm_ExcelSheetShownBesideIt_OtherFilesRefused()
+    {
+        var b = await Session();
+        var p = await FromMenu(b, "Balance Sheet");
+        p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = System.Text.RegularExpressions.Regex.Match(p.Html, "__doPostBack\\(&#39;([^&]*\\$LinkButton1)&#39;").Groups[1].Value }));
+        Assert.Contains("Tag Data Hide", p.Text);
+        p = await Upload(b, p, "mca-errors.txt");
+        Assert.Contains("* Selected File is not Required Format", p.Text);
+        p = await Upload(b, p, "old-notes.xlsx");
+        Assert.Contains("old-notes*WorkSheet", p.Text);
+        Assert.Contains("Share capital reconciled", p.Doc.DocumentNode.Descendants("div").First(d => d.Id.EndsWith("_pnlBottPane")).InnerText);
+    }
+
     [Fact]
     public async Task J24_DataViewer_ShowsTheOldFormsValues()
     {
