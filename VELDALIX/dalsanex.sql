@@ -754,9 +754,10 @@ CREATE TABLE IF NOT EXISTS dbo.tblMCA610000 (
 
 -- ===================== Home, menu and news (Forms/MasterPage, Home, HomeBlank) =====================
 
--- The application menu read by spMenu / spMenu1415 (clsMenu.fillmenu/fillmenu1415). nParentId 0 = top level; a top
--- item without sUrlPath is a group and is left out while no row under it is shown. sTaxonomy: 'CI', 'CA' or NULL
--- (both); sMenu: 'Old' (spMenu only: the 2011-2013 pages), 'New' (spMenu1415 only: the 1415 pages) or NULL (both);
+-- The application menu read by spMenu / spMenu1415 (clsMenu.fillmenu/fillmenu1415). nParentId 0 = top level; a top item
+-- without sUrlPath is a group and is left out while no row under it is shown. sTaxonomy: 'CI', 'CA' or NULL (both);
+-- sMenu: 'Old' (spMenu only: the 2011-2013 pages), 'MCA' or 'SY' (spMenu for 2010-2011 only: the first MCA taxonomy's
+-- pages; for the other years only: the C&I pages of 2011-12 on), 'New' (spMenu1415 only: the 1415 pages) or NULL (all);
 -- sApplyedIn: 'S' (SaaS), 'C' (on-premise) or NULL (both); sPermission: the right (clsfrmGroupPermissions.UserRights
 -- name) a user needs, else the item is shown disabled. Ids 238-241 are the reports whose letterhead can be set
 -- (ClsLaterHeadMaster.checkTemplate: 238 audit information, 239 CARO, 240 MR-3, 241 MGT-8; FrmLaterHeadSetting).
@@ -798,14 +799,15 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (900, 0
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (101, 100, 'Select Company', '~/Forms/frmSelectClientMaster.aspx') ON CONFLICT DO NOTHING;
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (102, 100, 'Select Year', '~/Forms/frmSelectYear.aspx') ON CONFLICT DO NOTHING;
 
--- The menu rows of one set ('Old' for spMenu, 'New' for spMenu1415) for the taxonomy the Action names, the mode
--- (@ApplyedIn) and the user's rights (the Administrator login has them all), groups with nothing shown dropped.
+-- The menu rows of one set ('MCA' or 'SY' for spMenu, with the 'Old' rows; 'New' for spMenu1415) for the taxonomy the
+-- Action names, the mode (@ApplyedIn) and the user's rights (the Administrator login has them all), groups with nothing
+-- shown dropped.
 CREATE OR REPLACE FUNCTION dbo.fnMenuRows(p_set varchar, p_action varchar, p_user integer, p_applyedin varchar)
 RETURNS TABLE (nMenuID integer, nParentId integer, sMenuName varchar, sUrlPath varchar, DisplayTarget varchar, DisplayMode text)
 LANGUAGE sql STABLE AS $$
     WITH r AS (
         SELECT m.* FROM dbo.tblmenu m
-        WHERE (m.sMenu IS NULL OR m.sMenu = p_set)
+        WHERE (m.sMenu IS NULL OR m.sMenu = p_set OR (m.sMenu = 'Old' AND p_set IN ('MCA', 'SY')))
           AND (m.sTaxonomy IS NULL OR m.sTaxonomy = CASE WHEN p_action = 'GetMenuBindCA' THEN 'CA' ELSE 'CI' END)
           AND (m.sApplyedIn IS NULL OR m.sApplyedIn = p_applyedin))
     SELECT r.nMenuID, r.nParentId, r.sMenuName, r.sUrlPath, r.DisplayTarget,
@@ -837,7 +839,8 @@ END $$;
 -- Menu for the 2011-2013 taxonomy pages (MasterPage: CI old, or CA Old before 2014).
 CREATE OR REPLACE FUNCTION dbo.spMenu(action varchar DEFAULT NULL, nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL,
     nuserid integer DEFAULT NULL, nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, applyedin varchar DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT dbo.fnMenu('Old', action, ucompid, nuserid, applyedin) $$;
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnMenu(CASE WHEN sfinyear = '2010-2011' THEN 'MCA' ELSE 'SY' END, action, ucompid, nuserid, applyedin) $$;
 
 -- Menu for the 1415 pages (MasterPage: CI New from 2014, CA New or from 2014).
 CREATE OR REPLACE FUNCTION dbo.spMenu1415(action varchar DEFAULT NULL, nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL,
@@ -3047,17 +3050,17 @@ END $$;
 
 -- Menu (spMenu: the 2011-2014 C&I pages).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
-    (1501, 140, 'General Information', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400100', 'CI', 'Old'),
-    (1502, 140, 'Balance Sheet', '~/Forms/frmSYeGalveViaNew.aspx?frmId=100100', 'CI', 'Old'),
-    (1503, 140, 'Details of Share Capital', '~/Forms/frmSYeGalveViaNew.aspx?frmId=100101', 'CI', 'Old'),
-    (1504, 140, 'Statement of Profit and Loss', '~/Forms/frmSYeGalveViaNew.aspx?frmId=100200', 'CI', 'Old'),
-    (1505, 140, 'Share Capital', '~/Forms/frmSYeGalveViaNew.aspx?frmId=200100', 'CI', 'Old'),
-    (1506, 140, 'Remuneration to Directors', '~/Forms/frmSYeGalveViaNew.aspx?frmId=300700', 'CI', 'Old'),
-    (1507, 140, 'Details Regarding Auditors', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400200', 'CI', 'Old'),
-    (1508, 140, 'Directors Signing Balance Sheet', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400300', 'CI', 'Old'),
-    (1509, 140, 'Directors Signing Board Report', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400400', 'CI', 'Old'),
+    (1501, 140, 'General Information', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400100', 'CI', 'SY'),
+    (1502, 140, 'Balance Sheet', '~/Forms/frmSYeGalveViaNew.aspx?frmId=100100', 'CI', 'SY'),
+    (1503, 140, 'Details of Share Capital', '~/Forms/frmSYeGalveViaNew.aspx?frmId=100101', 'CI', 'SY'),
+    (1504, 140, 'Statement of Profit and Loss', '~/Forms/frmSYeGalveViaNew.aspx?frmId=100200', 'CI', 'SY'),
+    (1505, 140, 'Share Capital', '~/Forms/frmSYeGalveViaNew.aspx?frmId=200100', 'CI', 'SY'),
+    (1506, 140, 'Remuneration to Directors', '~/Forms/frmSYeGalveViaNew.aspx?frmId=300700', 'CI', 'SY'),
+    (1507, 140, 'Details Regarding Auditors', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400200', 'CI', 'SY'),
+    (1508, 140, 'Directors Signing Balance Sheet', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400300', 'CI', 'SY'),
+    (1509, 140, 'Directors Signing Board Report', '~/Forms/frmSYeGalveViaNew.aspx?frmId=400400', 'CI', 'SY'),
     (1520, 140, 'Tag Search', '~/Forms/FrmTagSearch.aspx', 'CI', 'Old'),
-    (1521, 200, 'Data Viewer', '~/Forms/frmSYDataViewer.aspx', 'CI', 'Old')
+    (1521, 200, 'Data Viewer', '~/Forms/frmSYDataViewer.aspx', 'CI', 'SY')
 ON CONFLICT DO NOTHING;
 
 -- ===== SY (C&I) 1415 taxonomy: data entry (J21) and tag search (J23) =====
@@ -3801,10 +3804,10 @@ BEGIN
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
 
--- The old forms in the Data Entry menu (taxonomy CI, type Old: 2010-2011).
+-- The old forms in the Data Entry menu (C&I, 2010-2011).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
-    (1800, 140, 'General Information', '~/Forms/frmexbace.aspx?frmId=610000', 'CI', 'Old'),
-    (1801, 140, 'Balance Sheet', '~/Forms/frmexbace.aspx?frmId=100000', 'CI', 'Old'),
-    (1802, 140, 'Profit and Loss', '~/Forms/frmexbace.aspx?frmId=200000', 'CI', 'Old'),
-    (1810, 140, 'Data Viewer', '~/Forms/FrmDataViewer.aspx', 'CI', 'Old')
+    (1800, 140, 'General Information', '~/Forms/frmexbace.aspx?frmId=610000', 'CI', 'MCA'),
+    (1801, 140, 'Balance Sheet', '~/Forms/frmexbace.aspx?frmId=100000', 'CI', 'MCA'),
+    (1802, 140, 'Profit and Loss', '~/Forms/frmexbace.aspx?frmId=200000', 'CI', 'MCA'),
+    (1810, 140, 'Data Viewer', '~/Forms/FrmDataViewer.aspx', 'CI', 'MCA')
 ON CONFLICT DO NOTHING;
