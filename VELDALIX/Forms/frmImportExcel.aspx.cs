@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
-using BusLogic;
 using DbLayer;
 using AjaxControlToolkit;
 using AjaxControlToolkit.HTMLEditor;
