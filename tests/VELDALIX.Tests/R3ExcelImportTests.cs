@@ -107,6 +107,19 @@ public class R3ExcelImportTests
     }
 
     [Fact]
+    public async Task J26_CostAuditExcelImport_OnlyForTheCATaxonomy()
+    {
+        var b = await Company();
+        var refused = await b.Get("Forms/frmCAExcelImport.aspx");
+        Assert.DoesNotContain("frmCAExcelImport", refused.Url.AbsolutePath); // sent to the no-rights message
+        Assert.DoesNotContain("Download Cost-Template", refused.Html);
+        await Flow.CompanyAndYear(b, "R3CA", "Cost Import Private Limited", "U74999MH2016PTC600042", "CA", "2015-2016", "2");
+        var p = await FromMenu(b, "Excel Import");
+        Assert.Contains("Download Comp-Template", p.Html);
+        Assert.Contains("Download Cost-Template", p.Html);
+    }
+
+    [Fact]
     public async Task J26_AddInSavesAFormOverSoap_ShownOnTheDataEntryForm()
     {
         var b = await Company();
