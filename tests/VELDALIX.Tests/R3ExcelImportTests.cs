@@ -92,7 +92,7 @@ public class R3ExcelImportTests
     }
 
     [Fact]
-    public async Task J26_WrongFileTypeOrMissingSheet_NothingImported()
+    public async Task J26_WrongFileTypeRefused_FormWhoseSheetIsMissingMarkedFailed()
     {
         var b = await Company();
         var p = await FromMenu(b, "Excel Import");
