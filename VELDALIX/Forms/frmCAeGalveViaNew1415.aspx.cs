@@ -2601,7 +2601,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 if (appWord != null)
                 {
                     appWord.Quit(ref oMissing, ref oMissing, ref oMissing);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(appWord);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(appWord)) System.Runtime.InteropServices.Marshal.ReleaseComObject(appWord);
                     appWord = null;
 
                     GC.Collect();
@@ -2643,7 +2643,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 if (excelDocument != null)
                 {
                     excelDocument.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelDocument);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelDocument)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelDocument);
                     excelDocument = null;
 
                     GC.Collect();
@@ -2666,7 +2666,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 if (excelDocument != null)
                 {
                     excelDocument.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelDocument);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelDocument)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelDocument);
                     excelDocument = null;
 
                     GC.Collect();
