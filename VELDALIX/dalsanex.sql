@@ -3871,7 +3871,8 @@ BEGIN
     END IF;
 END $$;
 
--- Tag search (Search: the elements whose label or tag name matches, with their form; Properties: one element).
+-- Tag search (Search: the elements whose label or tag name matches, with their form; Properties: one element;
+-- SearchCA, PropertiesCA: the same in the CA 1415 taxonomy).
 CREATE OR REPLACE FUNCTION dbo.spSearch1415(action varchar DEFAULT NULL, fieldname varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL,
     tagsearch varchar DEFAULT NULL, nid integer DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
@@ -3890,6 +3891,18 @@ BEGIN
         OPEN c FOR SELECT D.Label, D.Name, CASE WHEN D.Abstract = 1 THEN 'true' ELSE 'false' END AS AbstractNew, D.NSPrefix,
                 D.DataType, D.BalanceType, D.PeriodType, D.ElementType
             FROM dbo.tblSYFormDetail1415 D WHERE D.nID = nid;
+        RETURN NEXT c;
+    ELSIF action = 'SearchCA' THEN
+        OPEN c FOR SELECT D.FormNameID::integer AS FormId, M.InsertTableName AS TableName, D.nID, M.FormName, D.Label, D.FieldName
+            FROM dbo.tblCAFormDetail1415 D JOIN dbo.tblCAFormMaster1415 M ON M.FormNumber = D.FormNameID
+            WHERE D.PControlID <> 0 AND D.ElementType NOT IN ('Table', 'GridTable')
+              AND (CASE WHEN fieldname = 'TagName' THEN D.Name ELSE D.Label END) ILIKE tagsearch
+            ORDER BY D.FormNameID, D.ControlID;
+        RETURN NEXT c;
+    ELSIF action = 'PropertiesCA' THEN
+        OPEN c FOR SELECT D.Label, D.Name, CASE WHEN D.Abstract = 1 THEN 'true' ELSE 'false' END AS AbstractNew, D.NSPrefix,
+                D.DataType, D.BalanceType, D.PeriodType, D.ElementType
+            FROM dbo.tblCAFormDetail1415 D WHERE D.nID = nid;
         RETURN NEXT c;
     END IF;
 END $$;
@@ -3930,7 +3943,8 @@ CREATE TABLE IF NOT EXISTS dbo.tblCAFormDetail1415 (
     Abstract integer NOT NULL DEFAULT 0,
     DisplayinReport integer NOT NULL DEFAULT 1,
     NSPrefix varchar(20),
-    PeriodType varchar(10)
+    PeriodType varchar(10),
+    BalanceType varchar(10)
 );
 
 -- Footnotes and text blocks of a tag (nPId: the tuple record, 0 for a plain form, -1 while a new tuple record is unsaved).
@@ -4039,13 +4053,14 @@ INSERT INTO dbo.tblListItem (nListId, nListItemId, sListItemName) VALUES
     (1601, 1, 'Actual'), (1601, 2, 'Thousands'), (1601, 3, 'Lakhs'), (1601, 4, 'Millions'), (1601, 5, 'Crores')
 ON CONFLICT DO NOTHING;
 
--- Menu: the seeded forms and the data viewer (1415 menu, CA).
+-- Menu: the seeded forms, the data viewer and the tag search (1415 menu, CA).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (1601, 140, 'General Information', '~/Forms/frmCAeGalveViaNew1415.aspx?frmId=100100', 'CA', 'New'),
     (1602, 140, 'Product or Service Details', '~/Forms/frmCAeGalveViaNew1415.aspx?frmId=100320', 'CA', 'New'),
     (1603, 140, 'Cost of Production by Cost Elements', '~/Forms/frmCAeGalveViaNew1415.aspx?frmId=100361', 'CA', 'New'),
     (1604, 140, 'Abridged Cost Statement', '~/Forms/frmCAeGalveViaNew1415.aspx?frmId=100400', 'CA', 'New'),
-    (1610, 140, 'Data Viewer', '~/Forms/frmCADataViewer1415.aspx', 'CA', 'New')
+    (1610, 140, 'Data Viewer', '~/Forms/frmCADataViewer1415.aspx', 'CA', 'New'),
+    (1611, 140, 'Tag Search', '~/Forms/FrmTagSearch1415.aspx', 'CA', 'New')
 ON CONFLICT DO NOTHING;
 
 -- The previous year as clsGeneralInfo.getPreviousYear writes it ("2015-2016" -> "2014-2015", "20162017" -> "20152016").

@@ -144,6 +144,20 @@ public class P3Ca1415EntryTests
     }
 
     [Fact]
+    public async Task J23_SearchALabelInTheCaTaxonomy_TheHitOpensItsFormAtTheTag()
+    {
+        var b = await Company();
+        var p = await FromMenu(b, "Tag Search");
+        p = await b.PostBack(p, "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "materials consumed", ["DDLSearchwith"] = "0" });
+        Assert.False(Browser.IsError(p), p.Html);
+        Assert.Equal(new[] { "1 Cost statement Cost of materials consumed CostOfMaterialsConsumed" }, Grid(p, "GrdFormSelection"));
+        var form = await b.PostBack(p, "GrdFormSelection$ctl02$imgEdit");
+        Assert.False(Browser.IsError(form), form.Html);
+        Assert.Contains("frmId=100400&TagId=1402", form.Url.Query);
+        Assert.Contains("<b><span class='_lableError'>Cost of materials consumed</span></b>", form.Html);
+    }
+
+    [Fact]
     public async Task J24_DataViewer_ShowsTheCostStatementAndTheCostElementRecords()
     {
         var b = await Company();
