@@ -3092,7 +3092,7 @@ BEGIN
 END $$;
 
 -- Search: the elements whose tag name (@FieldName 'TagName') or label is like @TagSearch, with their forms;
--- Properties: an element's XBRL properties.
+-- Properties: an element's XBRL properties; SearchCA, PropertiesCA: the same in the CA pre-2014-15 taxonomy.
 CREATE OR REPLACE FUNCTION dbo.spSearch(action varchar DEFAULT NULL, fieldname varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL,
     tagsearch varchar DEFAULT NULL, nid varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
@@ -3109,6 +3109,16 @@ BEGIN
         OPEN c FOR SELECT D.Label, D.Name, CASE WHEN D.Abstract = 1 THEN 'True' ELSE 'False' END AS AbstractNew, D.NSPrefix, D.DataType,
                 D.BalanceType, D.PeriodType, D.ElementType
             FROM dbo.tblSYFormDetail D WHERE D.nID::text = nid;
+    ELSIF action = 'SearchCA' THEN
+        OPEN c FOR SELECT D.nID, D.FormNameID AS FormId, M.InsertTableName AS TableName, M.FormName, D.Label, D.FieldName, D.Name
+            FROM dbo.tblCAFormDetail D JOIN dbo.tblCAFormMaster M ON M.FormNumber = D.FormNameID
+            WHERE D.PControlID <> 0 AND D.FieldName <> '' AND D.ElementType <> 'GridTable'
+              AND CASE WHEN fieldname = 'TagName' THEN D.Name ELSE D.Label END ILIKE tagsearch
+            ORDER BY D.FormNameID, D.ControlID;
+    ELSIF action = 'PropertiesCA' THEN
+        OPEN c FOR SELECT D.Label, D.Name, CASE WHEN D.Abstract = 1 THEN 'True' ELSE 'False' END AS AbstractNew, D.NSPrefix, D.DataType,
+                D.BalanceType, D.PeriodType, D.ElementType
+            FROM dbo.tblCAFormDetail D WHERE D.nID::text = nid;
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
