@@ -3030,7 +3030,8 @@ END $$;
 
 -- clsImportPyear: checkpYearImportCondition ("true" when the form has a record of the year before, in either spelling
 -- of that year); GetValueFromPYear / ImportPyearTextBlock / ImportPyearFootNote: tag @cYearTagId's value, text block or
--- footnote of that year (the earlier filing's own spelling first).
+-- footnote of that year (the earlier filing's own spelling first; a value by the company's formula for the tag when it
+-- has one); the settings' Actions (frmSYPYearImportModifiy, the other-company copy): dbo.fnPYearImport.
 CREATE OR REPLACE FUNCTION dbo.spSYPyearImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, formnameid varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, cyeartagid varchar DEFAULT NULL,
     desnclientid varchar DEFAULT NULL, insertby varchar DEFAULT NULL, datatype varchar DEFAULT NULL, pyeartagids varchar DEFAULT NULL)
@@ -3044,6 +3045,10 @@ BEGIN
         EXECUTE format('SELECT CASE WHEN count(*) > 0 THEN ''true'' ELSE ''false'' END FROM dbo.%I', t)
             || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, NULL) || format(' AND replace(sFinYear, ''-'', '''') = %L', y) INTO v;
         OPEN c FOR SELECT v AS Value;
+    ELSIF action = 'GetValueFromPYear' AND EXISTS (SELECT 1 FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = 'SY'
+            AND F.uCompId::text = ucompid AND F.nClientId::text = nclientid AND F.cYearTagId::text = cyeartagid) THEN
+        RETURN QUERY SELECT dbo.fnPYearImport('SY', action, formnameid, ucompid::uuid, nclientid::integer, cyeartagid::integer, NULL, NULL,
+            NULL, NULL, NULL, NULL, sfinyear, nullif(nisconsolidate, '')::integer);
     ELSIF action = 'GetValueFromPYear' THEN
         SELECT lower(D.FieldName) INTO f FROM dbo.tblSYFormDetail D WHERE D.nID::text = cyeartagid;
         IF f <> '' THEN
@@ -3058,6 +3063,9 @@ BEGIN
                 FROM dbo.tblSYFootNote N WHERE action = 'ImportPyearFootNote') X
             WHERE X.uCompID::text = ucompid AND X.nClientId::text = nclientid AND X.nIsConsolidate::text = nisconsolidate
               AND X.TagId::text = cyeartagid AND X.nPId = 0 AND replace(X.sFinYear, '-', '') = y ORDER BY X.sFinYear = sfinyear LIMIT 1;
+    ELSE
+        RETURN QUERY SELECT dbo.fnPYearImport('SY', action, formnameid, ucompid::uuid, nclientid::integer, nullif(cyeartagid, '')::integer,
+            datatype, pyeartagids, NULL, NULL, nullif(insertby, '')::integer, nullif(desnclientid, '')::integer, sfinyear, nullif(nisconsolidate, '')::integer);
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3759,7 +3767,8 @@ BEGIN
         USING ucompid, nclientid, nisconsolidate, sfinyear, uinsertby;
 END $$;
 
--- Import from the previous taxonomy (the 2011-14 form's table, tblSYFormMaster.InsertTableName) into the 1415 form.
+-- Import from the previous taxonomy (the 2011-14 form's table, tblSYFormMaster.InsertTableName) into the 1415 form; then the
+-- company's formulas of the form's tags (dbo.fnPYearApplyFormulas).
 CREATE OR REPLACE FUNCTION dbo.spSYPreviousYearImport1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidated integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, uinsertby integer DEFAULT NULL, sformnumber varchar DEFAULT NULL,
     query text DEFAULT NULL, sfinyearpc varchar DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
@@ -3767,6 +3776,7 @@ BEGIN
     IF action = 'ImportData' THEN
         PERFORM dbo.fnSYCopyRecords1415((SELECT M.InsertTableName FROM dbo.tblSYFormMaster M WHERE M.FormNumber = sformnumber),
             'tblsynew' || sformnumber, ucompid, nclientid, nisconsolidated, sfinyear, uinsertby, query);
+        PERFORM dbo.fnPYearApplyFormulas('SY1415', sformnumber, ucompid, nclientid, nisconsolidated, sfinyear, query);
     END IF;
 END $$;
 
@@ -3854,7 +3864,7 @@ BEGIN
 END $$;
 
 -- Previous-year import of the 1415 forms (checkpYearImportCondition: whether a form's previous-year data is taken
--- over automatically; no setting means yes).
+-- over automatically; no setting means yes; the other Actions: dbo.fnPYearImport).
 CREATE OR REPLACE FUNCTION dbo.spSYPyearImport1415(action varchar DEFAULT NULL, formnameid varchar DEFAULT NULL, ucompid uuid DEFAULT NULL,
     nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, cyeartagid integer DEFAULT NULL, nisconsolidate integer DEFAULT NULL,
     textblocknid integer DEFAULT NULL, footnotenid integer DEFAULT NULL, desnclientid integer DEFAULT NULL, insertby integer DEFAULT NULL,
@@ -3868,6 +3878,9 @@ BEGIN
         OPEN c FOR SELECT CASE WHEN S.AutoImport THEN 'true' ELSE 'false' END AS Value FROM dbo.tblSYPYearImportSetting1415 S
             WHERE S.uCompId = ucompid AND S.nClientId = nclientid AND S.FormNameID = formnameid;
         RETURN NEXT c;
+    ELSE
+        RETURN QUERY SELECT dbo.fnPYearImport('SY1415', action, formnameid, ucompid, nclientid, cyeartagid, datatype, pyeartagids, autoimport,
+            footnote, insertby, desnclientid, sfinyear, nisconsolidate);
     END IF;
 END $$;
 
@@ -3893,3 +3906,194 @@ BEGIN
         RETURN NEXT c;
     END IF;
 END $$;
+
+-- ===== Previous-year import settings (J29) and their copy to other companies (J30) =====
+-- The Import Setting pages (frmSY1415PYearImport, frmCA1415PYearImport) and their Modification pages
+-- (frmSYPYearImportModifiy1415, frmCAPYearImportModifiy1415; frmSYPYearImportModifiy before 2014-15) set, per company,
+-- how the previous-year value of each tag of a form is made from tags of the previous taxonomy: a formula of their nIDs
+-- ("12+15-20"; text and dates joined). Without one a tag takes the previous taxonomy's tag of its name (before 2014-15:
+-- itself). The imports from the previous taxonomy (spSYPreviousYearImport1415, spCAPreviousYearImport1415) and the
+-- pre-2014-15 entry page's previous-year values (spSYPyearImport GetValueFromPYear) apply them. sTaxonomy: 'SY1415',
+-- 'CA1415', 'SY' (pre-2014-15).
+CREATE TABLE IF NOT EXISTS dbo.tblPYearImportFormula (
+    sTaxonomy varchar(10) NOT NULL,
+    uCompId uuid NOT NULL,
+    nClientId integer NOT NULL,
+    cYearTagId integer NOT NULL,
+    pYearTagIDs varchar(1000),
+    PRIMARY KEY (sTaxonomy, uCompId, nClientId, cYearTagId)
+);
+
+-- A taxonomy's element and form tables (cd, cm), those of its previous taxonomy (od, om) and its form settings (st).
+CREATE OR REPLACE FUNCTION dbo.fnPYearTables(tax varchar, OUT cd text, OUT cm text, OUT od text, OUT om text, OUT st text)
+LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE tax WHEN 'CA1415' THEN 'tblcaformdetail1415' WHEN 'SY1415' THEN 'tblsyformdetail1415' ELSE 'tblsyformdetail' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcaformmaster1415' WHEN 'SY1415' THEN 'tblsyformmaster1415' ELSE 'tblsyformmaster' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcaformdetail' ELSE 'tblsyformdetail' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcaformmaster' ELSE 'tblsyformmaster' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcapyearimportsetting1415' WHEN 'SY1415' THEN 'tblsypyearimportsetting1415' END $$;
+
+-- The kind of value a data type holds (MonetaryNotNegative -> monetary, Percent -> pure): tags map to tags of their kind.
+CREATE OR REPLACE FUNCTION dbo.fnPYearType(dt varchar) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN lower(dt) = 'percent' THEN 'pure' ELSE replace(lower(dt), 'notnegative', '') END $$;
+
+-- A tag's formula: the company's, else the previous taxonomy's tag of its name and kind (of its own form first).
+CREATE OR REPLACE FUNCTION dbo.fnPYearFormula(tax varchar, ucompid uuid, nclientid integer, ctag integer) RETURNS varchar
+LANGUAGE plpgsql STABLE AS $$
+#variable_conflict use_variable
+DECLARE t record; f varchar;
+BEGIN
+    SELECT F.pYearTagIDs INTO f FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = tax AND F.uCompId = ucompid
+        AND F.nClientId = nclientid AND F.cYearTagId = ctag;
+    IF FOUND OR tax = 'SY' THEN RETURN coalesce(f, ctag::varchar); END IF;
+    t := dbo.fnPYearTables(tax);
+    EXECUTE format('SELECT O.nID::varchar FROM dbo.%I C JOIN dbo.%I O ON lower(O.Name) = lower(C.Name) AND coalesce(O.FieldName, '''') <> '''' '
+        || 'AND O.ElementType IN (''Element'', ''Enumerated'') AND dbo.fnPYearType(O.DataType) = dbo.fnPYearType(C.DataType) '
+        || 'WHERE C.nID = $1 ORDER BY O.FormNameID = C.FormNameID DESC, O.nID LIMIT 1', t.cd, t.od) INTO f USING ctag;
+    RETURN coalesce(f, '');
+END $$;
+
+-- The terms of a formula in order: the previous taxonomy's tag, the sign it is taken with, the sign after it ('0' for
+-- none), its form, label, column and table.
+CREATE OR REPLACE FUNCTION dbo.fnPYearTerms(tax varchar, f varchar)
+RETURNS TABLE (SRNo bigint, nID integer, sign text, symble text, FormId varchar, TagName varchar, FieldName varchar, TableName varchar)
+LANGUAGE plpgsql STABLE AS $$
+DECLARE t record := dbo.fnPYearTables(tax);
+BEGIN
+    RETURN QUERY EXECUTE format('SELECT x.n, O.nID, x.sign, x.sym, O.FormNameID::varchar, O.Label::varchar, O.FieldName::varchar, '
+        || 'lower(M.InsertTableName)::varchar FROM (SELECT r.n, r.m[1]::integer AS id, coalesce(lag(r.m[2]) OVER (ORDER BY r.n), ''+'') AS sign, '
+        || 'coalesce(nullif(r.m[2], ''''), ''0'') AS sym FROM regexp_matches(coalesce($1, ''''), ''([0-9]+)([+-]?)'', ''g'') WITH ORDINALITY r(m, n)) x '
+        || 'JOIN dbo.%I O ON O.nID = x.id JOIN dbo.%I M ON M.FormNumber = O.FormNameID ORDER BY x.n', t.od, t.om) USING f;
+END $$;
+
+-- A formula's value from the records cond (T-SQL " Or (...)" text on the key columns) picks: the terms added up with
+-- their signs, or (text, dates) joined; NULL when no term has a value.
+CREATE OR REPLACE FUNCTION dbo.fnPYearValue(tax varchar, f varchar, cond text, ctype varchar) RETURNS text
+LANGUAGE plpgsql STABLE AS $$
+DECLARE r record; v text; num numeric; txt text;
+BEGIN
+    FOR r IN SELECT * FROM dbo.fnPYearTerms(tax, f) LOOP
+        CONTINUE WHEN NOT EXISTS (SELECT 1 FROM information_schema.columns i WHERE i.table_schema = 'dbo' AND i.table_name = r.TableName
+            AND i.column_name = lower(r.FieldName));
+        EXECUTE format('SELECT %I::text FROM dbo.%I WHERE false %s ORDER BY nId LIMIT 1', lower(r.FieldName), r.TableName, cond) INTO v;
+        CONTINUE WHEN v IS NULL;
+        IF dbo.fnPYearType(ctype) IN ('string', 'textblock', 'date') THEN txt := coalesce(txt || ' ', '') || v;
+        ELSE num := coalesce(num, 0) + CASE WHEN r.sign = '-' THEN -v::numeric ELSE v::numeric END; END IF;
+    END LOOP;
+    RETURN coalesce(txt, num::text);
+END $$;
+
+-- After an import from the previous taxonomy into a form's records of year sfinyear: each tag of the form with a
+-- formula of the company's takes the formula's value from the records cond picks.
+CREATE OR REPLACE FUNCTION dbo.fnPYearApplyFormulas(tax varchar, formnumber varchar, ucompid uuid, nclientid integer, nisconsolidate integer,
+    sfinyear varchar, cond text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE t record := dbo.fnPYearTables(tax); r record; dst text; ty text;
+BEGIN
+    EXECUTE format('SELECT lower(InsertTableName) FROM dbo.%I WHERE FormNumber = $1', t.cm) INTO dst USING formnumber;
+    FOR r IN EXECUTE format('SELECT lower(C.FieldName) AS col, C.DataType, F.pYearTagIDs FROM dbo.tblPYearImportFormula F '
+        || 'JOIN dbo.%I C ON C.nID = F.cYearTagId WHERE F.sTaxonomy = $1 AND F.uCompId = $2 AND F.nClientId = $3 AND C.FormNameID = $4', t.cd)
+        USING tax, ucompid, nclientid, formnumber LOOP
+        SELECT format_type(a.atttypid, a.atttypmod) INTO ty FROM pg_attribute a
+        WHERE a.attrelid = to_regclass('dbo.' || quote_ident(dst)) AND a.attname = r.col AND NOT a.attisdropped;
+        CONTINUE WHEN ty IS NULL;
+        EXECUTE format('UPDATE dbo.%I SET %I = CAST($1 AS %s) WHERE uCompID = $2 AND nClientId = $3 AND nIsConsolidate = $4 AND sFinYear = $5',
+            dst, r.col, ty) USING dbo.fnPYearValue(tax, r.pYearTagIDs, cond, r.DataType), ucompid, nclientid, nisconsolidate, sfinyear;
+    END LOOP;
+END $$;
+
+-- The Actions of spSYPyearImport1415, spCAPyearImport1415 and spSYPyearImport on the settings:
+-- FillFormName (the forms with previous-year tags), fillGridcYearTagsWithFormula (a form's previous-year tags with
+-- their formulas in labels; the form's setting), GetFormulaFromcYearnId (a tag's formula terms; its form, label and
+-- data type), FillDropdownOldForms / FillDropdownOldTagNameByFormID (the previous taxonomy's forms and tags of a kind),
+-- SaveImportPYearTranRecord / UpdateDefaultFormula (save / drop a tag's formula), the form settings (AutoImport: fill
+-- a blank form from the previous year on opening), GetValueFromPYear (a tag's value from the previous taxonomy's
+-- records of year sfinyear), FillOtherCompanyList / ApplySettingOtherCompany (the firm's other companies; copy this
+-- company's formulas and settings to one of them).
+CREATE OR REPLACE FUNCTION dbo.fnPYearImport(tax varchar, action varchar, formnameid varchar, ucompid uuid, nclientid integer,
+    cyeartagid integer, datatype varchar, pyeartagids varchar, autoimport boolean, footnote varchar, insertby integer,
+    desnclientid integer, sfinyear varchar, nisconsolidate integer)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE t record := dbo.fnPYearTables(tax); c1 refcursor; c2 refcursor; k varchar; id integer;
+    pyear text := ' AND D.ElementType IN (''Element'', ''Enumerated'') AND coalesce(D.FieldName, '''') <> '''' AND lower(D.ApplyYear) IN (''b'', ''p'')';
+BEGIN
+    IF action = 'FillFormName' THEN
+        OPEN c1 FOR EXECUTE format('SELECT M.FormNumber, M.FormName FROM dbo.%I M WHERE M.IsTupple = 0 AND EXISTS (SELECT 1 FROM dbo.%I D '
+            || 'WHERE D.FormNameID = M.FormNumber%s) ORDER BY M.FormNumber', t.cm, t.cd, pyear);
+    ELSIF action = 'fillGridcYearTagsWithFormula' THEN
+        OPEN c1 FOR EXECUTE format('SELECT D.nID, D.Label, D.DataType AS DataType1, (SELECT string_agg(CASE WHEN x.SRNo = 1 THEN '''' '
+            || 'ELSE '' '' || x.sign || '' '' END || x.TagName, '''' ORDER BY x.SRNo) FROM dbo.fnPYearTerms($1, dbo.fnPYearFormula($1, $2, $3, D.nID)) x) '
+            || 'AS formula FROM dbo.%I D WHERE D.FormNameID = $4%s ORDER BY D.ControlID', t.cd, pyear) USING tax, ucompid, nclientid, formnameid;
+        RETURN NEXT c1;
+        OPEN c2 FOR EXECUTE format('SELECT S.nId, CASE WHEN S.AutoImport THEN 1 ELSE 0 END AS AutoImport FROM dbo.%I S '
+            || 'WHERE S.uCompId = $1 AND S.nClientId = $2 AND S.FormNameID = $3', t.st) USING ucompid, nclientid, formnameid;
+        c1 := c2;
+    ELSIF action = 'GetMasterSettingFormsListAutoFillNot' THEN
+        OPEN c1 FOR EXECUTE format('SELECT S.FormNameID FROM dbo.%I S WHERE S.uCompId = $1 AND S.nClientId = $2 AND NOT S.AutoImport', t.st)
+            USING ucompid, nclientid;
+    ELSIF action IN ('SaveMasterSettingFormWise', 'UpdateMasterSettingFormWise', 'SaveAllMasterSetting') THEN
+        FOR k IN EXECUTE format('SELECT M.FormNumber FROM dbo.%I M WHERE M.FormNumber = $1 OR ($1 = ''0'' AND M.IsTupple = 0 '
+            || 'AND EXISTS (SELECT 1 FROM dbo.%I D WHERE D.FormNameID = M.FormNumber%s))', t.cm, t.cd, pyear) USING formnameid LOOP
+            EXECUTE format('UPDATE dbo.%I SET AutoImport = $4, FootNote = $5, InsertBy = $6 WHERE uCompId = $1 AND nClientId = $2 AND FormNameID = $3 '
+                || 'RETURNING nId', t.st) INTO id USING ucompid, nclientid, k, autoimport, footnote, insertby;
+            IF id IS NULL THEN
+                EXECUTE format('INSERT INTO dbo.%I (uCompId, nClientId, FormNameID, AutoImport, FootNote, InsertBy) VALUES ($1, $2, $3, $4, $5, $6) '
+                    || 'RETURNING nId', t.st) INTO id USING ucompid, nclientid, k, autoimport, footnote, insertby;
+            END IF;
+        END LOOP;
+        OPEN c1 FOR SELECT id AS Value;
+    ELSIF action = 'UpdateDefaultFormula' THEN
+        DELETE FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = tax AND F.uCompId = ucompid AND F.nClientId = nclientid AND F.cYearTagId = cyeartagid;
+    ELSIF action = 'SaveImportPYearTranRecord' THEN
+        INSERT INTO dbo.tblPYearImportFormula (sTaxonomy, uCompId, nClientId, cYearTagId, pYearTagIDs)
+        VALUES (tax, ucompid, nclientid, cyeartagid, coalesce(pyeartagids, ''))
+        ON CONFLICT ON CONSTRAINT tblpyearimportformula_pkey DO UPDATE SET pYearTagIDs = EXCLUDED.pYearTagIDs;
+        OPEN c1 FOR SELECT cyeartagid AS Value;
+    ELSIF action = 'GetFormulaFromcYearnId' THEN
+        OPEN c1 FOR SELECT x.SRNo, x.nID::varchar AS nID, x.FormId, x.TagName, x.symble, x.FieldName, x.TableName
+            FROM dbo.fnPYearTerms(tax, dbo.fnPYearFormula(tax, ucompid, nclientid, cyeartagid)) x;
+        RETURN NEXT c1;
+        OPEN c2 FOR EXECUTE format('SELECT M.FormName, D.Label, D.DataType FROM dbo.%I D JOIN dbo.%I M ON M.FormNumber = D.FormNameID '
+            || 'WHERE D.nID = $1', t.cd, t.cm) USING cyeartagid;
+        c1 := c2;
+    ELSIF action = 'FillDropdownOldForms' THEN
+        OPEN c1 FOR EXECUTE format('SELECT M.FormNumber, M.FormNumber AS FormId, M.FormName AS DisplayName FROM dbo.%I M WHERE EXISTS '
+            || '(SELECT 1 FROM dbo.%I D WHERE D.FormNameID = M.FormNumber AND D.ElementType IN (''Element'', ''Enumerated'') '
+            || 'AND coalesce(D.FieldName, '''') <> '''' AND (coalesce($1, '''') = '''' OR dbo.fnPYearType(D.DataType) = dbo.fnPYearType($1))) '
+            || 'ORDER BY M.FormNumber', t.om, t.od) USING datatype;
+    ELSIF action = 'FillDropdownOldTagNameByFormID' THEN
+        OPEN c1 FOR EXECUTE format('SELECT D.nID, D.Label FROM dbo.%I D WHERE D.FormNameID = $1 AND D.ElementType IN (''Element'', ''Enumerated'') '
+            || 'AND coalesce(D.FieldName, '''') <> '''' AND (coalesce($2, '''') = '''' OR dbo.fnPYearType(D.DataType) = dbo.fnPYearType($2)) '
+            || 'ORDER BY D.ControlID, D.nID', t.od) USING formnameid, datatype;
+    ELSIF action = 'GetValueFromPYear' THEN
+        EXECUTE format('SELECT D.DataType FROM dbo.%I D WHERE D.nID = $1', t.cd) INTO k USING cyeartagid;
+        OPEN c1 FOR SELECT dbo.fnPYearValue(tax, dbo.fnPYearFormula(tax, ucompid, nclientid, cyeartagid),
+            format(' Or (uCompID = %L AND nClientId = %s AND nIsConsolidate = %s AND replace(sFinYear, ''-'', '''') = %L)',
+                ucompid, nclientid, coalesce(nisconsolidate, 0), replace(sfinyear, '-', '')), k) AS Value;
+    ELSIF action = 'FillOtherCompanyList' THEN
+        OPEN c1 FOR SELECT C.nClientId AS nID, C.sClientCode, C.sCompanyName, C.sCIN FROM dbo.tblClientMaster C
+            WHERE C.uCompID = ucompid AND C.nClientId <> nclientid AND C.nStatus = 1 ORDER BY C.sCompanyName;
+        RETURN NEXT c1;
+        OPEN c2 FOR SELECT C.sCompanyName FROM dbo.tblClientMaster C WHERE C.uCompID = ucompid AND C.nClientId = nclientid;
+        c1 := c2;
+    ELSIF action = 'ApplySettingOtherCompany' THEN
+        DELETE FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = tax AND F.uCompId = ucompid AND F.nClientId = desnclientid;
+        INSERT INTO dbo.tblPYearImportFormula (sTaxonomy, uCompId, nClientId, cYearTagId, pYearTagIDs)
+        SELECT F.sTaxonomy, F.uCompId, desnclientid, F.cYearTagId, F.pYearTagIDs FROM dbo.tblPYearImportFormula F
+        WHERE F.sTaxonomy = tax AND F.uCompId = ucompid AND F.nClientId = nclientid;
+        IF t.st IS NOT NULL THEN
+            EXECUTE format('DELETE FROM dbo.%I WHERE uCompId = $1 AND nClientId = $2', t.st) USING ucompid, desnclientid;
+            EXECUTE format('INSERT INTO dbo.%I (uCompId, nClientId, FormNameID, AutoImport, FootNote, InsertBy) SELECT uCompId, $3, FormNameID, '
+                || 'AutoImport, FootNote, $4 FROM dbo.%I WHERE uCompId = $1 AND nClientId = $2', t.st, t.st) USING ucompid, nclientid, desnclientid, insertby;
+        END IF;
+    END IF;
+    IF c1 IS NOT NULL THEN RETURN NEXT c1; END IF;
+END $$;
+
+-- Menu (1415 menu): the import settings and their copy to other companies, C&I and Cost Audit.
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (3100, 160, 'Previous Year Import Setting', '~/Forms/frmSY1415PYearImport.aspx', 'CI', 'New'),
+    (3101, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmSYImportpYearInterClient1415.aspx', 'CI', 'New'),
+    (3102, 160, 'Previous Year Import Setting', '~/Forms/frmCA1415PYearImport.aspx', 'CA', 'New'),
+    (3103, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmCAImportpYearInterClient1415.aspx', 'CA', 'New')
+ON CONFLICT DO NOTHING;

@@ -1,8 +1,18 @@
 <%@ Page Title="" Language="C#" Theme="skinfile" MasterPageFile="~/Forms/MasterPage.master"
-    AutoEventWireup="true" EnableEventValidation="false" CodeFile="frmCAPYearImportModifiy1415.aspx.cs"
+    AutoEventWireup="true" EnableEventValidation="false"
     Inherits="Forms_frmCAPYearImportModifiy1415" ViewStateEncryptionMode="Always" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script type="text/javascript">
+        // Update: some row must name a tag.
+        function CheckValidation() {
+            var s = document.getElementsByTagName('select');
+            for (var i = 0; i < s.length; i++)
+                if (s[i].id.indexOf('GrdTagName') >= 0 && s[i].value != '0') return true;
+            alert('Please select Label Name');
+            return false;
+        }
+    </script>
 
     <div>
         <table style="width: 100%" border="0" cellpadding="0" cellspacing="0" align="center">

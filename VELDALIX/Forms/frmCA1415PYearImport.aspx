@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    CodeFile="frmCA1415PYearImport.aspx.cs" Inherits="Forms_frmCA1415PYearImport" Title=""
+    Inherits="Forms_frmCA1415PYearImport" Title=""
     ViewStateEncryptionMode="Always" EnableEventValidation="false" Theme="skinfile" StylesheetTheme="skinfile" %>
 <%@ Register Assembly="System.Web.Extensions, Version=3.5.0.0, Culture=neutral, PublicKeyToken=31BF3856AD364E35"
     Namespace="System.Web.UI" TagPrefix="asp" %>
@@ -135,7 +135,7 @@
                                             Visible="false" onclick="btnFootNote_Click" CommandName="FootNote" 
                                             CausesValidation="True" />
                                         <asp:Button ID="btnTextBlock" runat="server" Text="TextBlock Import" OnClientClick="return confirm('Are you sure you want to Import All TextBlock(s)?')"
-                                            Visible="false" onclick="btnTextBlock_Click" CommandName="TextBlock" 
+                                            Visible="false" onclick="btnFootNote_Click" CommandName="TextBlock" 
                                             CausesValidation="True" />
                                         <asp:Button ID="BtnCancel" runat="server" SkinID="BtnBlue" Text="Cancel" CausesValidation="false"
                                             OnClick="BtnCancel_Click" />

@@ -1,0 +1,7 @@
+public partial class Forms_frmSYPYearImportModifiy1415
+{
+    protected global::System.Web.UI.WebControls.Label lblFormName;
+    protected global::System.Web.UI.WebControls.Label lblLabel;
+    protected global::System.Web.UI.WebControls.HiddenField hfDataType;
+    protected global::System.Web.UI.WebControls.GridView GrdSourceCompanies;
+}

@@ -1,0 +1,134 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+/// <summary>J29 the previous-year import settings (frmSY1415PYearImport, its Modification page frmSYPYearImportModifiy1415;
+/// frmSYPYearImportModifiy before 2014-15): how a 2014-15 form's previous-year values are taken from the previous taxonomy's
+/// 2013-14 filing; J30 those settings applied to another company (frmSYImportpYearInterClient1415).</summary>
+public class R5PreviousYearTests
+{
+    const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited";
+
+    static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        Assert.False(Browser.IsError(p), p.Html);
+        return p;
+    }
+
+    /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I, taxonomy type New).</summary>
+    static async Task<Browser> Open(string company, string code, string cin, string year)
+    {
+        var b = await Flow.LoggedIn();
+        if (!(await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(company))
+            await Flow.CompanyAndYear(b, code, company, cin, "CI", year);
+        var list = await b.Get("Forms/frmSelectClientMaster.aspx");
+        string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(company)).OuterHtml;
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
+        var p = await b.Get("Forms/frmSelectYear.aspx");
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = "CI" });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }));
+        return b;
+    }
+
+    static Task<Browser> OpenNew(string year) => Open(New, "R5NEW", "U74999MH2016PTC600061", year);
+
+    static async Task<Page> FromMenu(Browser b, string item)
+    {
+        var home = await b.Get("Forms/Home.aspx");
+        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
+        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
+        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
+        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+    }
+
+    static Dictionary<string, string> Boxes(params string[] kv)
+    {
+        var d = new Dictionary<string, string>();
+        for (int i = 0; i < kv.Length; i += 2) d[kv[i] + "$GALNELIOText"] = kv[i + 1];
+        return d;
+    }
+
+    static string Box(Page p, string box) => p.Fields()[p.Name(box + "$GALNELIOText")];
+
+    /// <summary>A grid's rows, cells joined by " | ".</summary>
+    static List<string> Rows(Page p, string grid) =>
+        p.Doc.DocumentNode.Descendants("table").First(t => t.Id.EndsWith(grid)).Descendants("tr").Skip(1)
+            .Where(r => r.Elements("td").Any())
+            .Select(r => string.Join(" | ", r.Elements("td").Select(c => Regex.Replace(WebUtility.HtmlDecode(c.InnerText), "\\s+", " ").Trim())).Trim()).ToList();
+
+    /// <summary>The name of a control in the grid row whose text contains label.</summary>
+    static string InRow(Page p, string grid, string label, string id) =>
+        p.Doc.DocumentNode.Descendants("table").First(t => t.Id.EndsWith(grid)).Descendants("tr").First(r => r.InnerText.Contains(label))
+            .Descendants().First(n => n.GetAttributeValue("name", "").EndsWith("$" + id)).GetAttributeValue("name", "");
+
+    static List<string> Options(Page p, string name) =>
+        p.Doc.DocumentNode.Descendants("select").First(s => s.GetAttributeValue("name", "") == name).Descendants("option")
+            .Select(o => WebUtility.HtmlDecode(o.InnerText)).ToList();
+
+    static string Option(Page p, string name, string text) =>
+        p.Doc.DocumentNode.Descendants("select").First(s => s.GetAttributeValue("name", "") == name).Descendants("option")
+            .First(o => WebUtility.HtmlDecode(o.InnerText) == text).GetAttributeValue("value", "");
+
+    /// <summary>Import Setting with a form chosen.</summary>
+    static async Task<Page> Setting(Browser b, string form)
+    {
+        var p = await FromMenu(b, "Previous Year Import Setting");
+        return await Ok(b.PostBack(p, eventTarget: "ddlFormName", set: new() { ["ddlFormName"] = form }));
+    }
+
+    /// <summary>Maps a tag of the setting's form to a tag of the previous taxonomy's form on the Modification page; back on the setting.</summary>
+    static async Task<Page> Map(Browser b, Page setting, string label, string oldForm, string oldLabel)
+    {
+        var m = await Ok(b.PostBack(setting, InRow(setting, "GrdSourceCompanies", label, "imgAction")));
+        Assert.Contains("frmSYPYearImportModifiy", m.Url.AbsolutePath);
+        string form = m.Name("GrdSourceCompanies$ctl02$GrdFormName"), tag = m.Name("GrdSourceCompanies$ctl02$GrdTagName");
+        m = await Ok(b.PostBack(m, eventTarget: form, set: new() { [form] = oldForm }));
+        return await Ok(b.PostBack(m, "BtnMerging", new() { [tag] = Option(m, tag, oldLabel) }));
+    }
+
+    [Fact]
+    public async Task J29_ATagMappedToAnotherTagOfThePreviousTaxonomy_TheNewFormsPreviousYearTakesItsValue()
+    {
+        // 2013-14, filed in the previous taxonomy
+        var b = await OpenNew("2013-2014");
+        var pl = await FromMenu(b, "Statement of Profit and Loss");
+        pl = await Ok(b.PostBack(pl, "btnOK", Boxes("GALNELIO_RevenueFromOperations", "900", "GALNELIO_OtherIncome", "40", "GALNELIO_TotalExpenses", "600")));
+        Assert.Contains(" successfully", pl.Html);
+
+        // 2014-15: the new taxonomy's "Total expenses" (Expenses) has no tag of its name before; it is mapped to TotalExpenses
+        b = await OpenNew("20142015");
+        var set = await Setting(b, "100200");
+        Assert.Equal(new[] { "1 | Revenue from operations | MonetaryNotNegative | Revenue from operations |", "2 | Other income | Monetary | Other income |",
+            "3 | Total expenses | Monetary |  |", "4 | Profit (loss) for period | Monetary |  |", "5 | Basic earnings per share | PerShare |  |" },
+            Rows(set, "GrdSourceCompanies"));
+        set = await Map(b, set, "Total expenses", "100200", "Total expenses");
+        Assert.EndsWith("frmsy1415PYearImport.aspx?formID=100200", set.Url.PathAndQuery, StringComparison.OrdinalIgnoreCase);
+        Assert.Contains("3 | Total expenses | Monetary | Total expenses |", Rows(set, "GrdSourceCompanies"));
+
+        // the form opened for the first time fills its previous-year column from 2013-14, Total expenses by the mapping
+        pl = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Equal(("900", "40", "600", ""), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome"),
+            Box(pl, "GALNELIO_P_Expenses"), Box(pl, "GALNELIO_RevenueFromOperations")));
+    }
+
+    [Fact]
+    public async Task J30_TheSettingAppliedToAnotherCompany_ItsFormulasAreTheSame()
+    {
+        var b = await Open(Other, "R5OTHER", "U74999MH2016PTC600062", "20142015");
+        Assert.Contains("3 | Total expenses | Monetary |  |", Rows(await Setting(b, "100200"), "GrdSourceCompanies"));
+
+        b = await OpenNew("20142015");
+        var p = await FromMenu(b, "Apply Import Setting to Other Companies");
+        Assert.Contains(New, p.Text);
+        Assert.DoesNotContain(Rows(p, "grdeGalvevia"), r => r.Contains(New));
+        p = await Ok(b.PostBack(p, "btnImport", new() { [InRow(p, "grdeGalvevia", Other, "chkOne")] = "on" }));
+        Assert.Contains("Current Setting(s) Apply to all selected companies successfully !", p.Html);
+
+        b = await Open(Other, "R5OTHER", "U74999MH2016PTC600062", "20142015");
+        Assert.Contains("3 | Total expenses | Monetary | Total expenses |", Rows(await Setting(b, "100200"), "GrdSourceCompanies"));
+    }
+}
