@@ -4003,7 +4003,7 @@ END $$;
 
 -- The Actions of spSYPyearImport1415, spCAPyearImport1415 and spSYPyearImport on the settings:
 -- FillFormName (the forms with previous-year tags), fillGridcYearTagsWithFormula (a form's previous-year tags with
--- their formulas in labels; the form's setting), GetFormulaFromcYearnId (a tag's formula terms; its form, label and
+-- their formulas in labels; the form's setting, nId 0 while it has none), GetFormulaFromcYearnId (a tag's formula terms; its form, label and
 -- data type), FillDropdownOldForms / FillDropdownOldTagNameByFormID (the previous taxonomy's forms and tags of a kind),
 -- SaveImportPYearTranRecord / UpdateDefaultFormula (save / drop a tag's formula), the form settings (AutoImport: fill
 -- a blank form from the previous year on opening), GetValueFromPYear (a tag's value from the previous taxonomy's
@@ -4025,8 +4025,8 @@ BEGIN
             || 'ELSE '' '' || x.sign || '' '' END || x.TagName, '''' ORDER BY x.SRNo) FROM dbo.fnPYearTerms($1, dbo.fnPYearFormula($1, $2, $3, D.nID)) x) '
             || 'AS formula FROM dbo.%I D WHERE D.FormNameID = $4%s ORDER BY D.ControlID', t.cd, pyear) USING tax, ucompid, nclientid, formnameid;
         RETURN NEXT c1;
-        OPEN c2 FOR EXECUTE format('SELECT S.nId, CASE WHEN S.AutoImport THEN 1 ELSE 0 END AS AutoImport FROM dbo.%I S '
-            || 'WHERE S.uCompId = $1 AND S.nClientId = $2 AND S.FormNameID = $3', t.st) USING ucompid, nclientid, formnameid;
+        OPEN c2 FOR EXECUTE format('SELECT coalesce(S.nId, 0) AS nId, CASE WHEN coalesce(S.AutoImport, true) THEN 1 ELSE 0 END AS AutoImport '
+            || 'FROM (SELECT 1) d LEFT JOIN dbo.%I S ON S.uCompId = $1 AND S.nClientId = $2 AND S.FormNameID = $3', t.st) USING ucompid, nclientid, formnameid;
         c1 := c2;
     ELSIF action = 'GetMasterSettingFormsListAutoFillNot' THEN
         OPEN c1 FOR EXECUTE format('SELECT S.FormNameID FROM dbo.%I S WHERE S.uCompId = $1 AND S.nClientId = $2 AND NOT S.AutoImport', t.st)

@@ -1,5 +1,5 @@
 // Stand-in for Fenbenia.Client, another vendor's data-access library (not to be had here): the members the
-// first commit's pages call (frmDALSANEX, frmSYPYearImportModifiy1415): the site's connection string, SELECT / DELETE /
+// first commit's pages call (frmDALSANEX): the site's connection string, SELECT / DELETE /
 // INSERT on a named table of the site's database, and a file of the site sent to the browser.
 using System;
 using System.Configuration;

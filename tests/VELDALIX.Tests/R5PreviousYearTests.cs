@@ -131,4 +131,68 @@ public class R5PreviousYearTests
         b = await Open(Other, "R5OTHER", "U74999MH2016PTC600062", "20142015");
         Assert.Contains("3 | Total expenses | Monetary | Total expenses |", Rows(await Setting(b, "100200"), "GrdSourceCompanies"));
     }
+
+    [Fact]
+    public async Task J29_AutoFillOff_ABlankFormIsNotFilledFromThePreviousYear_OnAgainItIs()
+    {
+        var b = await OpenNew("2013-2014");
+        var bs = await FromMenu(b, "Balance Sheet");
+        Assert.Contains(" successfully", (await Ok(b.PostBack(bs, "btnOK", Boxes("GALNELIO_ShareCapital", "1000", "GALNELIO_ReservesAndSurplus", "250")))).Html);
+
+        b = await OpenNew("20142015");
+        var set = await Setting(b, "100100");
+        Assert.True(set.Fields().ContainsKey(set.Name("chkAutoFill")));
+        set = await Ok(b.PostBack(set, eventTarget: "chkAutoFill", set: new() { ["chkAutoFill"] = "" }));
+        Assert.False((await Setting(b, "100100")).Fields().ContainsKey(set.Name("chkAutoFill")));
+        Assert.Equal("", Box(await FromMenu(b, "Balance Sheet"), "GALNELIO_P_ReservesAndSurplus"));
+
+        set = await Ok(b.PostBack(await Setting(b, "100100"), eventTarget: "chkAutoFill", set: new() { ["chkAutoFill"] = "on" }));
+        Assert.Equal("250", Box(await FromMenu(b, "Balance Sheet"), "GALNELIO_P_ReservesAndSurplus"));
+    }
+
+    [Fact]
+    public async Task J29_Modification_OffersOnlyTagsOfTheTagsKind_AndResetGoesBackToTheTagOfItsName()
+    {
+        var b = await OpenNew("20142015");
+        // a date: one tag of the previous taxonomy's dates, without a sign or more rows
+        var set = await Setting(b, "400100");
+        var m = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Date of start of reporting period", "imgAction")));
+        Assert.Equal(new[] { "S.No", "Form Name", "Label Name" }, m.Doc.DocumentNode.Descendants("th").Select(h => h.InnerText.Trim()));
+        string form = m.Name("GrdSourceCompanies$ctl02$GrdFormName"), tag = m.Name("GrdSourceCompanies$ctl02$GrdTagName");
+        Assert.Equal("400100", m.Fields()[form]);
+        Assert.Equal(new[] { "Date of start of reporting period", "Date of end of reporting period" }, Options(m, tag).Skip(1));
+
+        // a sum: Other income mapped to Total revenue; Reset takes it back to Other income
+        set = await Map(b, await Setting(b, "100200"), "Other income", "100200", "Total revenue");
+        Assert.Contains("2 | Other income | Monetary | Total revenue |", Rows(set, "GrdSourceCompanies"));
+        set = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Other income", "imgReset")));
+        Assert.Contains("2 | Other income | Monetary | Other income |", Rows(set, "GrdSourceCompanies"));
+    }
+
+    [Fact]
+    public async Task J29_Before2014_AFormulaOfTwoTagsMakesThePreviousYearValue()
+    {
+        var b = await Open(Sy, "R5SY", "U74999MH2012PTC600063", "20122013");
+        var pl = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Contains(" successfully", (await Ok(b.PostBack(pl, "btnOK", Boxes("GALNELIO_RevenueFromOperations", "700", "GALNELIO_OtherIncome", "30")))).Html);
+
+        b = await Open(Sy, "R5SY", "U74999MH2012PTC600063", "2013-2014");
+        var search = await Ok(b.PostBack(await FromMenu(b, "Tag Search"), "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "other income", ["DDLSearchwith"] = "1" }));
+        string id = Regex.Match((await Ok(b.PostBack(search, "GrdFormSelection$ctl02$imgEdit"))).Url.Query, "TagId=(\\d+)").Groups[1].Value;
+        // the link of the settings list (frmSYPYearImport.aspx, not in the first commit): Other income = Revenue from operations + Other income
+        var m = await Ok(b.Get($"Forms/frmSYPYearImportModifiy.aspx?cYearnID={id}&formId=100200&FNote=0"));
+        Assert.Equal(("Statement of Profit and Loss", "Other income"), (m.Doc.DocumentNode.Descendants("span").First(s => s.Id.EndsWith("lblFormName")).InnerText,
+            m.Doc.DocumentNode.Descendants("span").First(s => s.Id.EndsWith("lblLabel")).InnerText));
+        string tag1 = m.Name("GrdSourceCompanies$ctl02$GrdTagName");
+        Assert.Equal("Other income", Options(m, tag1).First(o => Option(m, tag1, o) == m.Fields()[tag1]));
+        m = await Ok(b.PostBack(m, "GrdSourceCompanies$ctl02$imgAction", new() { [tag1] = Option(m, tag1, "Revenue from operations"),
+            ["GrdSourceCompanies$ctl02$Grdsymble"] = "+" }));
+        string form2 = m.Name("GrdSourceCompanies$ctl03$GrdFormName"), tag2 = m.Name("GrdSourceCompanies$ctl03$GrdTagName");
+        m = await Ok(b.PostBack(m, eventTarget: form2, set: new() { [form2] = "100200" }));
+        var back = await b.PostBack(m, "BtnMerging", new() { [tag2] = Option(m, tag2, "Other income") });
+        Assert.EndsWith("frmSYPYearImport.aspx?formID=100200", back.Url.PathAndQuery);
+
+        pl = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Equal(("700", "730"), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome")));
+    }
 }
