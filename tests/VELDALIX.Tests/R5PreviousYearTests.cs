@@ -9,7 +9,8 @@ namespace VELDALIX.Tests;
 /// 2013-14 filing; J30 those settings applied to another company (frmSYImportpYearInterClient1415).</summary>
 public class R5PreviousYearTests
 {
-    const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited";
+    const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited",
+        Ca = "Pyear Cost Private Limited";
 
     static async Task<Page> Ok(Task<Page> t)
     {
@@ -18,17 +19,17 @@ public class R5PreviousYearTests
         return p;
     }
 
-    /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I, taxonomy type New).</summary>
-    static async Task<Browser> Open(string company, string code, string cin, string year)
+    /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I or CA, taxonomy type New).</summary>
+    static async Task<Browser> Open(string company, string code, string cin, string year, string taxonomy = "CI")
     {
         var b = await Flow.LoggedIn();
         if (!(await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(company))
-            await Flow.CompanyAndYear(b, code, company, cin, "CI", year);
+            await Flow.CompanyAndYear(b, code, company, cin, taxonomy, year);
         var list = await b.Get("Forms/frmSelectClientMaster.aspx");
         string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(company)).OuterHtml;
         await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
         var p = await b.Get("Forms/frmSelectYear.aspx");
-        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = "CI" });
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
         await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }));
         return b;
@@ -84,7 +85,7 @@ public class R5PreviousYearTests
     static async Task<Page> Map(Browser b, Page setting, string label, string oldForm, string oldLabel)
     {
         var m = await Ok(b.PostBack(setting, InRow(setting, "GrdSourceCompanies", label, "imgAction")));
-        Assert.Contains("frmSYPYearImportModifiy", m.Url.AbsolutePath);
+        Assert.Contains("PYearImportModifiy1415.aspx", m.Url.AbsolutePath);
         string form = m.Name("GrdSourceCompanies$ctl02$GrdFormName"), tag = m.Name("GrdSourceCompanies$ctl02$GrdTagName");
         m = await Ok(b.PostBack(m, eventTarget: form, set: new() { [form] = oldForm }));
         return await Ok(b.PostBack(m, "BtnMerging", new() { [tag] = Option(m, tag, oldLabel) }));
@@ -167,6 +168,18 @@ public class R5PreviousYearTests
         Assert.Contains("2 | Other income | Monetary | Total revenue |", Rows(set, "GrdSourceCompanies"));
         set = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Other income", "imgReset")));
         Assert.Contains("2 | Other income | Monetary | Other income |", Rows(set, "GrdSourceCompanies"));
+    }
+
+    [Fact]
+    public async Task J29_CostAudit_AStatementTagMappedToAReconciliationTag()
+    {
+        var b = await Open(Ca, "R5CA", "U74999MH2016PTC600064", "2015-2016", "CA");
+        var set = await Setting(b, "100400");
+        Assert.Equal(new[] { "1 | Cost of materials consumed | Monetary |  |", "2 | Employee cost | MonetaryNotNegative |  |",
+            "3 | Other direct expenses | Monetary |  |", "4 | Notes on cost statement [text block] | TextBlock |  |" }, Rows(set, "GrdSourceCompanies"));
+        set = await Map(b, set, "Other direct expenses", "100360", "Expenses not considered in cost accounts");
+        Assert.EndsWith("frmCA1415PYearImport.aspx?formID=100400", set.Url.PathAndQuery);
+        Assert.Contains("3 | Other direct expenses | Monetary | Expenses not considered in cost accounts |", Rows(set, "GrdSourceCompanies"));
     }
 
     [Fact]
