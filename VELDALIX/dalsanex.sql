@@ -2959,7 +2959,7 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
     WHERE action = 'getFieldName' AND D.FormNameId = formnameid AND lower(D.FieldName) = lower(fieldname) ORDER BY D.nID $$;
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
--- the company's footnotes of the year.
+-- the company's footnotes of the year; SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35).
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL,
@@ -2974,6 +2974,10 @@ BEGIN
               AND (action = 'GetSYAllFootNoteDetail' OR (N.FormId = formid AND N.TagID::text = tagid AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
         RETURN NEXT c;
+    ELSIF action = 'SaveSYFootNoteDetail' THEN
+        PERFORM dbo.fnTagNoteSave('tblsyfootnote', 'tagid', nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, tagvalue, insertuserid);
+    ELSIF action = 'DeleteSYFootNoteDetail' THEN
+        PERFORM dbo.fnTagNoteDelete('tblsyfootnote', nid);
     END IF;
 END $$;
 
@@ -3566,3 +3570,59 @@ BEGIN
         RETURN NEXT c;
     END IF;
 END $$;
+
+-- ===== Text blocks and footnotes of a tag (J34, J35) =====
+-- The popups the data-entry forms' tag controls open (frmSYTextBlock*, frmCATextBlock*, frmSYFootnote*, frmCAFootnote*),
+-- the read-only frmSYTextBlockDisplay* the data viewers open. A taxonomy keeps a tag's footnotes and text blocks in a
+-- table each (TagValue), one row per company, client, year, consolidation, form, tag and tuple record (nPId: 0 for a
+-- form, -1 for a tuple record not saved yet, which the data-entry page then gives its record's nId).
+-- fnTagNoteGet: the row (TagValue, nId); fnTagNoteSave: @nId's row takes the text, or a new row is made (nId 0);
+-- fnTagNoteDelete: @nId's row goes.
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteGet(t text, tagcol text, ucompid text, nclientid text, sfinyear text, nisconsolidate text,
+    formid text, tag text, npid text) RETURNS refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    OPEN c FOR EXECUTE format('SELECT TagValue, nId FROM dbo.%I WHERE uCompID::text = $1 AND nClientId::text = $2 AND sFinYear = $3 '
+        || 'AND nIsConsolidate::text = $4 AND FormId = $5 AND %I::text = $6 AND nPId::text = $7 ORDER BY nId', t, tagcol)
+        USING ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, coalesce(nullif(npid, ''), '0');
+    RETURN c;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteSave(t text, tagcol text, nid text, ucompid text, nclientid text, sfinyear text,
+    nisconsolidate text, formid text, tag text, npid text, tagvalue text, insertuserid text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    EXECUTE format('UPDATE dbo.%I SET TagValue = $2, uInsertBy = $3, dInsertDate = now() WHERE nId::text = $1', t)
+        USING nid, tagvalue, nullif(insertuserid, '')::integer;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    IF n = 0 THEN
+        EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, sFinYear, nIsConsolidate, uInsertBy, FormId, %I, TagValue, nPId) '
+            || 'VALUES (%L, %L, %L, %L, %L, %L, %L, %L, %L)', t, tagcol, ucompid, nclientid, sfinyear, nisconsolidate,
+            nullif(insertuserid, ''), formid, tag, tagvalue, coalesce(nullif(npid, ''), '0'));
+    END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteDelete(t text, nid text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('DELETE FROM dbo.%I WHERE nId::text = $1', t) USING nid;
+END $$;
+
+-- C&I before 2014-15 (tblSYTextBlock; the footnotes: spFootNote above). GetSYTextBlockDetail is also the XBRL and
+-- Word/PDF exports' read of a text block.
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+BEGIN
+    IF action = 'GetSYTextBlockDetail' THEN
+        RETURN NEXT dbo.fnTagNoteGet('tblsytextblock', 'tagid', ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid);
+    ELSIF action = 'SaveSYTextBlockDetail' THEN
+        PERFORM dbo.fnTagNoteSave('tblsytextblock', 'tagid', nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, tagvalue, insertuserid);
+    ELSIF action = 'DeleteSYTextBlockDetail' THEN
+        PERFORM dbo.fnTagNoteDelete('tblsytextblock', nid);
+    END IF;
+END $$;
+
+-- A text block of the share capital note (as the 2014-15 taxonomy has it), for both years.
+INSERT INTO dbo.tblSYFormDetail (FormNameId, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)
+SELECT '200100', 3, 1, 'DisclosureOfNotesOnShareCapitalExplanatory', 'DisclosureOfNotesOnShareCapitalExplanatory',
+    'Disclosure of notes on share capital explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblSYFormDetail x WHERE x.FormNameId = '200100' AND x.Name = 'DisclosureOfNotesOnShareCapitalExplanatory');

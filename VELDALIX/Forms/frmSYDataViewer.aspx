@@ -1,6 +1,13 @@
 <%@ Page Language="C#" AutoEventWireup="true" EnableEventValidation="false" MasterPageFile="~/Forms/MasterPage.master" Inherits="Forms_frmSYDataViewer" Culture="en-IN" UICulture="en-IN" Title="" Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
+    <script type="text/javascript">
+        // a text block's "Detail" link: its text, read-only (tag, tuple record (0 for a form), year)
+        function getValue(tagid, npid, year) {
+            window.open('frmSYTextBlockDisplay.aspx?Tagid=' + tagid + '&nPID=' + npid + '&finYear=' + year, 'textblock', 'width=800,height=400,resizable=yes,scrollbars=yes');
+            return false;
+        }
+    </script>
     <table id="tbUpper" runat="server" cellpadding="2" cellspacing="2" style="width: 98%">
         <tr>
             <td align="left" class="heading" colspan="3">

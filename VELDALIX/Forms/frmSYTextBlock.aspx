@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="frmSYTextBlock.aspx.cs" Inherits="Forms_frmSYTextBlock" Theme="SkinFile" EnableTheming="true" EnableEventValidation="false" ValidateRequest="false" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_frmSYTextBlock" Theme="SkinFile" EnableTheming="true" EnableEventValidation="false" ValidateRequest="false" ViewStateEncryptionMode="Always" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">

@@ -1,0 +1,89 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+/// <summary>J34 text blocks and J35 footnotes of a tag: the popups the data-entry forms' tag controls open (the "Add Detail"
+/// link of a text block, the footnote icon of a value's box), and the read-only text block the data viewer shows.</summary>
+public class R2TextBlockTests
+{
+    static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        Assert.False(Browser.IsError(p), p.Html);
+        return p;
+    }
+
+    /// <summary>Logs in, picks the company (made on the first call) and the year, taxonomy type New.</summary>
+    static async Task<Browser> Open(string code, string cin, string taxonomy, string year)
+    {
+        var b = await Flow.LoggedIn();
+        string name = code + " Notes Private Limited";
+        var list = await b.Get("Forms/frmSelectClientMaster.aspx");
+        if (!list.Text.Contains(name))
+        {
+            await Flow.CompanyAndYear(b, code, name, cin, taxonomy, year);
+            return b;
+        }
+        string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(name)).OuterHtml;
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
+        var p = await b.Get("Forms/frmSelectYear.aspx");
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }));
+        return b;
+    }
+
+    /// <summary>Opens an item of the home page's menu, as the user does.</summary>
+    static async Task<Page> FromMenu(Browser b, string item)
+    {
+        var home = await b.Get("Forms/Home.aspx");
+        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
+        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
+        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
+        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+    }
+
+    /// <summary>Clicks a tag control of the form (the element whose id ends with id): its onclick calls the page's
+    /// opentextblock / openfootnote (tag, year, title, record), which open the popup with this query string.</summary>
+    static async Task<Page> Popup(Browser b, Page form, string id, string popup)
+    {
+        var n = form.Doc.DocumentNode.Descendants().First(x => x.Id.EndsWith(id));
+        var m = Regex.Match(WebUtility.HtmlDecode(n.GetAttributeValue("onclick", "")), @"return (\w+)\('([^']*)', *'([^']*)', *'([^']*)', *'?([^',)]*)'?\)");
+        Assert.True(m.Success, n.OuterHtml);
+        Assert.Contains($"function {m.Groups[1]}(", form.Html);
+        Assert.Contains($"window.open('{popup}?frmId=", form.Html);
+        string frmId = Regex.Match(form.Url.Query, "frmId=(\\d+)", RegexOptions.IgnoreCase).Groups[1].Value;
+        string last = m.Groups[1].Value == "opentextblock" ? "PTempID" : "tempID";
+        return await Ok(b.Get($"Forms/{popup}?frmId={frmId}&tagid={m.Groups[2]}&year={m.Groups[3]}&title={Uri.EscapeDataString(m.Groups[4].Value)}&{last}={m.Groups[5]}"));
+    }
+
+    /// <summary>A text box's text (a textarea's without the line break its markup begins with).</summary>
+    static string Value(Page p, string id) => p.Fields()[p.Name(id)].TrimStart();
+
+    static string Button(Page p, string id) =>
+        p.Doc.DocumentNode.Descendants("input").FirstOrDefault(n => n.Id.EndsWith(id))?.GetAttributeValue("value", "");
+
+    [Fact]
+    public async Task J34_SyBefore1415_TextBlockSaved_ShownInTheDataViewer()
+    {
+        var b = await Open("R2SY", "U74999MH2012PTC600031", "CI", "2013-2014");
+        var form = await FromMenu(b, "Share Capital");
+        var tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
+        Assert.Equal(("", "Save"), (Value(tb, "txtBody"), Button(tb, "btnSave")));
+        Assert.Contains("SendBack", (await Ok(b.PostBack(tb, "btnSave", new() { ["txtBody"] = "Equity shares of Rs 10 each." }))).Html);
+        tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
+        Assert.Equal(("Equity shares of Rs 10 each.", "Update"), (Value(tb, "txtBody"), Button(tb, "btnSave")));
+
+        // the data viewer's "Detail" link of the text block shows it
+        var v = await FromMenu(b, "Data Viewer");
+        v = await Ok(b.PostBack(v, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY200100" }));
+        var row = v.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("[Text Block]"));
+        var call = Regex.Match(WebUtility.HtmlDecode(row.Descendants("a").First().GetAttributeValue("onclick", "")), @"getValue\('(\d+)','(\d+)','([^']*)'\)");
+        Assert.Contains("window.open('frmSYTextBlockDisplay.aspx?Tagid='", v.Html);
+        var shown = await Ok(b.Get($"Forms/frmSYTextBlockDisplay.aspx?Tagid={call.Groups[1]}&nPID={call.Groups[2]}&finYear={call.Groups[3]}"));
+        Assert.Equal("Equity shares of Rs 10 each.", Value(shown, "txtBody"));
+        Assert.Contains("Disclosure of notes on share capital explanatory", shown.Doc.DocumentNode.Descendants("title").First().InnerText);
+    }
+}
