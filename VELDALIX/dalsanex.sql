@@ -3514,7 +3514,8 @@ CREATE OR REPLACE FUNCTION dbo.SP_ParentChild_Delete1415__400405(member varchar 
     tablename varchar DEFAULT NULL, uinsertby integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
     SELECT dbo.sp_ParentChilds1415__400405(member, member1, member2, axisname, axisname1, axisname2, ucompid, nclientid, sfinyear, nisconsolidate, formname, tablename, uinsertby) $$;
 
--- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons).
+-- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons;
+-- Get/Save/DeleteSYFootNoteDetail: the footnote popup frmSYFootnote1415's, J35).
 CREATE OR REPLACE FUNCTION dbo.spFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -3527,6 +3528,9 @@ BEGIN
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid
             AND F.nPId = coalesce(npid, 0);
         RETURN NEXT c;
+    ELSIF action IN ('GetSYFootNoteDetail', 'SaveSYFootNoteDetail', 'DeleteSYFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblsynewfootnote', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
+            formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
     END IF;
 END $$;
 
@@ -3605,21 +3609,40 @@ BEGIN
     EXECUTE format('DELETE FROM dbo.%I WHERE nId::text = $1', t) USING nid;
 END $$;
 
--- C&I before 2014-15 (tblSYTextBlock; the footnotes: spFootNote above). GetSYTextBlockDetail is also the XBRL and
--- Word/PDF exports' read of a text block.
+-- A popup's procedure: its Get<...>, Save<...> and Delete<...> Actions on the taxonomy's table.
+CREATE OR REPLACE FUNCTION dbo.fnTagNote(t text, tagcol text, action text, ucompid text, nclientid text, sfinyear text,
+    nisconsolidate text, formid text, tag text, npid text, nid text, tagvalue text, insertuserid text)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+BEGIN
+    IF action LIKE 'Get%' THEN
+        RETURN NEXT dbo.fnTagNoteGet(t, tagcol, ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, npid);
+    ELSIF action LIKE 'Save%' THEN
+        PERFORM dbo.fnTagNoteSave(t, tagcol, nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, npid, tagvalue, insertuserid);
+    ELSIF action LIKE 'Delete%' THEN
+        PERFORM dbo.fnTagNoteDelete(t, nid);
+    END IF;
+END $$;
+
+-- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock). Get<...>TextBlockDetail is
+-- also the XBRL and Word/PDF exports' read of a text block.
 CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
-BEGIN
-    IF action = 'GetSYTextBlockDetail' THEN
-        RETURN NEXT dbo.fnTagNoteGet('tblsytextblock', 'tagid', ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid);
-    ELSIF action = 'SaveSYTextBlockDetail' THEN
-        PERFORM dbo.fnTagNoteSave('tblsytextblock', 'tagid', nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, tagvalue, insertuserid);
-    ELSIF action = 'DeleteSYTextBlockDetail' THEN
-        PERFORM dbo.fnTagNoteDelete('tblsytextblock', nid);
-    END IF;
-END $$;
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblsytextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblsynewtextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+
+-- TextBlockValue: a 2014-15 text block and its tag's label, read-only (frmSYTextBlockDisplay1415).
+CREATE OR REPLACE FUNCTION dbo.spSYDataViewer1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    nisconsolidate varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
+RETURNS TABLE (Label varchar, TagValue text) LANGUAGE sql STABLE AS $$
+    SELECT D.Label, B.TagValue FROM dbo.tblSYnewTextBlock B JOIN dbo.tblSYFormDetail1415 D ON D.nID = B.TagID
+    WHERE $1 = 'TextBlockValue' AND B.uCompID::text = $2 AND B.nClientId::text = $3 AND B.nIsConsolidate::text = $4
+      AND B.sFinYear = $5 AND B.TagID::text = $6 AND B.nPId::text = coalesce(nullif($7, ''), '0') $$;
 
 -- A text block of the share capital note (as the 2014-15 taxonomy has it), for both years.
 INSERT INTO dbo.tblSYFormDetail (FormNameId, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)

@@ -66,12 +66,73 @@ public class R2TextBlockTests
         p.Doc.DocumentNode.Descendants("input").FirstOrDefault(n => n.Id.EndsWith(id))?.GetAttributeValue("value", "");
 
     [Fact]
+    public async Task J34_TextBlock_SavedShownAgainAndOnItsDisplayPage_Deleted()
+    {
+        var b = await Open("R2NEW", "U74999MH2016PTC600032", "CI", "2015-2016");
+        var form = await FromMenu(b, "Share Capital");
+        var tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock1415.aspx");
+        Assert.Equal(("", "Save", null), (Value(tb, "txtBody"), Button(tb, "btnSave"), Button(tb, "btnDelete")));
+        // Save stores the text and closes the popup
+        Assert.Contains("SendBack(this);", (await Ok(b.PostBack(tb, "btnSave", new() { ["txtBody"] = "Each equity share carries one vote." }))).Html);
+        tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock1415.aspx");
+        Assert.Equal(("Each equity share carries one vote.", "Update", "Delete"), (Value(tb, "txtBody"), Button(tb, "btnSave"), Button(tb, "btnDelete")));
+
+        // the read-only page a data viewer's "Detail" link opens (tag, record 0: the form's, year)
+        var shown = await Ok(b.Get("Forms/frmSYTextBlockDisplay1415.aspx?Tagid=3003&nPID=0&finYear=2015-2016"));
+        Assert.Equal("Each equity share carries one vote.", Value(shown, "txtBody"));
+        Assert.Contains("Disclosure of notes on share capital explanatory", shown.Doc.DocumentNode.Descendants("title").First().InnerText);
+
+        await Ok(b.PostBack(tb, "btnDelete"));
+        tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock1415.aspx");
+        Assert.Equal(("", "Save"), (Value(tb, "txtBody"), Button(tb, "btnSave")));
+        Assert.Equal("", Value(await Ok(b.Get("Forms/frmSYTextBlockDisplay1415.aspx?Tagid=3003&nPID=0&finYear=2015-2016")), "txtBody"));
+    }
+
+    [Fact]
+    public async Task J35_Footnote_SavedShownAgainAndItsIconMarked_Deleted()
+    {
+        var b = await Open("R2NEW", "U74999MH2016PTC600032", "CI", "2015-2016");
+        var form = await FromMenu(b, "Balance Sheet");
+        string Icon(Page f) => f.Doc.DocumentNode.Descendants("img").First(x => x.Id.EndsWith("GALNELIO_ReservesAndSurplus_imgFootnote")).GetAttributeValue("src", "");
+        Assert.EndsWith("/tooltip.png", Icon(form));
+        var fn = await Popup(b, form, "GALNELIO_ReservesAndSurplus_imgFootnote", "frmSYFootnote1415.aspx");
+        Assert.Equal(("", "Save"), (Value(fn, "txtFootNote"), Button(fn, "btnSave")));
+        await Ok(b.PostBack(fn, "btnSave", new() { ["txtFootNote"] = "Includes the general reserve." }));
+        fn = await Popup(b, form, "GALNELIO_ReservesAndSurplus_imgFootnote", "frmSYFootnote1415.aspx");
+        Assert.Equal(("Includes the general reserve.", "Update"), (Value(fn, "txtFootNote"), Button(fn, "btnSave")));
+        // the form marks a box that has a footnote
+        Assert.EndsWith("/tooltip1.png", Icon(await FromMenu(b, "Balance Sheet")));
+
+        await Ok(b.PostBack(fn, "btnDelete"));
+        Assert.EndsWith("/tooltip.png", Icon(await FromMenu(b, "Balance Sheet")));
+        Assert.Equal("Save", Button(await Popup(b, form, "GALNELIO_ReservesAndSurplus_imgFootnote", "frmSYFootnote1415.aspx"), "btnSave"));
+    }
+
+    [Fact]
+    public async Task J35_Footnote_AnEmptyOneIsNotSaved_NorOneOnATableRecordNotSavedYet()
+    {
+        var b = await Open("R2NEW", "U74999MH2016PTC600032", "CI", "2015-2016");
+        var form = await FromMenu(b, "Balance Sheet");
+        var fn = await Popup(b, form, "GALNELIO_TradePayables_imgFootnote", "frmSYFootnote1415.aspx");
+        Assert.Contains("SendBack(this);", (await Ok(b.PostBack(fn, "btnSave", new() { ["txtFootNote"] = "" }))).Html);
+        fn = await Popup(b, form, "GALNELIO_TradePayables_imgFootnote", "frmSYFootnote1415.aspx");
+        Assert.Equal(("0", "Save"), (Value(fn, "hfId"), Button(fn, "btnSave")));
+
+        // a new record of the share capital note's table has no id yet: its footnote icon says so and the popup closes
+        var note = await FromMenu(b, "Share Capital");
+        var add = note.Doc.DocumentNode.Descendants("a").First(x => x.InnerText == "Add Record").GetAttributeValue("href", "");
+        var record = await Ok(b.Get(new Uri(note.Url, WebUtility.HtmlDecode(add)).ToString()));
+        fn = await Popup(b, record, "GALNELIO_NumberOfSharesAuthorised_imgFootnote", "frmSYFootnote1415.aspx");
+        Assert.Contains("alert('Footnote cannot be saved without saving table !');", fn.Html);
+        Assert.Contains("SendBack(this);", fn.Html);
+    }
+
+    [Fact]
     public async Task J34_SyBefore1415_TextBlockSaved_ShownInTheDataViewer()
     {
         var b = await Open("R2SY", "U74999MH2012PTC600031", "CI", "2013-2014");
         var form = await FromMenu(b, "Share Capital");
         var tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
-        Assert.Equal(("", "Save"), (Value(tb, "txtBody"), Button(tb, "btnSave")));
         Assert.Contains("SendBack", (await Ok(b.PostBack(tb, "btnSave", new() { ["txtBody"] = "Equity shares of Rs 10 each." }))).Html);
         tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
         Assert.Equal(("Equity shares of Rs 10 each.", "Update"), (Value(tb, "txtBody"), Button(tb, "btnSave")));

@@ -1,11 +1,12 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="frmSYTextBlock1415.aspx.cs"
-    Inherits="Forms_frmSYTextBlock1415" EnableEventValidation="false" EnableTheming="true"
-    Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" ValidateRequest="false" %>
+<%@ Page Language="C#" AutoEventWireup="true"
+    Inherits="Forms_frmSYTextBlockDisplay1415" EnableEventValidation="false"
+    Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+
 <html xmlns="http://www.w3.org/1999/xhtml">
-<head id="Head1" runat="server">
-    <title>dalsaNex</title>
+<head runat="server">
+    <title></title>
     <script type="text/javascript">
         function SendBack(id) {
             window.returnValue = "";
@@ -29,13 +30,7 @@
                     </tr>
                     <tr>
                         <td align="center">
-                            <asp:Button ID="btnImportpYear" runat="server" Text="Import From Previous Taxonomy" CausesValidation="False" OnClientClick="return confirm('Are you sure you want to Import Data From Previous Taxonomy?')"
-                                OnClick="btnImportpYear_Click" Visible="False" Enabled="False" />
-                            <asp:Button ID="btnSave" runat="server" Text="Save" OnClick="btnSave_Click" />
-                            <asp:Button ID="btnDelete" runat="server" Text="Delete" OnClientClick="return confirm('Are you sure you want to Delete?')"
-                                OnClick="btnDelete_Click" />
                             <asp:Button ID="btnClose" runat="server" OnClientClick="SendBack(this);" Text="Close" />
-                            <asp:HiddenField ID="hfId" runat="server" Value="0" />
                         </td>
                     </tr>
                 </table>

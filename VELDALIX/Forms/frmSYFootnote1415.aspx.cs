@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using ClsLibXBRL;
 
 /// <summary>
 /// Pop-up page that loads, saves, updates, deletes or imports the footnote for one tag, keyed by

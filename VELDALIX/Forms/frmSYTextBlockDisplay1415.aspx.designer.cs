@@ -1,0 +1,4 @@
+public partial class Forms_frmSYTextBlockDisplay1415
+{
+    protected global::System.Web.UI.WebControls.TextBox txtBody;
+}
