@@ -20,12 +20,13 @@ public class Z9SiteTests
     {
         var query = new Dictionary<string, string> { ["Forms/Mesage.aspx"] = "?MessageId=" + C1HomeTests.MessageId("NoRights"),
             ["Forms/DirectorMasterDetail.aspx"] = "?Action=" + C1HomeTests.MessageId("Insert"),
-            ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com",
+            ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com", ["Forms/frmDALSANEX.aspx"] = "?Id=BZA",
             ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com" };
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
-        // subscriber's, from the subscriber list (N1 goes that way)
+        // subscriber's, from the subscriber list (N1 goes that way); or only from the SD workflow step that names the
+        // flow it verifies (SDVerifyOTP: S1 goes that way)
         var unreachable = new HashSet<string> { "NLPUpdateCustomerInformation.aspx", "SignupAdditionalInfo.aspx", "UserInformation.aspx",
-            "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx" };
+            "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx", "SDVerifyOTP.aspx" };
         // a developer page that lists a fixed file on its developer's desktop: it runs up to opening that file
         var devFile = new Dictionary<string, string> { ["Forms/frmTagErrorList.aspx"] = "Desktop/BS_2011_STD_U12345UU1234UUU123455.xml" };
         var failed = new List<string>();
