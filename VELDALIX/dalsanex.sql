@@ -3367,7 +3367,7 @@ BEGIN
 END $$;
 
 -- GetCAFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetCAAllFootNoteDetail:
--- the company's footnotes.
+-- the company's footnotes; SaveCAFootNoteDetail / DeleteCAFootNoteDetail: the footnote popup frmCAFootnote's (J35).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     nisconsolidate varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
@@ -3382,6 +3382,8 @@ BEGIN
                    AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
         RETURN NEXT c;
+    ELSIF action IN ('SaveCAFootNoteDetail', 'DeleteCAFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblcafootnote', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid);
     END IF;
 END $$;
 
@@ -3950,7 +3952,7 @@ BEGIN
     END IF;
 END $$;
 
--- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock). Get<...>TextBlockDetail is
+-- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock), Cost Audit (tblCATextBlock). Get<...>TextBlockDetail is
 -- also the XBRL and Word/PDF exports' read of a text block.
 CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
@@ -3962,6 +3964,11 @@ CREATE OR REPLACE FUNCTION dbo.spSYTextBlock1415(action varchar DEFAULT NULL, uc
     npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE sql AS $$
     SELECT dbo.fnTagNote('tblsynewtextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblcatextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
 
 -- TextBlockValue: a 2014-15 text block and its tag's label, read-only (frmSYTextBlockDisplay1415).
 CREATE OR REPLACE FUNCTION dbo.spSYDataViewer1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
@@ -3971,8 +3978,13 @@ RETURNS TABLE (Label varchar, TagValue text) LANGUAGE sql STABLE AS $$
     WHERE $1 = 'TextBlockValue' AND B.uCompID::text = $2 AND B.nClientId::text = $3 AND B.nIsConsolidate::text = $4
       AND B.sFinYear = $5 AND B.TagID::text = $6 AND B.nPId::text = coalesce(nullif($7, ''), '0') $$;
 
--- A text block of the share capital note (as the 2014-15 taxonomy has it), for both years.
+-- A text block of the share capital note (as the 2014-15 taxonomy has it), for both years,
 INSERT INTO dbo.tblSYFormDetail (FormNameId, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)
 SELECT '200100', 3, 1, 'DisclosureOfNotesOnShareCapitalExplanatory', 'DisclosureOfNotesOnShareCapitalExplanatory',
     'Disclosure of notes on share capital explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
 WHERE NOT EXISTS (SELECT 1 FROM dbo.tblSYFormDetail x WHERE x.FormNameId = '200100' AND x.Name = 'DisclosureOfNotesOnShareCapitalExplanatory');
+-- and one of the cost statement's profit reconciliation (the Cost Audit taxonomy before 2014-15).
+INSERT INTO dbo.tblCAFormDetail (FormNameID, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)
+SELECT '100360', 7, 1, 'ReasonsForDifferenceInProfitOrLossExplanatory', 'ReasonsForDifferenceInProfitOrLossExplanatory',
+    'Reasons for difference in profit or loss explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblCAFormDetail x WHERE x.FormNameID = '100360' AND x.Name = 'ReasonsForDifferenceInProfitOrLossExplanatory');

@@ -15,15 +15,15 @@ public class R2TextBlockTests
         return p;
     }
 
-    /// <summary>Logs in, picks the company (made on the first call) and the year, taxonomy type New.</summary>
-    static async Task<Browser> Open(string code, string cin, string taxonomy, string year)
+    /// <summary>Logs in, picks the company (made on the first call), the year and the taxonomy type (2 New, 1 Old).</summary>
+    static async Task<Browser> Open(string code, string cin, string taxonomy, string year, string type = "2")
     {
         var b = await Flow.LoggedIn();
         string name = code + " Notes Private Limited";
         var list = await b.Get("Forms/frmSelectClientMaster.aspx");
         if (!list.Text.Contains(name))
         {
-            await Flow.CompanyAndYear(b, code, name, cin, taxonomy, year);
+            await Flow.CompanyAndYear(b, code, name, cin, taxonomy, year, type);
             return b;
         }
         string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(name)).OuterHtml;
@@ -31,7 +31,7 @@ public class R2TextBlockTests
         var p = await b.Get("Forms/frmSelectYear.aspx");
         p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
-        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }));
+        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type }));
         return b;
     }
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="frmCATextBlock.aspx.cs" Inherits="Forms_frmCATextBlock" Theme="SkinFile" StyleSheetTheme="skinfile" EnableTheming="true" EnableEventValidation="false" ViewStateEncryptionMode="Always" ValidateRequest="false" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_frmCATextBlock" Theme="SkinFile" StyleSheetTheme="skinfile" EnableTheming="true" EnableEventValidation="false" ViewStateEncryptionMode="Always" ValidateRequest="false" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head id="Head1" runat="server">

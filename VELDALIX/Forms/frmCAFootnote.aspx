@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="frmCAFootnote.aspx.cs" Inherits="Forms_frmCAFootnote"
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_frmCAFootnote"
     Theme="SkinFile" EnableTheming="true" EnableEventValidation="false" ViewStateEncryptionMode="Always"
      %>
 

@@ -1,0 +1,7 @@
+public partial class Forms_frmCATextBlock
+{
+    protected global::System.Web.UI.WebControls.TextBox txtBody;
+    protected global::System.Web.UI.WebControls.Button btnSave;
+    protected global::System.Web.UI.WebControls.Button btnDelete;
+    protected global::System.Web.UI.WebControls.HiddenField hfId;
+}
