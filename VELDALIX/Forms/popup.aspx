@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="popup.aspx.cs" Inherits="Forms_popup"
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_popup"
     Theme="SkinFile" EnableTheming="true" EnableEventValidation="false" ViewStateEncryptionMode="Always"
     ValidateRequest="false" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="frmCATextBlock1415.aspx.cs" Inherits="Forms_frmCATextBlock1415" Theme="SkinFile" StylesheetTheme="skinfile" EnableTheming="true" EnableEventValidation="false" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_frmCATextBlock1415" Theme="SkinFile" StylesheetTheme="skinfile" EnableTheming="true" EnableEventValidation="false" ViewStateEncryptionMode="Always" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
