@@ -3077,7 +3077,8 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
     WHERE action = 'getFieldName' AND D.FormNameId = formnameid AND lower(D.FieldName) = lower(fieldname) ORDER BY D.nID $$;
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
--- the company's footnotes of the year; SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35).
+-- the company's footnotes of the year; SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35);
+-- Get/Save/DeleteFootNoteDetail: the old taxonomy's footnote popup frmFootnote's (tblMCAFootNote, a tag by its name).
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL,
@@ -3096,6 +3097,9 @@ BEGIN
         PERFORM dbo.fnTagNoteSave('tblsyfootnote', 'tagid', nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, tagvalue, insertuserid);
     ELSIF action = 'DeleteSYFootNoteDetail' THEN
         PERFORM dbo.fnTagNoteDelete('tblsyfootnote', nid);
+    ELSIF action IN ('GetFootNoteDetail', 'SaveFootNoteDetail', 'DeleteFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblmcafootnote', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagname,
+            npid, nid, tagvalue, insertuserid);
     END IF;
 END $$;
 
@@ -4308,7 +4312,7 @@ CREATE OR REPLACE FUNCTION dbo.fnTagNoteSave(t text, tagcol text, nid text, ucom
     nisconsolidate text, formid text, tag text, npid text, tagvalue text, insertuserid text) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE n integer;
 BEGIN
-    EXECUTE format('UPDATE dbo.%I SET TagValue = $2, uInsertBy = $3, dInsertDate = now() WHERE nId::text = $1', t)
+    EXECUTE format('UPDATE dbo.%I SET TagValue = $2, uInsertBy = $3 WHERE nId::text = $1', t)
         USING nid, tagvalue, nullif(insertuserid, '')::integer;
     GET DIAGNOSTICS n = ROW_COUNT;
     IF n = 0 THEN
