@@ -4169,7 +4169,8 @@ BEGIN
     END IF;
 END $$;
 
--- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons).
+-- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons and the footnote popup frmCAFootnote1415,
+-- whose Save/DeleteCAFootNoteDetail these are too, J35).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -4181,6 +4182,9 @@ BEGIN
         OPEN c FOR SELECT F.TagValue, F.nId FROM dbo.tblCAFootNote1415 F WHERE F.uCompID = ucompid AND F.nClientId = nclientid
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid AND F.nPId = coalesce(npid, 0);
         RETURN NEXT c;
+    ELSIF action IN ('SaveCAFootNoteDetail', 'DeleteCAFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblcafootnote1415', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
+            formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
     END IF;
 END $$;
 
@@ -4686,7 +4690,8 @@ BEGIN
     END IF;
 END $$;
 
--- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock), Cost Audit (tblCATextBlock). Get<...>TextBlockDetail is
+-- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock), Cost Audit (tblCATextBlock,
+-- tblCATextBlock1415). Get<...>TextBlockDetail is
 -- also the XBRL and Word/PDF exports' read of a text block.
 CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
@@ -4715,6 +4720,21 @@ CREATE OR REPLACE FUNCTION dbo.spNote(action varchar DEFAULT NULL, ucompid varch
     nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE sql AS $$
     SELECT dbo.fnTagNote('tblmcatextblock', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, NULL, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblcatextblock1415', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+
+-- spCADataViewer: TextBlockValue, a Cost Audit text block before 2014-15 and its tag's label, read-only (frmSYTextBlockDisplay
+-- of a company in the CA taxonomy).
+CREATE OR REPLACE FUNCTION dbo.spCADataViewer(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    nisconsolidate varchar DEFAULT NULL, scyear varchar DEFAULT NULL, tablename varchar DEFAULT NULL, formname varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
+RETURNS TABLE (Label varchar, TagValue text) LANGUAGE sql STABLE AS $$
+    SELECT D.Label, B.TagValue FROM dbo.tblCATextBlock B JOIN dbo.tblCAFormDetail D ON D.nID = B.TagID
+    WHERE $1 = 'TextBlockValue' AND B.uCompID::text = $2 AND B.nClientId::text = $3 AND B.nIsConsolidate::text = $4
+      AND B.sFinYear = $8 AND B.TagID::text = $9 AND B.nPId::text = coalesce(nullif($10, ''), '0') $$;
 
 -- TextBlockValue: a 2014-15 text block and its tag's label, read-only (frmSYTextBlockDisplay1415).
 CREATE OR REPLACE FUNCTION dbo.spSYDataViewer1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,

@@ -147,4 +147,25 @@ public class R2TextBlockTests
         Assert.Equal("Equity shares of Rs 10 each.", Value(shown, "txtBody"));
         Assert.Contains("Disclosure of notes on share capital explanatory", shown.Doc.DocumentNode.Descendants("title").First().InnerText);
     }
+
+    [Fact]
+    public async Task J34_CostAudit1415_TextBlockSaved_ShownFromTheDataViewer()
+    {
+        var b = await Open("R2CA", "U74999MH2016PTC600033", "CA", "2015-2016");
+        var form = await FromMenu(b, "Abridged Cost Statement");
+        // the viewer lists the forms the company has entered
+        Assert.Contains("Record saved successfully", (await Ok(b.PostBack(form, "btnOK", new() { ["GALNELIO_EmployeeCost$GALNELIOText"] = "800",
+            ["GALNELIO_P_EmployeeCost$GALNELIOText"] = "700" }))).Html);
+        var tb = await Popup(b, form, "lnkTb_NotesOnCostStatementExplanatory", "frmCATextBlock1415.aspx");
+        await Ok(b.PostBack(tb, "btnSave", new() { ["txtBody"] = "Costs are shown at standard rates." }));
+
+        var v = await FromMenu(b, "Data Viewer");
+        v = await Ok(b.PostBack(v, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblCAnew100400" }));
+        var row = v.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("[text block]"));
+        var call = Regex.Match(WebUtility.HtmlDecode(row.Descendants("a").First().GetAttributeValue("onclick", "")), @"getValue\('(\d+)','(\d+)','([^']*)','(\d+)'\)");
+        Assert.Contains("window.open('frmSYTextBlockDisplay1415.aspx?Tagid='", v.Html);
+        var shown = await Ok(b.Get($"Forms/frmSYTextBlockDisplay1415.aspx?Tagid={call.Groups[1]}&nPID={call.Groups[2]}&finYear={call.Groups[3]}&frmId={call.Groups[4]}"));
+        Assert.Equal("Costs are shown at standard rates.", Value(shown, "txtBody"));
+        Assert.Contains("Notes on cost statement", shown.Doc.DocumentNode.Descendants("title").First().InnerText);
+    }
 }
