@@ -128,27 +128,6 @@ public class R2TextBlockTests
     }
 
     [Fact]
-    public async Task J34_SyBefore1415_TextBlockSaved_ShownInTheDataViewer()
-    {
-        var b = await Open("R2SY", "U74999MH2012PTC600031", "CI", "2013-2014");
-        var form = await FromMenu(b, "Share Capital");
-        var tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
-        Assert.Contains("SendBack", (await Ok(b.PostBack(tb, "btnSave", new() { ["txtBody"] = "Equity shares of Rs 10 each." }))).Html);
-        tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
-        Assert.Equal(("Equity shares of Rs 10 each.", "Update"), (Value(tb, "txtBody"), Button(tb, "btnSave")));
-
-        // the data viewer's "Detail" link of the text block shows it
-        var v = await FromMenu(b, "Data Viewer");
-        v = await Ok(b.PostBack(v, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY200100" }));
-        var row = v.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("[Text Block]"));
-        var call = Regex.Match(WebUtility.HtmlDecode(row.Descendants("a").First().GetAttributeValue("onclick", "")), @"getValue\('(\d+)','(\d+)','([^']*)'\)");
-        Assert.Contains("window.open('frmSYTextBlockDisplay.aspx?Tagid='", v.Html);
-        var shown = await Ok(b.Get($"Forms/frmSYTextBlockDisplay.aspx?Tagid={call.Groups[1]}&nPID={call.Groups[2]}&finYear={call.Groups[3]}"));
-        Assert.Equal("Equity shares of Rs 10 each.", Value(shown, "txtBody"));
-        Assert.Contains("Disclosure of notes on share capital explanatory", shown.Doc.DocumentNode.Descendants("title").First().InnerText);
-    }
-
-    [Fact]
     public async Task J34_CostAudit1415_TextBlockSaved_ShownFromTheDataViewer()
     {
         var b = await Open("R2CA", "U74999MH2016PTC600033", "CA", "2015-2016");
@@ -167,5 +146,26 @@ public class R2TextBlockTests
         var shown = await Ok(b.Get($"Forms/frmSYTextBlockDisplay1415.aspx?Tagid={call.Groups[1]}&nPID={call.Groups[2]}&finYear={call.Groups[3]}&frmId={call.Groups[4]}"));
         Assert.Equal("Costs are shown at standard rates.", Value(shown, "txtBody"));
         Assert.Contains("Notes on cost statement", shown.Doc.DocumentNode.Descendants("title").First().InnerText);
+    }
+
+    [Fact]
+    public async Task J34_SyBefore1415_TextBlockSaved_ShownInTheDataViewer()
+    {
+        var b = await Open("R2SY", "U74999MH2012PTC600031", "CI", "2013-2014");
+        var form = await FromMenu(b, "Share Capital");
+        var tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
+        Assert.Contains("SendBack", (await Ok(b.PostBack(tb, "btnSave", new() { ["txtBody"] = "Equity shares of Rs 10 each." }))).Html);
+        tb = await Popup(b, form, "lnkTb_DisclosureOfNotesOnShareCapitalExplanatory", "frmSYTextBlock.aspx");
+        Assert.Equal(("Equity shares of Rs 10 each.", "Update"), (Value(tb, "txtBody"), Button(tb, "btnSave")));
+
+        // the data viewer's "Detail" link of the text block shows it
+        var v = await FromMenu(b, "Data Viewer");
+        v = await Ok(b.PostBack(v, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY200100" }));
+        var row = v.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("[Text Block]"));
+        var call = Regex.Match(WebUtility.HtmlDecode(row.Descendants("a").First().GetAttributeValue("onclick", "")), @"getValue\('(\d+)','(\d+)','([^']*)'\)");
+        Assert.Contains("window.open('frmSYTextBlockDisplay.aspx?Tagid='", v.Html);
+        var shown = await Ok(b.Get($"Forms/frmSYTextBlockDisplay.aspx?Tagid={call.Groups[1]}&nPID={call.Groups[2]}&finYear={call.Groups[3]}"));
+        Assert.Equal("Equity shares of Rs 10 each.", Value(shown, "txtBody"));
+        Assert.Contains("Disclosure of notes on share capital explanatory", shown.Doc.DocumentNode.Descendants("title").First().InnerText);
     }
 }
