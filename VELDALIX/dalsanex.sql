@@ -4691,8 +4691,7 @@ BEGIN
 END $$;
 
 -- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock), Cost Audit (tblCATextBlock,
--- tblCATextBlock1415). Get<...>TextBlockDetail is
--- also the XBRL and Word/PDF exports' read of a text block.
+-- tblCATextBlock1415). Get<...>TextBlockDetail is also the XBRL and Word/PDF exports' read of a text block.
 CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
