@@ -2907,7 +2907,8 @@ CREATE OR REPLACE FUNCTION dbo.fnSYKeyFilter(t text, ucompid varchar, nclientid 
 -- GetRecord: the rows of @TableName (brackets allowed; a table or view) for the keys given (uCompID, nClientId,
 -- sFinYear, nIsConsolidate, nId (-1: none), nMasterId; a member @Axis1 in any of its ...Axis columns), by nId.
 -- GetTuppleRecord: one row, @ColumnName of those rows totalled (a text column: its first value), for a formula that
--- names a tuple table. ISTuppleCheck: IsTupple of form @FormId.
+-- names a tuple table. ISTuppleCheck: IsTupple of form @FormId. Get/Save/DeleteTextBlockDetail: an old-taxonomy text
+-- block (tblMCATextBlock, by form and tag name; the old reports read it).
 CREATE OR REPLACE FUNCTION dbo.spRunQuery(action varchar DEFAULT NULL, tablename varchar DEFAULT NULL, ucompid varchar DEFAULT NULL,
     nclientid varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, query text DEFAULT NULL,
     member varchar DEFAULT NULL, member1 varchar DEFAULT NULL, member2 varchar DEFAULT NULL, axisname varchar DEFAULT NULL,
@@ -2935,6 +2936,9 @@ BEGIN
             ELSE 'SELECT min(%I::text) AS %I FROM dbo.%I' END, lower(columnname), columnname, t) || w;
     ELSIF action = 'ISTuppleCheck' THEN
         OPEN c FOR SELECT M.IsTupple FROM dbo.tblSYFormMaster M WHERE M.FormNumber = formid;
+    ELSIF action IN ('GetTextBlockDetail', 'SaveTextBlockDetail', 'DeleteTextBlockDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblmcatextblock', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagname,
+            NULL, nid, tagvalue, insertuserid);
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3081,7 +3085,8 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
     WHERE action = 'getFieldName' AND D.FormNameId = formnameid AND lower(D.FieldName) = lower(fieldname) ORDER BY D.nID $$;
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
--- the company's footnotes of the year.
+-- the company's footnotes of the year; SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35);
+-- Get/Save/DeleteFootNoteDetail: the old taxonomy's footnote popup frmFootnote's (tblMCAFootNote, a tag by its name).
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL,
@@ -3096,6 +3101,13 @@ BEGIN
               AND (action = 'GetSYAllFootNoteDetail' OR (N.FormId = formid AND N.TagID::text = tagid AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
         RETURN NEXT c;
+    ELSIF action = 'SaveSYFootNoteDetail' THEN
+        PERFORM dbo.fnTagNoteSave('tblsyfootnote', 'tagid', nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, tagvalue, insertuserid);
+    ELSIF action = 'DeleteSYFootNoteDetail' THEN
+        PERFORM dbo.fnTagNoteDelete('tblsyfootnote', nid);
+    ELSIF action IN ('GetFootNoteDetail', 'SaveFootNoteDetail', 'DeleteFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblmcafootnote', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagname,
+            npid, nid, tagvalue, insertuserid);
     END IF;
 END $$;
 
@@ -3384,7 +3396,7 @@ BEGIN
 END $$;
 
 -- GetCAFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetCAAllFootNoteDetail:
--- the company's footnotes.
+-- the company's footnotes; SaveCAFootNoteDetail / DeleteCAFootNoteDetail: the footnote popup frmCAFootnote's (J35).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     nisconsolidate varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
@@ -3399,6 +3411,8 @@ BEGIN
                    AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
         RETURN NEXT c;
+    ELSIF action IN ('SaveCAFootNoteDetail', 'DeleteCAFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblcafootnote', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid);
     END IF;
 END $$;
 
@@ -3860,7 +3874,8 @@ CREATE OR REPLACE FUNCTION dbo.SP_ParentChild_Delete1415__400405(member varchar 
     tablename varchar DEFAULT NULL, uinsertby integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
     SELECT dbo.sp_ParentChilds1415__400405(member, member1, member2, axisname, axisname1, axisname2, ucompid, nclientid, sfinyear, nisconsolidate, formname, tablename, uinsertby) $$;
 
--- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons).
+-- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons;
+-- Get/Save/DeleteSYFootNoteDetail: the footnote popup frmSYFootnote1415's, J35).
 CREATE OR REPLACE FUNCTION dbo.spFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -3873,6 +3888,9 @@ BEGIN
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid
             AND F.nPId = coalesce(npid, 0);
         RETURN NEXT c;
+    ELSIF action IN ('GetSYFootNoteDetail', 'SaveSYFootNoteDetail', 'DeleteSYFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblsynewfootnote', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
+            formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
     END IF;
 END $$;
 
@@ -4179,7 +4197,8 @@ BEGIN
     END IF;
 END $$;
 
--- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons).
+-- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons and the footnote popup frmCAFootnote1415,
+-- whose Save/DeleteCAFootNoteDetail these are too, J35).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -4191,6 +4210,9 @@ BEGIN
         OPEN c FOR SELECT F.TagValue, F.nId FROM dbo.tblCAFootNote1415 F WHERE F.uCompID = ucompid AND F.nClientId = nclientid
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid AND F.nPId = coalesce(npid, 0);
         RETURN NEXT c;
+    ELSIF action IN ('SaveCAFootNoteDetail', 'DeleteCAFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblcafootnote1415', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
+            formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
     END IF;
 END $$;
 
@@ -4840,3 +4862,115 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3102, 160, 'Previous Year Import Setting', '~/Forms/frmCA1415PYearImport.aspx', 'CA', 'New'),
     (3103, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmCAImportpYearInterClient1415.aspx', 'CA', 'New')
 ON CONFLICT DO NOTHING;
+
+-- ===== Text blocks and footnotes of a tag (J34, J35) =====
+-- The popups the data-entry forms' tag controls open (frmSYTextBlock*, frmCATextBlock*, frmSYFootnote*, frmCAFootnote*),
+-- the read-only frmSYTextBlockDisplay* the data viewers open. A taxonomy keeps a tag's footnotes and text blocks in a
+-- table each (TagValue), one row per company, client, year, consolidation, form, tag and tuple record (nPId: 0 for a
+-- form, -1 for a tuple record not saved yet, which the data-entry page then gives its record's nId).
+-- fnTagNoteGet: the row (TagValue, nId); fnTagNoteSave: @nId's row takes the text, or a new row is made (nId 0);
+-- fnTagNoteDelete: @nId's row goes.
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteGet(t text, tagcol text, ucompid text, nclientid text, sfinyear text, nisconsolidate text,
+    formid text, tag text, npid text) RETURNS refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    OPEN c FOR EXECUTE format('SELECT TagValue, nId FROM dbo.%I WHERE uCompID::text = $1 AND nClientId::text = $2 AND sFinYear = $3 '
+        || 'AND nIsConsolidate::text = $4 AND FormId = $5 AND %I::text = $6 AND nPId::text = $7 ORDER BY nId', t, tagcol)
+        USING ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, coalesce(nullif(npid, ''), '0');
+    RETURN c;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteSave(t text, tagcol text, nid text, ucompid text, nclientid text, sfinyear text,
+    nisconsolidate text, formid text, tag text, npid text, tagvalue text, insertuserid text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    EXECUTE format('UPDATE dbo.%I SET TagValue = $2, uInsertBy = $3 WHERE nId::text = $1', t)
+        USING nid, tagvalue, nullif(insertuserid, '')::integer;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    IF n = 0 THEN
+        EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, sFinYear, nIsConsolidate, uInsertBy, FormId, %I, TagValue, nPId) '
+            || 'VALUES (%L, %L, %L, %L, %L, %L, %L, %L, %L)', t, tagcol, ucompid, nclientid, sfinyear, nisconsolidate,
+            nullif(insertuserid, ''), formid, tag, tagvalue, coalesce(nullif(npid, ''), '0'));
+    END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteDelete(t text, nid text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('DELETE FROM dbo.%I WHERE nId::text = $1', t) USING nid;
+END $$;
+
+-- A popup's procedure: its Get<...>, Save<...> and Delete<...> Actions on the taxonomy's table.
+CREATE OR REPLACE FUNCTION dbo.fnTagNote(t text, tagcol text, action text, ucompid text, nclientid text, sfinyear text,
+    nisconsolidate text, formid text, tag text, npid text, nid text, tagvalue text, insertuserid text)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+BEGIN
+    IF action LIKE 'Get%' THEN
+        RETURN NEXT dbo.fnTagNoteGet(t, tagcol, ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, npid);
+    ELSIF action LIKE 'Save%' THEN
+        PERFORM dbo.fnTagNoteSave(t, tagcol, nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, npid, tagvalue, insertuserid);
+    ELSIF action LIKE 'Delete%' THEN
+        PERFORM dbo.fnTagNoteDelete(t, nid);
+    END IF;
+END $$;
+
+-- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock), Cost Audit (tblCATextBlock,
+-- tblCATextBlock1415). Get<...>TextBlockDetail is also the XBRL and Word/PDF exports' read of a text block.
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblsytextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblsynewtextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblcatextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+
+-- The old taxonomy's (frmexbace: a form of ~/DBXML, a tag by its name): its text blocks, which popup.aspx (spNote) keeps.
+CREATE TABLE IF NOT EXISTS dbo.tblMCATextBlock (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid, nClientId integer, sFinYear varchar(20), nIsConsolidate integer, uInsertBy integer,
+    dInsertDate timestamp DEFAULT now(), FormId varchar(100), TagName varchar(300), TagValue text, nPId integer NOT NULL DEFAULT 0
+);
+CREATE OR REPLACE FUNCTION dbo.spNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblmcatextblock', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, NULL, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblcatextblock1415', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+
+-- spCADataViewer: TextBlockValue, a Cost Audit text block before 2014-15 and its tag's label, read-only (frmSYTextBlockDisplay
+-- of a company in the CA taxonomy).
+CREATE OR REPLACE FUNCTION dbo.spCADataViewer(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    nisconsolidate varchar DEFAULT NULL, scyear varchar DEFAULT NULL, tablename varchar DEFAULT NULL, formname varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
+RETURNS TABLE (Label varchar, TagValue text) LANGUAGE sql STABLE AS $$
+    SELECT D.Label, B.TagValue FROM dbo.tblCATextBlock B JOIN dbo.tblCAFormDetail D ON D.nID = B.TagID
+    WHERE $1 = 'TextBlockValue' AND B.uCompID::text = $2 AND B.nClientId::text = $3 AND B.nIsConsolidate::text = $4
+      AND B.sFinYear = $8 AND B.TagID::text = $9 AND B.nPId::text = coalesce(nullif($10, ''), '0') $$;
+
+-- TextBlockValue: a 2014-15 text block and its tag's label, read-only (frmSYTextBlockDisplay1415).
+CREATE OR REPLACE FUNCTION dbo.spSYDataViewer1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    nisconsolidate varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
+RETURNS TABLE (Label varchar, TagValue text) LANGUAGE sql STABLE AS $$
+    SELECT D.Label, B.TagValue FROM dbo.tblSYnewTextBlock B JOIN dbo.tblSYFormDetail1415 D ON D.nID = B.TagID
+    WHERE $1 = 'TextBlockValue' AND B.uCompID::text = $2 AND B.nClientId::text = $3 AND B.nIsConsolidate::text = $4
+      AND B.sFinYear = $5 AND B.TagID::text = $6 AND B.nPId::text = coalesce(nullif($7, ''), '0') $$;
+
+-- A text block of the share capital note (as the 2014-15 taxonomy has it), for both years,
+INSERT INTO dbo.tblSYFormDetail (FormNameId, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)
+SELECT '200100', 3, 1, 'DisclosureOfNotesOnShareCapitalExplanatory', 'DisclosureOfNotesOnShareCapitalExplanatory',
+    'Disclosure of notes on share capital explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblSYFormDetail x WHERE x.FormNameId = '200100' AND x.Name = 'DisclosureOfNotesOnShareCapitalExplanatory');
+-- and one of the cost statement's profit reconciliation (the Cost Audit taxonomy before 2014-15).
+INSERT INTO dbo.tblCAFormDetail (FormNameID, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)
+SELECT '100360', 7, 1, 'ReasonsForDifferenceInProfitOrLossExplanatory', 'ReasonsForDifferenceInProfitOrLossExplanatory',
+    'Reasons for difference in profit or loss explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblCAFormDetail x WHERE x.FormNameID = '100360' AND x.Name = 'ReasonsForDifferenceInProfitOrLossExplanatory');

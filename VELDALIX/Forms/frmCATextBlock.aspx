@@ -1,7 +1,7 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="frmSYTextBlock.aspx.cs" Inherits="Forms_frmSYTextBlock" Theme="SkinFile" EnableTheming="true" EnableEventValidation="false" ValidateRequest="false" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_frmCATextBlock" Theme="SkinFile" StyleSheetTheme="skinfile" EnableTheming="true" EnableEventValidation="false" ViewStateEncryptionMode="Always" ValidateRequest="false" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
-<head runat="server">
+<head id="Head1" runat="server">
     <title>dalsaNex</title>
     <script type="text/javascript">
         function SendBack(id) {
@@ -13,7 +13,8 @@
 <body>
     <form id="form1" runat="server">
     <div style="width: 100%">
-        <asp:ScriptManager ID="ScriptManagerPop" runat="server" />
+        <asp:ScriptManager ID="ScriptManagerPop" runat="server">
+        </asp:ScriptManager>
         <asp:UpdatePanel ID="update" runat="server">
             <ContentTemplate>
                 <table style="width: 100%; height: 300px;" border="0">

@@ -1,6 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="frmSYTextBlockDisplay1415.aspx.cs"
-    Inherits="Forms_frmSYTextBlockDisplay1415" EnableEventValidation="false"
-    Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Forms_frmSYTextBlockDisplay" EnableEventValidation="false" Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -17,15 +15,13 @@
 <body>
     <form id="form1" runat="server">
     <div style="width: 100%">
-        <asp:ScriptManager ID="ScriptManagerPop" runat="server">
-        </asp:ScriptManager>
+        <asp:ScriptManager ID="ScriptManagerPop" runat="server" />
         <asp:UpdatePanel ID="update" runat="server">
             <ContentTemplate>
                 <table style="width: 100%; height: 300px;" border="0">
                     <tr>
                         <td align="center">
-                            <asp:TextBox ID="txtBody" runat="server" EnableTheming="False" TextMode="MultiLine"
-                                Width="98%" Height="205px"></asp:TextBox>
+                            <asp:TextBox ID="txtBody" runat="server" TextMode="MultiLine" EnableTheming="false" Width="98%" Height="205px"></asp:TextBox>
                         </td>
                     </tr>
                     <tr>
