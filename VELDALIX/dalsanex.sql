@@ -2900,7 +2900,7 @@ CREATE OR REPLACE FUNCTION dbo.fnSYKeyFilter(t text, ucompid varchar, nclientid 
             FROM information_schema.columns i WHERE i.table_schema = 'dbo' AND i.table_name = t AND i.column_name LIKE '%axis'
             AND coalesce(axis1, '') <> ''), '') $$;
 
--- spRunQuery: without an Action, runs @Query (T-SQL text the stand-in has rewritten) and returns its result sets.
+-- spRunQuery: without an Action (or Action TallyImport), runs @Query (T-SQL text the stand-in has rewritten) and returns its result sets.
 -- GetRecord: the rows of @TableName (brackets allowed; a table or view) for the keys given (uCompID, nClientId,
 -- sFinYear, nIsConsolidate, nId (-1: none), nMasterId; a member @Axis1 in any of its ...Axis columns), by nId.
 -- GetTuppleRecord: one row, @ColumnName of those rows totalled (a text column: its first value), for a formula that
@@ -2916,7 +2916,7 @@ RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE c refcursor; t text := lower(replace(replace(tablename, '[', ''), ']', '')); w text; ty text;
 BEGIN
-    IF action IS NULL THEN
+    IF action IS NULL OR action = 'TallyImport' THEN
         RETURN QUERY SELECT * FROM public.tds_exec(query);
         RETURN;
     END IF;
@@ -3893,3 +3893,109 @@ BEGIN
         RETURN NEXT c;
     END IF;
 END $$;
+
+-- ===== Table (tuple) import between years, trial balance from Tally (J27, J28) =====
+-- J27 (frmSYTableImport, frmCATableImport, frmCATableImport1415, frmImportTupple): GetTuppleName lists a taxonomy's
+-- tuple forms (their tables); GettuppleRecord a form's records of the year @flag (-1: the year and the year before),
+-- a column "Year", the nId the grid keeps hidden, then a column per element headed "<label>æ<data type>"; DATASAVED
+-- copies records @nId (a list, comma-separated) into the year @DescsFinYear (comp: 'true' when copied). A copied
+-- record of an axis member takes the place of that member's record of that year.
+CREATE OR REPLACE FUNCTION dbo.fnTableImportCopy(t text, ids varchar, ucompid varchar, nclientid varchar, dst varchar, uinsertby varchar)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE cols text; axes text; u boolean; w text; n integer;
+BEGIN
+    t := lower(t);
+    IF to_regclass('dbo.' || quote_ident(t)) IS NULL OR coalesce(dst, '-1') IN ('-1', '0', '') THEN RETURN false; END IF;
+    SELECT string_agg(quote_ident(i.column_name), ', ' ORDER BY i.ordinal_position) FILTER (WHERE i.column_name NOT IN ('nid', 'sfinyear', 'uinsertby', 'dinsertdate')),
+           string_agg(format(' AND d.%1$I IS NOT DISTINCT FROM s.%1$I', i.column_name), '') FILTER (WHERE i.column_name LIKE '%axis'),
+           bool_or(i.column_name = 'uinsertby')
+        INTO cols, axes, u FROM information_schema.columns i WHERE i.table_schema = 'dbo' AND i.table_name = t;
+    w := format(' s.nId::text = ANY (%L) AND s.uCompID::text = %L AND s.nClientId::text = %L', string_to_array(replace(ids, ' ', ''), ','), ucompid, nclientid);
+    IF axes IS NOT NULL THEN
+        EXECUTE format('DELETE FROM dbo.%I d USING dbo.%I s WHERE d.sFinYear = %L AND d.uCompID = s.uCompID AND d.nClientId = s.nClientId'
+            || ' AND d.nIsConsolidate = s.nIsConsolidate', t, t, dst) || axes || ' AND' || w;
+    END IF;
+    EXECUTE format('INSERT INTO dbo.%I (%s, sFinYear%s) SELECT %s, %L%s FROM dbo.%I s WHERE', t, cols, CASE WHEN u THEN ', uInsertBy' ELSE '' END,
+        cols, dst, CASE WHEN u THEN format(', %L', uinsertby) ELSE '' END, t) || w;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n > 0;
+END $$;
+-- The three Actions on a taxonomy's form master (FormNumber, FormName, InsertTableName, IsTupple) and element table.
+CREATE OR REPLACE FUNCTION dbo.fnTableImport(master text, detail text, action varchar, ucompid varchar, nclientid varchar, scyear varchar,
+    nisconsolidate varchar, tablename varchar, flag varchar, descsfinyear varchar, uinsertby varchar, nid varchar)
+RETURNS refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; t text := lower(tablename); f varchar; cols text; ok boolean;
+BEGIN
+    EXECUTE format('SELECT FormNumber FROM dbo.%I WHERE lower(InsertTableName) = $1', master) INTO f USING t;
+    IF action = 'GetTuppleName' THEN
+        OPEN c FOR EXECUTE format('SELECT FormNumber || '' :: '' || FormName AS DisplayNameNew, InsertTableName FROM dbo.%I'
+            || ' WHERE IsTupple = 1 AND to_regclass(''dbo.'' || lower(InsertTableName)) IS NOT NULL ORDER BY FormNumber', master);
+    ELSIF action = 'GettuppleRecord' THEN
+        EXECUTE format('SELECT string_agg(format(''%%I::text AS %%I'', lower(D.FieldName), D.Label || ''æ'' || coalesce(D.DataType, '''')), '', '''
+            || ' ORDER BY D.ControlID) FROM dbo.%I D JOIN information_schema.columns i ON i.table_schema = ''dbo'' AND i.table_name = $2'
+            || ' AND i.column_name = lower(D.FieldName) WHERE D.FormNameID = $1 AND D.ElementType IN (''Axis'', ''Enumerated'', ''Element'')', detail)
+            INTO cols USING f, t;
+        OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year", nId%s FROM dbo.%I', coalesce(', ' || cols, ''), t)
+            || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, nisconsolidate)
+            || CASE WHEN coalesce(flag, '-1') IN ('-1', '0', '') THEN format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L))', scyear, scyear)
+                    ELSE format(' AND sFinYear = %L', flag) END || ' ORDER BY sFinYear DESC, nId';
+    ELSIF action = 'DATASAVED' THEN
+        ok := dbo.fnTableImportCopy(t, nid, ucompid, nclientid, descsfinyear, uinsertby);
+        OPEN c FOR SELECT ok::text AS comp;
+    END IF;
+    RETURN c;
+END $$;
+-- C&I before 2014-15: a copied member's parents are totalled again in that year (sp_ParentChilds).
+CREATE OR REPLACE FUNCTION dbo.spSYTableImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    members varchar DEFAULT NULL, members1 varchar DEFAULT NULL, members2 varchar DEFAULT NULL, axisnames varchar DEFAULT NULL,
+    axisnames1 varchar DEFAULT NULL, axisnames2 varchar DEFAULT NULL, descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL,
+    nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := dbo.fnTableImport('tblsyformmaster', 'tblsyformdetail', action, ucompid, nclientid, scyear, nisconsolidate, tablename,
+    flag, descsfinyear, uinsertby, nid);
+BEGIN
+    IF action = 'DATASAVED' AND coalesce(axisnames, '') <> '' THEN
+        PERFORM dbo.sp_ParentChilds(members, members1, members2, axisnames, axisnames1, axisnames2, ucompid, nclientid, descsfinyear,
+            nisconsolidate, (SELECT M.FormNumber FROM dbo.tblSYFormMaster M WHERE lower(M.InsertTableName) = lower(tablename)), tablename, uinsertby);
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spCATableImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL, nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := dbo.fnTableImport('tblcaformmaster', 'tblcaformdetail', action, ucompid, nclientid, scyear, nisconsolidate, tablename,
+    flag, descsfinyear, uinsertby, nid);
+BEGIN
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- J28 ImportFromTallyXML: the groups and ledgers of a Tally export (MasterTag, its group ParentName) and the trial
+-- balance's closing amounts (TagValue, by the level of rounding of the general information), bulk-copied in this
+-- column order; TallyImportSetting maps each ledger to a label of a form through the group it is under
+-- (AccountNameInTally, singular or plural; Tally's own primary groups), ImportTallySettingModify sets one by hand.
+CREATE TABLE IF NOT EXISTS dbo.tblImportMasterTagTally (
+    Id bigint GENERATED BY DEFAULT AS IDENTITY,
+    MasterTag varchar(500), ParentName varchar(500), uCompId uuid, nClientId integer, sFinYear varchar(20), nIsConsolidate integer
+);
+CREATE TABLE IF NOT EXISTS dbo.tblImportDataTally (
+    Id bigint GENERATED BY DEFAULT AS IDENTITY,
+    TagName varchar(500), TagValue varchar(50), uCompId uuid, nClientId integer, sFinYear varchar(20), nIsConsolidate integer
+);
+CREATE TABLE IF NOT EXISTS dbo.tblTallyImportSetting (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    AccountNameInTally varchar(200) NOT NULL UNIQUE,
+    LabelName varchar(500) NOT NULL
+);
+INSERT INTO dbo.tblTallyImportSetting (AccountNameInTally, LabelName) VALUES
+    ('Capital Account', 'Share capital'), ('Reserves & Surplus', 'Reserves and surplus'), ('Sundry Creditors', 'Trade payables'),
+    ('Sales Account', 'Revenue from operations'), ('Indirect Income', 'Other income'), ('Direct Expense', 'Total expenses'),
+    ('Indirect Expense', 'Total expenses')
+ON CONFLICT DO NOTHING;
+
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (3050, 160, 'Table Import', '~/Forms/frmSYTableImport.aspx', 'CI', 'Old'),
+    (3051, 160, 'Table Import', '~/Forms/frmCATableImport.aspx', 'CA', 'Old'),
+    (3053, 160, 'Import from Tally', '~/Forms/ImportFromTallyXML.aspx', 'CI', 'Old')
+ON CONFLICT DO NOTHING;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Web.UI.WebControls;
 using System.Web.UI;
-using MSXML;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Web.UI.HtmlControls;

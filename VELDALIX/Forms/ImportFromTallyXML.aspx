@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" CodeFile="ImportFromTallyXML.aspx.cs" Inherits="Forms_ImportFromTallyXML" Title="" EnableEventValidation="false" Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
+<%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" Inherits="Forms_ImportFromTallyXML" Title="" EnableEventValidation="false" Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
 <script type="text/javascript">
@@ -44,7 +44,7 @@
                      </tr>
                      <tr>
                             <td colspan="2" style="background-color:#E2E2E2;">
-                                <b id="Select" runat="server" style="font-size:15px;text-decoration:none;color:Gray;font-family:Verdana;float:left;font-size:11px;padding-left:19px;margin-top:-3px;height:20px;">Select XML </b>
+                                <b id="Select" runat="server" style="text-decoration:none;color:Gray;font-family:Verdana;float:left;font-size:11px;padding-left:19px;margin-top:-3px;height:20px;">Select XML </b>
                             </td>
                      </tr>             
                     <asp:MultiView ID="mvImportType" runat="server" ActiveViewIndex="0">

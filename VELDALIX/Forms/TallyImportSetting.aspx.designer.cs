@@ -1,0 +1,4 @@
+public partial class Forms_TallyImportSetting
+{
+    protected global::System.Web.UI.WebControls.GridView GrdTallyImportSetting;
+}
