@@ -4646,6 +4646,18 @@ BEGIN
     GET DIAGNOSTICS n = ROW_COUNT;
     RETURN n > 0;
 END $$;
+-- A tuple table's records of the year @flag (-1: the year and the year before) under the columns cols.
+CREATE OR REPLACE FUNCTION dbo.fnTableImportRecords(t text, cols text, ucompid varchar, nclientid varchar, nisconsolidate varchar,
+    scyear varchar, flag varchar) RETURNS refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    t := lower(t);
+    OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year", nId%s FROM dbo.%I', coalesce(', ' || cols, ''), t)
+        || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, nisconsolidate)
+        || CASE WHEN coalesce(flag, '-1') IN ('-1', '0', '') THEN format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L))', scyear, scyear)
+                ELSE format(' AND sFinYear = %L', flag) END || ' ORDER BY sFinYear DESC, nId';
+    RETURN c;
+END $$;
 -- The three Actions on a taxonomy's form master (FormNumber, FormName, InsertTableName, IsTupple) and element table.
 CREATE OR REPLACE FUNCTION dbo.fnTableImport(master text, detail text, action varchar, ucompid varchar, nclientid varchar, scyear varchar,
     nisconsolidate varchar, tablename varchar, flag varchar, descsfinyear varchar, uinsertby varchar, nid varchar)
@@ -4661,10 +4673,7 @@ BEGIN
             || ' ORDER BY D.ControlID) FROM dbo.%I D JOIN information_schema.columns i ON i.table_schema = ''dbo'' AND i.table_name = $2'
             || ' AND i.column_name = lower(D.FieldName) WHERE D.FormNameID = $1 AND D.ElementType IN (''Axis'', ''Enumerated'', ''Element'')', detail)
             INTO cols USING f, t;
-        OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year", nId%s FROM dbo.%I', coalesce(', ' || cols, ''), t)
-            || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, nisconsolidate)
-            || CASE WHEN coalesce(flag, '-1') IN ('-1', '0', '') THEN format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L))', scyear, scyear)
-                    ELSE format(' AND sFinYear = %L', flag) END || ' ORDER BY sFinYear DESC, nId';
+        c := dbo.fnTableImportRecords(t, cols, ucompid, nclientid, nisconsolidate, scyear, flag);
     ELSIF action = 'DATASAVED' THEN
         ok := dbo.fnTableImportCopy(t, nid, ucompid, nclientid, descsfinyear, uinsertby);
         OPEN c FOR SELECT ok::text AS comp;
@@ -4696,6 +4705,44 @@ DECLARE c refcursor := dbo.fnTableImport('tblcaformmaster', 'tblcaformdetail', a
 BEGIN
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
+CREATE OR REPLACE FUNCTION dbo.spCATableImport1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL, nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := dbo.fnTableImport('tblcaformmaster1415', 'tblcaformdetail1415', action, ucompid, nclientid, scyear, nisconsolidate,
+    tablename, flag, descsfinyear, uinsertby, nid);
+BEGIN
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+-- The 2011 forms (frmImportTupple): the tuple forms of tblMCAStracture ("(Tuple)" in their names) whose table, or the
+-- view they are read through, has one table of records of a year to copy into.
+CREATE OR REPLACE FUNCTION dbo.fnTableImportBase(t text) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM information_schema.tables i WHERE i.table_schema = 'dbo' AND i.table_name = lower(t)
+                    AND i.table_type = 'BASE TABLE') THEN lower(t)
+                ELSE (SELECT min(u.table_name::text) FROM information_schema.view_table_usage u WHERE u.view_schema = 'dbo'
+                    AND u.view_name = lower(t) AND u.table_name LIKE 'tblmca%' HAVING count(*) = 1) END $$;
+CREATE OR REPLACE FUNCTION dbo.spTuppleImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL, nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; cols text; ok boolean;
+BEGIN
+    IF action = 'GetTuppleName' THEN
+        OPEN c FOR SELECT S.FormName || ' :: ' || replace(btrim(S.Label), ' [Abstract]', '') || ' (Tuple)' AS DisplayNameNew, S.TableName
+            FROM dbo.tblMCAStracture S WHERE S.ElementType = 'Tuple' AND EXISTS (SELECT 1 FROM information_schema.columns i
+                WHERE i.table_schema = 'dbo' AND i.table_name = dbo.fnTableImportBase(S.TableName) AND i.column_name = 'sfinyear')
+            ORDER BY S.FormName, S.nID;
+    ELSIF action = 'GettuppleRecord' THEN
+        SELECT string_agg(format('%I::text AS %I', lower(S.FieldName), btrim(S.Label) || 'æ' || S.DataType), ', ' ORDER BY S.nID) INTO cols
+            FROM dbo.tblMCAStracture S WHERE S.TableName = tablename AND S.Abstract = 0;
+        c := dbo.fnTableImportRecords(tablename, cols, ucompid, nclientid, nisconsolidate, scyear, flag);
+    ELSIF action = 'DATASAVED' THEN
+        ok := dbo.fnTableImportCopy(dbo.fnTableImportBase(tablename), nid, ucompid, nclientid, descsfinyear, uinsertby);
+        OPEN c FOR SELECT ok::text AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
 
 -- J28 ImportFromTallyXML: the groups and ledgers of a Tally export (MasterTag, its group ParentName) and the trial
 -- balance's closing amounts (TagValue, by the level of rounding of the general information), bulk-copied in this
@@ -4721,7 +4768,8 @@ INSERT INTO dbo.tblTallyImportSetting (AccountNameInTally, LabelName) VALUES
 ON CONFLICT DO NOTHING;
 
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
-    (3050, 160, 'Table Import', '~/Forms/frmSYTableImport.aspx', 'CI', 'Old'),
+    (3050, 160, 'Table Import', '~/Forms/frmSYTableImport.aspx', 'CI', 'SY'),
     (3051, 160, 'Table Import', '~/Forms/frmCATableImport.aspx', 'CA', 'Old'),
-    (3053, 160, 'Import from Tally', '~/Forms/ImportFromTallyXML.aspx', 'CI', 'Old')
+    (3052, 160, 'Table Import', '~/Forms/frmCATableImport1415.aspx', 'CA', 'New'),
+    (3053, 160, 'Import from Tally', '~/Forms/ImportFromTallyXML.aspx', 'CI', 'SY')
 ON CONFLICT DO NOTHING;

@@ -25,9 +25,10 @@ public class Z9SiteTests
             ["Forms/frmexbace.aspx"] = "?frmId=0" }; // the menu names the form; 0 has none to draw, whatever the session's year
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
         // subscriber's, from the subscriber list (N1 goes that way); or only from the SD workflow step that names the
-        // flow it verifies (SDVerifyOTP: S1 goes that way)
+        // flow it verifies (SDVerifyOTP: S1 goes that way); or only from a Tally import of a chosen company's year, which
+        // TallyImportSetting reads from the session (R4 goes that way)
         var unreachable = new HashSet<string> { "NLPUpdateCustomerInformation.aspx", "SignupAdditionalInfo.aspx", "UserInformation.aspx",
-            "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx", "SDVerifyOTP.aspx" };
+            "SignupEditInformation.aspx", "SignUpPlanChange.aspx", "SignupChangePassword.aspx", "SDVerifyOTP.aspx", "Forms/TallyImportSetting.aspx" };
         // a developer page that lists a fixed file on its developer's desktop: it runs up to opening that file
         var devFile = new Dictionary<string, string> { ["Forms/frmTagErrorList.aspx"] = "Desktop/BS_2011_STD_U12345UU1234UUU123455.xml" };
         var failed = new List<string>();
