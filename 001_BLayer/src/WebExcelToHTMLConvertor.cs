@@ -5,7 +5,7 @@ using OfficeOpenXml;
 
 namespace WebExcelToHTMLConvertor
 {
-    /// <summary>The workbook side of the old data-entry page's Excel preview (frmexbace): the sheets and charts a user can show as HTML.</summary>
+    /// <summary>The workbook side of the data-entry pages' Excel preview: the sheets and charts a user can show as HTML.</summary>
     public static class ExcelToHTML
     {
         /// <summary>Lists the workbook's worksheets and chart sheets in the drop-down as "Name*WorkSheet" and "Name*Chart",

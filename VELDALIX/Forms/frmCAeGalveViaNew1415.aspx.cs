@@ -2563,26 +2563,10 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         
     }
 
-    public void GetListofSheetsAndCharts(string strFileName, bool bSelectOne, DropDownList drpList)
+    // the sheets and charts of an uploaded workbook, as "Name*WorkSheet" / "Name*Chart" (btnDisplay_Click shows the selected one)
+    public void GetListofSheetsAndCharts(string strFileName, bool bSelectFirst, DropDownList drpList)
     {
-        Excel.ApplicationClass excel = new Excel.ApplicationClass();
-        excel.DisplayAlerts = false;
-        Excel.Workbook xlWorkbook = excel.Workbooks.Open(strFileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-
-        if (bSelectOne)
-        {
-            drpList.Items.Add(new ListItem("Select One"));
-        }
-        foreach (Excel.Worksheet xlSheet in xlWorkbook.Worksheets)
-        {
-            drpList.Items.Add(new ListItem(xlSheet.Name + "*WorkSheet"));
-        }
-        foreach (Excel.Chart xlChart in xlWorkbook.Charts)
-        {
-            drpList.Items.Add(new ListItem(xlChart.Name + "*Chart"));
-        }
-        xlWorkbook.Close(false, Type.Missing, Type.Missing);
-        excel.Quit();
+        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectFirst, drpList);
     }
 
     public string ConvertWordtoHtml(string strFileName, Label lblErrorText)

@@ -2391,41 +2391,10 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
 
         return htmlPath;
     }
-    //List Sheets and Charts of the workbook as "Name*WorkSheet" / "Name*Chart" (btnDisplay_Click shows the selected one)
+    // the sheets and charts of an uploaded workbook, as "Name*WorkSheet" / "Name*Chart" (btnDisplay_Click shows the selected one)
     public void GetListofSheetsAndCharts(string strFileName, bool bSelectFirst, DropDownList drpList)
     {
-        Excel.ApplicationClass excel = new Excel.ApplicationClass();
-        excel.DisplayAlerts = false;
-        Microsoft.Office.Interop.Excel.Workbook wb = null;
-        try
-        {
-            wb = excel.Workbooks.Open(strFileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                                      Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-            foreach (Excel.Worksheet ws in wb.Worksheets)
-            {
-                drpList.Items.Add(new ListItem(ws.Name + "*WorkSheet"));
-            }
-            foreach (Excel.Chart ch in wb.Charts)
-            {
-                drpList.Items.Add(new ListItem(ch.Name + "*Chart"));
-            }
-            if (!bSelectFirst)
-            {
-                drpList.Items.Insert(0, new ListItem("Select One"));
-            }
-        }
-        catch (Exception ex)
-        {
-            lblErrText.Text = ex.Message;
-        }
-        finally
-        {
-            if (wb != null)
-            {
-                wb.Close(false, false, Type.Missing);
-            }
-            excel.Quit();
-        }
+        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectFirst, drpList);
     }
     #endregion
 
