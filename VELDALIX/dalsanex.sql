@@ -3893,3 +3893,106 @@ BEGIN
         RETURN NEXT c;
     END IF;
 END $$;
+
+-- ===== Financial statements as Word or PDF (J45) =====
+-- The report classes (clsWordExport, clsPDFExport) list the forms of a report type, then write each form as one
+-- table: a heading row (the form's heading), then one row per element of the form (abstracts, elements: not axes,
+-- members or grid tables; the elements the client exempted, ParentChildList, left out) with the value of the year and
+-- of the previous year, their footnotes and text blocks (TagID = the element's nID, nPId 0), the data type and a flag
+-- that shades the row (1: an abstract). No row at all when the company has no record of the form in either year.
+CREATE OR REPLACE FUNCTION dbo.fnDocExport(detail varchar, master varchar, footnote varchar, textblock varchar, cond text,
+    formname varchar, tablename varchar, ucompid uuid, nclientid integer, cyear varchar, pyear varchar, nisconsolidate integer,
+    parentchildlist text)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE plpgsql AS $$
+DECLARE cy jsonb; py jsonb; r record; q text;
+    note text := 'SELECT TagValue FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4 AND FormId = $5 AND TagID = $6 AND nPId = 0 LIMIT 1';
+BEGIN
+    IF to_regclass('dbo.' || quote_ident(lower(tablename))) IS NULL THEN RETURN; END IF;
+    q := format('SELECT to_jsonb(t) FROM dbo.%I t WHERE t.uCompID = $1 AND t.nClientId = $2 AND t.sFinYear = $3 AND t.nIsConsolidate = $4 ORDER BY t.nId DESC LIMIT 1', lower(tablename));
+    EXECUTE q INTO cy USING ucompid, nclientid, cyear, nisconsolidate;
+    EXECUTE q INTO py USING ucompid, nclientid, pyear, nisconsolidate;
+    IF cy IS NULL AND py IS NULL THEN RETURN; END IF;
+    EXECUTE format('SELECT HeadingName::text FROM dbo.%I WHERE FormNumber = $1', master) INTO Label USING formname;
+    RETURN NEXT;
+    IF coalesce(parentchildlist, '') ~ '^[0-9, ]*[0-9][0-9, ]*$' THEN cond := cond || ' AND D.nID NOT IN (' || parentchildlist || ')'; END IF;
+    FOR r IN EXECUTE format('SELECT D.nID, D.Label, lower(D.FieldName) AS f, D.DataType, D.Abstract FROM dbo.%I D WHERE D.FormNameID = $1
+            AND coalesce(D.DisplayinReport, 1) = 1 AND D.ElementType NOT IN (''Axis'', ''Member'', ''ShowMember'', ''GridTable'', ''Table'') %s
+            ORDER BY D.ControlID', detail, cond) USING formname LOOP
+        Label := r.Label; DataType := r.DataType; Shade := CASE WHEN r.Abstract = 1 THEN '1' ELSE '0' END;
+        CurrentYear := cy ->> r.f; PreviousYear := py ->> r.f;
+        EXECUTE format(note, footnote) INTO CYFootNote USING ucompid, nclientid, cyear, nisconsolidate, formname, r.nID;
+        EXECUTE format(note, footnote) INTO PYFootNote USING ucompid, nclientid, pyear, nisconsolidate, formname, r.nID;
+        EXECUTE format(note, textblock) INTO CYTextBlock USING ucompid, nclientid, cyear, nisconsolidate, formname, r.nID;
+        EXECUTE format(note, textblock) INTO PYTextBlock USING ucompid, nclientid, pyear, nisconsolidate, formname, r.nID;
+        RETURN NEXT;
+    END LOOP;
+END $$;
+
+-- C&I 2014-15 and later: the forms of a report are those whose ReportStatus (the client's own choice on the Custom
+-- Report page when it made one) is the report type or Both; tuple forms come with the form whose grid table names them.
+UPDATE dbo.tblSYFormMaster1415 SET ReportStatus = CASE WHEN FormNumber = '100100' THEN 'BS' ELSE 'Both' END
+WHERE ReportStatus IS NULL AND IsTupple = 0 AND FormNumber <> '400100';
+CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'GetSYFormListCustom' THEN
+        OPEN c FOR SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.tblSYFormMaster1415 M
+            WHERE M.IsTupple = 0 AND coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid)
+                AND D.nClientId = clientid AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormNumber LIMIT 1),
+                M.ReportStatus) IN (reporttype, 'Both')
+            ORDER BY M.FormNumber;
+        RETURN NEXT c;
+    END IF;
+END $$;
+
+CREATE OR REPLACE FUNCTION dbo.spSYDocExport1415(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnDocExport('tblsyformdetail1415', 'tblsyformmaster1415', 'tblsynewfootnote', 'tblsynewtextblock', 'AND D.status <> ''O''',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear1415(scyear), nisconsolidate, parentchildlist)
+$$;
+
+-- A tuple form's records of the year (one column of the report each).
+CREATE OR REPLACE FUNCTION dbo.spSYTuppleExport1415(nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    OPEN c FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4 ORDER BY nId',
+        lower(tablename)) USING ucompid, nclientid, scyear, nisconsolidate;
+    RETURN NEXT c;
+END $$;
+
+-- GetSYTextBlockDetail: the text block of a tag of a form (nPID: the tuple record, 0 for the form).
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
+    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'GetSYTextBlockDetail' THEN
+        OPEN c FOR SELECT B.TagValue, B.nId FROM dbo.tblSYnewTextBlock B WHERE B.uCompID = ucompid AND B.nClientId = nclientid
+            AND B.sFinYear = sfinyear AND B.nIsConsolidate = nisconsolidate AND B.FormId = formid AND B.TagID = tagid AND B.nPId = npid;
+        RETURN NEXT c;
+    END IF;
+END $$;
+
+-- The remuneration tuple as the report reads it (tblSYFormMaster1415.DisplayTableName of 300701): its records with
+-- the director's name and DIN.
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector300701 AS
+SELECT T.*, D.DirectorFirstName, D.DirectorMiddleName, D.DirectorLastName, D.DIN FROM dbo.tblSYnew300701 T
+LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+
+-- Menu: the export pages under Reports, with the Id each passes (PDF/Word, profit and loss/balance sheet).
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (4050, 200, 'Export PDF (Profit and Loss)', '~/Forms/frmSYExportDocx1415.aspx?Id=PPL', 'CI', 'New'),
+    (4051, 200, 'Export PDF (Balance Sheet)', '~/Forms/frmSYExportDocx1415.aspx?Id=PBS', 'CI', 'New'),
+    (4052, 200, 'Export Word (Profit and Loss)', '~/Forms/frmSYExportDocx1415.aspx?Id=WPL', 'CI', 'New'),
+    (4053, 200, 'Export Word (Balance Sheet)', '~/Forms/frmSYExportDocx1415.aspx?Id=WBS', 'CI', 'New')
+ON CONFLICT DO NOTHING;

@@ -178,6 +178,7 @@ public class clsPDFExport
         // Closing the document finishes the PDF and closes the file stream that PdfWriter owns.
         // The stream is not closed if an exception occurs earlier.
         document.Close();
+        msPDF.Close();
         return  Path.GetFileName(NNNNN) + "*" + PDFName;
     }
     /// <summary>
@@ -312,6 +313,7 @@ public class clsPDFExport
             }
         }
         document.Close();
+        msPDF.Close();
         return Path.GetFileName(NNNNN) + "*" + PDFName;
     }
     #endregion
@@ -538,6 +540,7 @@ public class clsPDFExport
         }
 
         document.Close();
+        msPDF.Close();
 
         return Path.GetFileName(SourceFileName) + "*" + PDFName;
     }

@@ -21,6 +21,7 @@ public class Z9SiteTests
         var query = new Dictionary<string, string> { ["Forms/Mesage.aspx"] = "?MessageId=" + C1HomeTests.MessageId("NoRights"),
             ["Forms/DirectorMasterDetail.aspx"] = "?Action=" + C1HomeTests.MessageId("Insert"),
             ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com", ["Forms/frmDALSANEX.aspx"] = "?Id=BZA",
+            ["Forms/frmSYExportDocx1415.aspx"] = "?Id=WBS",
             ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com" };
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
         // subscriber's, from the subscriber list (N1 goes that way); or only from the SD workflow step that names the

@@ -1,0 +1,136 @@
+using System.IO.Compression;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+/// <summary>J45 the financial statements as Word or PDF: the values entered on the data-entry forms come out in the
+/// report the export page writes and sends (frmSYExportDocx1415 for 2014-15 and later, frmSYExportDocx for the years
+/// before, FrmExportDocx for 2010-2011, frmCAExportDocx / frmCAExportDocx1415 for cost audit).</summary>
+public class T2ExportTests
+{
+    static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        Assert.False(Browser.IsError(p), p.Html);
+        return p;
+    }
+
+    /// <summary>The menu item's page, as the user opens it from the menu of the home page.</summary>
+    static async Task<Page> FromMenu(Browser b, string item)
+    {
+        var home = await Ok(b.Get("Forms/Home.aspx"));
+        var a = home.Doc.DocumentNode.Descendants("a").First(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
+        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+    }
+
+    static Dictionary<string, string> Boxes(params string[] kv)
+    {
+        var d = new Dictionary<string, string>();
+        for (int i = 0; i < kv.Length; i += 2) d[kv[i].StartsWith("ddl_") ? kv[i] : kv[i] + "$GALNELIOText"] = kv[i + 1];
+        return d;
+    }
+
+    /// <summary>Saves the form of the menu item with the values given (General Information opens itself again when saved).</summary>
+    static async Task Saved(Browser b, string item, params string[] kv)
+    {
+        var p = await Ok(b.PostBack(await FromMenu(b, item), "btnOK", Boxes(kv)));
+        Assert.True(p.Html.Contains("successfully") || item == "General Information" && p.Url.Query == "?frmId=400100", p.Text);
+    }
+
+    /// <summary>Export on the menu item's page, then Download as the user does: the file sent (its name and bytes).</summary>
+    static async Task<(string Name, byte[] Data)> Export(Browser b, string item)
+    {
+        var p = await FromMenu(b, item);
+        p = await Ok(b.PostBack(p, "btnWordExport"));
+        var f = p.Fields();
+        string button = p.Name("Button1");
+        f[button] = "Download";
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0");
+        var r = await http.PostAsync(p.Url, new FormUrlEncodedContent(f));
+        var data = await r.Content.ReadAsByteArrayAsync();
+        Assert.True(r.Content.Headers.ContentDisposition != null, Encoding.UTF8.GetString(data));
+        return (r.Content.Headers.ContentDisposition.FileName, data);
+    }
+
+    /// <summary>The text runs of a Word document (word/document.xml), joined by |.</summary>
+    static string WordText(byte[] docx)
+    {
+        using var zip = new ZipArchive(new MemoryStream(docx));
+        using var doc = new StreamReader(zip.GetEntry("word/document.xml")!.Open());
+        return string.Join("|", Regex.Matches(doc.ReadToEnd(), "<w:t[^>]*>([^<]*)</w:t>").Select(m => WebUtility.HtmlDecode(m.Groups[1].Value)));
+    }
+
+    /// <summary>The strings a PDF's pages show, in order, joined by |.</summary>
+    static string PdfText(byte[] pdf)
+    {
+        var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+        var s = new List<string>();
+        for (int i = 1; i <= reader.NumberOfPages; i++)
+            foreach (Match m in Regex.Matches(Encoding.Latin1.GetString(reader.GetPageContent(i)), @"\(((?:\\.|[^\\)])*)\)"))
+                s.Add(Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1"));
+        reader.Close();
+        return string.Join("|", s);
+    }
+
+    /// <summary>Selects the class's company made earlier (its name) and a year of the taxonomy, as frmSelectClientMaster and
+    /// frmSelectYear do.</summary>
+    static async Task Select(Browser b, string name, string taxonomy, string year, string type)
+    {
+        var list = await Ok(b.Get("Forms/frmSelectClientMaster.aspx"));
+        string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(name)).OuterHtml;
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
+        var p = await b.PostBack(await b.Get("Forms/frmSelectYear.aspx"), eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        Assert.Contains("main.htm", (await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type })).Html);
+    }
+
+    [Fact]
+    public async Task J45_Sy1415_ValuesEnteredComeOutInTheWordAndPdfStatements()
+    {
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "T2NEW", "Export New Private Limited", "U74999MH2016PTC600081", "CI", "2015-2016", "2");
+        await Saved(b, "General Information", "GALNELIO_DateOfStartOfReportingPeriod", "01/Apr/2015", "GALNELIO_DateOfEndOfReportingPeriod", "31/Mar/2016",
+            "GALNELIO_P_DateOfStartOfReportingPeriod", "01/Apr/2014", "GALNELIO_P_DateOfEndOfReportingPeriod", "31/Mar/2015",
+            "ddl_NatureOfReportStandaloneConsolidated", "Standalone", "ddl_LevelOfRoundingUsedInFinancialStatements", "Thousands");
+        await Saved(b, "Balance Sheet", "GALNELIO_ReservesAndSurplus", "4321", "GALNELIO_P_ReservesAndSurplus", "3210", "GALNELIO_TradePayables", "765");
+        await Saved(b, "Statement of Profit and Loss", "GALNELIO_RevenueFromOperations", "98765", "GALNELIO_ProfitLossForPeriod", "1234");
+
+        var word = await Export(b, "Export Word (Balance Sheet)");
+        string text = WordText(word.Data);
+        Assert.Contains("BS_2016_STD_U74999MH2016PTC600081.docx", word.Name);
+        Assert.Matches(@"^Export New Private Limited\|U74999MH2016PTC600081\|Standalone Balance Sheet for period 01\W04\W2015 to 31\W03\W2016\|", text);
+        Assert.Contains("Reserves and surplus|4321|3210", text);
+        Assert.Contains("Revenue from operations|98765", text);
+
+        var pdf = await Export(b, "Export PDF (Profit and Loss)");
+        Assert.Contains("BS_2016_STD_U74999MH2016PTC600081.pdf", pdf.Name);
+        text = PdfText(pdf.Data);
+        Assert.Contains("Reserves and surplus|4321|3210", text);
+        Assert.Contains("Revenue from operations|98765", text);
+    }
+
+    [Fact]
+    public async Task J45_Sy1415_Checks_AnIdNotOfLettersHasNoRights_AYearWithoutGeneralInformationGivesNoFile()
+    {
+        var b = await Flow.LoggedIn();
+        await Select(b, "Export New Private Limited", "CI", "20162017", "2");
+        // an Id that is not letters only is refused when exporting: the page sends to Mesage.aspx?MessageId=NoRights, whose
+        // plain (not encoded) id the message page itself refuses in turn (Decode.aspx)
+        var p = await Ok(b.Get("Forms/frmSYExportDocx1415.aspx?Id=WBS1"));
+        p = await Ok(b.PostBack(p, "btnWordExport"));
+        Assert.Equal("/Forms/Decode.aspx", p.Url.AbsolutePath);
+
+        // the year has no general information: nothing is written and Download sends nothing
+        p = await FromMenu(b, "Export Word (Balance Sheet)");
+        Assert.Contains("Export Microsoft Word Document (Financial Statement)", p.Text);
+        Assert.Contains("disabled", p.Doc.DocumentNode.Descendants("input").First(x => x.Id.EndsWith("Button1")).OuterHtml);
+        p = await Ok(b.PostBack(p, "btnWordExport"));
+        Assert.Equal("", p.Fields()[p.Name("hfValue")]);
+        p = await Ok(b.PostBack(p, "Button1"));
+        Assert.Contains("Export Microsoft Word Document (Financial Statement)", p.Text);
+    }
+}
