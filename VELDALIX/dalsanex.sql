@@ -1533,6 +1533,12 @@ BEGIN
             OPEN c FOR SELECT M.FormNumber AS FormId, M.FormName, M.ReportStatus AS Status FROM dbo.tblSYFormMaster M
                 WHERE M.ReportStatus <> '' AND M.IsTupple = 0 ORDER BY M.FormNumber;
         END IF;
+    ELSIF action = 'GetSYFormListCustom' THEN -- the forms of report type reporttype (J45): their status is it or Both
+        OPEN c FOR SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.tblSYFormMaster M
+            WHERE M.IsTupple = 0 AND coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid)
+                AND D.nClientId = clientid AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormNumber LIMIT 1),
+                M.ReportStatus) IN (reporttype, 'Both')
+            ORDER BY M.FormNumber;
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3989,10 +3995,41 @@ CREATE OR REPLACE VIEW dbo.vwSYnewDirector300701 AS
 SELECT T.*, D.DirectorFirstName, D.DirectorMiddleName, D.DirectorLastName, D.DIN FROM dbo.tblSYnew300701 T
 LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
 
+-- C&I 2011-12 to 2013-14 (tblSYFormMaster/tblSYFormDetail, tblSY<form>, tblSYFootNote, tblSYTextBlock): the same.
+CREATE OR REPLACE FUNCTION dbo.spSYDocExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnDocExport('tblsyformdetail', 'tblsyformmaster', 'tblsyfootnote', 'tblsytextblock', '',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear(scyear), nisconsolidate, parentchildlist)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spSYTuppleExport(nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
+    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'GetSYTextBlockDetail' THEN
+        OPEN c FOR SELECT B.TagValue, B.nId FROM dbo.tblSYTextBlock B WHERE B.uCompID = ucompid AND B.nClientId = nclientid
+            AND B.sFinYear = sfinyear AND B.nIsConsolidate = nisconsolidate AND B.FormId = formid AND B.TagId = tagid AND B.nPId = npid;
+        RETURN NEXT c;
+    END IF;
+END $$;
+
 -- Menu: the export pages under Reports, with the Id each passes (PDF/Word, profit and loss/balance sheet).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (4050, 200, 'Export PDF (Profit and Loss)', '~/Forms/frmSYExportDocx1415.aspx?Id=PPL', 'CI', 'New'),
     (4051, 200, 'Export PDF (Balance Sheet)', '~/Forms/frmSYExportDocx1415.aspx?Id=PBS', 'CI', 'New'),
     (4052, 200, 'Export Word (Profit and Loss)', '~/Forms/frmSYExportDocx1415.aspx?Id=WPL', 'CI', 'New'),
-    (4053, 200, 'Export Word (Balance Sheet)', '~/Forms/frmSYExportDocx1415.aspx?Id=WBS', 'CI', 'New')
+    (4053, 200, 'Export Word (Balance Sheet)', '~/Forms/frmSYExportDocx1415.aspx?Id=WBS', 'CI', 'New'),
+    (4054, 200, 'Export PDF (Profit and Loss)', '~/Forms/frmSYExportDocx.aspx?Id=PPL', 'CI', 'SY'),
+    (4055, 200, 'Export PDF (Balance Sheet)', '~/Forms/frmSYExportDocx.aspx?Id=PBS', 'CI', 'SY'),
+    (4056, 200, 'Export Word (Profit and Loss)', '~/Forms/frmSYExportDocx.aspx?Id=WPL', 'CI', 'SY'),
+    (4057, 200, 'Export Word (Balance Sheet)', '~/Forms/frmSYExportDocx.aspx?Id=WBS', 'CI', 'SY')
 ON CONFLICT DO NOTHING;
