@@ -4624,6 +4624,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3001, 160, 'Excel Add-in', '~/Forms/frmImportExcelNew.aspx', 'CI', 'Old'),
     (3002, 160, 'Excel Add-in', '~/Forms/frmImportExcelNew1415.aspx', 'CI', 'New'),
     (3003, 160, 'Excel Import', '~/Forms/frmCAExcelImport.aspx', 'CA', NULL)
+ON CONFLICT DO NOTHING;
 
 -- ===== Financial statements as Word or PDF (J45) =====
 -- The report classes (clsWordExport, clsPDFExport) list the forms of a report type, then write each form as one
