@@ -37,7 +37,7 @@ public class T2ExportTests
     static async Task Saved(Browser b, string item, params string[] kv)
     {
         var p = await Ok(b.PostBack(await FromMenu(b, item), "btnOK", Boxes(kv)));
-        Assert.True(p.Html.Contains("successfully") || item == "General Information" && p.Url.Query == "?frmId=400100", p.Text);
+        Assert.True(p.Html.Contains("Record saved successfully") || item == "General Information" && p.Url.Query == "?frmId=400100", p.Text);
     }
 
     /// <summary>Export on the menu item's page, then Download as the user does: the file sent (its name and bytes).</summary>
@@ -101,13 +101,13 @@ public class T2ExportTests
 
         var word = await Export(b, "Export Word (Balance Sheet)");
         string text = WordText(word.Data);
-        Assert.Contains("BS_2016_STD_U74999MH2016PTC600081.docx", word.Name);
+        Assert.Equal("BS_2016_STD_U74999MH2016PTC600081.docx", word.Name);
         Assert.Matches(@"^Export New Private Limited\|U74999MH2016PTC600081\|Standalone Balance Sheet for period 01\W04\W2015 to 31\W03\W2016\|", text);
         Assert.Contains("Reserves and surplus|4321|3210", text);
         Assert.Contains("Revenue from operations|98765", text);
 
         var pdf = await Export(b, "Export PDF (Profit and Loss)");
-        Assert.Contains("BS_2016_STD_U74999MH2016PTC600081.pdf", pdf.Name);
+        Assert.Equal("BS_2016_STD_U74999MH2016PTC600081.pdf", pdf.Name);
         text = PdfText(pdf.Data);
         Assert.Contains("Reserves and surplus|4321|3210", text);
         Assert.Contains("Revenue from operations|98765", text);
@@ -132,5 +132,32 @@ public class T2ExportTests
         Assert.Equal("", p.Fields()[p.Name("hfValue")]);
         p = await Ok(b.PostBack(p, "Button1"));
         Assert.Contains("Export Microsoft Word Document (Financial Statement)", p.Text);
+    }
+
+    [Fact]
+    public async Task J45_SyBefore1415_TheBalanceSheetInWord_TheProfitAndLossInPdf()
+    {
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "T2SY", "Export Sy Private Limited", "U74999MH2012PTC600082", "CI", "2013-2014");
+        await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnOK", Boxes("GALNELIO_DateOfStartOfReportingPeriod", "01/Apr/2013",
+            "GALNELIO_DateOfEndOfReportingPeriod", "31/Mar/2014", "ddl_NatureOfReportStandaloneConsolidated", "Standalone",
+            "ddl_LevelOfRoundingUsedInFinancialStatements", "Lakhs")));
+        await Saved(b, "Balance Sheet", "GALNELIO_ShareCapital", "5000", "GALNELIO_P_ShareCapital", "4000", "GALNELIO_TradePayables", "345");
+        await Saved(b, "Statement of Profit and Loss", "GALNELIO_RevenueFromOperations", "7777", "GALNELIO_P_RevenueFromOperations", "6666");
+
+        var word = await Export(b, "Export Word (Balance Sheet)");
+        Assert.Equal("BS_2014_STD_U74999MH2012PTC600082.docx", word.Name);
+        string text = WordText(word.Data);
+        Assert.Matches(@"^Export Sy Private Limited\|U74999MH2012PTC600082\|Standalone Balance Sheet for period 01\W04\W2013 to 31\W03\W2014\|", text);
+        Assert.Contains("Share capital|5000|4000", text);
+        Assert.Contains("all Amount values are in Lakhs of INR", text);
+        Assert.DoesNotContain("Revenue from operations", text);
+
+        var pdf = await Export(b, "Export PDF (Profit and Loss)");
+        Assert.Equal("PL_2014_STD_U74999MH2012PTC600082.pdf", pdf.Name);
+        text = PdfText(pdf.Data);
+        Assert.Contains("Standalone Profit and Loss Statement for period", text);
+        Assert.Contains("Revenue from operations|7777|6666", text);
+        Assert.DoesNotContain("Trade payables", text);
     }
 }
