@@ -160,4 +160,30 @@ public class T2ExportTests
         Assert.Contains("Revenue from operations|7777|6666", text);
         Assert.DoesNotContain("Trade payables", text);
     }
+
+    [Fact]
+    public async Task J45_Old2010_TheBalanceSheetInWordAndPdf()
+    {
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "T2OLD", "Export Old Private Limited", "U74999MH2011PTC600084", "CI", "2010-2011", "1");
+        await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnSave", new() { ["txt_NameOfCompany"] = "Export Old Private Limited",
+            ["txt_CorporateIdentityNumber"] = "U74999MH2011PTC600084", ["dt_DateOfStartOfReportingPeriod$TextBox1"] = "01/Apr/2010",
+            ["dt_DateOfEndOfReportingPeriod$TextBox1"] = "31/Mar/2011", ["ddl_NatureOfReportStandaloneConsolidated"] = "Standalone",
+            ["ddl_LevelOfRoundingUsedInFinancialStatements"] = "Actual", ["ddl_TypeofBalancesheet"] = "Sources and application of funds [Vertical format]" }));
+        var p = await Ok(b.PostBack(await FromMenu(b, "Balance Sheet"), "btnSave", new() { ["txt_ShareCapital"] = "250000", ["txt_P_ShareCapital"] = "200000",
+            ["txt_Investments"] = "61500" }));
+        Assert.Contains("alert('Record saved successfully')", p.Html);
+
+        var word = await Export(b, "Export Word (Balance Sheet)");
+        Assert.Equal("BS_2011_STD_U74999MH2011PTC600084.docx", word.Name);
+        string text = WordText(word.Data);
+        Assert.Matches(@"^Export Old Private Limited\|U74999MH2011PTC600084\|Standalone Balance Sheet for period 01\W04\W2010 to 31\W03\W2011\|", text);
+        Assert.Contains("Share capital|250000.00|200000.00", text);
+        Assert.Contains("Investments|61500.00", text);
+
+        var pdf = await Export(b, "Export PDF (Balance Sheet)");
+        Assert.Equal("BS_2011_STD_U74999MH2011PTC600084.pdf", pdf.Name);
+        text = PdfText(pdf.Data);
+        Assert.Contains("Share capital|250000.00|200000.00", text);
+    }
 }
