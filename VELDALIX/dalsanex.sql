@@ -4787,6 +4787,83 @@ BEGIN
         USING ucompid, nclientid, scyear, nisconsolidate, pyear, formname, tablename;
 END $$;
 
+-- Cost audit (J45): the cost audit report (COST) and the compliance report (COM) take the forms whose ReportStatus is the
+-- report or Both, tuple forms with them (the CA report classes write only the listed forms). The report list and the form
+-- rows read the 2014-15 taxonomy (tblCAFormMaster1415, tblCAnew<form>) for 2014-15 and later years, as the classes read
+-- the company's general information.
+ALTER TABLE dbo.tblCAFormMaster ADD COLUMN IF NOT EXISTS ReportStatus varchar(10);
+ALTER TABLE dbo.tblCAFormMaster1415 ADD COLUMN IF NOT EXISTS ReportStatus varchar(10);
+UPDATE dbo.tblCAFormMaster SET ReportStatus = CASE WHEN FormNumber IN ('100100', '100101') THEN 'Both' ELSE 'COST' END WHERE ReportStatus IS NULL;
+UPDATE dbo.tblCAFormMaster1415 SET ReportStatus = CASE WHEN FormNumber = '100100' THEN 'Both' ELSE 'COST' END WHERE ReportStatus IS NULL;
+CREATE OR REPLACE FUNCTION dbo.fnCAIs1415(y varchar) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
+    SELECT y IN ('20142015', '2015-2016') OR left(y, 4)::int > 2015 $$;
+CREATE OR REPLACE FUNCTION dbo.spCACustomReportlist(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action IN ('GetCAFormListCustom', 'GetCAFormListCustomForExcel') THEN
+        OPEN c FOR EXECUTE format('SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.%I M
+            WHERE M.ReportStatus IN ($1, ''Both'') ORDER BY M.FormNumber',
+            CASE WHEN dbo.fnCAIs1415(finyear) THEN 'tblcaformmaster1415' ELSE 'tblcaformmaster' END) USING reporttype;
+        RETURN NEXT c;
+    END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spCACustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spCACustomReportlist(action, reporttype, compid, clientid, finyear, isconsolidated)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCADocExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT f.* FROM (SELECT dbo.fnCAIs1415(scyear) AS n) y, dbo.fnDocExport(CASE WHEN y.n THEN 'tblcaformdetail1415' ELSE 'tblcaformdetail' END,
+        CASE WHEN y.n THEN 'tblcaformmaster1415' ELSE 'tblcaformmaster' END, CASE WHEN y.n THEN 'tblcafootnote1415' ELSE 'tblcafootnote' END,
+        CASE WHEN y.n THEN 'tblcatextblock1415' ELSE 'tblcatextblock' END, '',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear(scyear), nisconsolidate, parentchildlist) f
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCADocExport1415(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnDocExport('tblcaformdetail1415', 'tblcaformmaster1415', 'tblcafootnote1415', 'tblcatextblock1415', '',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear(scyear), nisconsolidate, parentchildlist)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCATuppleExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCATuppleExport1415(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
+$$;
+-- GetCATextBlockDetail: the text block of a tag of a form (nPID: the tuple record, 0 for the form).
+CREATE OR REPLACE FUNCTION dbo.fnCATextBlock(tbl varchar, ucompid uuid, nclientid integer, sfinyear varchar, nisconsolidate integer,
+    formid varchar, tagid integer, npid integer) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    OPEN c FOR EXECUTE format('SELECT B.TagValue, B.nId FROM dbo.%I B WHERE B.uCompID = $1 AND B.nClientId = $2 AND B.sFinYear = $3
+        AND B.nIsConsolidate = $4 AND B.FormId = $5 AND B.TagID = $6 AND B.nPId = $7', tbl)
+        USING ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid;
+    RETURN NEXT c;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, tagid integer DEFAULT NULL,
+    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnCATextBlock('tblcatextblock', ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid) WHERE action = 'GetCATextBlockDetail'
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, tagid integer DEFAULT NULL,
+    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnCATextBlock('tblcatextblock1415', ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid) WHERE action = 'GetCATextBlockDetail'
+$$;
+
 -- Menu: the export pages under Reports, with the Id each passes (PDF/Word, profit and loss/balance sheet).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (4050, 200, 'Export PDF (Profit and Loss)', '~/Forms/frmSYExportDocx1415.aspx?Id=PPL', 'CI', 'New'),
@@ -4800,5 +4877,13 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (4058, 200, 'Export PDF (Profit and Loss)', '~/Forms/FrmExportDocx.aspx?Id=PPL', 'CI', 'MCA'),
     (4059, 200, 'Export PDF (Balance Sheet)', '~/Forms/FrmExportDocx.aspx?Id=PBS', 'CI', 'MCA'),
     (4060, 200, 'Export Word (Profit and Loss)', '~/Forms/FrmExportDocx.aspx?Id=WPL', 'CI', 'MCA'),
-    (4061, 200, 'Export Word (Balance Sheet)', '~/Forms/FrmExportDocx.aspx?Id=WBS', 'CI', 'MCA')
+    (4061, 200, 'Export Word (Balance Sheet)', '~/Forms/FrmExportDocx.aspx?Id=WBS', 'CI', 'MCA'),
+    (4062, 200, 'Export PDF (Cost Audit)', '~/Forms/frmCAExportDocx.aspx?Id=PCOST', 'CA', 'Old'),
+    (4063, 200, 'Export PDF (Compliance)', '~/Forms/frmCAExportDocx.aspx?Id=PCOM', 'CA', 'Old'),
+    (4064, 200, 'Export Word (Cost Audit)', '~/Forms/frmCAExportDocx.aspx?Id=WCOST', 'CA', 'Old'),
+    (4065, 200, 'Export Word (Compliance)', '~/Forms/frmCAExportDocx.aspx?Id=WCOM', 'CA', 'Old'),
+    (4066, 200, 'Export PDF (Cost Audit)', '~/Forms/frmCAExportDocx1415.aspx?Id=PCOST', 'CA', 'New'),
+    (4067, 200, 'Export PDF (Compliance)', '~/Forms/frmCAExportDocx1415.aspx?Id=PCOM', 'CA', 'New'),
+    (4068, 200, 'Export Word (Cost Audit)', '~/Forms/frmCAExportDocx1415.aspx?Id=WCOST', 'CA', 'New'),
+    (4069, 200, 'Export Word (Compliance)', '~/Forms/frmCAExportDocx1415.aspx?Id=WCOM', 'CA', 'New')
 ON CONFLICT DO NOTHING;

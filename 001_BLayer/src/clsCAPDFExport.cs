@@ -122,8 +122,9 @@ public class clsCAPDFExport
             }
         }
 
-        // Closing the document finishes the PDF. The stream is not closed explicitly here.
+        // Closing the document finishes the PDF; the stream is then closed.
         document.Close();
+        fs.Close();
 
         return Path.GetFileName(cFile) + "*" + FilePath;
     }

@@ -96,6 +96,7 @@ public class clsCAPDFExport1415
             }
         }
         document.Close();
+        fs.Close();
         return Path.GetFileName(filepath) + "*" + repName;
 
     }

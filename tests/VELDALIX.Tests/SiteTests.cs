@@ -21,7 +21,8 @@ public class Z9SiteTests
         var query = new Dictionary<string, string> { ["Forms/Mesage.aspx"] = "?MessageId=" + C1HomeTests.MessageId("NoRights"),
             ["Forms/DirectorMasterDetail.aspx"] = "?Action=" + C1HomeTests.MessageId("Insert"),
             ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com", ["Forms/frmDALSANEX.aspx"] = "?Id=BZA",
-            ["Forms/frmSYExportDocx1415.aspx"] = "?Id=WBS",
+            ["Forms/frmSYExportDocx1415.aspx"] = "?Id=WBS", ["Forms/frmSYExportDocx.aspx"] = "?Id=WBS", ["Forms/FrmExportDocx.aspx"] = "?Id=WBS",
+            ["Forms/frmCAExportDocx.aspx"] = "?Id=WCOST", ["Forms/frmCAExportDocx1415.aspx"] = "?Id=WCOST",
             ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com",
             ["Forms/frmexbace.aspx"] = "?frmId=0" }; // the menu names the form; 0 has none to draw, whatever the session's year
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a

@@ -186,4 +186,26 @@ public class T2ExportTests
         text = PdfText(pdf.Data);
         Assert.Contains("Share capital|250000.00|200000.00", text);
     }
+
+    [Fact]
+    public async Task J45_CostAudit1415_TheCostAuditReportInWord_TheComplianceReportInPdf()
+    {
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "T2CA", "Export Cost Private Limited", "U74999MH2016PTC600083", "CA", "2015-2016");
+        await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnOK", Boxes("GALNELIO_DateOfStartOfReportingPeriod", "01/Apr/2015",
+            "GALNELIO_DateOfEndOfReportingPeriod", "31/Mar/2016", "ddl_LevelOfRoundingUsedInCostStatements", "Lakhs")));
+        await Saved(b, "Abridged Cost Statement", "GALNELIO_EmployeeCost", "2468", "GALNELIO_P_EmployeeCost", "1357");
+
+        var word = await Export(b, "Export Word (Cost Audit)");
+        Assert.Equal("COST_2016_STD_U74999MH2016PTC600083.docx", word.Name);
+        string text = WordText(word.Data);
+        Assert.Matches(@"^Export Cost Private Limited\|U74999MH2016PTC600083\| Cost-Audit for period 01\W04\W2015 to 31\W03\W2016\|", text);
+        Assert.Contains("Employee cost|2468|1357", text);
+
+        var pdf = await Export(b, "Export PDF (Compliance)");
+        Assert.Equal("COM_2016_STD_U74999MH2016PTC600083.pdf", pdf.Name);
+        text = PdfText(pdf.Data);
+        Assert.Contains("Date of start of reporting period", text);
+        Assert.DoesNotContain("Employee cost", text);
+    }
 }

@@ -1,0 +1,7 @@
+public partial class Forms_frmCAExportDocx
+{
+    protected global::System.Web.UI.WebControls.Literal ltTitle;
+    protected global::System.Web.UI.WebControls.HiddenField hfValue;
+    protected global::System.Web.UI.WebControls.Button btnWordExport;
+    protected global::System.Web.UI.WebControls.Button Button1;
+}
