@@ -114,27 +114,6 @@ public class T2ExportTests
     }
 
     [Fact]
-    public async Task J45_Sy1415_Checks_AnIdNotOfLettersHasNoRights_AYearWithoutGeneralInformationGivesNoFile()
-    {
-        var b = await Flow.LoggedIn();
-        await Select(b, "Export New Private Limited", "CI", "20162017", "2");
-        // an Id that is not letters only is refused when exporting: the page sends to Mesage.aspx?MessageId=NoRights, whose
-        // plain (not encoded) id the message page itself refuses in turn (Decode.aspx)
-        var p = await Ok(b.Get("Forms/frmSYExportDocx1415.aspx?Id=WBS1"));
-        p = await Ok(b.PostBack(p, "btnWordExport"));
-        Assert.Equal("/Forms/Decode.aspx", p.Url.AbsolutePath);
-
-        // the year has no general information: nothing is written and Download sends nothing
-        p = await FromMenu(b, "Export Word (Balance Sheet)");
-        Assert.Contains("Export Microsoft Word Document (Financial Statement)", p.Text);
-        Assert.Contains("disabled", p.Doc.DocumentNode.Descendants("input").First(x => x.Id.EndsWith("Button1")).OuterHtml);
-        p = await Ok(b.PostBack(p, "btnWordExport"));
-        Assert.Equal("", p.Fields()[p.Name("hfValue")]);
-        p = await Ok(b.PostBack(p, "Button1"));
-        Assert.Contains("Export Microsoft Word Document (Financial Statement)", p.Text);
-    }
-
-    [Fact]
     public async Task J45_SyBefore1415_TheBalanceSheetInWord_TheProfitAndLossInPdf()
     {
         var b = await Flow.LoggedIn();
@@ -207,5 +186,26 @@ public class T2ExportTests
         text = PdfText(pdf.Data);
         Assert.Contains("Date of start of reporting period", text);
         Assert.DoesNotContain("Employee cost", text);
+    }
+
+    [Fact]
+    public async Task J45_Sy1415_Checks_AnIdNotOfLettersHasNoRights_AYearWithoutGeneralInformationGivesNoFile()
+    {
+        var b = await Flow.LoggedIn();
+        await Select(b, "Export New Private Limited", "CI", "20162017", "2");
+        // an Id that is not letters only is refused when exporting: the page sends to Mesage.aspx?MessageId=NoRights, whose
+        // plain (not encoded) id the message page itself refuses in turn (Decode.aspx)
+        var p = await Ok(b.Get("Forms/frmSYExportDocx1415.aspx?Id=WBS1"));
+        p = await Ok(b.PostBack(p, "btnWordExport"));
+        Assert.Equal("/Forms/Decode.aspx", p.Url.AbsolutePath);
+
+        // the year has no general information: nothing is written and Download sends nothing
+        p = await FromMenu(b, "Export Word (Balance Sheet)");
+        Assert.Contains("Export Microsoft Word Document (Financial Statement)", p.Text);
+        Assert.Contains("disabled", p.Doc.DocumentNode.Descendants("input").First(x => x.Id.EndsWith("Button1")).OuterHtml);
+        p = await Ok(b.PostBack(p, "btnWordExport"));
+        Assert.Equal("", p.Fields()[p.Name("hfValue")]);
+        p = await Ok(b.PostBack(p, "Button1"));
+        Assert.Contains("Export Microsoft Word Document (Financial Statement)", p.Text);
     }
 }
