@@ -2915,11 +2915,12 @@ CREATE OR REPLACE FUNCTION dbo.fnSYKeyFilter(t text, ucompid varchar, nclientid 
             FROM information_schema.columns i WHERE i.table_schema = 'dbo' AND i.table_name = t AND i.column_name LIKE '%axis'
             AND coalesce(axis1, '') <> ''), '') $$;
 
--- spRunQuery: without an Action, runs @Query (T-SQL text the stand-in has rewritten) and returns its result sets.
+-- spRunQuery: without an Action (or Action TallyImport), runs @Query (T-SQL text the stand-in has rewritten) and returns its result sets.
 -- GetRecord: the rows of @TableName (brackets allowed; a table or view) for the keys given (uCompID, nClientId,
 -- sFinYear, nIsConsolidate, nId (-1: none), nMasterId; a member @Axis1 in any of its ...Axis columns), by nId.
 -- GetTuppleRecord: one row, @ColumnName of those rows totalled (a text column: its first value), for a formula that
--- names a tuple table. ISTuppleCheck: IsTupple of form @FormId.
+-- names a tuple table. ISTuppleCheck: IsTupple of form @FormId. Get/Save/DeleteTextBlockDetail: an old-taxonomy text
+-- block (tblMCATextBlock, by form and tag name; the old reports read it).
 CREATE OR REPLACE FUNCTION dbo.spRunQuery(action varchar DEFAULT NULL, tablename varchar DEFAULT NULL, ucompid varchar DEFAULT NULL,
     nclientid varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, query text DEFAULT NULL,
     member varchar DEFAULT NULL, member1 varchar DEFAULT NULL, member2 varchar DEFAULT NULL, axisname varchar DEFAULT NULL,
@@ -2931,7 +2932,7 @@ RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE c refcursor; t text := lower(replace(replace(tablename, '[', ''), ']', '')); w text; ty text;
 BEGIN
-    IF action IS NULL THEN
+    IF action IS NULL OR action = 'TallyImport' THEN
         RETURN QUERY SELECT * FROM public.tds_exec(query);
         RETURN;
     END IF;
@@ -2947,6 +2948,9 @@ BEGIN
             ELSE 'SELECT min(%I::text) AS %I FROM dbo.%I' END, lower(columnname), columnname, t) || w;
     ELSIF action = 'ISTuppleCheck' THEN
         OPEN c FOR SELECT M.IsTupple FROM dbo.tblSYFormMaster M WHERE M.FormNumber = formid;
+    ELSIF action IN ('GetTextBlockDetail', 'SaveTextBlockDetail', 'DeleteTextBlockDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblmcatextblock', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagname,
+            NULL, nid, tagvalue, insertuserid);
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3045,7 +3049,8 @@ END $$;
 
 -- clsImportPyear: checkpYearImportCondition ("true" when the form has a record of the year before, in either spelling
 -- of that year); GetValueFromPYear / ImportPyearTextBlock / ImportPyearFootNote: tag @cYearTagId's value, text block or
--- footnote of that year (the earlier filing's own spelling first).
+-- footnote of that year (the earlier filing's own spelling first; a value by the company's formula for the tag when it
+-- has one); the settings' Actions (frmSYPYearImportModifiy, the other-company copy): dbo.fnPYearImport.
 CREATE OR REPLACE FUNCTION dbo.spSYPyearImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, formnameid varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, cyeartagid varchar DEFAULT NULL,
     desnclientid varchar DEFAULT NULL, insertby varchar DEFAULT NULL, datatype varchar DEFAULT NULL, pyeartagids varchar DEFAULT NULL)
@@ -3059,6 +3064,10 @@ BEGIN
         EXECUTE format('SELECT CASE WHEN count(*) > 0 THEN ''true'' ELSE ''false'' END FROM dbo.%I', t)
             || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, NULL) || format(' AND replace(sFinYear, ''-'', '''') = %L', y) INTO v;
         OPEN c FOR SELECT v AS Value;
+    ELSIF action = 'GetValueFromPYear' AND EXISTS (SELECT 1 FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = 'SY'
+            AND F.uCompId::text = ucompid AND F.nClientId::text = nclientid AND F.cYearTagId::text = cyeartagid) THEN
+        RETURN QUERY SELECT dbo.fnPYearImport('SY', action, formnameid, ucompid::uuid, nclientid::integer, cyeartagid::integer, NULL, NULL,
+            NULL, NULL, NULL, NULL, sfinyear, nullif(nisconsolidate, '')::integer);
     ELSIF action = 'GetValueFromPYear' THEN
         SELECT lower(D.FieldName) INTO f FROM dbo.tblSYFormDetail D WHERE D.nID::text = cyeartagid;
         IF f <> '' THEN
@@ -3073,6 +3082,9 @@ BEGIN
                 FROM dbo.tblSYFootNote N WHERE action = 'ImportPyearFootNote') X
             WHERE X.uCompID::text = ucompid AND X.nClientId::text = nclientid AND X.nIsConsolidate::text = nisconsolidate
               AND X.TagId::text = cyeartagid AND X.nPId = 0 AND replace(X.sFinYear, '-', '') = y ORDER BY X.sFinYear = sfinyear LIMIT 1;
+    ELSE
+        RETURN QUERY SELECT dbo.fnPYearImport('SY', action, formnameid, ucompid::uuid, nclientid::integer, nullif(cyeartagid, '')::integer,
+            datatype, pyeartagids, NULL, NULL, nullif(insertby, '')::integer, nullif(desnclientid, '')::integer, sfinyear, nullif(nisconsolidate, '')::integer);
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3085,7 +3097,8 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
     WHERE action = 'getFieldName' AND D.FormNameId = formnameid AND lower(D.FieldName) = lower(fieldname) ORDER BY D.nID $$;
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
--- the company's footnotes of the year.
+-- the company's footnotes of the year; SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35);
+-- Get/Save/DeleteFootNoteDetail: the old taxonomy's footnote popup frmFootnote's (tblMCAFootNote, a tag by its name).
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL,
@@ -3100,11 +3113,18 @@ BEGIN
               AND (action = 'GetSYAllFootNoteDetail' OR (N.FormId = formid AND N.TagID::text = tagid AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
         RETURN NEXT c;
+    ELSIF action = 'SaveSYFootNoteDetail' THEN
+        PERFORM dbo.fnTagNoteSave('tblsyfootnote', 'tagid', nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, tagvalue, insertuserid);
+    ELSIF action = 'DeleteSYFootNoteDetail' THEN
+        PERFORM dbo.fnTagNoteDelete('tblsyfootnote', nid);
+    ELSIF action IN ('GetFootNoteDetail', 'SaveFootNoteDetail', 'DeleteFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblmcafootnote', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagname,
+            npid, nid, tagvalue, insertuserid);
     END IF;
 END $$;
 
 -- Search: the elements whose tag name (@FieldName 'TagName') or label is like @TagSearch, with their forms;
--- Properties: an element's XBRL properties.
+-- Properties: an element's XBRL properties; SearchCA, PropertiesCA: the same in the CA pre-2014-15 taxonomy.
 CREATE OR REPLACE FUNCTION dbo.spSearch(action varchar DEFAULT NULL, fieldname varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL,
     tagsearch varchar DEFAULT NULL, nid varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
@@ -3121,6 +3141,16 @@ BEGIN
         OPEN c FOR SELECT D.Label, D.Name, CASE WHEN D.Abstract = 1 THEN 'True' ELSE 'False' END AS AbstractNew, D.NSPrefix, D.DataType,
                 D.BalanceType, D.PeriodType, D.ElementType
             FROM dbo.tblSYFormDetail D WHERE D.nID::text = nid;
+    ELSIF action = 'SearchCA' THEN
+        OPEN c FOR SELECT D.nID, D.FormNameID AS FormId, M.InsertTableName AS TableName, M.FormName, D.Label, D.FieldName, D.Name
+            FROM dbo.tblCAFormDetail D JOIN dbo.tblCAFormMaster M ON M.FormNumber = D.FormNameID
+            WHERE D.PControlID <> 0 AND D.FieldName <> '' AND D.ElementType <> 'GridTable'
+              AND CASE WHEN fieldname = 'TagName' THEN D.Name ELSE D.Label END ILIKE tagsearch
+            ORDER BY D.FormNameID, D.ControlID;
+    ELSIF action = 'PropertiesCA' THEN
+        OPEN c FOR SELECT D.Label, D.Name, CASE WHEN D.Abstract = 1 THEN 'True' ELSE 'False' END AS AbstractNew, D.NSPrefix, D.DataType,
+                D.BalanceType, D.PeriodType, D.ElementType
+            FROM dbo.tblCAFormDetail D WHERE D.nID::text = nid;
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3378,7 +3408,7 @@ BEGIN
 END $$;
 
 -- GetCAFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetCAAllFootNoteDetail:
--- the company's footnotes.
+-- the company's footnotes; SaveCAFootNoteDetail / DeleteCAFootNoteDetail: the footnote popup frmCAFootnote's (J35).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     nisconsolidate varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
@@ -3393,6 +3423,8 @@ BEGIN
                    AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
         RETURN NEXT c;
+    ELSIF action IN ('SaveCAFootNoteDetail', 'DeleteCAFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblcafootnote', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid);
     END IF;
 END $$;
 
@@ -3774,7 +3806,8 @@ BEGIN
         USING ucompid, nclientid, nisconsolidate, sfinyear, uinsertby;
 END $$;
 
--- Import from the previous taxonomy (the 2011-14 form's table, tblSYFormMaster.InsertTableName) into the 1415 form.
+-- Import from the previous taxonomy (the 2011-14 form's table, tblSYFormMaster.InsertTableName) into the 1415 form; then the
+-- company's formulas of the form's tags (dbo.fnPYearApplyFormulas).
 CREATE OR REPLACE FUNCTION dbo.spSYPreviousYearImport1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidated integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, uinsertby integer DEFAULT NULL, sformnumber varchar DEFAULT NULL,
     query text DEFAULT NULL, sfinyearpc varchar DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
@@ -3782,6 +3815,7 @@ BEGIN
     IF action = 'ImportData' THEN
         PERFORM dbo.fnSYCopyRecords1415((SELECT M.InsertTableName FROM dbo.tblSYFormMaster M WHERE M.FormNumber = sformnumber),
             'tblsynew' || sformnumber, ucompid, nclientid, nisconsolidated, sfinyear, uinsertby, query);
+        PERFORM dbo.fnPYearApplyFormulas('SY1415', sformnumber, ucompid, nclientid, nisconsolidated, sfinyear, query);
     END IF;
 END $$;
 
@@ -3852,7 +3886,8 @@ CREATE OR REPLACE FUNCTION dbo.SP_ParentChild_Delete1415__400405(member varchar 
     tablename varchar DEFAULT NULL, uinsertby integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
     SELECT dbo.sp_ParentChilds1415__400405(member, member1, member2, axisname, axisname1, axisname2, ucompid, nclientid, sfinyear, nisconsolidate, formname, tablename, uinsertby) $$;
 
--- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons).
+-- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons;
+-- Get/Save/DeleteSYFootNoteDetail: the footnote popup frmSYFootnote1415's, J35).
 CREATE OR REPLACE FUNCTION dbo.spFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -3865,11 +3900,14 @@ BEGIN
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid
             AND F.nPId = coalesce(npid, 0);
         RETURN NEXT c;
+    ELSIF action IN ('GetSYFootNoteDetail', 'SaveSYFootNoteDetail', 'DeleteSYFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblsynewfootnote', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
+            formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
     END IF;
 END $$;
 
 -- Previous-year import of the 1415 forms (checkpYearImportCondition: whether a form's previous-year data is taken
--- over automatically; no setting means yes).
+-- over automatically; no setting means yes; the other Actions: dbo.fnPYearImport).
 CREATE OR REPLACE FUNCTION dbo.spSYPyearImport1415(action varchar DEFAULT NULL, formnameid varchar DEFAULT NULL, ucompid uuid DEFAULT NULL,
     nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, cyeartagid integer DEFAULT NULL, nisconsolidate integer DEFAULT NULL,
     textblocknid integer DEFAULT NULL, footnotenid integer DEFAULT NULL, desnclientid integer DEFAULT NULL, insertby integer DEFAULT NULL,
@@ -3883,6 +3921,9 @@ BEGIN
         OPEN c FOR SELECT CASE WHEN S.AutoImport THEN 'true' ELSE 'false' END AS Value FROM dbo.tblSYPYearImportSetting1415 S
             WHERE S.uCompId = ucompid AND S.nClientId = nclientid AND S.FormNameID = formnameid;
         RETURN NEXT c;
+    ELSE
+        RETURN QUERY SELECT dbo.fnPYearImport('SY1415', action, formnameid, ucompid, nclientid, cyeartagid, datatype, pyeartagids, autoimport,
+            footnote, insertby, desnclientid, sfinyear, nisconsolidate);
     END IF;
 END $$;
 
@@ -4147,11 +4188,13 @@ BEGIN
     END IF;
 END $$;
 
--- Whether the previous year's data of a form is taken over automatically (checkpYearImportCondition; no setting: yes).
+-- Whether the previous year's data of a form is taken over automatically (checkpYearImportCondition; no setting: yes;
+-- the other Actions: dbo.fnPYearImport).
 CREATE OR REPLACE FUNCTION dbo.spCAPyearImport1415(action varchar DEFAULT NULL, formnameid varchar DEFAULT NULL, ucompid uuid DEFAULT NULL,
     nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, cyeartagid integer DEFAULT NULL, nisconsolidate integer DEFAULT NULL,
     textblocknid integer DEFAULT NULL, footnotenid integer DEFAULT NULL, desnclientid integer DEFAULT NULL, insertby integer DEFAULT NULL,
-    nid integer DEFAULT NULL, autoimport boolean DEFAULT NULL, footnote varchar DEFAULT NULL)
+    nid integer DEFAULT NULL, autoimport boolean DEFAULT NULL, footnote varchar DEFAULT NULL, datatype varchar DEFAULT NULL,
+    pyeartagids varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE c refcursor;
@@ -4160,10 +4203,14 @@ BEGIN
         OPEN c FOR SELECT CASE WHEN S.AutoImport THEN 'true' ELSE 'false' END AS Value FROM dbo.tblCAPYearImportSetting1415 S
             WHERE S.uCompId = ucompid AND S.nClientId = nclientid AND S.FormNameID = formnameid;
         RETURN NEXT c;
+    ELSE
+        RETURN QUERY SELECT dbo.fnPYearImport('CA1415', action, formnameid, ucompid, nclientid, cyeartagid, datatype, pyeartagids, autoimport,
+            footnote, insertby, desnclientid, sfinyear, nisconsolidate);
     END IF;
 END $$;
 
--- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons).
+-- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons and the footnote popup frmCAFootnote1415,
+-- whose Save/DeleteCAFootNoteDetail these are too, J35).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -4175,18 +4222,23 @@ BEGIN
         OPEN c FOR SELECT F.TagValue, F.nId FROM dbo.tblCAFootNote1415 F WHERE F.uCompID = ucompid AND F.nClientId = nclientid
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid AND F.nPId = coalesce(npid, 0);
         RETURN NEXT c;
+    ELSIF action IN ('SaveCAFootNoteDetail', 'DeleteCAFootNoteDetail') THEN
+        RETURN QUERY SELECT dbo.fnTagNote('tblcafootnote1415', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
+            formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
     END IF;
 END $$;
 
 -- Imports into a 1415 form (tblCAnew<form>), as the year sfinyear, the company's records that Query (T-SQL
--- " Or (...)" text) selects: from the previous taxonomy's table of the form (tblCA<form>), or (_2) from the form's
--- own records of last year's return. Nothing happens when the source table is missing or holds no such record.
+-- " Or (...)" text) selects: from the previous taxonomy's table of the form (tblCA<form>; then the company's formulas of
+-- the form's tags, dbo.fnPYearApplyFormulas), or (_2) from the form's own records of last year's return. Nothing happens
+-- when the source table is missing or holds no such record.
 CREATE OR REPLACE FUNCTION dbo.spCAPreviousYearImport1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidated integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, uinsertby integer DEFAULT NULL, sformnumber varchar DEFAULT NULL,
     query text DEFAULT NULL, sfinyearpc varchar DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
     IF action = 'ImportData' THEN
         PERFORM dbo.fnSYCopyRecords1415('tblca' || sformnumber, 'tblcanew' || sformnumber, ucompid, nclientid, nisconsolidated, sfinyear, uinsertby, query);
+        PERFORM dbo.fnPYearApplyFormulas('CA1415', sformnumber, ucompid, nclientid, nisconsolidated, sfinyear, query);
     END IF;
 END $$;
 CREATE OR REPLACE FUNCTION dbo.spCAPreviousYearImport1415_2(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
@@ -4632,6 +4684,463 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3003, 160, 'Excel Import', '~/Forms/frmCAExcelImport.aspx', 'CA', NULL)
 ON CONFLICT DO NOTHING;
 
+-- ===== Previous-year import settings (J29) and their copy to other companies (J30) =====
+-- The Import Setting pages (frmSY1415PYearImport, frmCA1415PYearImport) and their Modification pages
+-- (frmSYPYearImportModifiy1415, frmCAPYearImportModifiy1415; frmSYPYearImportModifiy before 2014-15) set, per company,
+-- how the previous-year value of each tag of a form is made from tags of the previous taxonomy: a formula of their nIDs
+-- ("12+15-20"; text and dates joined). Without one a tag takes the previous taxonomy's tag of its name (before 2014-15:
+-- itself). The imports from the previous taxonomy (spSYPreviousYearImport1415, spCAPreviousYearImport1415) and the
+-- pre-2014-15 entry page's previous-year values (spSYPyearImport GetValueFromPYear) apply them. sTaxonomy: 'SY1415',
+-- 'CA1415', 'SY' (pre-2014-15).
+CREATE TABLE IF NOT EXISTS dbo.tblPYearImportFormula (
+    sTaxonomy varchar(10) NOT NULL,
+    uCompId uuid NOT NULL,
+    nClientId integer NOT NULL,
+    cYearTagId integer NOT NULL,
+    pYearTagIDs varchar(1000),
+    PRIMARY KEY (sTaxonomy, uCompId, nClientId, cYearTagId)
+);
+
+-- A taxonomy's element and form tables (cd, cm), those of its previous taxonomy (od, om) and its form settings (st).
+CREATE OR REPLACE FUNCTION dbo.fnPYearTables(tax varchar, OUT cd text, OUT cm text, OUT od text, OUT om text, OUT st text)
+LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE tax WHEN 'CA1415' THEN 'tblcaformdetail1415' WHEN 'SY1415' THEN 'tblsyformdetail1415' ELSE 'tblsyformdetail' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcaformmaster1415' WHEN 'SY1415' THEN 'tblsyformmaster1415' ELSE 'tblsyformmaster' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcaformdetail' ELSE 'tblsyformdetail' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcaformmaster' ELSE 'tblsyformmaster' END,
+        CASE tax WHEN 'CA1415' THEN 'tblcapyearimportsetting1415' WHEN 'SY1415' THEN 'tblsypyearimportsetting1415' END $$;
+
+-- The kind of value a data type holds (MonetaryNotNegative -> monetary, Percent -> pure): tags map to tags of their kind.
+CREATE OR REPLACE FUNCTION dbo.fnPYearType(dt varchar) RETURNS varchar LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE WHEN lower(dt) = 'percent' THEN 'pure' ELSE replace(lower(dt), 'notnegative', '') END $$;
+
+-- A tag's formula: the company's, else the previous taxonomy's tag of its name and kind (of its own form first).
+CREATE OR REPLACE FUNCTION dbo.fnPYearFormula(tax varchar, ucompid uuid, nclientid integer, ctag integer) RETURNS varchar
+LANGUAGE plpgsql STABLE AS $$
+#variable_conflict use_variable
+DECLARE t record; f varchar;
+BEGIN
+    SELECT F.pYearTagIDs INTO f FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = tax AND F.uCompId = ucompid
+        AND F.nClientId = nclientid AND F.cYearTagId = ctag;
+    IF FOUND OR tax = 'SY' THEN RETURN coalesce(f, ctag::varchar); END IF;
+    t := dbo.fnPYearTables(tax);
+    EXECUTE format('SELECT O.nID::varchar FROM dbo.%I C JOIN dbo.%I O ON lower(O.Name) = lower(C.Name) AND coalesce(O.FieldName, '''') <> '''' '
+        || 'AND O.ElementType IN (''Element'', ''Enumerated'') AND dbo.fnPYearType(O.DataType) = dbo.fnPYearType(C.DataType) '
+        || 'WHERE C.nID = $1 ORDER BY O.FormNameID = C.FormNameID DESC, O.nID LIMIT 1', t.cd, t.od) INTO f USING ctag;
+    RETURN coalesce(f, '');
+END $$;
+
+-- The terms of a formula in order: the previous taxonomy's tag, the sign it is taken with, the sign after it ('0' for
+-- none), its form, label, column and table.
+CREATE OR REPLACE FUNCTION dbo.fnPYearTerms(tax varchar, f varchar)
+RETURNS TABLE (SRNo bigint, nID integer, sign text, symble text, FormId varchar, TagName varchar, FieldName varchar, TableName varchar)
+LANGUAGE plpgsql STABLE AS $$
+DECLARE t record := dbo.fnPYearTables(tax);
+BEGIN
+    RETURN QUERY EXECUTE format('SELECT x.n, O.nID, x.sign, x.sym, O.FormNameID::varchar, O.Label::varchar, O.FieldName::varchar, '
+        || 'lower(M.InsertTableName)::varchar FROM (SELECT r.n, r.m[1]::integer AS id, coalesce(lag(r.m[2]) OVER (ORDER BY r.n), ''+'') AS sign, '
+        || 'coalesce(nullif(r.m[2], ''''), ''0'') AS sym FROM regexp_matches(coalesce($1, ''''), ''([0-9]+)([+-]?)'', ''g'') WITH ORDINALITY r(m, n)) x '
+        || 'JOIN dbo.%I O ON O.nID = x.id JOIN dbo.%I M ON M.FormNumber = O.FormNameID ORDER BY x.n', t.od, t.om) USING f;
+END $$;
+
+-- A formula's value from the records cond (T-SQL " Or (...)" text on the key columns) picks: the terms added up with
+-- their signs, or (text, dates) joined; NULL when no term has a value.
+CREATE OR REPLACE FUNCTION dbo.fnPYearValue(tax varchar, f varchar, cond text, ctype varchar) RETURNS text
+LANGUAGE plpgsql STABLE AS $$
+DECLARE r record; v text; num numeric; txt text;
+BEGIN
+    FOR r IN SELECT * FROM dbo.fnPYearTerms(tax, f) LOOP
+        CONTINUE WHEN NOT EXISTS (SELECT 1 FROM information_schema.columns i WHERE i.table_schema = 'dbo' AND i.table_name = r.TableName
+            AND i.column_name = lower(r.FieldName));
+        EXECUTE format('SELECT %I::text FROM dbo.%I WHERE false %s ORDER BY nId LIMIT 1', lower(r.FieldName), r.TableName, cond) INTO v;
+        CONTINUE WHEN v IS NULL;
+        IF dbo.fnPYearType(ctype) IN ('string', 'textblock', 'date') THEN txt := coalesce(txt || ' ', '') || v;
+        ELSE num := coalesce(num, 0) + CASE WHEN r.sign = '-' THEN -v::numeric ELSE v::numeric END; END IF;
+    END LOOP;
+    RETURN coalesce(txt, num::text);
+END $$;
+
+-- After an import from the previous taxonomy into a form's records of year sfinyear: each tag of the form with a
+-- formula of the company's takes the formula's value from the records cond picks.
+CREATE OR REPLACE FUNCTION dbo.fnPYearApplyFormulas(tax varchar, formnumber varchar, ucompid uuid, nclientid integer, nisconsolidate integer,
+    sfinyear varchar, cond text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE t record := dbo.fnPYearTables(tax); r record; dst text; ty text;
+BEGIN
+    EXECUTE format('SELECT lower(InsertTableName) FROM dbo.%I WHERE FormNumber = $1', t.cm) INTO dst USING formnumber;
+    FOR r IN EXECUTE format('SELECT lower(C.FieldName) AS col, C.DataType, F.pYearTagIDs FROM dbo.tblPYearImportFormula F '
+        || 'JOIN dbo.%I C ON C.nID = F.cYearTagId WHERE F.sTaxonomy = $1 AND F.uCompId = $2 AND F.nClientId = $3 AND C.FormNameID = $4', t.cd)
+        USING tax, ucompid, nclientid, formnumber LOOP
+        SELECT format_type(a.atttypid, a.atttypmod) INTO ty FROM pg_attribute a
+        WHERE a.attrelid = to_regclass('dbo.' || quote_ident(dst)) AND a.attname = r.col AND NOT a.attisdropped;
+        CONTINUE WHEN ty IS NULL;
+        EXECUTE format('UPDATE dbo.%I SET %I = CAST($1 AS %s) WHERE uCompID = $2 AND nClientId = $3 AND nIsConsolidate = $4 AND sFinYear = $5',
+            dst, r.col, ty) USING dbo.fnPYearValue(tax, r.pYearTagIDs, cond, r.DataType), ucompid, nclientid, nisconsolidate, sfinyear;
+    END LOOP;
+END $$;
+
+-- The Actions of spSYPyearImport1415, spCAPyearImport1415 and spSYPyearImport on the settings:
+-- FillFormName (the forms with previous-year tags), fillGridcYearTagsWithFormula (a form's previous-year tags with
+-- their formulas in labels; the form's setting, nId 0 while it has none), GetFormulaFromcYearnId (a tag's formula terms; its form, label and
+-- data type), FillDropdownOldForms / FillDropdownOldTagNameByFormID (the previous taxonomy's forms and tags of a kind),
+-- SaveImportPYearTranRecord / UpdateDefaultFormula (save / drop a tag's formula), the form settings (AutoImport: fill
+-- a blank form from the previous year on opening), GetValueFromPYear (a tag's value from the previous taxonomy's
+-- records of year sfinyear), FillOtherCompanyList / ApplySettingOtherCompany (the firm's other companies; copy this
+-- company's formulas and settings to one of them).
+CREATE OR REPLACE FUNCTION dbo.fnPYearImport(tax varchar, action varchar, formnameid varchar, ucompid uuid, nclientid integer,
+    cyeartagid integer, datatype varchar, pyeartagids varchar, autoimport boolean, footnote varchar, insertby integer,
+    desnclientid integer, sfinyear varchar, nisconsolidate integer)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE t record := dbo.fnPYearTables(tax); c1 refcursor; c2 refcursor; k varchar; id integer;
+    pyear text := ' AND D.ElementType IN (''Element'', ''Enumerated'') AND coalesce(D.FieldName, '''') <> '''' AND lower(D.ApplyYear) IN (''b'', ''p'')';
+BEGIN
+    IF action = 'FillFormName' THEN
+        OPEN c1 FOR EXECUTE format('SELECT M.FormNumber, M.FormName FROM dbo.%I M WHERE M.IsTupple = 0 AND EXISTS (SELECT 1 FROM dbo.%I D '
+            || 'WHERE D.FormNameID = M.FormNumber%s) ORDER BY M.FormNumber', t.cm, t.cd, pyear);
+    ELSIF action = 'fillGridcYearTagsWithFormula' THEN
+        OPEN c1 FOR EXECUTE format('SELECT D.nID, D.Label, D.DataType AS DataType1, (SELECT string_agg(CASE WHEN x.SRNo = 1 THEN '''' '
+            || 'ELSE '' '' || x.sign || '' '' END || x.TagName, '''' ORDER BY x.SRNo) FROM dbo.fnPYearTerms($1, dbo.fnPYearFormula($1, $2, $3, D.nID)) x) '
+            || 'AS formula FROM dbo.%I D WHERE D.FormNameID = $4%s ORDER BY D.ControlID', t.cd, pyear) USING tax, ucompid, nclientid, formnameid;
+        RETURN NEXT c1;
+        OPEN c2 FOR EXECUTE format('SELECT coalesce(S.nId, 0) AS nId, CASE WHEN coalesce(S.AutoImport, true) THEN 1 ELSE 0 END AS AutoImport '
+            || 'FROM (SELECT 1) d LEFT JOIN dbo.%I S ON S.uCompId = $1 AND S.nClientId = $2 AND S.FormNameID = $3', t.st) USING ucompid, nclientid, formnameid;
+        c1 := c2;
+    ELSIF action = 'GetMasterSettingFormsListAutoFillNot' THEN
+        OPEN c1 FOR EXECUTE format('SELECT S.FormNameID FROM dbo.%I S WHERE S.uCompId = $1 AND S.nClientId = $2 AND NOT S.AutoImport', t.st)
+            USING ucompid, nclientid;
+    ELSIF action IN ('SaveMasterSettingFormWise', 'UpdateMasterSettingFormWise', 'SaveAllMasterSetting') THEN
+        FOR k IN EXECUTE format('SELECT M.FormNumber FROM dbo.%I M WHERE M.FormNumber = $1 OR ($1 = ''0'' AND M.IsTupple = 0 '
+            || 'AND EXISTS (SELECT 1 FROM dbo.%I D WHERE D.FormNameID = M.FormNumber%s))', t.cm, t.cd, pyear) USING formnameid LOOP
+            EXECUTE format('UPDATE dbo.%I SET AutoImport = $4, FootNote = $5, InsertBy = $6 WHERE uCompId = $1 AND nClientId = $2 AND FormNameID = $3 '
+                || 'RETURNING nId', t.st) INTO id USING ucompid, nclientid, k, autoimport, footnote, insertby;
+            IF id IS NULL THEN
+                EXECUTE format('INSERT INTO dbo.%I (uCompId, nClientId, FormNameID, AutoImport, FootNote, InsertBy) VALUES ($1, $2, $3, $4, $5, $6) '
+                    || 'RETURNING nId', t.st) INTO id USING ucompid, nclientid, k, autoimport, footnote, insertby;
+            END IF;
+        END LOOP;
+        OPEN c1 FOR SELECT id AS Value;
+    ELSIF action = 'UpdateDefaultFormula' THEN
+        DELETE FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = tax AND F.uCompId = ucompid AND F.nClientId = nclientid AND F.cYearTagId = cyeartagid;
+    ELSIF action = 'SaveImportPYearTranRecord' THEN
+        INSERT INTO dbo.tblPYearImportFormula (sTaxonomy, uCompId, nClientId, cYearTagId, pYearTagIDs)
+        VALUES (tax, ucompid, nclientid, cyeartagid, coalesce(pyeartagids, ''))
+        ON CONFLICT ON CONSTRAINT tblpyearimportformula_pkey DO UPDATE SET pYearTagIDs = EXCLUDED.pYearTagIDs;
+        OPEN c1 FOR SELECT cyeartagid AS Value;
+    ELSIF action = 'GetFormulaFromcYearnId' THEN
+        OPEN c1 FOR SELECT x.SRNo, x.nID::varchar AS nID, x.FormId, x.TagName, x.symble, x.FieldName, x.TableName
+            FROM dbo.fnPYearTerms(tax, dbo.fnPYearFormula(tax, ucompid, nclientid, cyeartagid)) x;
+        RETURN NEXT c1;
+        OPEN c2 FOR EXECUTE format('SELECT M.FormName, D.Label, D.DataType FROM dbo.%I D JOIN dbo.%I M ON M.FormNumber = D.FormNameID '
+            || 'WHERE D.nID = $1', t.cd, t.cm) USING cyeartagid;
+        c1 := c2;
+    ELSIF action = 'FillDropdownOldForms' THEN
+        OPEN c1 FOR EXECUTE format('SELECT M.FormNumber, M.FormNumber AS FormId, M.FormName AS DisplayName FROM dbo.%I M WHERE EXISTS '
+            || '(SELECT 1 FROM dbo.%I D WHERE D.FormNameID = M.FormNumber AND D.ElementType IN (''Element'', ''Enumerated'') '
+            || 'AND coalesce(D.FieldName, '''') <> '''' AND (coalesce($1, '''') = '''' OR dbo.fnPYearType(D.DataType) = dbo.fnPYearType($1))) '
+            || 'ORDER BY M.FormNumber', t.om, t.od) USING datatype;
+    ELSIF action = 'FillDropdownOldTagNameByFormID' THEN
+        OPEN c1 FOR EXECUTE format('SELECT D.nID, D.Label FROM dbo.%I D WHERE D.FormNameID = $1 AND D.ElementType IN (''Element'', ''Enumerated'') '
+            || 'AND coalesce(D.FieldName, '''') <> '''' AND (coalesce($2, '''') = '''' OR dbo.fnPYearType(D.DataType) = dbo.fnPYearType($2)) '
+            || 'ORDER BY D.ControlID, D.nID', t.od) USING formnameid, datatype;
+    ELSIF action = 'GetValueFromPYear' THEN
+        EXECUTE format('SELECT D.DataType FROM dbo.%I D WHERE D.nID = $1', t.cd) INTO k USING cyeartagid;
+        OPEN c1 FOR SELECT dbo.fnPYearValue(tax, dbo.fnPYearFormula(tax, ucompid, nclientid, cyeartagid),
+            format(' Or (uCompID = %L AND nClientId = %s AND nIsConsolidate = %s AND replace(sFinYear, ''-'', '''') = %L)',
+                ucompid, nclientid, coalesce(nisconsolidate, 0), replace(sfinyear, '-', '')), k) AS Value;
+    ELSIF action = 'FillOtherCompanyList' THEN
+        OPEN c1 FOR SELECT C.nClientId AS nID, C.sClientCode, C.sCompanyName, C.sCIN FROM dbo.tblClientMaster C
+            WHERE C.uCompID = ucompid AND C.nClientId <> nclientid AND C.nStatus = 1 ORDER BY C.sCompanyName;
+        RETURN NEXT c1;
+        OPEN c2 FOR SELECT C.sCompanyName FROM dbo.tblClientMaster C WHERE C.uCompID = ucompid AND C.nClientId = nclientid;
+        c1 := c2;
+    ELSIF action = 'ApplySettingOtherCompany' THEN
+        DELETE FROM dbo.tblPYearImportFormula F WHERE F.sTaxonomy = tax AND F.uCompId = ucompid AND F.nClientId = desnclientid;
+        INSERT INTO dbo.tblPYearImportFormula (sTaxonomy, uCompId, nClientId, cYearTagId, pYearTagIDs)
+        SELECT F.sTaxonomy, F.uCompId, desnclientid, F.cYearTagId, F.pYearTagIDs FROM dbo.tblPYearImportFormula F
+        WHERE F.sTaxonomy = tax AND F.uCompId = ucompid AND F.nClientId = nclientid;
+        IF t.st IS NOT NULL THEN
+            EXECUTE format('DELETE FROM dbo.%I WHERE uCompId = $1 AND nClientId = $2', t.st) USING ucompid, desnclientid;
+            EXECUTE format('INSERT INTO dbo.%I (uCompId, nClientId, FormNameID, AutoImport, FootNote, InsertBy) SELECT uCompId, $3, FormNameID, '
+                || 'AutoImport, FootNote, $4 FROM dbo.%I WHERE uCompId = $1 AND nClientId = $2', t.st, t.st) USING ucompid, nclientid, desnclientid, insertby;
+        END IF;
+    END IF;
+    IF c1 IS NOT NULL THEN RETURN NEXT c1; END IF;
+END $$;
+
+-- Menu (1415 menu): the import settings and their copy to other companies, C&I and Cost Audit.
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (3100, 160, 'Previous Year Import Setting', '~/Forms/frmSY1415PYearImport.aspx', 'CI', 'New'),
+    (3101, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmSYImportpYearInterClient1415.aspx', 'CI', 'New'),
+    (3102, 160, 'Previous Year Import Setting', '~/Forms/frmCA1415PYearImport.aspx', 'CA', 'New'),
+    (3103, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmCAImportpYearInterClient1415.aspx', 'CA', 'New')
+ON CONFLICT DO NOTHING;
+
+-- ===== Text blocks and footnotes of a tag (J34, J35) =====
+-- The popups the data-entry forms' tag controls open (frmSYTextBlock*, frmCATextBlock*, frmSYFootnote*, frmCAFootnote*),
+-- the read-only frmSYTextBlockDisplay* the data viewers open. A taxonomy keeps a tag's footnotes and text blocks in a
+-- table each (TagValue), one row per company, client, year, consolidation, form, tag and tuple record (nPId: 0 for a
+-- form, -1 for a tuple record not saved yet, which the data-entry page then gives its record's nId).
+-- fnTagNoteGet: the row (TagValue, nId); fnTagNoteSave: @nId's row takes the text, or a new row is made (nId 0);
+-- fnTagNoteDelete: @nId's row goes.
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteGet(t text, tagcol text, ucompid text, nclientid text, sfinyear text, nisconsolidate text,
+    formid text, tag text, npid text) RETURNS refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    OPEN c FOR EXECUTE format('SELECT TagValue, nId FROM dbo.%I WHERE uCompID::text = $1 AND nClientId::text = $2 AND sFinYear = $3 '
+        || 'AND nIsConsolidate::text = $4 AND FormId = $5 AND %I::text = $6 AND nPId::text = $7 ORDER BY nId', t, tagcol)
+        USING ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, coalesce(nullif(npid, ''), '0');
+    RETURN c;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteSave(t text, tagcol text, nid text, ucompid text, nclientid text, sfinyear text,
+    nisconsolidate text, formid text, tag text, npid text, tagvalue text, insertuserid text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    EXECUTE format('UPDATE dbo.%I SET TagValue = $2, uInsertBy = $3 WHERE nId::text = $1', t)
+        USING nid, tagvalue, nullif(insertuserid, '')::integer;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    IF n = 0 THEN
+        EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, sFinYear, nIsConsolidate, uInsertBy, FormId, %I, TagValue, nPId) '
+            || 'VALUES (%L, %L, %L, %L, %L, %L, %L, %L, %L)', t, tagcol, ucompid, nclientid, sfinyear, nisconsolidate,
+            nullif(insertuserid, ''), formid, tag, tagvalue, coalesce(nullif(npid, ''), '0'));
+    END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.fnTagNoteDelete(t text, nid text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+    EXECUTE format('DELETE FROM dbo.%I WHERE nId::text = $1', t) USING nid;
+END $$;
+
+-- A popup's procedure: its Get<...>, Save<...> and Delete<...> Actions on the taxonomy's table.
+CREATE OR REPLACE FUNCTION dbo.fnTagNote(t text, tagcol text, action text, ucompid text, nclientid text, sfinyear text,
+    nisconsolidate text, formid text, tag text, npid text, nid text, tagvalue text, insertuserid text)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+BEGIN
+    IF action LIKE 'Get%' THEN
+        RETURN NEXT dbo.fnTagNoteGet(t, tagcol, ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, npid);
+    ELSIF action LIKE 'Save%' THEN
+        PERFORM dbo.fnTagNoteSave(t, tagcol, nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tag, npid, tagvalue, insertuserid);
+    ELSIF action LIKE 'Delete%' THEN
+        PERFORM dbo.fnTagNoteDelete(t, nid);
+    END IF;
+END $$;
+
+-- The text blocks: C&I before 2014-15 (tblSYTextBlock) and from 2014-15 (tblSYnewTextBlock), Cost Audit (tblCATextBlock,
+-- tblCATextBlock1415). Get<...>TextBlockDetail is also the XBRL and Word/PDF exports' read of a text block.
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblsytextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYTextBlock1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblsynewtextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblcatextblock', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+
+-- The old taxonomy's (frmexbace: a form of ~/DBXML, a tag by its name): its text blocks, which popup.aspx (spNote) keeps.
+CREATE TABLE IF NOT EXISTS dbo.tblMCATextBlock (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompID uuid, nClientId integer, sFinYear varchar(20), nIsConsolidate integer, uInsertBy integer,
+    dInsertDate timestamp DEFAULT now(), FormId varchar(100), TagName varchar(300), TagValue text, nPId integer NOT NULL DEFAULT 0
+);
+CREATE OR REPLACE FUNCTION dbo.spNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblmcatextblock', 'tagname', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, NULL, nid, tagvalue, insertuserid) $$;
+CREATE OR REPLACE FUNCTION dbo.spCATextBlock1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
+    npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.fnTagNote('tblcatextblock1415', 'tagid', action, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, nid, tagvalue, insertuserid) $$;
+
+-- spCADataViewer: TextBlockValue, a Cost Audit text block before 2014-15 and its tag's label, read-only (frmSYTextBlockDisplay
+-- of a company in the CA taxonomy).
+CREATE OR REPLACE FUNCTION dbo.spCADataViewer(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    nisconsolidate varchar DEFAULT NULL, scyear varchar DEFAULT NULL, tablename varchar DEFAULT NULL, formname varchar DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
+RETURNS TABLE (Label varchar, TagValue text) LANGUAGE sql STABLE AS $$
+    SELECT D.Label, B.TagValue FROM dbo.tblCATextBlock B JOIN dbo.tblCAFormDetail D ON D.nID = B.TagID
+    WHERE $1 = 'TextBlockValue' AND B.uCompID::text = $2 AND B.nClientId::text = $3 AND B.nIsConsolidate::text = $4
+      AND B.sFinYear = $8 AND B.TagID::text = $9 AND B.nPId::text = coalesce(nullif($10, ''), '0') $$;
+
+-- TextBlockValue: a 2014-15 text block and its tag's label, read-only (frmSYTextBlockDisplay1415).
+CREATE OR REPLACE FUNCTION dbo.spSYDataViewer1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    nisconsolidate varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
+RETURNS TABLE (Label varchar, TagValue text) LANGUAGE sql STABLE AS $$
+    SELECT D.Label, B.TagValue FROM dbo.tblSYnewTextBlock B JOIN dbo.tblSYFormDetail1415 D ON D.nID = B.TagID
+    WHERE $1 = 'TextBlockValue' AND B.uCompID::text = $2 AND B.nClientId::text = $3 AND B.nIsConsolidate::text = $4
+      AND B.sFinYear = $5 AND B.TagID::text = $6 AND B.nPId::text = coalesce(nullif($7, ''), '0') $$;
+
+-- A text block of the share capital note (as the 2014-15 taxonomy has it), for both years,
+INSERT INTO dbo.tblSYFormDetail (FormNameId, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)
+SELECT '200100', 3, 1, 'DisclosureOfNotesOnShareCapitalExplanatory', 'DisclosureOfNotesOnShareCapitalExplanatory',
+    'Disclosure of notes on share capital explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblSYFormDetail x WHERE x.FormNameId = '200100' AND x.Name = 'DisclosureOfNotesOnShareCapitalExplanatory');
+-- and one of the cost statement's profit reconciliation (the Cost Audit taxonomy before 2014-15).
+INSERT INTO dbo.tblCAFormDetail (FormNameID, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear, IsCalculationField, IsRequired, Abstract)
+SELECT '100360', 7, 1, 'ReasonsForDifferenceInProfitOrLossExplanatory', 'ReasonsForDifferenceInProfitOrLossExplanatory',
+    'Reasons for difference in profit or loss explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
+WHERE NOT EXISTS (SELECT 1 FROM dbo.tblCAFormDetail x WHERE x.FormNameID = '100360' AND x.Name = 'ReasonsForDifferenceInProfitOrLossExplanatory');
+
+-- ===== Table (tuple) import between years, trial balance from Tally (J27, J28) =====
+-- J27 (frmSYTableImport, frmCATableImport, frmCATableImport1415, frmImportTupple): GetTuppleName lists a taxonomy's
+-- tuple forms (their tables); GettuppleRecord a form's records of the year @flag (-1: the year and the year before),
+-- a column "Year", the nId the grid keeps hidden, then a column per element headed "<label>æ<data type>"; DATASAVED
+-- copies records @nId (a list, comma-separated) into the year @DescsFinYear (comp: 'true' when copied). A copied
+-- record of an axis member takes the place of that member's record of that year.
+CREATE OR REPLACE FUNCTION dbo.fnTableImportCopy(t text, ids varchar, ucompid varchar, nclientid varchar, dst varchar, uinsertby varchar)
+RETURNS boolean LANGUAGE plpgsql AS $$
+DECLARE cols text; axes text; u boolean; w text; n integer;
+BEGIN
+    t := lower(t);
+    IF to_regclass('dbo.' || quote_ident(t)) IS NULL OR coalesce(dst, '-1') IN ('-1', '0', '') THEN RETURN false; END IF;
+    SELECT string_agg(quote_ident(i.column_name), ', ' ORDER BY i.ordinal_position) FILTER (WHERE i.column_name NOT IN ('nid', 'sfinyear', 'uinsertby', 'dinsertdate')),
+           string_agg(format(' AND d.%1$I IS NOT DISTINCT FROM s.%1$I', i.column_name), '') FILTER (WHERE i.column_name LIKE '%axis'),
+           bool_or(i.column_name = 'uinsertby')
+        INTO cols, axes, u FROM information_schema.columns i WHERE i.table_schema = 'dbo' AND i.table_name = t;
+    w := format(' s.nId::text = ANY (%L) AND s.uCompID::text = %L AND s.nClientId::text = %L', string_to_array(replace(ids, ' ', ''), ','), ucompid, nclientid);
+    IF axes IS NOT NULL THEN
+        EXECUTE format('DELETE FROM dbo.%I d USING dbo.%I s WHERE d.sFinYear = %L AND d.uCompID = s.uCompID AND d.nClientId = s.nClientId'
+            || ' AND d.nIsConsolidate = s.nIsConsolidate', t, t, dst) || axes || ' AND' || w;
+    END IF;
+    EXECUTE format('INSERT INTO dbo.%I (%s, sFinYear%s) SELECT %s, %L%s FROM dbo.%I s WHERE', t, cols, CASE WHEN u THEN ', uInsertBy' ELSE '' END,
+        cols, dst, CASE WHEN u THEN format(', %L', uinsertby) ELSE '' END, t) || w;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n > 0;
+END $$;
+-- A tuple table's records of the year @flag (-1: the year and the year before) under the columns cols.
+CREATE OR REPLACE FUNCTION dbo.fnTableImportRecords(t text, cols text, ucompid varchar, nclientid varchar, nisconsolidate varchar,
+    scyear varchar, flag varchar) RETURNS refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    t := lower(t);
+    OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year", nId%s FROM dbo.%I', coalesce(', ' || cols, ''), t)
+        || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, nisconsolidate)
+        || CASE WHEN coalesce(flag, '-1') IN ('-1', '0', '') THEN format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L))', scyear, scyear)
+                ELSE format(' AND sFinYear = %L', flag) END || ' ORDER BY sFinYear DESC, nId';
+    RETURN c;
+END $$;
+-- The three Actions on a taxonomy's form master (FormNumber, FormName, InsertTableName, IsTupple) and element table.
+CREATE OR REPLACE FUNCTION dbo.fnTableImport(master text, detail text, action varchar, ucompid varchar, nclientid varchar, scyear varchar,
+    nisconsolidate varchar, tablename varchar, flag varchar, descsfinyear varchar, uinsertby varchar, nid varchar)
+RETURNS refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; t text := lower(tablename); f varchar; cols text; ok boolean;
+BEGIN
+    EXECUTE format('SELECT FormNumber FROM dbo.%I WHERE lower(InsertTableName) = $1', master) INTO f USING t;
+    IF action = 'GetTuppleName' THEN
+        OPEN c FOR EXECUTE format('SELECT FormNumber || '' :: '' || FormName AS DisplayNameNew, InsertTableName FROM dbo.%I'
+            || ' WHERE IsTupple = 1 AND to_regclass(''dbo.'' || lower(InsertTableName)) IS NOT NULL ORDER BY FormNumber', master);
+    ELSIF action = 'GettuppleRecord' THEN
+        EXECUTE format('SELECT string_agg(format(''%%I::text AS %%I'', lower(D.FieldName), D.Label || ''æ'' || coalesce(D.DataType, '''')), '', '''
+            || ' ORDER BY D.ControlID) FROM dbo.%I D JOIN information_schema.columns i ON i.table_schema = ''dbo'' AND i.table_name = $2'
+            || ' AND i.column_name = lower(D.FieldName) WHERE D.FormNameID = $1 AND D.ElementType IN (''Axis'', ''Enumerated'', ''Element'')', detail)
+            INTO cols USING f, t;
+        c := dbo.fnTableImportRecords(t, cols, ucompid, nclientid, nisconsolidate, scyear, flag);
+    ELSIF action = 'DATASAVED' THEN
+        ok := dbo.fnTableImportCopy(t, nid, ucompid, nclientid, descsfinyear, uinsertby);
+        OPEN c FOR SELECT ok::text AS comp;
+    END IF;
+    RETURN c;
+END $$;
+-- C&I before 2014-15: a copied member's parents are totalled again in that year (sp_ParentChilds).
+CREATE OR REPLACE FUNCTION dbo.spSYTableImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    members varchar DEFAULT NULL, members1 varchar DEFAULT NULL, members2 varchar DEFAULT NULL, axisnames varchar DEFAULT NULL,
+    axisnames1 varchar DEFAULT NULL, axisnames2 varchar DEFAULT NULL, descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL,
+    nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := dbo.fnTableImport('tblsyformmaster', 'tblsyformdetail', action, ucompid, nclientid, scyear, nisconsolidate, tablename,
+    flag, descsfinyear, uinsertby, nid);
+BEGIN
+    IF action = 'DATASAVED' AND coalesce(axisnames, '') <> '' THEN
+        PERFORM dbo.sp_ParentChilds(members, members1, members2, axisnames, axisnames1, axisnames2, ucompid, nclientid, descsfinyear,
+            nisconsolidate, (SELECT M.FormNumber FROM dbo.tblSYFormMaster M WHERE lower(M.InsertTableName) = lower(tablename)), tablename, uinsertby);
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spCATableImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL, nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := dbo.fnTableImport('tblcaformmaster', 'tblcaformdetail', action, ucompid, nclientid, scyear, nisconsolidate, tablename,
+    flag, descsfinyear, uinsertby, nid);
+BEGIN
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spCATableImport1415(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL, nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor := dbo.fnTableImport('tblcaformmaster1415', 'tblcaformdetail1415', action, ucompid, nclientid, scyear, nisconsolidate,
+    tablename, flag, descsfinyear, uinsertby, nid);
+BEGIN
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+-- The 2011 forms (frmImportTupple): the tuple forms of tblMCAStracture ("(Tuple)" in their names) whose table, or the
+-- view they are read through, has one table of records of a year to copy into.
+CREATE OR REPLACE FUNCTION dbo.fnTableImportBase(t text) RETURNS text LANGUAGE sql STABLE AS $$
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM information_schema.tables i WHERE i.table_schema = 'dbo' AND i.table_name = lower(t)
+                    AND i.table_type = 'BASE TABLE') THEN lower(t)
+                ELSE (SELECT min(u.table_name::text) FROM information_schema.view_table_usage u WHERE u.view_schema = 'dbo'
+                    AND u.view_name = lower(t) AND u.table_name LIKE 'tblmca%' HAVING count(*) = 1) END $$;
+CREATE OR REPLACE FUNCTION dbo.spTuppleImport(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
+    scyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, tablename varchar DEFAULT NULL, flag varchar DEFAULT NULL,
+    descsfinyear varchar DEFAULT NULL, uinsertby varchar DEFAULT NULL, nid varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; cols text; ok boolean;
+BEGIN
+    IF action = 'GetTuppleName' THEN
+        OPEN c FOR SELECT S.FormName || ' :: ' || replace(btrim(S.Label), ' [Abstract]', '') || ' (Tuple)' AS DisplayNameNew, S.TableName
+            FROM dbo.tblMCAStracture S WHERE S.ElementType = 'Tuple' AND EXISTS (SELECT 1 FROM information_schema.columns i
+                WHERE i.table_schema = 'dbo' AND i.table_name = dbo.fnTableImportBase(S.TableName) AND i.column_name = 'sfinyear')
+            ORDER BY S.FormName, S.nID;
+    ELSIF action = 'GettuppleRecord' THEN
+        SELECT string_agg(format('%I::text AS %I', lower(S.FieldName), btrim(S.Label) || 'æ' || S.DataType), ', ' ORDER BY S.nID) INTO cols
+            FROM dbo.tblMCAStracture S WHERE S.TableName = tablename AND S.Abstract = 0;
+        c := dbo.fnTableImportRecords(tablename, cols, ucompid, nclientid, nisconsolidate, scyear, flag);
+    ELSIF action = 'DATASAVED' THEN
+        ok := dbo.fnTableImportCopy(dbo.fnTableImportBase(tablename), nid, ucompid, nclientid, descsfinyear, uinsertby);
+        OPEN c FOR SELECT ok::text AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- J28 ImportFromTallyXML: the groups and ledgers of a Tally export (MasterTag, its group ParentName) and the trial
+-- balance's closing amounts (TagValue, by the level of rounding of the general information), bulk-copied in this
+-- column order; TallyImportSetting maps each ledger to a label of a form through the group it is under
+-- (AccountNameInTally, singular or plural; Tally's own primary groups), ImportTallySettingModify sets one by hand.
+CREATE TABLE IF NOT EXISTS dbo.tblImportMasterTagTally (
+    Id bigint GENERATED BY DEFAULT AS IDENTITY,
+    MasterTag varchar(500), ParentName varchar(500), uCompId uuid, nClientId integer, sFinYear varchar(20), nIsConsolidate integer
+);
+CREATE TABLE IF NOT EXISTS dbo.tblImportDataTally (
+    Id bigint GENERATED BY DEFAULT AS IDENTITY,
+    TagName varchar(500), TagValue varchar(50), uCompId uuid, nClientId integer, sFinYear varchar(20), nIsConsolidate integer
+);
+CREATE TABLE IF NOT EXISTS dbo.tblTallyImportSetting (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    AccountNameInTally varchar(200) NOT NULL UNIQUE,
+    LabelName varchar(500) NOT NULL
+);
+INSERT INTO dbo.tblTallyImportSetting (AccountNameInTally, LabelName) VALUES
+    ('Capital Account', 'Share capital'), ('Reserves & Surplus', 'Reserves and surplus'), ('Sundry Creditors', 'Trade payables'),
+    ('Sales Account', 'Revenue from operations'), ('Indirect Income', 'Other income'), ('Direct Expense', 'Total expenses'),
+    ('Indirect Expense', 'Total expenses')
+ON CONFLICT DO NOTHING;
+
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (3050, 160, 'Table Import', '~/Forms/frmSYTableImport.aspx', 'CI', 'SY'),
+    (3051, 160, 'Table Import', '~/Forms/frmCATableImport.aspx', 'CA', 'Old'),
+    (3052, 160, 'Table Import', '~/Forms/frmCATableImport1415.aspx', 'CA', 'New'),
+    (3053, 160, 'Import from Tally', '~/Forms/ImportFromTallyXML.aspx', 'CI', 'SY')
+ON CONFLICT DO NOTHING;
+
 -- ===== Financial statements as Word or PDF (J45) =====
 -- The report classes (clsWordExport, clsPDFExport) list the forms of a report type, then write each form as one
 -- table: a heading row (the form's heading), then one row per element of the form (abstracts, elements: not axes,
@@ -4706,21 +5215,6 @@ BEGIN
     RETURN NEXT c;
 END $$;
 
--- GetSYTextBlockDetail: the text block of a tag of a form (nPID: the tuple record, 0 for the form).
-CREATE OR REPLACE FUNCTION dbo.spSYTextBlock1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
-    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
-    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
-#variable_conflict use_variable
-DECLARE c refcursor;
-BEGIN
-    IF action = 'GetSYTextBlockDetail' THEN
-        OPEN c FOR SELECT B.TagValue, B.nId FROM dbo.tblSYnewTextBlock B WHERE B.uCompID = ucompid AND B.nClientId = nclientid
-            AND B.sFinYear = sfinyear AND B.nIsConsolidate = nisconsolidate AND B.FormId = formid AND B.TagID = tagid AND B.nPId = npid;
-        RETURN NEXT c;
-    END IF;
-END $$;
-
 -- The remuneration tuple as the report reads it (tblSYFormMaster1415.DisplayTableName of 300701): its records with
 -- the director's name and DIN.
 CREATE OR REPLACE VIEW dbo.vwSYnewDirector300701 AS
@@ -4740,19 +5234,6 @@ CREATE OR REPLACE FUNCTION dbo.spSYTuppleExport(nclientid integer DEFAULT NULL, 
 RETURNS SETOF refcursor LANGUAGE sql AS $$
     SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
 $$;
-CREATE OR REPLACE FUNCTION dbo.spSYTextBlock(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
-    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
-    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
-#variable_conflict use_variable
-DECLARE c refcursor;
-BEGIN
-    IF action = 'GetSYTextBlockDetail' THEN
-        OPEN c FOR SELECT B.TagValue, B.nId FROM dbo.tblSYTextBlock B WHERE B.uCompID = ucompid AND B.nClientId = nclientid
-            AND B.sFinYear = sfinyear AND B.nIsConsolidate = nisconsolidate AND B.FormId = formid AND B.TagId = tagid AND B.nPId = npid;
-        RETURN NEXT c;
-    END IF;
-END $$;
 
 -- 2010-2011 (tblMCAStracture, tblMCA<form>, tblMCAFootNote by tag name): the same rows, headed by the form's first
 -- (abstract) row. The forms of the Custom Report page's list for that year, with the report each goes in; the
@@ -4840,28 +5321,6 @@ CREATE OR REPLACE FUNCTION dbo.spCATuppleExport1415(ucompid uuid DEFAULT NULL, n
     nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE sql AS $$
     SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
-$$;
--- GetCATextBlockDetail: the text block of a tag of a form (nPID: the tuple record, 0 for the form).
-CREATE OR REPLACE FUNCTION dbo.fnCATextBlock(tbl varchar, ucompid uuid, nclientid integer, sfinyear varchar, nisconsolidate integer,
-    formid varchar, tagid integer, npid integer) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
-DECLARE c refcursor;
-BEGIN
-    OPEN c FOR EXECUTE format('SELECT B.TagValue, B.nId FROM dbo.%I B WHERE B.uCompID = $1 AND B.nClientId = $2 AND B.sFinYear = $3
-        AND B.nIsConsolidate = $4 AND B.FormId = $5 AND B.TagID = $6 AND B.nPId = $7', tbl)
-        USING ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid;
-    RETURN NEXT c;
-END $$;
-CREATE OR REPLACE FUNCTION dbo.spCATextBlock(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
-    sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, tagid integer DEFAULT NULL,
-    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE sql AS $$
-    SELECT dbo.fnCATextBlock('tblcatextblock', ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid) WHERE action = 'GetCATextBlockDetail'
-$$;
-CREATE OR REPLACE FUNCTION dbo.spCATextBlock1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
-    sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, tagid integer DEFAULT NULL,
-    npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE sql AS $$
-    SELECT dbo.fnCATextBlock('tblcatextblock1415', ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid) WHERE action = 'GetCATextBlockDetail'
 $$;
 
 -- Menu: the export pages under Reports, with the Id each passes (PDF/Word, profit and loss/balance sheet).
