@@ -1536,6 +1536,18 @@ BEGIN
             OPEN c FOR SELECT M.FormNumber AS FormId, M.FormName, M.ReportStatus AS Status FROM dbo.tblSYFormMaster M
                 WHERE M.ReportStatus <> '' AND M.IsTupple = 0 ORDER BY M.FormNumber;
         END IF;
+    ELSIF action = 'GetFormListCustom' THEN -- 2010-2011 (J45): the tables of the forms (tblCustomMaster) of that report type
+        OPEN c FOR SELECT DISTINCT M.FormId AS FormID, S.TableName FROM dbo.tblCustomMaster M
+            JOIN dbo.tblMCAStracture S ON S.FormName = M.FormId
+            WHERE coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid) AND D.nClientId = clientid
+                AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormId LIMIT 1), M.Status) IN (reporttype, 'Both')
+            ORDER BY 1, 2;
+    ELSIF action = 'GetSYFormListCustom' THEN -- the forms of report type reporttype (J45): their status is it or Both
+        OPEN c FOR SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.tblSYFormMaster M
+            WHERE M.IsTupple = 0 AND coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid)
+                AND D.nClientId = clientid AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormNumber LIMIT 1),
+                M.ReportStatus) IN (reporttype, 'Both')
+            ORDER BY M.FormNumber;
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -5127,4 +5139,210 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3051, 160, 'Table Import', '~/Forms/frmCATableImport.aspx', 'CA', 'Old'),
     (3052, 160, 'Table Import', '~/Forms/frmCATableImport1415.aspx', 'CA', 'New'),
     (3053, 160, 'Import from Tally', '~/Forms/ImportFromTallyXML.aspx', 'CI', 'SY')
+ON CONFLICT DO NOTHING;
+
+-- ===== Financial statements as Word or PDF (J45) =====
+-- The report classes (clsWordExport, clsPDFExport) list the forms of a report type, then write each form as one
+-- table: a heading row (the form's heading), then one row per element of the form (abstracts, elements: not axes,
+-- members or grid tables; the elements the client exempted, ParentChildList, left out) with the value of the year and
+-- of the previous year, their footnotes and text blocks (TagID = the element's nID, nPId 0), the data type and a flag
+-- that shades the row (1: an abstract). No row at all when the company has no record of the form in either year.
+CREATE OR REPLACE FUNCTION dbo.fnDocExport(detail varchar, master varchar, footnote varchar, textblock varchar, cond text,
+    formname varchar, tablename varchar, ucompid uuid, nclientid integer, cyear varchar, pyear varchar, nisconsolidate integer,
+    parentchildlist text)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE plpgsql AS $$
+DECLARE cy jsonb; py jsonb; r record; q text;
+    note text := 'SELECT TagValue FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4 AND FormId = $5 AND TagID = $6 AND nPId = 0 LIMIT 1';
+BEGIN
+    IF to_regclass('dbo.' || quote_ident(lower(tablename))) IS NULL THEN RETURN; END IF;
+    q := format('SELECT to_jsonb(t) FROM dbo.%I t WHERE t.uCompID = $1 AND t.nClientId = $2 AND t.sFinYear = $3 AND t.nIsConsolidate = $4 ORDER BY t.nId DESC LIMIT 1', lower(tablename));
+    EXECUTE q INTO cy USING ucompid, nclientid, cyear, nisconsolidate;
+    EXECUTE q INTO py USING ucompid, nclientid, pyear, nisconsolidate;
+    IF cy IS NULL AND py IS NULL THEN RETURN; END IF;
+    EXECUTE format('SELECT HeadingName::text FROM dbo.%I WHERE FormNumber = $1', master) INTO Label USING formname;
+    RETURN NEXT;
+    IF coalesce(parentchildlist, '') ~ '^[0-9, ]*[0-9][0-9, ]*$' THEN cond := cond || ' AND D.nID NOT IN (' || parentchildlist || ')'; END IF;
+    FOR r IN EXECUTE format('SELECT D.nID, D.Label, lower(D.FieldName) AS f, D.DataType, D.Abstract FROM dbo.%I D WHERE D.FormNameID = $1
+            AND coalesce(D.DisplayinReport, 1) = 1 AND D.ElementType NOT IN (''Axis'', ''Member'', ''ShowMember'', ''GridTable'', ''Table'') %s
+            ORDER BY D.ControlID', detail, cond) USING formname LOOP
+        Label := r.Label; DataType := r.DataType; Shade := CASE WHEN r.Abstract = 1 THEN '1' ELSE '0' END;
+        CurrentYear := cy ->> r.f; PreviousYear := py ->> r.f;
+        EXECUTE format(note, footnote) INTO CYFootNote USING ucompid, nclientid, cyear, nisconsolidate, formname, r.nID;
+        EXECUTE format(note, footnote) INTO PYFootNote USING ucompid, nclientid, pyear, nisconsolidate, formname, r.nID;
+        EXECUTE format(note, textblock) INTO CYTextBlock USING ucompid, nclientid, cyear, nisconsolidate, formname, r.nID;
+        EXECUTE format(note, textblock) INTO PYTextBlock USING ucompid, nclientid, pyear, nisconsolidate, formname, r.nID;
+        RETURN NEXT;
+    END LOOP;
+END $$;
+
+-- C&I 2014-15 and later: the forms of a report are those whose ReportStatus (the client's own choice on the Custom
+-- Report page when it made one) is the report type or Both; tuple forms come with the form whose grid table names them.
+UPDATE dbo.tblSYFormMaster1415 SET ReportStatus = CASE WHEN FormNumber = '100100' THEN 'BS' ELSE 'Both' END
+WHERE ReportStatus IS NULL AND IsTupple = 0 AND FormNumber <> '400100';
+CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'GetSYFormListCustom' THEN
+        OPEN c FOR SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.tblSYFormMaster1415 M
+            WHERE M.IsTupple = 0 AND coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid)
+                AND D.nClientId = clientid AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormNumber LIMIT 1),
+                M.ReportStatus) IN (reporttype, 'Both')
+            ORDER BY M.FormNumber;
+        RETURN NEXT c;
+    END IF;
+END $$;
+
+CREATE OR REPLACE FUNCTION dbo.spSYDocExport1415(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnDocExport('tblsyformdetail1415', 'tblsyformmaster1415', 'tblsynewfootnote', 'tblsynewtextblock', 'AND D.status <> ''O''',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear1415(scyear), nisconsolidate, parentchildlist)
+$$;
+
+-- A tuple form's records of the year (one column of the report each).
+CREATE OR REPLACE FUNCTION dbo.spSYTuppleExport1415(nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor;
+BEGIN
+    OPEN c FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4 ORDER BY nId',
+        lower(tablename)) USING ucompid, nclientid, scyear, nisconsolidate;
+    RETURN NEXT c;
+END $$;
+
+-- The remuneration tuple as the report reads it (tblSYFormMaster1415.DisplayTableName of 300701): its records with
+-- the director's name and DIN.
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector300701 AS
+SELECT T.*, D.DirectorFirstName, D.DirectorMiddleName, D.DirectorLastName, D.DIN FROM dbo.tblSYnew300701 T
+LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+
+-- C&I 2011-12 to 2013-14 (tblSYFormMaster/tblSYFormDetail, tblSY<form>, tblSYFootNote, tblSYTextBlock): the same.
+CREATE OR REPLACE FUNCTION dbo.spSYDocExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnDocExport('tblsyformdetail', 'tblsyformmaster', 'tblsyfootnote', 'tblsytextblock', '',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear(scyear), nisconsolidate, parentchildlist)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spSYTuppleExport(nclientid integer DEFAULT NULL, ucompid uuid DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
+$$;
+
+-- 2010-2011 (tblMCAStracture, tblMCA<form>, tblMCAFootNote by tag name): the same rows, headed by the form's first
+-- (abstract) row. The forms of the Custom Report page's list for that year, with the report each goes in; the
+-- principal products tuple that the profit and loss report writes after the general information.
+INSERT INTO dbo.tblCustomMaster (FormId, FormName, Status) VALUES ('610000', 'General information', ''), ('100000', 'Balance sheet', 'BS'),
+    ('200000', 'Profit and loss account', 'PL') ON CONFLICT DO NOTHING;
+CREATE TABLE IF NOT EXISTS dbo.tblMCA610000_DisclosureOfPrincipalProductOrServicesAbstract (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, nClientId integer NOT NULL, sFinYear varchar(20) NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0, uInsertBy integer, dInsertDate timestamp DEFAULT now()
+);
+CREATE OR REPLACE FUNCTION dbo.spDocExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE pyear varchar := dbo.fnSYPreviousYear(scyear); cond text := '';
+    note text := '(SELECT F.TagValue FROM dbo.tblMCAFootNote F WHERE F.uCompID = $1 AND F.nClientId = $2 AND F.sFinYear = %s AND F.nIsConsolidate = $4 AND F.FormId = S.FormName AND F.TagName = S.Name LIMIT 1)';
+BEGIN
+    IF to_regclass('dbo.' || quote_ident(lower(tablename))) IS NULL THEN RETURN; END IF;
+    IF coalesce(parentchildlist, '') ~ '^[0-9, ]*[0-9][0-9, ]*$' THEN cond := ' AND S.nID NOT IN (' || parentchildlist || ')'; END IF;
+    RETURN QUERY EXECUTE format('SELECT q.l, q.c, q.p, q.cf, q.pf, NULL::text, NULL::text, q.d, q.a FROM (
+            SELECT 0 AS o, (SELECT replace(btrim(H.Label), '' [Abstract]'', '''') FROM dbo.tblMCAStracture H WHERE H.FormName = $6 AND H.TableName = $7
+                ORDER BY H.nID LIMIT 1)::text AS l, NULL::text AS c, NULL::text AS p, NULL::text AS cf, NULL::text AS pf, NULL::text AS d, NULL::text AS a
+            UNION ALL
+            SELECT S.nID, S.Label::text, to_jsonb(C) ->> lower(S.FieldName), to_jsonb(P) ->> lower(S.FieldName), %2$s, %3$s, S.DataType::text, S.Abstract::text
+            FROM dbo.tblMCAStracture S
+            LEFT JOIN dbo.%1$I C ON C.uCompID = $1 AND C.nClientId = $2 AND C.sFinYear = $3 AND C.nIsConsolidate = $4
+            LEFT JOIN dbo.%1$I P ON P.uCompID = $1 AND P.nClientId = $2 AND P.sFinYear = $5 AND P.nIsConsolidate = $4
+            WHERE S.FormName = $6 AND S.TableName = $7 AND S.DisplayinReport = 1 %4$s) q
+        WHERE EXISTS (SELECT 1 FROM dbo.%1$I R WHERE R.uCompID = $1 AND R.nClientId = $2 AND R.sFinYear IN ($3, $5) AND R.nIsConsolidate = $4)
+        ORDER BY q.o', lower(tablename), format(note, '$3'), format(note, '$5'), cond)
+        USING ucompid, nclientid, scyear, nisconsolidate, pyear, formname, tablename;
+END $$;
+
+-- Cost audit (J45): the cost audit report (COST) and the compliance report (COM) take the forms whose ReportStatus is the
+-- report or Both, tuple forms with them (the CA report classes write only the listed forms). The report list and the form
+-- rows read the 2014-15 taxonomy (tblCAFormMaster1415, tblCAnew<form>) for 2014-15 and later years, as the classes read
+-- the company's general information.
+ALTER TABLE dbo.tblCAFormMaster ADD COLUMN IF NOT EXISTS ReportStatus varchar(10);
+ALTER TABLE dbo.tblCAFormMaster1415 ADD COLUMN IF NOT EXISTS ReportStatus varchar(10);
+UPDATE dbo.tblCAFormMaster SET ReportStatus = CASE WHEN FormNumber IN ('100100', '100101') THEN 'Both' ELSE 'COST' END WHERE ReportStatus IS NULL;
+UPDATE dbo.tblCAFormMaster1415 SET ReportStatus = CASE WHEN FormNumber = '100100' THEN 'Both' ELSE 'COST' END WHERE ReportStatus IS NULL;
+CREATE OR REPLACE FUNCTION dbo.fnCAIs1415(y varchar) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$
+    SELECT y IN ('20142015', '2015-2016') OR left(y, 4)::int > 2015 $$;
+CREATE OR REPLACE FUNCTION dbo.spCACustomReportlist(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action IN ('GetCAFormListCustom', 'GetCAFormListCustomForExcel') THEN
+        OPEN c FOR EXECUTE format('SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.%I M
+            WHERE M.ReportStatus IN ($1, ''Both'') ORDER BY M.FormNumber',
+            CASE WHEN dbo.fnCAIs1415(finyear) THEN 'tblcaformmaster1415' ELSE 'tblcaformmaster' END) USING reporttype;
+        RETURN NEXT c;
+    END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spCACustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spCACustomReportlist(action, reporttype, compid, clientid, finyear, isconsolidated)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCADocExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT f.* FROM (SELECT dbo.fnCAIs1415(scyear) AS n) y, dbo.fnDocExport(CASE WHEN y.n THEN 'tblcaformdetail1415' ELSE 'tblcaformdetail' END,
+        CASE WHEN y.n THEN 'tblcaformmaster1415' ELSE 'tblcaformmaster' END, CASE WHEN y.n THEN 'tblcafootnote1415' ELSE 'tblcafootnote' END,
+        CASE WHEN y.n THEN 'tblcatextblock1415' ELSE 'tblcatextblock' END, '',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear(scyear), nisconsolidate, parentchildlist) f
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCADocExport1415(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS TABLE (Label text, CurrentYear text, PreviousYear text, CYFootNote text, PYFootNote text, CYTextBlock text,
+    PYTextBlock text, DataType text, Shade text) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnDocExport('tblcaformdetail1415', 'tblcaformmaster1415', 'tblcafootnote1415', 'tblcatextblock1415', '',
+        formname, tablename, ucompid, nclientid, scyear, dbo.fnSYPreviousYear(scyear), nisconsolidate, parentchildlist)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCATuppleExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
+$$;
+CREATE OR REPLACE FUNCTION dbo.spCATuppleExport1415(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$
+    SELECT dbo.spSYTuppleExport1415(nclientid, ucompid, scyear, nisconsolidate, formname, tablename)
+$$;
+
+-- Menu: the export pages under Reports, with the Id each passes (PDF/Word, profit and loss/balance sheet).
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (4050, 200, 'Export PDF (Profit and Loss)', '~/Forms/frmSYExportDocx1415.aspx?Id=PPL', 'CI', 'New'),
+    (4051, 200, 'Export PDF (Balance Sheet)', '~/Forms/frmSYExportDocx1415.aspx?Id=PBS', 'CI', 'New'),
+    (4052, 200, 'Export Word (Profit and Loss)', '~/Forms/frmSYExportDocx1415.aspx?Id=WPL', 'CI', 'New'),
+    (4053, 200, 'Export Word (Balance Sheet)', '~/Forms/frmSYExportDocx1415.aspx?Id=WBS', 'CI', 'New'),
+    (4054, 200, 'Export PDF (Profit and Loss)', '~/Forms/frmSYExportDocx.aspx?Id=PPL', 'CI', 'SY'),
+    (4055, 200, 'Export PDF (Balance Sheet)', '~/Forms/frmSYExportDocx.aspx?Id=PBS', 'CI', 'SY'),
+    (4056, 200, 'Export Word (Profit and Loss)', '~/Forms/frmSYExportDocx.aspx?Id=WPL', 'CI', 'SY'),
+    (4057, 200, 'Export Word (Balance Sheet)', '~/Forms/frmSYExportDocx.aspx?Id=WBS', 'CI', 'SY'),
+    (4058, 200, 'Export PDF (Profit and Loss)', '~/Forms/FrmExportDocx.aspx?Id=PPL', 'CI', 'MCA'),
+    (4059, 200, 'Export PDF (Balance Sheet)', '~/Forms/FrmExportDocx.aspx?Id=PBS', 'CI', 'MCA'),
+    (4060, 200, 'Export Word (Profit and Loss)', '~/Forms/FrmExportDocx.aspx?Id=WPL', 'CI', 'MCA'),
+    (4061, 200, 'Export Word (Balance Sheet)', '~/Forms/FrmExportDocx.aspx?Id=WBS', 'CI', 'MCA'),
+    (4062, 200, 'Export PDF (Cost Audit)', '~/Forms/frmCAExportDocx.aspx?Id=PCOST', 'CA', 'Old'),
+    (4063, 200, 'Export PDF (Compliance)', '~/Forms/frmCAExportDocx.aspx?Id=PCOM', 'CA', 'Old'),
+    (4064, 200, 'Export Word (Cost Audit)', '~/Forms/frmCAExportDocx.aspx?Id=WCOST', 'CA', 'Old'),
+    (4065, 200, 'Export Word (Compliance)', '~/Forms/frmCAExportDocx.aspx?Id=WCOM', 'CA', 'Old'),
+    (4066, 200, 'Export PDF (Cost Audit)', '~/Forms/frmCAExportDocx1415.aspx?Id=PCOST', 'CA', 'New'),
+    (4067, 200, 'Export PDF (Compliance)', '~/Forms/frmCAExportDocx1415.aspx?Id=PCOM', 'CA', 'New'),
+    (4068, 200, 'Export Word (Cost Audit)', '~/Forms/frmCAExportDocx1415.aspx?Id=WCOST', 'CA', 'New'),
+    (4069, 200, 'Export Word (Compliance)', '~/Forms/frmCAExportDocx1415.aspx?Id=WCOM', 'CA', 'New')
 ON CONFLICT DO NOTHING;
