@@ -30,7 +30,8 @@ FRESH=0; BG=0
 for a in "$@"; do case $a in --fresh) FRESH=1;; --background) BG=1;; esac; done
 
 stop_all
-[ $FRESH = 1 ] && rm -rf "$RUN"
+# a fresh start also drops the files the site wrote in attachments/ (reports, backups, uploads) before
+[ $FRESH = 1 ] && { rm -rf "$RUN"; find "$SITE/attachments" -mindepth 1 ! -name .gitkeep -delete 2>/dev/null; }
 mkdir -p "$RUN/logs"
 [ "$(id -u)" = 0 ] && chown postgres "$RUN" "$RUN/logs" && chmod 755 "$RUN"
 
