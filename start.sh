@@ -9,7 +9,7 @@
 #   ./start.sh              build if needed, start, wait
 #   ./start.sh --background start and return (used by test.sh)
 #   ./start.sh stop         stop what a --background start left running
-#   ./start.sh --fresh ...  begin with an empty database server
+#   ./start.sh --fresh ...  begin with an empty database server and an empty attachments folder
 set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
 # Another instance (a checkout of its own, or a copy of the site) can be run by setting RUN and the ports (SITE too for a copy).
