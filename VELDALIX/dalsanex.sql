@@ -4619,3 +4619,218 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3002, 160, 'Excel Add-in', '~/Forms/frmImportExcelNew1415.aspx', 'CI', 'New'),
     (3003, 160, 'Excel Import', '~/Forms/frmCAExcelImport.aspx', 'CA', NULL)
 ON CONFLICT DO NOTHING;
+
+-- ===== Non-financial data from another company (J32) and merging companies for a consolidated report (J33) =====
+-- FrmImportNonFinancialData(1415) copy forms (auditors' and directors' reports, policies, events after the balance
+-- sheet date) of one company and nature of report into another; frmSYMergeData(1415) and frmMergePg add up the forms
+-- of several companies into one company's (consolidated) return.
+
+-- The directors' report of the 1415 taxonomy (form 400400): a line item beside its table of directors signing it.
+ALTER TABLE dbo.tblSYnew400400 ADD COLUMN IF NOT EXISTS DescriptionOfStateOfCompaniesAffair varchar(4000);
+INSERT INTO dbo.tblSYFormDetail1415 (nID, FormNameID, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear,
+    NSPrefix, PeriodType, Abstract)
+OVERRIDING SYSTEM VALUE VALUES (3592, '400400', 3, 1, 'DescriptionOfStateOfCompaniesAffair', 'DescriptionOfStateOfCompaniesAffair',
+    'Description of state of companies affair', 'Element', 'String', 'c', 'in-gaap', 'duration', 0)
+ON CONFLICT DO NOTHING;
+
+-- Replaces the rows of table t that wdst selects with copies of those wsrc selects, as rows of the given company and
+-- nature of report (the year and the other columns as in the copied row); nothing when wsrc selects none.
+CREATE OR REPLACE FUNCTION dbo.fnReplaceClientRows(t varchar, wsrc text, wdst text, ucompid uuid, nclientid integer,
+    nisconsolidate integer, uinsertby integer) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE cols text; n integer;
+BEGIN
+    t := lower(t);
+    IF to_regclass('dbo.' || quote_ident(t)) IS NULL THEN RETURN; END IF;
+    EXECUTE format('SELECT count(*) FROM dbo.%I WHERE %s', t, wsrc) INTO n;
+    IF n = 0 THEN RETURN; END IF;
+    SELECT string_agg(quote_ident(c.column_name), ', ' ORDER BY c.ordinal_position) INTO cols FROM information_schema.columns c
+    WHERE c.table_schema = 'dbo' AND c.table_name = t AND c.column_name NOT IN ('nid', 'ucompid', 'nclientid', 'nisconsolidate', 'uinsertby', 'dinsertdate');
+    EXECUTE format('CREATE TEMP TABLE tmpReplaceRows ON COMMIT DROP AS SELECT %s FROM dbo.%I WHERE %s', cols, t, wsrc);
+    EXECUTE format('DELETE FROM dbo.%I WHERE %s', t, wdst);
+    EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, nIsConsolidate, uInsertBy, %s) SELECT $1, $2, $3, $4, %s FROM tmpReplaceRows', t, cols, cols)
+        USING ucompid, nclientid, nisconsolidate, uinsertby;
+    DROP TABLE tmpReplaceRows;
+END $$;
+
+-- Copies the forms of TableName (their tables, joined by commas) of a company's year and nature of report into another
+-- company's: each form's table, the tables of its tuple forms (GridTable rows of the form name them; of a 2011 form
+-- tblMCA<form>, the tables tblMCA<form>_<tuple>) and the form's own text blocks and footnotes (nPId 0). A company is
+-- not copied onto itself.
+CREATE OR REPLACE FUNCTION dbo.fnImportNonFinancialData(tablename text, master varchar, detail varchar, prefix varchar, textblock varchar,
+    footnote varchar, fromclientid integer, fromconsolidated integer, toclientid integer, toconsolidated integer, cyear varchar,
+    insertby integer) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE t text; f varchar; u text; comp uuid; src text; dst text; tuples text[];
+BEGIN
+    IF fromclientid = toclientid AND fromconsolidated = toconsolidated THEN RETURN; END IF;
+    SELECT C.uCompID INTO comp FROM dbo.tblClientMaster C WHERE C.nClientId = toclientid;
+    src := format('nClientId = %s AND sFinYear = %L AND nIsConsolidate = %s', fromclientid, cyear, fromconsolidated);
+    dst := format('nClientId = %s AND sFinYear = %L AND nIsConsolidate = %s', toclientid, cyear, toconsolidated);
+    FOREACH t IN ARRAY string_to_array(lower(tablename), ',') LOOP
+        t := trim(t);
+        f := substr(t, length(prefix) + 1);
+        IF prefix = 'tblmca' THEN
+            tuples := ARRAY(SELECT X.table_name::text FROM information_schema.tables X WHERE X.table_schema = 'dbo' AND X.table_name LIKE t || '\_%');
+        ELSE
+            EXECUTE format('SELECT array_agg(lower(M.InsertTableName)) FROM dbo.%I D JOIN dbo.%I M ON M.FormNumber = D.FieldName '
+                'WHERE D.FormNameID = $1 AND D.ElementType = ''GridTable''', detail, master) INTO tuples USING f;
+        END IF;
+        FOREACH u IN ARRAY t || coalesce(tuples, '{}') LOOP
+            PERFORM dbo.fnReplaceClientRows(u, src, dst, comp, toclientid, toconsolidated, insertby);
+        END LOOP;
+        FOREACH u IN ARRAY ARRAY[textblock, footnote] LOOP
+            CONTINUE WHEN u IS NULL;
+            PERFORM dbo.fnReplaceClientRows(u, src || format(' AND FormId = %L AND nPId = 0', f), dst || format(' AND FormId = %L AND nPId = 0', f),
+                comp, toclientid, toconsolidated, insertby);
+        END LOOP;
+    END LOOP;
+END $$;
+
+-- The 2014-15 (and later) C&I forms (tblsynew<form>); spImportOneClientToAnother(1415): the 2011 forms (tblMCA<form>).
+CREATE OR REPLACE FUNCTION dbo.spSYImportNonFinancialData1415(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, 'tblsyformmaster1415', 'tblsyformdetail1415', 'tblsynew', 'tblsynewtextblock', 'tblsynewfootnote',
+        fromclientid, fromconsolidated, toclientid, toconsolidated, cyear, insertby) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYImportNonFinancialData(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, 'tblsyformmaster', 'tblsyformdetail', 'tblsy', 'tblsytextblock', 'tblsyfootnote',
+        fromclientid, fromconsolidated, toclientid, toconsolidated, cyear, insertby) $$;
+CREATE OR REPLACE FUNCTION dbo.spImportOneClientToAnother1415(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, NULL, NULL, 'tblmca', NULL, NULL, fromclientid, fromconsolidated, toclientid, toconsolidated,
+        cyear, insertby) $$;
+CREATE OR REPLACE FUNCTION dbo.spImportOneClientToAnother(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, NULL, NULL, 'tblmca', NULL, NULL, fromclientid, fromconsolidated, toclientid, toconsolidated,
+        cyear, insertby) $$;
+
+-- Merging (Action MergeData): for each table of TableNameALL, the rows Query selects (" OR (uCompId = .. AND nClientId = ..
+-- AND sFinYear = .. AND nIsConsolidate = ..)", one clause a company, the destination's own row too unless the user
+-- overwrites) are added up into the destination's row of the year, which they replace: numbers summed, other values the
+-- greatest. The share capital form (<prefix>200100, added by the page when the destination is one of the companies)
+-- takes that company's (nClientIdFrom) rows only. The forms' footnotes of the companies FootNoteQuery selects are added
+-- to the destination's (FootNoteOverwrite 1: in their place). T0 comp: true, false when it failed.
+CREATE OR REPLACE FUNCTION dbo.fnMergeData(tablenameall text, prefix varchar, footnote varchar, desclientid integer, nclientidfrom varchar,
+    desisconsolidated integer, desfinyear varchar, descompid uuid, desinsertby integer, query text, footnotequery text,
+    footnoteoverwrite varchar) RETURNS TABLE (comp boolean) LANGUAGE plpgsql AS $$
+DECLARE t text; w text; cols text; vals text; n integer; forms text := ''; dst text;
+BEGIN
+    dst := format('uCompID = %L AND nClientId = %s AND sFinYear = %L AND nIsConsolidate = %s', descompid, desclientid, desfinyear, desisconsolidated);
+    FOREACH t IN ARRAY string_to_array(lower(tablenameall), ',') LOOP
+        t := trim(t);
+        CONTINUE WHEN to_regclass('dbo.' || quote_ident(t)) IS NULL;
+        forms := forms || format(',%L', substr(t, length(prefix) + 1));
+        w := '(false ' || coalesce(query, '') || ')';
+        IF t = prefix || '200100' AND coalesce(nclientidfrom, '0') <> '0' THEN w := w || ' AND nClientId = ' || nclientidfrom::int; END IF;
+        SELECT string_agg(quote_ident(c.column_name), ', ' ORDER BY c.ordinal_position),
+               string_agg(CASE WHEN c.data_type IN ('numeric', 'integer', 'bigint', 'smallint', 'real', 'double precision') THEN 'sum('
+                               WHEN c.data_type = 'boolean' THEN 'bool_or(' ELSE 'max(' END || quote_ident(c.column_name) || ') AS ' || quote_ident(c.column_name),
+                          ', ' ORDER BY c.ordinal_position)
+          INTO cols, vals FROM information_schema.columns c WHERE c.table_schema = 'dbo' AND c.table_name = t
+          AND c.column_name NOT IN ('nid', 'ucompid', 'nclientid', 'sfinyear', 'nisconsolidate', 'uinsertby', 'dinsertdate');
+        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE %s', t, w) INTO n;
+        CONTINUE WHEN n = 0 OR cols IS NULL;
+        EXECUTE format('CREATE TEMP TABLE tmpMergeData ON COMMIT DROP AS SELECT %s FROM dbo.%I WHERE %s', vals, t, w);
+        EXECUTE format('DELETE FROM dbo.%I WHERE %s', t, dst);
+        EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, sFinYear, nIsConsolidate, uInsertBy, %s) SELECT $1, $2, $3, $4, $5, * FROM tmpMergeData', t, cols)
+            USING descompid, desclientid, desfinyear, desisconsolidated, desinsertby;
+        DROP TABLE tmpMergeData;
+    END LOOP;
+    IF forms <> '' AND to_regclass('dbo.' || footnote) IS NOT NULL THEN
+        forms := 'FormId IN (' || substr(forms, 2) || ') AND coalesce(nPId, 0) = 0';
+        IF footnoteoverwrite = '1' THEN EXECUTE format('DELETE FROM dbo.%I WHERE %s AND %s', footnote, dst, forms); END IF;
+        IF coalesce(footnotequery, '') <> '' THEN
+            PERFORM dbo.fnReplaceClientRows(footnote, '(false ' || footnotequery || ') AND ' || forms, 'false', descompid, desclientid,
+                desisconsolidated, desinsertby);
+        END IF;
+    END IF;
+    RETURN QUERY SELECT true;
+EXCEPTION WHEN OTHERS THEN
+    RETURN QUERY SELECT false;
+END $$;
+
+-- The forms offered for merging (GetRecord: FormName the form number, Label its name, TableName its table): the forms
+-- with amounts that are not tuple forms, without the share capital note (the page adds it itself). spSYMergeData: the
+-- pre-2014-15 forms (tblSY<form>); spMergeData: the 2011 forms (tblMCA<form>).
+CREATE OR REPLACE FUNCTION dbo.spSYMergeData1415(action varchar DEFAULT NULL, tablenameall text DEFAULT NULL, desclientid integer DEFAULT NULL,
+    nclientidfrom varchar DEFAULT NULL, desisconsolidated integer DEFAULT NULL, desfinyear varchar DEFAULT NULL, descompid uuid DEFAULT NULL,
+    desinsertby integer DEFAULT NULL, query text DEFAULT NULL, footnotequery text DEFAULT NULL, footnoteoverwrite varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; ok boolean;
+BEGIN
+    IF action = 'GetRecord' THEN
+        OPEN c FOR SELECT M.FormNumber AS FormName, M.FormName AS Label, M.InsertTableName AS TableName FROM dbo.tblSYFormMaster1415 M
+            WHERE M.IsTupple = 0 AND M.FormNumber <> '200100' AND EXISTS (SELECT 1 FROM dbo.tblSYFormDetail1415 D
+                WHERE D.FormNameID = M.FormNumber AND D.DataType LIKE 'Monetary%') ORDER BY M.FormNumber;
+    ELSIF action = 'MergeData' THEN
+        SELECT m.comp INTO ok FROM dbo.fnMergeData(tablenameall, 'tblsynew', 'tblsynewfootnote', desclientid, nclientidfrom, desisconsolidated,
+            desfinyear, descompid, desinsertby, query, footnotequery, footnoteoverwrite) m;
+        OPEN c FOR SELECT ok AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spSYMergeData(action varchar DEFAULT NULL, tablenameall text DEFAULT NULL, desclientid integer DEFAULT NULL,
+    nclientidfrom varchar DEFAULT NULL, desisconsolidated integer DEFAULT NULL, desfinyear varchar DEFAULT NULL, descompid uuid DEFAULT NULL,
+    desinsertby integer DEFAULT NULL, query text DEFAULT NULL, footnotequery text DEFAULT NULL, footnoteoverwrite varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; ok boolean;
+BEGIN
+    IF action = 'GetRecord' THEN
+        OPEN c FOR SELECT M.FormNumber AS FormName, M.FormName AS Label, M.InsertTableName AS TableName FROM dbo.tblSYFormMaster M
+            WHERE M.IsTupple = 0 AND M.FormNumber <> '200100' AND EXISTS (SELECT 1 FROM dbo.tblSYFormDetail D
+                WHERE D.FormNameId = M.FormNumber AND D.DataType LIKE 'Monetary%') ORDER BY M.FormNumber;
+    ELSIF action = 'MergeData' THEN
+        SELECT m.comp INTO ok FROM dbo.fnMergeData(tablenameall, 'tblsy', 'tblsyfootnote', desclientid, nclientidfrom, desisconsolidated,
+            desfinyear, descompid, desinsertby, query, footnotequery, footnoteoverwrite) m;
+        OPEN c FOR SELECT ok AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+-- The 2011 forms' elements are the rows of tblMCAStracture (the form's name: its heading row).
+CREATE OR REPLACE FUNCTION dbo.spMergeData(action varchar DEFAULT NULL, nclientidform varchar DEFAULT NULL, sfinyearform varchar DEFAULT NULL,
+    ucompidfrom uuid DEFAULT NULL, isconsolidatedform varchar DEFAULT NULL, tablenameall text DEFAULT NULL, desclientid integer DEFAULT NULL,
+    desisconsolidated integer DEFAULT NULL, desfinyear varchar DEFAULT NULL, descompid uuid DEFAULT NULL, desinsertby integer DEFAULT NULL,
+    query text DEFAULT NULL, footnotequery text DEFAULT NULL, footnoteoverwrite varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; ok boolean;
+BEGIN
+    IF action = 'GetRecord' THEN
+        OPEN c FOR SELECT S.FormName, (SELECT regexp_replace(H.Label, ' \[Abstract\]$', '') FROM dbo.tblMCAStracture H
+                WHERE H.FormName = S.FormName ORDER BY H.nID LIMIT 1) AS Label, S.TableName
+            FROM dbo.tblMCAStracture S WHERE lower(S.TableName) = 'tblmca' || S.FormName GROUP BY S.FormName, S.TableName
+            HAVING bool_or(S.DataType = 'monetary') ORDER BY S.FormName;
+    ELSIF action = 'MergeData' THEN
+        SELECT m.comp INTO ok FROM dbo.fnMergeData(tablenameall, 'tblmca', 'tblmcafootnote', desclientid, NULL, desisconsolidated,
+            desfinyear, descompid, desinsertby, query, footnotequery, footnoteoverwrite) m;
+        OPEN c FOR SELECT ok AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- Derived figures (clsCheckValidation.AutoUpdate, after a merge of the 2011 forms): the calculated elements of the
+-- return's balance sheet (BS) or profit and loss (PL) forms that are sums and differences of the form's own elements
+-- (CalculationValue 'A+B-C', the pre-2014-15 forms, tblSYFormMaster.ReportStatus; the 2011 forms have none here),
+-- worked out again from the saved values.
+CREATE OR REPLACE FUNCTION dbo.spAutoUpdate(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, uinsertby integer DEFAULT NULL, reporttype varchar DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE r record;
+BEGIN
+    FOR r IN SELECT lower(M.InsertTableName) AS t, lower(D.FieldName) AS f, D.CalculationValue AS v FROM dbo.tblSYFormMaster M
+        JOIN dbo.tblSYFormDetail D ON D.FormNameId = M.FormNumber
+        WHERE M.ReportStatus IN (reporttype, 'Both') AND D.CalculationValue ~ '^[A-Za-z0-9]+([+-][A-Za-z0-9]+)*$' ORDER BY M.FormNumber, D.ControlID LOOP
+        EXECUTE format('UPDATE dbo.%I SET %I = %s WHERE uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4', r.t, r.f,
+            regexp_replace(r.v, '([A-Za-z0-9]+)', 'coalesce(\1, 0)', 'g')) USING ucompid, nclientid, sfinyear, nisconsolidate;
+    END LOOP;
+END $$;
+
+-- Menu (Import): the non-financial data of another company and the merging, in each taxonomy's years.
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu, sPermission) VALUES
+    (3200, 160, 'Data Import from other Company', '~/Forms/FrmImportNonFinancialData1415.aspx', 'CI', 'New', 'Data Import from other Company'),
+    (3201, 160, 'Data Import from other Company', '~/Forms/FrmImportNonFinancialData.aspx', 'CI', 'Old', 'Data Import from other Company'),
+    (3202, 160, 'Merge Companies', '~/Forms/frmSYMergeData1415.aspx', 'CI', 'New', NULL),
+    (3203, 160, 'Merge Companies', '~/Forms/frmSYMergeData.aspx', 'CI', 'SY', NULL),
+    (3204, 160, 'Merge Companies', '~/Forms/frmMergePg.aspx', 'CI', 'MCA', NULL)
+ON CONFLICT DO NOTHING;

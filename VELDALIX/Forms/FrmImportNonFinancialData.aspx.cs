@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using BLayer;
 using System.Collections;
-using ClsLib;
 
 public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
 {
