@@ -9,11 +9,11 @@ namespace WebExcelToHTMLConvertor
     public static class ExcelToHTML
     {
         /// <summary>Lists the workbook's worksheets and chart sheets in the drop-down as "Name*WorkSheet" and "Name*Chart",
-        /// the form btnDisplay_Click splits: the first is selected, or with bSelectFirst false "Select One" comes first.</summary>
-        public static void GetListofSheetsAndCharts(string strFileName, bool bSelectFirst, DropDownList ddl)
+        /// the form btnDisplay_Click splits; with bSelectOne "Select One" comes first, so that picking any sheet posts back.</summary>
+        public static void GetListofSheetsAndCharts(string strFileName, bool bSelectOne, DropDownList ddl)
         {
             ddl.Items.Clear();
-            if (!bSelectFirst) ddl.Items.Add(new ListItem("Select One", "0"));
+            if (bSelectOne) ddl.Items.Add(new ListItem("Select One"));
             string sExt = Path.GetExtension(strFileName).ToLowerInvariant();
             if (sExt == ".xlsx" || sExt == ".xlsm")
             {
