@@ -282,7 +282,8 @@ sealed class Session : IRewriteContext
             }
             else if (r.FieldCount > 0)
             {
-                var rs = Backend.Read(r, Rename, schemaOnly);
+                // a table's columns (SqlBulkCopy's FMTONLY query) in the case that table declares them, as SQL Server keeps it
+                var rs = Backend.Read(r, fmtTable == "" ? Rename : n => Rename(fmtTable.Split('.').Last() + "." + n) ?? Rename(n), schemaOnly);
                 foreach (var c in rs.Cols) if (fmtId != "" && c.Name.Equals(fmtId, StringComparison.OrdinalIgnoreCase)) c.Flags |= 0x10;
                 Send(rs);
             }
@@ -502,7 +503,7 @@ sealed class Session : IRewriteContext
 
     void Proc(string fullName, List<(string name, string expr)> args, List<string> rpcOutputs)
     {
-        string name = fullName.Split('.').Last().Trim('[', ']').ToLowerInvariant();
+        string name = fullName.Split('.').Last().Trim().Trim('[', ']').ToLowerInvariant(); // SQL Server ignores a name's trailing spaces
         switch (name)
         {
             case "sp_tablecollations_100": Collations(Eval("SELECT " + args[0].expr)?.ToString() ?? ""); return;

@@ -15,5 +15,17 @@ namespace BLayer
         {
             return DCDC.ExecuteQuery<DbLayer.tblSY400100>("SELECT * FROM dbo.tblSY400100 WHERE uCompID = {0} AND nClientId = {1} AND sFinYear = {2}", uCompID, nClientId, sFinYear).FirstOrDefault() ?? new DbLayer.tblSY400100();
         }
+
+        /// <summary>Saves the general information of a return of the 2011-14 taxonomy (form 400100).</summary>
+        public void SaveGeneralInformation(ClsCpGeneralInformation cp)
+        {
+            clsFormRecord.Save("tblSY400100", cp);
+        }
+
+        /// <summary>Adds a product or service category record (form 400101); returns its nId (the footnotes' nPid).</summary>
+        public int SaveGeneralInformation400101New(ClsCpGeneralInformation400101 cp)
+        {
+            return clsFormRecord.Insert("tblSY400101", cp);
+        }
     }
 }

@@ -399,6 +399,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
         dt1.Columns.Add("Value", typeof(string));
         dt1.Columns.Add("ReportType", typeof(string));
         dt1.Columns.Add("TagId", typeof(string));
+        foreach (string sColumn in new[] { "ContextRef", "AxisName", "AxisName1", "AxisName2", "AxisName3", "AxisName4", "AxisName5" }) dt1.Columns.Add(sColumn, typeof(string));
         #endregion
         obj = new clsDBOperation();
         hstParameters.Clear();

@@ -1,6 +1,7 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" ValidateRequest="false"
-    CodeFile="frmsyxbrlimport.aspx.cs" Inherits="forms_frmsyxbrlimport"
+    Inherits="forms_frmsyxbrlimport"
     Theme="skinfile" EnableViewState="true" ViewStateMode="Enabled" ViewStateEncryptionMode="Always" %>
+<%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajaxToolkit" %>
 
 
 <asp:Content ID="Content1" runat="Server" ContentPlaceHolderID="ContentPlaceHolder1">
