@@ -82,4 +82,34 @@ public class R6XbrlImportTests
         var pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Equal("900", Value(pl, "GALNELIO_RevenueFromOperations"));
     }
+
+    [Fact]
+    public async Task J31_FileThatIsNotAnInstanceRefused()
+    {
+        var b = await Company();
+        var p = await FromMenu(b, "XBRL Import");
+        // a file of another kind is not taken; nor is a file with the .xml name that is no XML, or XML that is no instance
+        Assert.Contains("Please Select Any XML File", Message(await Upload(b, p, "financial-statements.txt", Instance())));
+        Assert.Contains("Financial Statements: Wrong XML File !", Message(await Upload(b, p, "financial-statements.xml", "Balance sheet, 2015-16"u8.ToArray())));
+        var other = await Upload(b, p, "financial-statements.xml", "<?xml version=\"1.0\"?><report><CorporateIdentityNumber>U74999MH2016PTC600091</CorporateIdentityNumber></report>"u8.ToArray());
+        Assert.Contains("Financial Statements: Wrong XML File ! XBRL start Tag Not match", Message(other));
+        Assert.DoesNotContain("s('block')", other.Html); // no confirmation asked
+    }
+
+    [Fact]
+    public async Task J31_InstanceOfAnotherCompanyOrYearNotImported()
+    {
+        var b = await Company();
+        var p = await FromMenu(b, "XBRL Import");
+        // another company's instance is refused at once
+        var other = await Upload(b, p, "financial-statements.xml", Instance("U74999MH2016PTC600092"));
+        Assert.Contains("Financial Statements: CIN Number Not Match !", Message(other));
+        Assert.DoesNotContain("s('block')", other.Html);
+        // the company's instance of the year before is refused once confirmed; nothing lands in the forms
+        byte[] lastYear = System.Text.Encoding.UTF8.GetBytes(System.Text.Encoding.UTF8.GetString(Instance())
+            .Replace("2015-04-01", "2014-04-01").Replace("2016-03-31", "2015-03-31").Replace(">250000<", ">990000<"));
+        p = await b.PostBack(await Upload(b, p, "financial-statements.xml", lastYear), "btnOK");
+        Assert.Contains("Financial Year does not match !", Message(p));
+        Assert.NotEqual("990", Value(await FromMenu(b, "Balance Sheet"), "GALNELIO_ReservesAndSurplus"));
+    }
 }
