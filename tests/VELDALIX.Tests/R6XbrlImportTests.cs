@@ -33,13 +33,13 @@ public class R6XbrlImportTests
     /// <summary>The instance for the company and year, of another CIN when cin is given.</summary>
     static byte[] Instance(string cin = Cin) => System.Text.Encoding.UTF8.GetBytes(File.ReadAllText(Data("r6-financial-statements.xml")).Replace(Cin, cin));
 
-    /// <summary>Chooses the file as the financial statements (balance sheet box) and presses Import.</summary>
-    static async Task<Page> Upload(Browser b, Page p, string fileName, byte[] file)
+    /// <summary>Chooses the file in the box (on the import pages the financial statements' one) and presses the button.</summary>
+    static async Task<Page> Upload(Browser b, Page p, string fileName, byte[] file, string box = "fuBalanceSheet", string button = "btnImport")
     {
         var form = new MultipartFormDataContent();
         foreach (var kv in p.Fields()) form.Add(new StringContent(kv.Value), kv.Key);
-        form.Add(new StringContent("Import"), p.Name("btnImport"));
-        form.Add(new ByteArrayContent(file), p.Name("fuBalanceSheet"), fileName);
+        form.Add(new StringContent("Press"), p.Name(button));
+        form.Add(new ByteArrayContent(file), p.Name(box), fileName);
         using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
         http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0");
         var r = await http.PostAsync(p.Url, form);
@@ -81,6 +81,9 @@ public class R6XbrlImportTests
         Assert.Equal(new[] { "Modify 2015-2016 EquitySharesMember 10000 100", "Modify 2015-2016 ShareCapitalMember 10000 100" }, Grid(note, "grv_200101"));
         var pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Equal("900", Value(pl, "GALNELIO_RevenueFromOperations"));
+        // the viewer lists the instance's facts as they stand in it
+        var viewer = await Upload(b, await FromMenu(b, "XBRL Viewer"), "r6-financial-statements.xml", Instance(), "ofdAttachment1", "BtnView");
+        Assert.Contains("I2015 ReservesAndSurplus 200000", Grid(viewer, "Datagrid1"));
     }
 
     [Fact]
@@ -111,5 +114,53 @@ public class R6XbrlImportTests
         p = await b.PostBack(await Upload(b, p, "financial-statements.xml", lastYear), "btnOK");
         Assert.Contains("Financial Year does not match !", Message(p));
         Assert.NotEqual("990", Value(await FromMenu(b, "Balance Sheet"), "GALNELIO_ReservesAndSurplus"));
+    }
+
+    /// <summary>A balance sheet instance of the earlier taxonomies: the company's general information (the element prefix
+    /// in-ca the pages look for), then facts of the year ending in year and of the year before.</summary>
+    static byte[] EarlierInstance(string cin, int year, string prefix, string facts)
+    {
+        string Ctx(string id, string period) => $"<xbrli:context id=\"{id}\"><xbrli:entity><xbrli:identifier scheme=\"http://www.mca.gov.in/CIN\">{cin}</xbrli:identifier></xbrli:entity><xbrli:period>{period}</xbrli:period></xbrli:context>";
+        string Gi(string name, string value) => $"<in-ca:{name} contextRef=\"D{year}\">{value}</in-ca:{name}>";
+        return System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><xbrli:xbrl xmlns:xbrli=\"http://www.xbrl.org/2003/instance\" xmlns:iso4217=\"http://www.xbrl.org/2003/iso4217\" "
+            + $"xmlns:in-ca=\"http://www.evrotec.org/in-ca\" xmlns:{prefix}=\"http://www.evrotec.org/{prefix}\">"
+            + Ctx($"D{year}", $"<xbrli:startDate>{year - 1}-04-01</xbrli:startDate><xbrli:endDate>{year}-03-31</xbrli:endDate>")
+            + Ctx($"I{year}", $"<xbrli:instant>{year}-03-31</xbrli:instant>") + Ctx($"I{year - 1}", $"<xbrli:instant>{year - 1}-03-31</xbrli:instant>")
+            + "<xbrli:unit id=\"INR\"><xbrli:measure>iso4217:INR</xbrli:measure></xbrli:unit>"
+            + Gi("CorporateIdentityNumber", cin) + Gi("DateOfStartOfReportingPeriod", $"{year - 1}-04-01") + Gi("DateOfEndOfReportingPeriod", $"{year}-03-31")
+            + Gi("NatureOfReportStandaloneConsolidated", "Standalone") + Gi("ContentOfReport", "Balance Sheet") + Gi("LevelOfRoundingUsedInFinancialStatements", "Thousands")
+            + facts.Replace("{p}", prefix).Replace("{y}", year.ToString()).Replace("{py}", (year - 1).ToString()) + "</xbrli:xbrl>");
+    }
+
+    [Fact]
+    public async Task J31_EarlierTaxonomies_InstanceImportedIntoTheirForms()
+    {
+        // 2013-14: the 2011-14 C&I taxonomy's import page
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "R6SY", "Xbrl Import Sy Private Limited", "U74999MH2012PTC600092", "CI", "2013-2014", "1");
+        var p = await FromMenu(b, "XBRL Import");
+        Assert.Contains("frmsyXBrlImport1314", p.Url.AbsolutePath);
+        p = await Upload(b, p, "balance-sheet.xml", EarlierInstance("U74999MH2012PTC600092", 2014, "in-gaap",
+            "<{p}:ReservesAndSurplus contextRef=\"I{y}\" unitRef=\"INR\" decimals=\"-3\">250000</{p}:ReservesAndSurplus>"
+            + "<{p}:ReservesAndSurplus contextRef=\"I{py}\" unitRef=\"INR\" decimals=\"-3\">200000</{p}:ReservesAndSurplus>"));
+        Assert.Equal("", Message(p));
+        p = await b.PostBack(p, "btnOK");
+        Assert.Contains("XBRL of 'Balance Sheet' Imported Successfully", Message(p));
+        var bs = await FromMenu(b, "Balance Sheet");
+        Assert.Equal(("250", "200"), (Value(bs, "GALNELIO_ReservesAndSurplus"), Value(bs, "GALNELIO_P_ReservesAndSurplus")));
+
+        // 2010-11: the first (2011) taxonomy's import page
+        await Flow.CompanyAndYear(b, "R6OLD", "Xbrl Import Old Private Limited", "U74999MH2011PTC600093", "CI", "2010-2011", "1");
+        p = await FromMenu(b, "XBRL Import");
+        Assert.Contains("FrmImportXML", p.Url.AbsolutePath);
+        p = await Upload(b, p, "balance-sheet.xml", EarlierInstance("U74999MH2011PTC600093", 2011, "in-gca",
+            "<{p}:ShareCapital contextRef=\"I{y}\" unitRef=\"INR\" decimals=\"-3\">150000</{p}:ShareCapital>"
+            + "<{p}:ShareCapital contextRef=\"I{py}\" unitRef=\"INR\" decimals=\"-3\">120000</{p}:ShareCapital>"));
+        Assert.Equal("", Message(p));
+        p = await b.PostBack(p, "btnOK");
+        Assert.Contains("Balance sheet XBRL Data Import successfully", Message(p));
+        bs = await FromMenu(b, "Balance Sheet");
+        string Old(string id) => WebUtility.HtmlDecode(bs.Doc.DocumentNode.Descendants().First(x => x.GetAttributeValue("name", "") == bs.Name(id)).GetAttributeValue("value", ""));
+        Assert.Equal(("150.00", "120.00"), (Old("txt_ShareCapital"), Old("txt_P_ShareCapital")));
     }
 }
