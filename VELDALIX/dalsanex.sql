@@ -3837,7 +3837,8 @@ CREATE OR REPLACE FUNCTION dbo.SP_ParentChild_Delete1415__400405(member varchar 
     tablename varchar DEFAULT NULL, uinsertby integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
     SELECT dbo.sp_ParentChilds1415__400405(member, member1, member2, axisname, axisname1, axisname2, ucompid, nclientid, sfinyear, nisconsolidate, formname, tablename, uinsertby) $$;
 
--- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons).
+-- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons;
+-- GetSYAllFootNoteDetail: the company's footnotes of the year and the previous year, for the instance).
 CREATE OR REPLACE FUNCTION dbo.spFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -3849,6 +3850,11 @@ BEGIN
         OPEN c FOR SELECT F.TagValue FROM dbo.tblSYnewFootNote F WHERE F.uCompID = ucompid AND F.nClientId = nclientid
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid
             AND F.nPId = coalesce(npid, 0);
+        RETURN NEXT c;
+    ELSIF action = 'GetSYAllFootNoteDetail' THEN
+        OPEN c FOR SELECT F.TagValue, F.nId, F.FormId, F.TagID, F.nPId, F.sFinYear FROM dbo.tblSYnewFootNote F
+            WHERE F.uCompID = ucompid AND F.nClientId = nclientid AND F.nIsConsolidate = nisconsolidate
+            AND F.sFinYear IN (sfinyear, dbo.fnSYPreviousYear1415(sfinyear)) ORDER BY F.nId;
         RETURN NEXT c;
     END IF;
 END $$;
@@ -3893,3 +3899,108 @@ BEGIN
         RETURN NEXT c;
     END IF;
 END $$;
+
+-- ===== XBRL instance for MCA filing (J44) =====
+-- The report pages (frmSYReportTest1415New, frmSYReportTest, FrmReport, FrmCAReport) write the instance from the
+-- general information and the forms' tables; spCIN counts the returns against the licence (see spCIN above).
+
+-- General information of 2014-15 and later (form 400100) as the instance reads it, beyond the columns made above.
+ALTER TABLE dbo.tblSYnew400100
+    ADD COLUMN IF NOT EXISTS RegistrationDate date,
+    ADD COLUMN IF NOT EXISTS WhetherCompanyHasPublishedSustainabilityReportForTheFinancialYear varchar(10),
+    ADD COLUMN IF NOT EXISTS WhetherCompanyIsMaintainingBooksOfAccountAndOtherRelevantBooksAndPapersInElectronicForm varchar(10),
+    ADD COLUMN IF NOT EXISTS CompletePostalAddressOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(1000),
+    ADD COLUMN IF NOT EXISTS NameOfCityOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS NameOfStateUnionTerritoryOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS PinCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(10),
+    ADD COLUMN IF NOT EXISTS NameOfDistrictOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS ISOCountryCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(10),
+    ADD COLUMN IF NOT EXISTS NameOfCountryOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS PhoneWithSTDISDCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(50);
+-- Subsidiaries (form 202801): a subsidiary's reporting currency other than INR becomes a unit of the instance.
+ALTER TABLE dbo.tblSYnew202801 ADD COLUMN IF NOT EXISTS NameOfSubsidiary varchar(500),
+    ADD COLUMN IF NOT EXISTS ReportingCurrencyOfSubsidiary varchar(10);
+
+-- Which 1415 forms go into the balance sheet (BS), the profit and loss (PL) or both instances.
+UPDATE dbo.tblSYFormMaster1415 M SET ReportStatus = v.s FROM (VALUES ('400100', 'Both'), ('100100', 'BS'), ('200100', 'BS'),
+    ('300700', 'Both'), ('400300', 'Both'), ('400400', 'Both'), ('100200', 'PL')) v(n, s)
+WHERE M.FormNumber = v.n AND M.ReportStatus IS NULL;
+
+-- GetSYFormListCustom: the forms of a report type (BS/PL) in form order, with the table the instance reads
+-- (the general information's table under the name the report pages skip).
+CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid uuid DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated integer DEFAULT NULL)
+RETURNS TABLE (FormID varchar, IsTupple integer, TableName varchar) LANGUAGE sql STABLE AS $$
+    SELECT M.FormNumber, M.IsTupple, ('tblSYnew' || M.FormNumber)::varchar FROM dbo.tblSYFormMaster1415 M
+    WHERE action = 'GetSYFormListCustom' AND M.IsTupple = 0 AND M.ReportStatus IN (reporttype, 'Both') ORDER BY M.FormNumber $$;
+
+-- The checks the report pages list before the instance is made (clsCheckValidation), on the form master and detail
+-- tables given: 'forms': the report's forms that hold a required element and have no record of the year; 'values': the
+-- required values left empty in the year's record (and, for the elements of both years, in the previous year's);
+-- 'year': past the company's first year (its incorporation is not the start of the reporting period), a general
+-- information (form gform, table gtbl) without the previous year's record, from which the previous-year context is made.
+CREATE OR REPLACE FUNCTION dbo.fnXbrlReportErrors(stage varchar, master varchar, detail varchar, gtbl varchar, gform varchar,
+    ucompid uuid, nclientid integer, sfinyear varchar, nisconsolidate integer, reporttype varchar, prevyear varchar)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE f record; e record; n integer; r integer; y varchar; v text;
+    k text := 'uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4';
+BEGIN
+    nisconsolidate := coalesce(nisconsolidate, 0);
+    IF stage = 'year' THEN
+        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, gtbl) INTO n USING ucompid, nclientid, prevyear, nisconsolidate;
+        EXECUTE format('SELECT G.DateOfStartOfReportingPeriod::text FROM dbo.%I G WHERE ' || k, gtbl) INTO v USING ucompid, nclientid, sfinyear, nisconsolidate;
+        IF n = 0 AND v IS NOT NULL AND (SELECT CM.dDateofIncorporation::date IS DISTINCT FROM nullif(v, '')::date FROM dbo.tblClientMaster CM
+                WHERE CM.uCompID = ucompid AND CM.nClientId = nclientid) THEN
+            RETURN QUERY SELECT gform, prevyear, NULL::integer, 'General information'::varchar,
+                'Previous year''s general information not filled'::varchar;
+        END IF;
+        RETURN;
+    END IF;
+    FOR f IN EXECUTE format('SELECT M.FormNumber::varchar AS num, M.FormName::varchar AS name, lower(M.InsertTableName) AS tbl FROM dbo.%I M
+            WHERE M.IsTupple = 0 AND M.ReportStatus IN ($1, ''Both'') ORDER BY M.FormNumber', master) USING reporttype LOOP
+        CONTINUE WHEN to_regclass('dbo.' || quote_ident(f.tbl)) IS NULL;
+        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, f.tbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
+        IF stage = 'forms' THEN
+            EXECUTE format('SELECT count(*) FROM dbo.%I D WHERE D.FormNameID = $1 AND lower(D.IsRequired) = ''y''', detail) INTO r USING f.num;
+            IF n = 0 AND r > 0 THEN
+                RETURN QUERY SELECT f.num, sfinyear, NULL::integer, f.name, 'Form not filled'::varchar;
+            END IF;
+            CONTINUE;
+        END IF;
+        CONTINUE WHEN n = 0;
+        FOR e IN EXECUTE format('SELECT D.nID, D.Label::varchar AS label, lower(D.FieldName) AS col, lower(D.ApplyYear) AS ay FROM dbo.%I D
+                WHERE D.FormNameID = $1 AND lower(D.IsRequired) = ''y'' AND coalesce(lower(D.IsCalculationField), '''') <> ''y''
+                AND D.FieldName <> '''' AND D.ElementType IN (''Element'', ''Enumerated'') ORDER BY D.ControlID', detail) USING f.num LOOP
+            CONTINUE WHEN NOT EXISTS (SELECT 1 FROM information_schema.columns C WHERE C.table_schema = 'dbo' AND C.table_name = f.tbl
+                AND C.column_name = e.col);
+            FOREACH y IN ARRAY CASE WHEN e.ay IN ('b', 'p') THEN ARRAY[sfinyear, prevyear] ELSE ARRAY[sfinyear] END LOOP
+                EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, f.tbl) INTO n USING ucompid, nclientid, y, nisconsolidate;
+                CONTINUE WHEN n = 0;
+                EXECUTE format('SELECT %I::text FROM dbo.%I WHERE ' || k || ' LIMIT 1', e.col, f.tbl) INTO v USING ucompid, nclientid, y, nisconsolidate;
+                IF coalesce(btrim(v), '') = '' THEN
+                    RETURN QUERY SELECT f.num, y, e.nID, e.label, 'Value is required'::varchar;
+                END IF;
+            END LOOP;
+        END LOOP;
+    END LOOP;
+END $$;
+
+CREATE OR REPLACE FUNCTION dbo.spSYValidationRules1516(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblsyformmaster1415', 'tblsyformdetail1415', 'tblsynew400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate,
+        reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYCheckValidationError1516(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE WHEN action = 'CheckYearData' THEN 'year' END, 'tblsyformmaster1415', 'tblsyformdetail1415',
+        'tblsynew400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+
+-- Menu: the instances of the balance sheet and of the profit and loss (1415 menu, C&I).
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (4000, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest1415New.aspx?Id=BS', 'CI', 'New'),
+    (4001, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest1415New.aspx?Id=PL', 'CI', 'New')
+ON CONFLICT DO NOTHING;

@@ -241,6 +241,7 @@ COMMIT;
         var map = new Dictionary<string, string>();
         using (var cmd = new NpgsqlCommand("SELECT lname, name FROM public.tds_names", c))
         using (var r = cmd.ExecuteReader()) while (r.Read()) map[r.GetString(0)] = r.GetString(1);
+        foreach (var kv in map.Where(kv => kv.Key.Length > 63).ToList()) map.TryAdd(kv.Key[..63], kv.Value); // the name PostgreSQL kept
         names[db] = (n, map);
         return map;
     }

@@ -1,7 +1,9 @@
-<%@ Page EnableEventValidation ="false" MasterPageFile="~/Forms/MasterPage.master" Language="C#" AutoEventWireup="true" CodeFile="frmSYReportTest1415New.aspx.cs" Inherits="Forms_frmSYReportTest1415New" Theme="skinfile" Title="" %>
+<%@ Page EnableEventValidation ="false" MasterPageFile="~/Forms/MasterPage.master" Language="C#" AutoEventWireup="true" Inherits="Forms_frmSYReportTest1415New" Theme="skinfile" Title="" %>
 <%@ Register Src="~/CONTROLS/txtDate.ascx" TagName="txtDate" TagPrefix="Ctr" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <script type="text/javascript">
+        // setcinLocked: the code found this return counted already, or no more can be counted.
+        function setcinLocked() { document.getElementById("<%= hdConfirmValue.ClientID %>").value = "1"; }
         function confirmMsg() {
             if (document.getElementById("<%= chkcalculation.ClientID %>").checked == true && document.getElementById("<%= chkcalculation1.ClientID %>").checked == true) {
                 alert("Select only one option.");

@@ -62,7 +62,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
         {
             strWhere = " (sFinYear='" + genInfo.getPreviousYear(Session["FinYear"].ToString()) + "' or sFinYear='" + Session["FinYear"].ToString() + "')";
             ds = objMain.GetDataSet("select * from  dbo.tblSYnew400100 WHERE nClientId=" + ClientId + " AND uCompID='" + CompId + "' and " + strWhere);
-            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompId + "'  and " + strWhere + " ORDER BY sFinYear desc ");
+            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSYnew400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompId + "'  and " + strWhere + " ORDER BY sFinYear desc ");
         }
         GetFootNoteDetailFromDatabase(CompId, ClientId);
         LevelOfRounding = ds.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();

@@ -12,7 +12,6 @@ using System.Xml;
 using System.Drawing.Imaging;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using PDFXMLParser;
 
 public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {    

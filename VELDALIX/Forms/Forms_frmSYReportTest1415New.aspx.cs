@@ -15,32 +15,6 @@ using System.Globalization;
 
 public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
-    bool IsWriteI2010;
-    bool IsWriteI2011;
-    bool IsWriteI2012;
-    bool IsWriteI2013;
-    bool IsWriteI2014;
-    bool IsWriteI2015;
-    bool IsWriteI2016;
-    bool IsWriteI2017;
-    bool IsWriteI2018;
-    bool IsWriteI2019;
-    bool IsWriteI2020;
-    bool IsWriteI2021;
-    bool IsWriteI2022;
-    bool IsWriteI2023;
-    bool IsWriteI2024;
-
-    clsDBOperation objMain = new clsDBOperation();
-    clsGeneralInfo genInfo = new clsGeneralInfo();
-
-    string LevelOfRounding;
-    string CIN;
-    string startDate;
-    string endDate;
-    string startDatePre;
-    string endDatePre;
-    static readonly string CON = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
     #region create context
     /// <summary>
     /// Writes the instant context "I2010" at most once per document; IsWriteI2010 is the guard, and

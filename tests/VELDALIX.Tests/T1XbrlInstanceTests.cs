@@ -1,0 +1,164 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+/// <summary>J44 the XBRL instance for MCA filing (frmSYReportTest1415New and the older report pages). The product runs
+/// unregistered: its return limit is 0, so no return is counted and the instance carries the general information but
+/// not the statements' figures.</summary>
+public class T1XbrlInstanceTests
+{
+    static readonly XNamespace X = "http://www.xbrl.org/2003/instance", Ca = "http://www.evrotec.org/xbrl/taxonomy/2016-03-31/in-ca",
+        Link = "http://www.xbrl.org/2003/linkbase", XLink = "http://www.w3.org/1999/xlink";
+
+    /// <summary>Logs in and selects the company (adding it the first time), its taxonomy, year and type.</summary>
+    static async Task<Browser> Open(string code, string name, string cin, string taxonomy, string year, string type)
+    {
+        var b = await Flow.LoggedIn();
+        var list = await b.Get("Forms/frmSelectClientMaster.aspx");
+        var row = list.Doc.DocumentNode.Descendants("tr").LastOrDefault(r => r.InnerText.Contains(name));
+        if (row == null)
+        {
+            await Flow.CompanyAndYear(b, code, name, cin, taxonomy, year, type);
+            return b;
+        }
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row.OuterHtml, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
+        var p = await b.Get("Forms/frmSelectYear.aspx");
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        p = await b.PostBack(p, "btnSave", p.Doc.DocumentNode.Descendants("select").Any(s => s.GetAttributeValue("name", "").EndsWith("$ddltypeoftax")
+            && !s.Attributes.Contains("disabled")) ? new() { ["ddltypeoftax"] = type } : new());
+        Assert.Contains("main.htm", p.Html);
+        return b;
+    }
+
+    const string NewName = "T1 New Instance Private Limited", NewCin = "U74999MH2016PTC600071";
+    static Task<Browser> New() => Open("T1NEW", NewName, NewCin, "CI", "2015-2016", "2");
+
+    static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        Assert.False(Browser.IsError(p), p.Html);
+        return p;
+    }
+
+    /// <summary>The menu item's page, as the user opens it from the menu of the home page.</summary>
+    static async Task<Page> FromMenu(Browser b, string item)
+    {
+        var home = await b.Get("Forms/Home.aspx");
+        var a = home.Doc.DocumentNode.Descendants("a").First(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
+        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+    }
+
+    /// <summary>The rows of the report page's error list: form, year, label, message.</summary>
+    static List<string> Errors(Page p) =>
+        p.Doc.DocumentNode.Descendants("tr").Where(r => !r.Descendants("tr").Any() && r.Descendants("input").Any(i => i.GetAttributeValue("name", "").EndsWith("$imgEdit")))
+            .Select(r => Regex.Replace(WebUtility.HtmlDecode(r.InnerText), "\\s+", " ").Trim()).ToList();
+
+    /// <summary>Saves the general information (400100) of 2015-16 and the previous year on its data-entry form, which
+    /// opens itself again with the values saved.</summary>
+    static async Task<Page> GeneralInformation(Browser b, Page p)
+    {
+        p = await Ok(b.PostBack(p, "btnOK", new()
+        {
+            ["ddl_NatureOfReportStandaloneConsolidated"] = "Standalone", ["ddl_TypeOfCashFlowStatement"] = "Indirect Method",
+            ["ddl_LevelOfRoundingUsedInFinancialStatements"] = "Actual",
+            ["GALNELIO_DateOfStartOfReportingPeriod$GALNELIOText"] = "01/Apr/2015", ["GALNELIO_DateOfEndOfReportingPeriod$GALNELIOText"] = "31/Mar/2016",
+            ["GALNELIO_P_DateOfStartOfReportingPeriod$GALNELIOText"] = "01/Apr/2014", ["GALNELIO_P_DateOfEndOfReportingPeriod$GALNELIOText"] = "31/Mar/2015",
+            ["GALNELIO_DescriptionOfPrincipalProductOrServicesCategory$GALNELIOText"] = "Trading of cotton textiles",
+        }));
+        Assert.Equal("Trading of cotton textiles", p.Fields()[p.Name("GALNELIO_DescriptionOfPrincipalProductOrServicesCategory$GALNELIOText")]);
+        return p;
+    }
+
+    /// <summary>Saves the balance sheet's reserves of both years on its data-entry form.</summary>
+    static async Task BalanceSheet(Browser b)
+    {
+        var p = await Ok(b.PostBack(await FromMenu(b, "Balance Sheet"), "btnOK", new()
+            { ["GALNELIO_ReservesAndSurplus$GALNELIOText"] = "250", ["GALNELIO_P_ReservesAndSurplus$GALNELIOText"] = "200" }));
+        Assert.Contains("successfully", p.Html);
+    }
+
+    [Fact]
+    public async Task J44_A_BeforeTheReportsFormsAreFilled_TheyAreListedAndNoInstanceIsMade()
+    {
+        var b = await New();
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Contains("Balance Sheet Report", p.Text);
+        Assert.Equal(new[] { "100100 2015-2016 Balance sheet Form not filled", "400100 2015-2016 General information about financial statements Form not filled" },
+            Errors(p));
+        p = await Ok(b.PostBack(p, "btnGenReport"));
+        Assert.Contains("Balance Sheet Report", p.Text); // the page again: without general information there is nothing to report
+    }
+
+    [Fact]
+    public async Task J44_B_GeneralInformationNotFilled_ListedWithALinkToItsForm()
+    {
+        var b = await New();
+        await BalanceSheet(b);
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Equal(new[] { "400100 2015-2016 General information about financial statements Form not filled" }, Errors(p));
+        var form = await Ok(b.PostBack(p, "rptOscarNominees$ctl01$imgEdit"));
+        Assert.Contains("frmId=400100&TagId=", form.Url.Query);
+        await GeneralInformation(b, form);
+        Assert.Empty(Errors(await FromMenu(b, "XBRL Balance Sheet")));
+    }
+
+    [Fact]
+    public async Task J44_C_BalanceSheetInstance_TheGeneralInformationEntered_NotTheFiguresUnregistered()
+    {
+        var b = await New();
+        await GeneralInformation(b, await FromMenu(b, "General Information"));
+        await BalanceSheet(b);
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Empty(Errors(p));
+        var xml = await b.PostBack(p, "btnGenReport");
+        var doc = XDocument.Parse(xml.Html);
+        var root = doc.Root!;
+        Assert.Equal(X + "xbrl", root.Name);
+        Assert.Equal("http://www.mca.gov.in/XBRL/2016/07/26/Taxonomy/CnI/in-ci-ent-2016-03-31.xsd",
+            root.Element(Link + "schemaRef")!.Attribute(XLink + "href")!.Value);
+        var contexts = root.Elements(X + "context").ToDictionary(c => c.Attribute("id")!.Value,
+            c => c.Element(X + "entity")!.Value + " " + string.Join("..", c.Element(X + "period")!.Elements().Select(e => e.Value)));
+        Assert.Equal(NewCin + " 2015-04-01..2016-03-31", contexts["D2016"]);
+        Assert.Equal(NewCin + " 2014-04-01..2015-03-31", contexts["D2015"]);
+        var units = root.Elements(X + "unit").Select(u => u.Attribute("id")!.Value).ToList();
+        Assert.Equal(new[] { "INR", "INRPerShare", "Shares", "Pure", "DecimalINR", "DecimalNo", "DecimalQty" }, units);
+        string Fact(string tag, string context) => root.Elements(Ca + tag).Single(f => f.Attribute("contextRef")!.Value == context).Value;
+        Assert.Equal(NewName, Fact("NameOfCompany", "D2016"));
+        Assert.Equal(NewCin, Fact("CorporateIdentityNumber", "D2016"));
+        Assert.Equal("Standalone", Fact("NatureOfReportStandaloneConsolidated", "D2016"));
+        Assert.Equal("2015-04-01", Fact("DateOfStartOfReportingPeriod", "D2016"));
+        Assert.Equal("2014-04-01", Fact("DateOfStartOfReportingPeriod", "D2015"));
+        Assert.Equal("Actual", Fact("LevelOfRoundingUsedInFinancialStatements", "D2016"));
+        Assert.Equal("Trading of cotton textiles", Fact("DescriptionOfPrincipalProductOrServicesCategory", "D2016"));
+        Assert.Contains(doc.Nodes().OfType<XComment>().Concat(root.Nodes().OfType<XComment>()), c => c.Value.Contains("your product is unregistered"));
+        Assert.DoesNotContain(root.Elements(), e => e.Name.LocalName == "ReservesAndSurplus"); // the balance sheet's figures are left out
+
+        p = await FromMenu(b, "XBRL Profit and Loss");
+        Assert.Contains("Profit and Loss Report", p.Text);
+        var pl = XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!;
+        Assert.Equal("Statement of Profit & Loss", pl.Elements().Single(e => e.Name.LocalName == "ContentOfReport").Value);
+    }
+
+    [Fact]
+    public async Task J44_D_UnregisteredProduct_PastItsReturnLimit_NoReturnIsCounted()
+    {
+        var b = await New();
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Contains("setcinLocked();", p.Html); // CheckCINLock: not locked; CheckFilingOver: 0 returns allowed, none counted
+        Assert.DoesNotContain("instance documents in current licenses", p.Text); // no licence message for an unregistered product
+        var xml = await b.PostBack(p, "btnGenReport");
+        Assert.StartsWith("<?xml", xml.Html.TrimStart('\uFEFF'));
+
+        // spCIN Set did not run: the company keeps an editable CIN (a counted return would lock it)
+        var list = await Ok(b.Get("Forms/frmSelectClientMaster.aspx"));
+        var row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(NewName));
+        string edit = row.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$imgEdit")).GetAttributeValue("name", "");
+        var master = await Ok(b.PostBack(list, edit));
+        Assert.EndsWith("/frmClientMaster.aspx", master.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
+        Assert.False(master.Doc.DocumentNode.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$txtCinNummber")).Attributes.Contains("disabled"));
+    }
+}
