@@ -1520,7 +1520,9 @@ CREATE TABLE IF NOT EXISTS dbo.tblCustomClientData (
     Status varchar(10)
 );
 
--- GetCustomReportList: the client's saved choices, else each (non-tuple) form's own report.
+-- GetCustomReportList: the client's saved choices, else each (non-tuple) form's own report. GetSYFormListCustom (the
+-- SY forms), GetSYFormListCustom1415 (the 1415 forms), GetFormListCustom (the 2010-11 forms): the forms an instance of
+-- the report type holds (fnCustomFormList, in the XBRL instance section).
 CREATE OR REPLACE FUNCTION dbo.spCustomReportlist(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
     clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
@@ -1536,6 +1538,8 @@ BEGIN
             OPEN c FOR SELECT M.FormNumber AS FormId, M.FormName, M.ReportStatus AS Status FROM dbo.tblSYFormMaster M
                 WHERE M.ReportStatus <> '' AND M.IsTupple = 0 ORDER BY M.FormNumber;
         END IF;
+    ELSIF action IN ('GetSYFormListCustom', 'GetSYFormListCustom1415', 'GetFormListCustom') THEN
+        OPEN c FOR SELECT * FROM dbo.fnCustomFormList(action, reporttype, compid, clientid, finyear, isconsolidated);
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3073,7 +3077,7 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
     WHERE action = 'getFieldName' AND D.FormNameId = formnameid AND lower(D.FieldName) = lower(fieldname) ORDER BY D.nID $$;
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
--- the company's footnotes of the year.
+-- the company's footnotes of the year and the previous year (the instance's facts of both years look theirs up).
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL,
@@ -3083,8 +3087,9 @@ RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 DECLARE c refcursor;
 BEGIN
     IF action IN ('GetSYFootNoteDetail', 'GetSYAllFootNoteDetail') THEN
-        OPEN c FOR SELECT N.TagValue, N.nId, N.FormId, N.TagID, N.nPId FROM dbo.tblSYFootNote N
-            WHERE N.uCompID::text = ucompid AND N.nClientId::text = nclientid AND N.sFinYear = sfinyear AND N.nIsConsolidate::text = nisconsolidate
+        OPEN c FOR SELECT N.TagValue, N.nId, N.FormId, N.TagID, N.nPId, N.sFinYear FROM dbo.tblSYFootNote N
+            WHERE N.uCompID::text = ucompid AND N.nClientId::text = nclientid AND N.nIsConsolidate::text = nisconsolidate
+              AND (N.sFinYear = sfinyear OR (action = 'GetSYAllFootNoteDetail' AND N.sFinYear = dbo.fnSYPreviousYear1415(sfinyear)))
               AND (action = 'GetSYAllFootNoteDetail' OR (N.FormId = formid AND N.TagID::text = tagid AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
         RETURN NEXT c;
@@ -4624,6 +4629,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3001, 160, 'Excel Add-in', '~/Forms/frmImportExcelNew.aspx', 'CI', 'Old'),
     (3002, 160, 'Excel Add-in', '~/Forms/frmImportExcelNew1415.aspx', 'CI', 'New'),
     (3003, 160, 'Excel Import', '~/Forms/frmCAExcelImport.aspx', 'CA', NULL)
+ON CONFLICT DO NOTHING;
 
 -- ===== XBRL instance for MCA filing (J44) =====
 -- The report pages (frmSYReportTest1415New, frmSYReportTest, FrmReport, FrmCAReport) write the instance from the
@@ -4651,19 +4657,36 @@ UPDATE dbo.tblSYFormMaster1415 M SET ReportStatus = v.s FROM (VALUES ('400100', 
     ('300700', 'Both'), ('400300', 'Both'), ('400400', 'Both'), ('100200', 'PL')) v(n, s)
 WHERE M.FormNumber = v.n AND M.ReportStatus IS NULL;
 
--- GetSYFormListCustom: the forms of a report type (BS/PL) in form order, with the table the instance reads
--- (the general information's table under the name the report pages skip).
-CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid uuid DEFAULT NULL,
-    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated integer DEFAULT NULL)
+-- The forms an instance of a report type (BS/PL) holds, in form order, by the client's saved choices of the year
+-- (CustomUserMaster) else the forms' own report, with the table the instance reads: the SY forms (GetSYFormListCustom),
+-- the 1415 forms (GetSYFormListCustom1415; the general information's table under the name the report pages skip), the
+-- 2010-11 forms and each table of theirs (GetFormListCustom).
+CREATE OR REPLACE FUNCTION dbo.fnCustomFormList(action varchar, reporttype varchar, compid varchar, clientid integer, finyear varchar,
+    isconsolidated varchar)
 RETURNS TABLE (FormID varchar, IsTupple integer, TableName varchar) LANGUAGE sql STABLE AS $$
-    SELECT M.FormNumber, M.IsTupple, ('tblSYnew' || M.FormNumber)::varchar FROM dbo.tblSYFormMaster1415 M
-    WHERE action = 'GetSYFormListCustom' AND M.IsTupple = 0 AND M.ReportStatus IN (reporttype, 'Both') ORDER BY M.FormNumber $$;
+    WITH f AS (
+        SELECT M.FormNumber AS n, M.IsTupple AS t, M.InsertTableName AS tbl, M.ReportStatus AS st FROM dbo.tblSYFormMaster M
+        WHERE action = 'GetSYFormListCustom'
+        UNION ALL SELECT M.FormNumber, M.IsTupple, 'tblSYnew' || M.FormNumber, M.ReportStatus FROM dbo.tblSYFormMaster1415 M
+        WHERE action = 'GetSYFormListCustom1415'
+        UNION ALL SELECT DISTINCT S.FormName, 0, S.TableName, M.Status FROM dbo.tblMCAStracture S JOIN dbo.tblCustomMaster M ON M.FormId = S.FormName
+        WHERE action = 'GetFormListCustom')
+    SELECT f.n::varchar, f.t, f.tbl::varchar FROM f
+    LEFT JOIN dbo.tblCustomClientData D ON D.FormId = f.n AND lower(D.nCompId) = lower(compid) AND D.nClientId = clientid
+        AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated
+    WHERE f.t = 0 AND coalesce(D.Status, f.st) IN (reporttype, 'Both') ORDER BY f.n, f.tbl $$;
+CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid uuid DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS TABLE (FormID varchar, IsTupple integer, TableName varchar) LANGUAGE sql STABLE AS $$
+    SELECT * FROM dbo.fnCustomFormList(CASE WHEN action = 'GetSYFormListCustom' THEN 'GetSYFormListCustom1415' END, reporttype,
+        compid::varchar, clientid, finyear, isconsolidated) $$;
 
 -- The checks the report pages list before the instance is made (clsCheckValidation), on the form master and detail
--- tables given: 'forms': the report's forms that hold a required element and have no record of the year; 'values': the
+-- tables given: 'forms': the general information (form gform, table gtbl) and the report's forms that hold a required
+-- element, when they have no record of the year; 'values': the
 -- required values left empty in the year's record (and, for the elements of both years, in the previous year's);
 -- 'year': past the company's first year (its incorporation is not the start of the reporting period), a general
--- information (form gform, table gtbl) without the previous year's record, from which the previous-year context is made.
+-- information without the previous year's record, from which the instance's previous-year context is made.
 CREATE OR REPLACE FUNCTION dbo.fnXbrlReportErrors(stage varchar, master varchar, detail varchar, gtbl varchar, gform varchar,
     ucompid uuid, nclientid integer, sfinyear varchar, nisconsolidate integer, reporttype varchar, prevyear varchar)
 RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar)
@@ -4682,6 +4705,12 @@ BEGIN
                 'Previous year''s general information not filled'::varchar;
         END IF;
         RETURN;
+    ELSIF stage = 'forms' THEN
+        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, gtbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
+        IF n = 0 THEN
+            RETURN QUERY EXECUTE format('SELECT M.FormNumber::varchar, $1, NULL::integer, M.FormName::varchar, ''Form not filled''::varchar
+                FROM dbo.%I M WHERE M.FormNumber = $2', master) USING sfinyear, gform;
+        END IF;
     END IF;
     FOR f IN EXECUTE format('SELECT M.FormNumber::varchar AS num, M.FormName::varchar AS name, lower(M.InsertTableName) AS tbl FROM dbo.%I M
             WHERE M.IsTupple = 0 AND M.ReportStatus IN ($1, ''Both'') ORDER BY M.FormNumber', master) USING reporttype LOOP
@@ -4689,7 +4718,7 @@ BEGIN
         EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, f.tbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
         IF stage = 'forms' THEN
             EXECUTE format('SELECT count(*) FROM dbo.%I D WHERE D.FormNameID = $1 AND lower(D.IsRequired) = ''y''', detail) INTO r USING f.num;
-            IF n = 0 AND r > 0 THEN
+            IF n = 0 AND r > 0 AND f.num <> gform THEN
                 RETURN QUERY SELECT f.num, sfinyear, NULL::integer, f.name, 'Form not filled'::varchar;
             END IF;
             CONTINUE;
@@ -4724,8 +4753,41 @@ RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label va
     SELECT * FROM dbo.fnXbrlReportErrors(CASE WHEN action = 'CheckYearData' THEN 'year' END, 'tblsyformmaster1415', 'tblsyformdetail1415',
         'tblsynew400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
 
--- Menu: the instances of the balance sheet and of the profit and loss (1415 menu, C&I).
+-- The C&I taxonomy of 2011-12 to 2013-14 (frmSYReportTest): the general information the instance reads, the
+-- subsidiaries' reporting currencies and the ratios' table (form 400101, read for the profit and loss).
+ALTER TABLE dbo.tblSY400100
+    ADD COLUMN IF NOT EXISTS PeriodCoveredByFinancialStatements varchar(200),
+    ADD COLUMN IF NOT EXISTS DateOfBoardMeetingWhenFinalAccountsWereApproved timestamp,
+    ADD COLUMN IF NOT EXISTS SRNOfForm66 varchar(50),
+    ADD COLUMN IF NOT EXISTS DateFromWhichRegisterOfMembersRemainedClosed timestamp,
+    ADD COLUMN IF NOT EXISTS DateTillWhichRegisterOfMembersRemainedClosed timestamp,
+    ADD COLUMN IF NOT EXISTS DescriptionOfPrincipalProductOrServicesCategory varchar(500),
+    ADD COLUMN IF NOT EXISTS TotalNumberOfProductOrServiceCategory numeric;
+CREATE TABLE IF NOT EXISTS dbo.tblSY202801 (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0, uInsertBy integer, dInsertDate timestamp DEFAULT now(),
+    NameOfSubsidiary varchar(500), ReportingCurrencyOfSubsidiary varchar(10)
+);
+CREATE TABLE IF NOT EXISTS dbo.tblSY400101 (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0, uInsertBy integer, dInsertDate timestamp DEFAULT now()
+);
+CREATE OR REPLACE FUNCTION dbo.spSYValidationRules(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblsyformmaster', 'tblsyformdetail', 'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate,
+        reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYCheckValidationError(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE WHEN action = 'CheckYearData' THEN 'year' END, 'tblsyformmaster', 'tblsyformdetail',
+        'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+
+-- Menu: the instances of the balance sheet and of the profit and loss (C&I: 1415 menu, 2011-14 menu).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (4000, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest1415New.aspx?Id=BS', 'CI', 'New'),
-    (4001, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest1415New.aspx?Id=PL', 'CI', 'New')
+    (4001, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest1415New.aspx?Id=PL', 'CI', 'New'),
+    (4002, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest.aspx?Id=BS', 'CI', 'SY'),
+    (4003, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest.aspx?Id=PL', 'CI', 'SY')
 ON CONFLICT DO NOTHING;

@@ -87,7 +87,7 @@ public class T1XbrlInstanceTests
         var b = await New();
         var p = await FromMenu(b, "XBRL Balance Sheet");
         Assert.Contains("Balance Sheet Report", p.Text);
-        Assert.Equal(new[] { "100100 2015-2016 Balance sheet Form not filled", "400100 2015-2016 General information about financial statements Form not filled" },
+        Assert.Equal(new[] { "400100 2015-2016 General information about financial statements Form not filled", "100100 2015-2016 Balance sheet Form not filled" },
             Errors(p));
         p = await Ok(b.PostBack(p, "btnGenReport"));
         Assert.Contains("Balance Sheet Report", p.Text); // the page again: without general information there is nothing to report
@@ -154,11 +154,55 @@ public class T1XbrlInstanceTests
         Assert.StartsWith("<?xml", xml.Html.TrimStart('\uFEFF'));
 
         // spCIN Set did not run: the company keeps an editable CIN (a counted return would lock it)
+        var master = await CompanyMaster(b, NewName);
+        Assert.False(master.Doc.DocumentNode.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$txtCinNummber")).Attributes.Contains("disabled"));
+    }
+
+    const string SyName = "T1 Sy Instance Private Limited", SyCin = "U74999MH2012PTC600072";
+
+    /// <summary>Opens the company's master from the company list, as its edit button does.</summary>
+    static async Task<Page> CompanyMaster(Browser b, string name)
+    {
         var list = await Ok(b.Get("Forms/frmSelectClientMaster.aspx"));
-        var row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(NewName));
+        var row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(name));
         string edit = row.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$imgEdit")).GetAttributeValue("name", "");
         var master = await Ok(b.PostBack(list, edit));
         Assert.EndsWith("/frmClientMaster.aspx", master.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
-        Assert.False(master.Doc.DocumentNode.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$txtCinNummber")).Attributes.Contains("disabled"));
+        return master;
+    }
+
+    [Fact]
+    public async Task J44_E_Sy2013_PastTheFirstYearWithoutLastYearsGeneralInformation_Listed_AFirstYearsInstanceHasOnePeriod()
+    {
+        var b = await Open("T1SY", SyName, SyCin, "CI", "2013-2014", "1");
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Equal(new[] { "400100 2013-2014 General Information Form not filled" }, Errors(p));
+        p = await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnOK", new()
+        {
+            ["GALNELIO_DateOfStartOfReportingPeriod$GALNELIOText"] = "01/Apr/2013", ["GALNELIO_DateOfEndOfReportingPeriod$GALNELIOText"] = "31/Mar/2014",
+            ["ddl_NatureOfReportStandaloneConsolidated"] = "Standalone", ["ddl_LevelOfRoundingUsedInFinancialStatements"] = "Actual",
+            ["ddl_TypeOfCashFlowStatement"] = "Indirect Method",
+        }));
+        Assert.Equal("Standalone", p.Fields()[p.Name("ddl_NatureOfReportStandaloneConsolidated")]); // the form opens itself again, saved
+        // the instance's previous period comes from last year's general information, which this company lacks
+        p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Equal(new[] { "400100 2012-2013 General information Previous year's general information not filled" }, Errors(p));
+
+        // incorporated on the first day of the year: its first year, which has no previous period
+        var master = await CompanyMaster(b, SyName);
+        master = await Ok(b.PostBack(master, "btnSave", new() { ["DateofIncorporation$TextBox1"] = "01/Apr/2013" }));
+        p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Empty(Errors(p));
+        var root = XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!;
+        XNamespace ca = "http://www.evrotec.org/xbrl/taxonomy/2012-03-31/in-ca";
+        Assert.Equal("http://www.mca.gov.in/XBRL/2012/08/02/Taxonomy/CnI/in-ci-ent-2012-03-31.xsd",
+            root.Element(Link + "schemaRef")!.Attribute(XLink + "href")!.Value);
+        Assert.Equal(new[] { "D2014" }, root.Elements(X + "context").Select(c => c.Attribute("id")!.Value));
+        Assert.Equal(SyName, root.Element(ca + "NameOfCompany")!.Value);
+        Assert.Equal("2013-04-01", root.Element(ca + "DateOfStartOfReportingPeriod")!.Value);
+        Assert.Equal("Balance Sheet", root.Element(ca + "ContentOfReport")!.Value);
+        Assert.Contains(root.Nodes().OfType<XComment>(), c => c.Value.Contains("your product is unregistered"));
+        var pl = XDocument.Parse((await b.PostBack(await FromMenu(b, "XBRL Profit and Loss"), "btnGenReport")).Html).Root!;
+        Assert.Equal("Statement of Profit & Loss", pl.Element(ca + "ContentOfReport")!.Value);
     }
 }
