@@ -3077,7 +3077,8 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
     WHERE action = 'getFieldName' AND D.FormNameId = formnameid AND lower(D.FieldName) = lower(fieldname) ORDER BY D.nID $$;
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
--- the company's footnotes of the year and the previous year (the instance's facts of both years look theirs up).
+-- the company's footnotes of the year and the previous year (the instance's facts of both years look theirs up);
+-- GetAllFootNoteDetail: the company's footnotes of the 2010-11 forms (tblMCAFootNote), by tag name.
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL,
@@ -3092,6 +3093,10 @@ BEGIN
               AND (N.sFinYear = sfinyear OR (action = 'GetSYAllFootNoteDetail' AND N.sFinYear = dbo.fnSYPreviousYear1415(sfinyear)))
               AND (action = 'GetSYAllFootNoteDetail' OR (N.FormId = formid AND N.TagID::text = tagid AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
+        RETURN NEXT c;
+    ELSIF action = 'GetAllFootNoteDetail' THEN
+        OPEN c FOR SELECT N.TagValue, N.nId, N.FormId, N.TagName, N.nPId, N.sFinYear FROM dbo.tblMCAFootNote N
+            WHERE N.uCompID::text = ucompid AND N.nClientId::text = nclientid AND N.nIsConsolidate::text = nisconsolidate ORDER BY N.nId;
         RETURN NEXT c;
     END IF;
 END $$;
@@ -4672,8 +4677,8 @@ RETURNS TABLE (FormID varchar, IsTupple integer, TableName varchar) LANGUAGE sql
         UNION ALL SELECT DISTINCT S.FormName, 0, S.TableName, M.Status FROM dbo.tblMCAStracture S JOIN dbo.tblCustomMaster M ON M.FormId = S.FormName
         WHERE action = 'GetFormListCustom')
     SELECT f.n::varchar, f.t, f.tbl::varchar FROM f
-    LEFT JOIN dbo.tblCustomClientData D ON D.FormId = f.n AND lower(D.nCompId) = lower(compid) AND D.nClientId = clientid
-        AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated
+    LEFT JOIN dbo.tblCustomClientData D ON D.FormId = f.n AND lower(D.nCompId) = lower(fnCustomFormList.compid)
+        AND D.nClientId = fnCustomFormList.clientid AND D.nFinYear = fnCustomFormList.finyear AND D.IsConsolidated = fnCustomFormList.isconsolidated
     WHERE f.t = 0 AND coalesce(D.Status, f.st) IN (reporttype, 'Both') ORDER BY f.n, f.tbl $$;
 CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid uuid DEFAULT NULL,
     clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
@@ -4784,10 +4789,53 @@ RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label va
     SELECT * FROM dbo.fnXbrlReportErrors(CASE WHEN action = 'CheckYearData' THEN 'year' END, 'tblsyformmaster', 'tblsyformdetail',
         'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
 
--- Menu: the instances of the balance sheet and of the profit and loss (C&I: 1415 menu, 2011-14 menu).
+-- The 2010-11 taxonomy (FrmReport): the subsidiaries' reporting currencies (tuple tables: columns in the order
+-- the tuple forms write them), the forms of the balance sheet and the profit and loss (CustomUserMaster lists them
+-- too), and the report checks: the general information not filled (spValidationCheckForms), else, past the first
+-- year, last year's general information not filled (spValidationError). spAutoUpdate would refresh the forms' computed
+-- elements before that check: the seeded 2010-11 forms have none (tblMCAStracture.CalculatedField 0), so it has nothing to do.
+-- The report takes a company incorporated on the first day of the reporting period to be in its first year by comparing
+-- the two dates as the database gives them back: the general information keeps that date as a date (as tblSY400100 does).
+DO $$ BEGIN
+    IF (SELECT C.data_type FROM information_schema.columns C WHERE C.table_schema = 'dbo' AND C.table_name = 'tblmca610000'
+            AND C.column_name = 'dateofstartofreportingperiod') = 'character varying' THEN
+        ALTER TABLE dbo.tblMCA610000 ALTER COLUMN DateOfStartOfReportingPeriod TYPE timestamp USING nullif(DateOfStartOfReportingPeriod, '')::timestamp;
+    END IF;
+END $$;
+CREATE TABLE IF NOT EXISTS dbo.tblMCA401300_DetailsOfSubsidiaries (
+    uCompID uuid NOT NULL, nClientId integer NOT NULL, sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0,
+    uInsertBy integer, dInsertDate timestamp DEFAULT now(), nMasterId integer, NameOfSubsidiary varchar(500),
+    ReportingCurrencyOfSubsidiary varchar(10), nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY
+);
+-- The principal products or services of the general information (a tuple of form 610000, read for the profit and loss).
+CREATE TABLE IF NOT EXISTS dbo.tblMCA610000_DisclosureOfPrincipalProductOrServicesAbstract (
+    uCompID uuid NOT NULL, nClientId integer NOT NULL, sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0,
+    uInsertBy integer, dInsertDate timestamp DEFAULT now(), nMasterId integer, nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY
+);
+INSERT INTO dbo.tblCustomMaster (FormId, FormName, Status) VALUES ('610000', 'General information about company', 'Both'),
+    ('100000', 'Balance sheet', 'BS'), ('200000', 'Statement of profit and loss', 'PL') ON CONFLICT DO NOTHING;
+CREATE OR REPLACE FUNCTION dbo.spValidationCheckForms(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT '610000'::varchar, scyear, NULL::integer, 'General information about company'::varchar, 'Form not filled'::varchar
+    WHERE NOT EXISTS (SELECT 1 FROM dbo.tblMCA610000 G WHERE G.uCompID = spValidationCheckForms.ucompid
+        AND G.nClientId = spValidationCheckForms.nclientid AND G.sFinYear = spValidationCheckForms.scyear
+        AND G.nIsConsolidate = coalesce(spValidationCheckForms.nisconsolidate, 0)) $$;
+CREATE OR REPLACE FUNCTION dbo.spValidationError(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors('year', NULL, NULL, 'tblmca610000', '610000', ucompid, nclientid, scyear, nisconsolidate,
+        reporttype, dbo.fnSYPreviousYear1415(scyear)) $$;
+CREATE OR REPLACE FUNCTION dbo.spAutoUpdate(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, uinsertby integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS void LANGUAGE plpgsql AS $$ BEGIN END $$;
+
+-- Menu: the instances of the balance sheet and of the profit and loss (C&I: 1415, 2011-14 and 2010-11 menus).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (4000, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest1415New.aspx?Id=BS', 'CI', 'New'),
     (4001, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest1415New.aspx?Id=PL', 'CI', 'New'),
     (4002, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest.aspx?Id=BS', 'CI', 'SY'),
-    (4003, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest.aspx?Id=PL', 'CI', 'SY')
+    (4003, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest.aspx?Id=PL', 'CI', 'SY'),
+    (4004, 200, 'XBRL Balance Sheet', '~/Forms/FrmReport.aspx?Id=BS', 'CI', 'MCA'),
+    (4005, 200, 'XBRL Profit and Loss', '~/Forms/FrmReport.aspx?Id=PL', 'CI', 'MCA')
 ON CONFLICT DO NOTHING;

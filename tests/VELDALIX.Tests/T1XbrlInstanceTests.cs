@@ -205,4 +205,36 @@ public class T1XbrlInstanceTests
         var pl = XDocument.Parse((await b.PostBack(await FromMenu(b, "XBRL Profit and Loss"), "btnGenReport")).Html).Root!;
         Assert.Equal("Statement of Profit & Loss", pl.Element(ca + "ContentOfReport")!.Value);
     }
+
+    const string OldName = "T1 Old Instance Private Limited", OldCin = "U74999MH2011PTC600074";
+
+    [Fact]
+    public async Task J44_F_Old2010_GeneralInformationFirst_ThenTheFirstYearsInstance()
+    {
+        var b = await Open("T1OLD", OldName, OldCin, "CI", "2010-2011", "1");
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Equal(new[] { "610000 2010-2011 General information about company Form not filled" }, Errors(p));
+        p = await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnSave", new()
+        {
+            ["txt_NameOfCompany"] = OldName, ["txt_CorporateIdentityNumber"] = OldCin, ["ddl_NatureOfReportStandaloneConsolidated"] = "Standalone",
+            ["dt_DateOfStartOfReportingPeriod$TextBox1"] = "01/Apr/2010", ["dt_DateOfEndOfReportingPeriod$TextBox1"] = "31/Mar/2011",
+        }));
+        p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Equal(new[] { "610000 2009-2010 General information Previous year's general information not filled" }, Errors(p));
+        var master = await CompanyMaster(b, OldName);
+        await Ok(b.PostBack(master, "btnSave", new() { ["DateofIncorporation$TextBox1"] = "01/Apr/2010" }));
+        p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Empty(Errors(p));
+        var root = XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!;
+        XNamespace ca = "http://www.xbrl.org/in/2011-03-31/in-ca";
+        Assert.Equal("http://www.mca.gov.in/XBRL/2011/08/27/Taxonomy/CnI/ci/in-gaap-ci-2011-03-31.xsd",
+            root.Element(Link + "schemaRef")!.Attribute(XLink + "href")!.Value);
+        Assert.Equal(new[] { "I2011", "D2011" }, root.Elements(X + "context").Select(c => c.Attribute("id")!.Value));
+        Assert.Equal(OldName, root.Element(ca + "NameOfCompany")!.Value);
+        Assert.Equal("2011-03-31", root.Element(ca + "DateOfEndOfReportingPeriod")!.Value);
+        Assert.Equal("Balance Sheet", root.Element(ca + "ContentOfReport")!.Value);
+        Assert.Contains(root.Nodes().OfType<XComment>(), c => c.Value.Contains("your product is unregistered"));
+        var pl = XDocument.Parse((await b.PostBack(await FromMenu(b, "XBRL Profit and Loss"), "btnGenReport")).Html).Root!;
+        Assert.Equal("Profit and Loss Statement", pl.Element(ca + "ContentOfReport")!.Value);
+    }
 }
