@@ -4179,6 +4179,10 @@ BEGIN
         OPEN c FOR SELECT F.TagValue, F.nId FROM dbo.tblCAFootNote1415 F WHERE F.uCompID = ucompid AND F.nClientId = nclientid
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid AND F.nPId = coalesce(npid, 0);
         RETURN NEXT c;
+    ELSIF action = 'GetCAAllFootNoteDetail' THEN
+        OPEN c FOR SELECT F.TagValue, F.nId, F.FormId, F.TagID, F.nPId, F.sFinYear FROM dbo.tblCAFootNote1415 F WHERE F.uCompID = ucompid
+            AND F.nClientId = nclientid AND F.nIsConsolidate = nisconsolidate ORDER BY F.nId;
+        RETURN NEXT c;
     END IF;
 END $$;
 
@@ -4687,8 +4691,8 @@ RETURNS TABLE (FormID varchar, IsTupple integer, TableName varchar) LANGUAGE sql
         compid::varchar, clientid, finyear, isconsolidated) $$;
 
 -- The checks the report pages list before the instance is made (clsCheckValidation), on the form master and detail
--- tables given: 'forms': the general information (form gform, table gtbl) and the report's forms that hold a required
--- element, when they have no record of the year; 'values': the
+-- tables given: 'forms': the general information (form gform, table gtbl) and the report's forms (ReportStatus, where the
+-- master has it) that hold a required element, when they have no record of the year; 'values': the
 -- required values left empty in the year's record (and, for the elements of both years, in the previous year's);
 -- 'year': past the company's first year (its incorporation is not the start of the reporting period), a general
 -- information without the previous year's record, from which the instance's previous-year context is made.
@@ -4711,14 +4715,18 @@ BEGIN
         END IF;
         RETURN;
     ELSIF stage = 'forms' THEN
-        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, gtbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
+        n := 0;
+        IF to_regclass('dbo.' || quote_ident(gtbl)) IS NOT NULL THEN
+            EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, gtbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
+        END IF;
         IF n = 0 THEN
-            RETURN QUERY EXECUTE format('SELECT M.FormNumber::varchar, $1, NULL::integer, M.FormName::varchar, ''Form not filled''::varchar
-                FROM dbo.%I M WHERE M.FormNumber = $2', master) USING sfinyear, gform;
+            RETURN QUERY EXECUTE format('SELECT $2, $1, NULL::integer, coalesce((SELECT M.FormName FROM dbo.%I M WHERE M.FormNumber = $2),
+                ''General information'')::varchar, ''Form not filled''::varchar', master) USING sfinyear, gform;
         END IF;
     END IF;
     FOR f IN EXECUTE format('SELECT M.FormNumber::varchar AS num, M.FormName::varchar AS name, lower(M.InsertTableName) AS tbl FROM dbo.%I M
-            WHERE M.IsTupple = 0 AND M.ReportStatus IN ($1, ''Both'') ORDER BY M.FormNumber', master) USING reporttype LOOP
+            WHERE M.IsTupple = 0 AND (M.FormNumber = $2 OR (to_jsonb(M) ->> ''reportstatus'') IN ($1, ''Both'')) ORDER BY M.FormNumber', master)
+            USING reporttype, gform LOOP
         CONTINUE WHEN to_regclass('dbo.' || quote_ident(f.tbl)) IS NULL;
         EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, f.tbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
         IF stage = 'forms' THEN
@@ -4830,12 +4838,40 @@ CREATE OR REPLACE FUNCTION dbo.spAutoUpdate(ucompid uuid DEFAULT NULL, nclientid
     nisconsolidate integer DEFAULT NULL, uinsertby integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$ BEGIN END $$;
 
--- Menu: the instances of the balance sheet and of the profit and loss (C&I: 1415, 2011-14 and 2010-11 menus).
+-- The Cost Audit taxonomy (FrmCAReport, FrmCAReport1415): the cost audit report (COST/AUD) is made from the general
+-- information (100100) and the other forms, the compliance report (COMP/COM) from the forms numbered 2xxxxx, its general
+-- information 200100 (not among the seeded forms). The checks: the report's general information not filled, else its
+-- required values left empty.
+CREATE OR REPLACE FUNCTION dbo.spCAReportlist(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormID varchar, TableName varchar) LANGUAGE sql STABLE AS $$
+    SELECT M.FormNumber, M.InsertTableName FROM dbo.tblCAFormMaster M WHERE action = 'GetCAFormList' AND M.IsTupple = 0
+    AND (M.FormNumber LIKE '2%') = (reporttype = 'COM') ORDER BY M.FormNumber $$;
+CREATE OR REPLACE FUNCTION dbo.spCAReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormID varchar, TableName varchar) LANGUAGE sql STABLE AS $$
+    SELECT M.FormNumber, M.InsertTableName FROM dbo.tblCAFormMaster1415 M WHERE action = 'GetCAFormList' AND M.IsTupple = 0
+    AND (M.FormNumber LIKE '2%') = (reporttype = 'COM') ORDER BY M.FormNumber $$;
+CREATE OR REPLACE FUNCTION dbo.spCAValidationRules(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblcaformmaster', 'tblcaformdetail', CASE WHEN upper(reporttype) = 'COST' THEN 'tblca100100' ELSE 'tblca200100' END,
+        CASE WHEN upper(reporttype) = 'COST' THEN '100100' ELSE '200100' END, ucompid, nclientid, sfinyear, nisconsolidate, NULL, NULL) $$;
+CREATE OR REPLACE FUNCTION dbo.spCAValidationRules1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblcaformmaster1415', 'tblcaformdetail1415', CASE WHEN upper(reporttype) = 'COST' THEN 'tblcanew100100' ELSE 'tblcanew200100' END,
+        CASE WHEN upper(reporttype) = 'COST' THEN '100100' ELSE '200100' END, ucompid, nclientid, sfinyear, nisconsolidate, NULL, NULL) $$;
+
+-- Menu: the instances of the balance sheet and of the profit and loss (C&I: 1415, 2011-14 and 2010-11 menus), the cost
+-- audit report's (CA: 1415 and earlier menus).
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (4000, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest1415New.aspx?Id=BS', 'CI', 'New'),
     (4001, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest1415New.aspx?Id=PL', 'CI', 'New'),
     (4002, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest.aspx?Id=BS', 'CI', 'SY'),
     (4003, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest.aspx?Id=PL', 'CI', 'SY'),
     (4004, 200, 'XBRL Balance Sheet', '~/Forms/FrmReport.aspx?Id=BS', 'CI', 'MCA'),
-    (4005, 200, 'XBRL Profit and Loss', '~/Forms/FrmReport.aspx?Id=PL', 'CI', 'MCA')
+    (4005, 200, 'XBRL Profit and Loss', '~/Forms/FrmReport.aspx?Id=PL', 'CI', 'MCA'),
+    (4006, 200, 'XBRL Cost Audit Report', '~/Forms/FrmCAReport.aspx?Id=COST', 'CA', 'Old'),
+    (4007, 200, 'XBRL Cost Audit Report', '~/Forms/FrmCAReport1415.aspx?Id=COST', 'CA', 'New')
 ON CONFLICT DO NOTHING;

@@ -224,6 +224,7 @@ public static class Rewrite
                 Out(sb, x, v is "@@IDENTITY" ? cx.Identity() : v.StartsWith("@@") ? cx.Global(v[2..]) : cx.Var(x.Text[1..]));
                 continue;
             }
+            if (x.Kind == K.Str && i > a && t[i - 1].Is("AS")) { Out(sb, x, Quote(x.Text[1..^1].Replace("''", "'"))); continue; } // AS 'alias'
             if (x.IsSym("+") && ((i > a && t[i - 1].Kind == K.Str) || (i + 1 < b && t[i + 1].Kind == K.Str))) { Out(sb, x, "||"); continue; }
             if (x.Kind == K.Num && x.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) { Out(sb, x, "'\\x" + x.Text[2..] + "'::bytea"); continue; }
             // column = number: SQL Server converts a text column to the number (FormNameID = 200101); an untyped literal takes the column's type

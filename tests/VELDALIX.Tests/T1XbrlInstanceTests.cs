@@ -81,83 +81,6 @@ public class T1XbrlInstanceTests
         Assert.Contains("successfully", p.Html);
     }
 
-    [Fact]
-    public async Task J44_A_BeforeTheReportsFormsAreFilled_TheyAreListedAndNoInstanceIsMade()
-    {
-        var b = await New();
-        var p = await FromMenu(b, "XBRL Balance Sheet");
-        Assert.Contains("Balance Sheet Report", p.Text);
-        Assert.Equal(new[] { "400100 2015-2016 General information about financial statements Form not filled", "100100 2015-2016 Balance sheet Form not filled" },
-            Errors(p));
-        p = await Ok(b.PostBack(p, "btnGenReport"));
-        Assert.Contains("Balance Sheet Report", p.Text); // the page again: without general information there is nothing to report
-    }
-
-    [Fact]
-    public async Task J44_B_GeneralInformationNotFilled_ListedWithALinkToItsForm()
-    {
-        var b = await New();
-        await BalanceSheet(b);
-        var p = await FromMenu(b, "XBRL Balance Sheet");
-        Assert.Equal(new[] { "400100 2015-2016 General information about financial statements Form not filled" }, Errors(p));
-        var form = await Ok(b.PostBack(p, "rptOscarNominees$ctl01$imgEdit"));
-        Assert.Contains("frmId=400100&TagId=", form.Url.Query);
-        await GeneralInformation(b, form);
-        Assert.Empty(Errors(await FromMenu(b, "XBRL Balance Sheet")));
-    }
-
-    [Fact]
-    public async Task J44_C_BalanceSheetInstance_TheGeneralInformationEntered_NotTheFiguresUnregistered()
-    {
-        var b = await New();
-        await GeneralInformation(b, await FromMenu(b, "General Information"));
-        await BalanceSheet(b);
-        var p = await FromMenu(b, "XBRL Balance Sheet");
-        Assert.Empty(Errors(p));
-        var xml = await b.PostBack(p, "btnGenReport");
-        var doc = XDocument.Parse(xml.Html);
-        var root = doc.Root!;
-        Assert.Equal(X + "xbrl", root.Name);
-        Assert.Equal("http://www.mca.gov.in/XBRL/2016/07/26/Taxonomy/CnI/in-ci-ent-2016-03-31.xsd",
-            root.Element(Link + "schemaRef")!.Attribute(XLink + "href")!.Value);
-        var contexts = root.Elements(X + "context").ToDictionary(c => c.Attribute("id")!.Value,
-            c => c.Element(X + "entity")!.Value + " " + string.Join("..", c.Element(X + "period")!.Elements().Select(e => e.Value)));
-        Assert.Equal(NewCin + " 2015-04-01..2016-03-31", contexts["D2016"]);
-        Assert.Equal(NewCin + " 2014-04-01..2015-03-31", contexts["D2015"]);
-        var units = root.Elements(X + "unit").Select(u => u.Attribute("id")!.Value).ToList();
-        Assert.Equal(new[] { "INR", "INRPerShare", "Shares", "Pure", "DecimalINR", "DecimalNo", "DecimalQty" }, units);
-        string Fact(string tag, string context) => root.Elements(Ca + tag).Single(f => f.Attribute("contextRef")!.Value == context).Value;
-        Assert.Equal(NewName, Fact("NameOfCompany", "D2016"));
-        Assert.Equal(NewCin, Fact("CorporateIdentityNumber", "D2016"));
-        Assert.Equal("Standalone", Fact("NatureOfReportStandaloneConsolidated", "D2016"));
-        Assert.Equal("2015-04-01", Fact("DateOfStartOfReportingPeriod", "D2016"));
-        Assert.Equal("2014-04-01", Fact("DateOfStartOfReportingPeriod", "D2015"));
-        Assert.Equal("Actual", Fact("LevelOfRoundingUsedInFinancialStatements", "D2016"));
-        Assert.Equal("Trading of cotton textiles", Fact("DescriptionOfPrincipalProductOrServicesCategory", "D2016"));
-        Assert.Contains(doc.Nodes().OfType<XComment>().Concat(root.Nodes().OfType<XComment>()), c => c.Value.Contains("your product is unregistered"));
-        Assert.DoesNotContain(root.Elements(), e => e.Name.LocalName == "ReservesAndSurplus"); // the balance sheet's figures are left out
-
-        p = await FromMenu(b, "XBRL Profit and Loss");
-        Assert.Contains("Profit and Loss Report", p.Text);
-        var pl = XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!;
-        Assert.Equal("Statement of Profit & Loss", pl.Elements().Single(e => e.Name.LocalName == "ContentOfReport").Value);
-    }
-
-    [Fact]
-    public async Task J44_D_UnregisteredProduct_PastItsReturnLimit_NoReturnIsCounted()
-    {
-        var b = await New();
-        var p = await FromMenu(b, "XBRL Balance Sheet");
-        Assert.Contains("setcinLocked();", p.Html); // CheckCINLock: not locked; CheckFilingOver: 0 returns allowed, none counted
-        Assert.DoesNotContain("instance documents in current licenses", p.Text); // no licence message for an unregistered product
-        var xml = await b.PostBack(p, "btnGenReport");
-        Assert.StartsWith("<?xml", xml.Html.TrimStart('\uFEFF'));
-
-        // spCIN Set did not run: the company keeps an editable CIN (a counted return would lock it)
-        var master = await CompanyMaster(b, NewName);
-        Assert.False(master.Doc.DocumentNode.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$txtCinNummber")).Attributes.Contains("disabled"));
-    }
-
     const string SyName = "T1 Sy Instance Private Limited", SyCin = "U74999MH2012PTC600072";
 
     /// <summary>Opens the company's master from the company list, as its edit button does.</summary>
@@ -172,7 +95,7 @@ public class T1XbrlInstanceTests
     }
 
     [Fact]
-    public async Task J44_E_Sy2013_PastTheFirstYearWithoutLastYearsGeneralInformation_Listed_AFirstYearsInstanceHasOnePeriod()
+    public async Task J44_A_Sy2013_PastTheFirstYearWithoutLastYearsGeneralInformation_Listed_AFirstYearsInstanceHasOnePeriod()
     {
         var b = await Open("T1SY", SyName, SyCin, "CI", "2013-2014", "1");
         var p = await FromMenu(b, "XBRL Balance Sheet");
@@ -209,7 +132,7 @@ public class T1XbrlInstanceTests
     const string OldName = "T1 Old Instance Private Limited", OldCin = "U74999MH2011PTC600074";
 
     [Fact]
-    public async Task J44_F_Old2010_GeneralInformationFirst_ThenTheFirstYearsInstance()
+    public async Task J44_B_Old2010_GeneralInformationFirst_ThenTheFirstYearsInstance()
     {
         var b = await Open("T1OLD", OldName, OldCin, "CI", "2010-2011", "1");
         var p = await FromMenu(b, "XBRL Balance Sheet");
@@ -236,5 +159,129 @@ public class T1XbrlInstanceTests
         Assert.Contains(root.Nodes().OfType<XComment>(), c => c.Value.Contains("your product is unregistered"));
         var pl = XDocument.Parse((await b.PostBack(await FromMenu(b, "XBRL Profit and Loss"), "btnGenReport")).Html).Root!;
         Assert.Equal("Profit and Loss Statement", pl.Element(ca + "ContentOfReport")!.Value);
+    }
+
+    const string CaName = "T1 Ca Instance Private Limited", CaCin = "U74999MH2016PTC600073";
+
+    /// <summary>The cost audit report of the year: its general information listed until it is entered, then the instance.</summary>
+    static async Task<XElement> CostAuditInstance(Browser b, string year, string form, string start, string end)
+    {
+        var p = await FromMenu(b, "XBRL Cost Audit Report");
+        Assert.Contains("Cost Audit Report", p.Text);
+        Assert.Equal(new[] { "100100 " + year + " " + form + " Form not filled" }, Errors(p));
+        p = await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnOK", new()
+        {
+            ["GALNELIO_DateOfStartOfReportingPeriod$GALNELIOText"] = start, ["GALNELIO_DateOfEndOfReportingPeriod$GALNELIOText"] = end,
+            ["ddl_LevelOfRoundingUsedInCostStatements"] = "Lakhs",
+        }));
+        p = await FromMenu(b, "XBRL Cost Audit Report");
+        Assert.Empty(Errors(p));
+        var root = XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!;
+        Assert.Contains(root.Nodes().OfType<XComment>(), c => c.Value.Contains("your product is unregistered"));
+        return root;
+    }
+
+    [Fact]
+    public async Task J44_C_CostAudit2015_TheGeneralInformationEnteredGoesIntoTheInstance()
+    {
+        var root = await CostAuditInstance(await Open("T1CA", CaName, CaCin, "CA", "2015-2016", "2"), "2015-2016", "General information about company", "01/Apr/2015", "31/Mar/2016");
+        Assert.Equal("http://www.mca.gov.in/XBRL/2015/04/01/Taxonomy/CAR/in-cost-aud-2015-04-01.xsd", root.Element(Link + "schemaRef")!.Attribute(XLink + "href")!.Value);
+        Assert.Equal(CaCin + " 2015-04-01..2016-03-31", Period(root, "D2016"));
+        Assert.Equal(new[] { CaName, CaCin, "2015-04-01", "2016-03-31", "Lakhs" }, CostFacts(root));
+    }
+
+    static string Period(XElement root, string id)
+    {
+        var c = root.Elements(X + "context").Single(x => x.Attribute("id")!.Value == id);
+        return c.Element(X + "entity")!.Value + " " + string.Join("..", c.Element(X + "period")!.Elements().Select(e => e.Value));
+    }
+
+    static string[] CostFacts(XElement root) => root.Elements().Where(e => e.Name.LocalName is "NameOfCompany" or "CorporateIdentityNumber"
+        or "DateOfStartOfReportingPeriod" or "DateOfEndOfReportingPeriod" or "LevelOfRoundingUsedInCostStatements").Select(e => e.Value).ToArray();
+
+    [Fact]
+    public async Task J44_D_CostAudit2013_TheGeneralInformationEnteredGoesIntoTheInstance()
+    {
+        var root = await CostAuditInstance(await Open("T1CA", CaName, CaCin, "CA", "2013-2014", "1"), "2013-2014", "General Information", "01/Apr/2013", "31/Mar/2014");
+        Assert.Equal("http://www.mca.gov.in/XBRL/2012/08/02/Taxonomy/CAR/in-cost-aud-2012-09-07.xsd", root.Element(Link + "schemaRef")!.Attribute(XLink + "href")!.Value);
+        Assert.Equal(CaCin + " 2013-04-01..2014-03-31", Period(root, "D2014"));
+        Assert.Equal(new[] { CaCin, "2013-04-01", "2014-03-31", "Lakhs" }, CostFacts(root)); // this form has no name of company
+    }
+
+    [Fact]
+    public async Task J44_E_BeforeTheReportsFormsAreFilled_TheyAreListedAndNoInstanceIsMade()
+    {
+        var b = await New();
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Contains("Balance Sheet Report", p.Text);
+        Assert.Equal(new[] { "400100 2015-2016 General information about financial statements Form not filled", "100100 2015-2016 Balance sheet Form not filled" },
+            Errors(p));
+        p = await Ok(b.PostBack(p, "btnGenReport"));
+        Assert.Contains("Balance Sheet Report", p.Text); // the page again: without general information there is nothing to report
+    }
+
+    [Fact]
+    public async Task J44_F_GeneralInformationNotFilled_ListedWithALinkToItsForm()
+    {
+        var b = await New();
+        await BalanceSheet(b);
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Equal(new[] { "400100 2015-2016 General information about financial statements Form not filled" }, Errors(p));
+        var form = await Ok(b.PostBack(p, "rptOscarNominees$ctl01$imgEdit"));
+        Assert.Contains("frmId=400100&TagId=", form.Url.Query);
+        await GeneralInformation(b, form);
+        Assert.Empty(Errors(await FromMenu(b, "XBRL Balance Sheet")));
+    }
+
+    [Fact]
+    public async Task J44_G_BalanceSheetInstance_TheGeneralInformationEntered_NotTheFiguresUnregistered()
+    {
+        var b = await New();
+        await GeneralInformation(b, await FromMenu(b, "General Information"));
+        await BalanceSheet(b);
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Empty(Errors(p));
+        var xml = await b.PostBack(p, "btnGenReport");
+        var doc = XDocument.Parse(xml.Html);
+        var root = doc.Root!;
+        Assert.Equal(X + "xbrl", root.Name);
+        Assert.Equal("http://www.mca.gov.in/XBRL/2016/07/26/Taxonomy/CnI/in-ci-ent-2016-03-31.xsd",
+            root.Element(Link + "schemaRef")!.Attribute(XLink + "href")!.Value);
+        var contexts = root.Elements(X + "context").ToDictionary(c => c.Attribute("id")!.Value,
+            c => c.Element(X + "entity")!.Value + " " + string.Join("..", c.Element(X + "period")!.Elements().Select(e => e.Value)));
+        Assert.Equal(NewCin + " 2015-04-01..2016-03-31", contexts["D2016"]);
+        Assert.Equal(NewCin + " 2014-04-01..2015-03-31", contexts["D2015"]);
+        var units = root.Elements(X + "unit").Select(u => u.Attribute("id")!.Value).ToList();
+        Assert.Equal(new[] { "INR", "INRPerShare", "Shares", "Pure", "DecimalINR", "DecimalNo", "DecimalQty" }, units);
+        string Fact(string tag, string context) => root.Elements(Ca + tag).Single(f => f.Attribute("contextRef")!.Value == context).Value;
+        Assert.Equal(NewName, Fact("NameOfCompany", "D2016"));
+        Assert.Equal(NewCin, Fact("CorporateIdentityNumber", "D2016"));
+        Assert.Equal("Standalone", Fact("NatureOfReportStandaloneConsolidated", "D2016"));
+        Assert.Equal("2015-04-01", Fact("DateOfStartOfReportingPeriod", "D2016"));
+        Assert.Equal("2014-04-01", Fact("DateOfStartOfReportingPeriod", "D2015"));
+        Assert.Equal("Actual", Fact("LevelOfRoundingUsedInFinancialStatements", "D2016"));
+        Assert.Equal("Trading of cotton textiles", Fact("DescriptionOfPrincipalProductOrServicesCategory", "D2016"));
+        Assert.Contains(doc.Nodes().OfType<XComment>().Concat(root.Nodes().OfType<XComment>()), c => c.Value.Contains("your product is unregistered"));
+        Assert.DoesNotContain(root.Elements(), e => e.Name.LocalName == "ReservesAndSurplus"); // the balance sheet's figures are left out
+
+        p = await FromMenu(b, "XBRL Profit and Loss");
+        Assert.Contains("Profit and Loss Report", p.Text);
+        var pl = XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!;
+        Assert.Equal("Statement of Profit & Loss", pl.Elements().Single(e => e.Name.LocalName == "ContentOfReport").Value);
+    }
+
+    [Fact]
+    public async Task J44_H_UnregisteredProduct_PastItsReturnLimit_NoReturnIsCounted()
+    {
+        var b = await New();
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Contains("setcinLocked();", p.Html); // CheckCINLock: not locked; CheckFilingOver: 0 returns allowed, none counted
+        Assert.DoesNotContain("instance documents in current licenses", p.Text); // no licence message for an unregistered product
+        var xml = await b.PostBack(p, "btnGenReport");
+        Assert.StartsWith("<?xml", xml.Html.TrimStart('\uFEFF'));
+
+        // spCIN Set did not run: the company keeps an editable CIN (a counted return would lock it)
+        var master = await CompanyMaster(b, NewName);
+        Assert.False(master.Doc.DocumentNode.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$txtCinNummber")).Attributes.Contains("disabled"));
     }
 }

@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" EnableEventValidation="false"
-    CodeFile="frmsyreporttest1516New.aspx.cs" Inherits="forms_frmsyreporttest1516new" Theme="skinfile" %>
+    Inherits="forms_frmsyreporttest1516new" Theme="skinfile" %>
 
 <asp:Content ID="Content1" runat="server" ContentPlaceHolderID="ContentPlaceHolder1">
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" >
@@ -71,7 +71,6 @@
         </ContentTemplate>
         <Triggers>
             <asp:PostBackTrigger ControlID="imgAdd" />
-            <asp:PostBackTrigger ControlID="imgbtnDetails" />
         </Triggers>
     </asp:UpdatePanel>
 </asp:Content>
