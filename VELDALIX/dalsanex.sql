@@ -1520,7 +1520,9 @@ CREATE TABLE IF NOT EXISTS dbo.tblCustomClientData (
     Status varchar(10)
 );
 
--- GetCustomReportList: the client's saved choices, else each (non-tuple) form's own report.
+-- GetCustomReportList: the client's saved choices, else each (non-tuple) form's own report. GetSYFormListCustom (the
+-- SY forms), GetSYFormListCustom1415 (the 1415 forms), GetFormListCustom (the 2010-11 forms): the forms an instance of
+-- the report type holds (fnCustomFormList, in the XBRL instance section).
 CREATE OR REPLACE FUNCTION dbo.spCustomReportlist(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
     clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
@@ -3888,7 +3890,8 @@ CREATE OR REPLACE FUNCTION dbo.SP_ParentChild_Delete1415__400405(member varchar 
     SELECT dbo.sp_ParentChilds1415__400405(member, member1, member2, axisname, axisname1, axisname2, ucompid, nclientid, sfinyear, nisconsolidate, formname, tablename, uinsertby) $$;
 
 -- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons;
--- Get/Save/DeleteSYFootNoteDetail: the footnote popup frmSYFootnote1415's, J35).
+-- Get/Save/DeleteSYFootNoteDetail: the footnote popup frmSYFootnote1415's, J35; GetSYAllFootNoteDetail: the company's
+-- footnotes of the year and the previous year, for the instance).
 CREATE OR REPLACE FUNCTION dbo.spFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -3904,6 +3907,11 @@ BEGIN
     ELSIF action IN ('GetSYFootNoteDetail', 'SaveSYFootNoteDetail', 'DeleteSYFootNoteDetail') THEN
         RETURN QUERY SELECT dbo.fnTagNote('tblsynewfootnote', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
             formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
+    ELSIF action = 'GetSYAllFootNoteDetail' THEN
+        OPEN c FOR SELECT F.TagValue, F.nId, F.FormId, F.TagID, F.nPId, F.sFinYear FROM dbo.tblSYnewFootNote F
+            WHERE F.uCompID = ucompid AND F.nClientId = nclientid AND F.nIsConsolidate = nisconsolidate
+            AND F.sFinYear IN (sfinyear, dbo.fnSYPreviousYear1415(sfinyear)) ORDER BY F.nId;
+        RETURN NEXT c;
     END IF;
 END $$;
 
@@ -4211,7 +4219,7 @@ BEGIN
 END $$;
 
 -- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons and the footnote popup frmCAFootnote1415,
--- whose Save/DeleteCAFootNoteDetail these are too, J35).
+-- whose Save/DeleteCAFootNoteDetail these are too, J35; GetCAAllFootNoteDetail: all the company's, for the instance).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -4226,6 +4234,10 @@ BEGIN
     ELSIF action IN ('SaveCAFootNoteDetail', 'DeleteCAFootNoteDetail') THEN
         RETURN QUERY SELECT dbo.fnTagNote('tblcafootnote1415', 'tagid', action, ucompid::text, nclientid::text, sfinyear, nisconsolidate::text,
             formid, tagid::text, npid::text, nid::text, tagvalue, insertuserid::text);
+    ELSIF action = 'GetCAAllFootNoteDetail' THEN
+        OPEN c FOR SELECT F.TagValue, F.nId, F.FormId, F.TagID, F.nPId, F.sFinYear FROM dbo.tblCAFootNote1415 F WHERE F.uCompID = ucompid
+            AND F.nClientId = nclientid AND F.nIsConsolidate = nisconsolidate ORDER BY F.nId;
+        RETURN NEXT c;
     END IF;
 END $$;
 
@@ -5775,4 +5787,240 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3151, 160, 'XBRL Import', '~/Forms/frmsyXBrlImport1314.aspx', 'CI', 'SY'),
     (3152, 160, 'XBRL Import', '~/Forms/FrmImportXML.aspx', 'CI', 'MCA'),
     (3153, 160, 'XBRL Viewer', '~/Forms/FrmXmlViewer.aspx', 'CI', NULL)
+ON CONFLICT DO NOTHING;
+
+-- ===== XBRL instance for MCA filing (J44) =====
+-- The report pages (frmSYReportTest1415New, frmSYReportTest, FrmReport, FrmCAReport) write the instance from the
+-- general information and the forms' tables; spCIN counts the returns against the licence (see spCIN above).
+
+-- General information of 2014-15 and later (form 400100) as the instance reads it, beyond the columns made above.
+ALTER TABLE dbo.tblSYnew400100
+    ADD COLUMN IF NOT EXISTS RegistrationDate date,
+    ADD COLUMN IF NOT EXISTS WhetherCompanyHasPublishedSustainabilityReportForTheFinancialYear varchar(10),
+    ADD COLUMN IF NOT EXISTS WhetherCompanyIsMaintainingBooksOfAccountAndOtherRelevantBooksAndPapersInElectronicForm varchar(10),
+    ADD COLUMN IF NOT EXISTS CompletePostalAddressOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(1000),
+    ADD COLUMN IF NOT EXISTS NameOfCityOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS NameOfStateUnionTerritoryOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS PinCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(10),
+    ADD COLUMN IF NOT EXISTS NameOfDistrictOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS ISOCountryCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(10),
+    ADD COLUMN IF NOT EXISTS NameOfCountryOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS PhoneWithSTDISDCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(50);
+-- Subsidiaries (form 202801): a subsidiary's reporting currency other than INR becomes a unit of the instance.
+ALTER TABLE dbo.tblSYnew202801 ADD COLUMN IF NOT EXISTS NameOfSubsidiary varchar(500),
+    ADD COLUMN IF NOT EXISTS ReportingCurrencyOfSubsidiary varchar(10);
+
+-- Which 1415 forms go into the balance sheet (BS), the profit and loss (PL) or both instances.
+UPDATE dbo.tblSYFormMaster1415 M SET ReportStatus = v.s FROM (VALUES ('400100', 'Both'), ('100100', 'BS'), ('200100', 'BS'),
+    ('300700', 'Both'), ('400300', 'Both'), ('400400', 'Both'), ('100200', 'PL')) v(n, s)
+WHERE M.FormNumber = v.n AND M.ReportStatus IS NULL;
+
+-- The forms an instance of a report type (BS/PL) holds, in form order, by the client's saved choices of the year
+-- (CustomUserMaster) else the forms' own report, with the table the instance reads: the SY forms (GetSYFormListCustom),
+-- the 1415 forms (GetSYFormListCustom1415; the general information's table under the name the report pages skip), the
+-- 2010-11 forms and each table of theirs (GetFormListCustom).
+CREATE OR REPLACE FUNCTION dbo.fnCustomFormList(action varchar, reporttype varchar, compid varchar, clientid integer, finyear varchar,
+    isconsolidated varchar)
+RETURNS TABLE (FormID varchar, IsTupple integer, TableName varchar) LANGUAGE sql STABLE AS $$
+    WITH f AS (
+        SELECT M.FormNumber AS n, M.IsTupple AS t, M.InsertTableName AS tbl, M.ReportStatus AS st FROM dbo.tblSYFormMaster M
+        WHERE action = 'GetSYFormListCustom'
+        UNION ALL SELECT M.FormNumber, M.IsTupple, 'tblSYnew' || M.FormNumber, M.ReportStatus FROM dbo.tblSYFormMaster1415 M
+        WHERE action = 'GetSYFormListCustom1415'
+        UNION ALL SELECT DISTINCT S.FormName, 0, S.TableName, M.Status FROM dbo.tblMCAStracture S JOIN dbo.tblCustomMaster M ON M.FormId = S.FormName
+        WHERE action = 'GetFormListCustom')
+    SELECT f.n::varchar, f.t, f.tbl::varchar FROM f
+    LEFT JOIN dbo.tblCustomClientData D ON D.FormId = f.n AND lower(D.nCompId) = lower(fnCustomFormList.compid)
+        AND D.nClientId = fnCustomFormList.clientid AND D.nFinYear = fnCustomFormList.finyear AND D.IsConsolidated = fnCustomFormList.isconsolidated
+    WHERE f.t = 0 AND coalesce(D.Status, f.st) IN (reporttype, 'Both') ORDER BY f.n, f.tbl $$;
+CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid uuid DEFAULT NULL,
+    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
+RETURNS TABLE (FormID varchar, IsTupple integer, TableName varchar) LANGUAGE sql STABLE AS $$
+    SELECT * FROM dbo.fnCustomFormList(CASE WHEN action = 'GetSYFormListCustom' THEN 'GetSYFormListCustom1415' END, reporttype,
+        compid::varchar, clientid, finyear, isconsolidated) $$;
+
+-- The checks the report pages list before the instance is made (clsCheckValidation), on the form master and detail
+-- tables given: 'forms': the general information (form gform, table gtbl) and the report's forms (ReportStatus, where the
+-- master has it) that hold a required element, when they have no record of the year; 'values': the
+-- required values left empty in the year's record (and, for the elements of both years, in the previous year's);
+-- 'year': past the company's first year (its incorporation is not the start of the reporting period), a general
+-- information without the previous year's record, from which the instance's previous-year context is made.
+CREATE OR REPLACE FUNCTION dbo.fnXbrlReportErrors(stage varchar, master varchar, detail varchar, gtbl varchar, gform varchar,
+    ucompid uuid, nclientid integer, sfinyear varchar, nisconsolidate integer, reporttype varchar, prevyear varchar)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar)
+LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE f record; e record; n integer; r integer; y varchar; v text;
+    k text := 'uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4';
+BEGIN
+    nisconsolidate := coalesce(nisconsolidate, 0);
+    IF stage = 'year' THEN
+        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, gtbl) INTO n USING ucompid, nclientid, prevyear, nisconsolidate;
+        EXECUTE format('SELECT G.DateOfStartOfReportingPeriod::text FROM dbo.%I G WHERE ' || k, gtbl) INTO v USING ucompid, nclientid, sfinyear, nisconsolidate;
+        IF n = 0 AND v IS NOT NULL AND (SELECT CM.dDateofIncorporation::date IS DISTINCT FROM nullif(v, '')::date FROM dbo.tblClientMaster CM
+                WHERE CM.uCompID = ucompid AND CM.nClientId = nclientid) THEN
+            RETURN QUERY SELECT gform, prevyear, NULL::integer, 'General information'::varchar,
+                'Previous year''s general information not filled'::varchar;
+        END IF;
+        RETURN;
+    ELSIF stage = 'forms' THEN
+        n := 0;
+        IF to_regclass('dbo.' || quote_ident(gtbl)) IS NOT NULL THEN
+            EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, gtbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
+        END IF;
+        IF n = 0 THEN
+            RETURN QUERY EXECUTE format('SELECT $2, $1, NULL::integer, coalesce((SELECT M.FormName FROM dbo.%I M WHERE M.FormNumber = $2),
+                ''General information'')::varchar, ''Form not filled''::varchar', master) USING sfinyear, gform;
+        END IF;
+    END IF;
+    FOR f IN EXECUTE format('SELECT M.FormNumber::varchar AS num, M.FormName::varchar AS name, lower(M.InsertTableName) AS tbl FROM dbo.%I M
+            WHERE M.IsTupple = 0 AND (M.FormNumber = $2 OR (to_jsonb(M) ->> ''reportstatus'') IN ($1, ''Both'')) ORDER BY M.FormNumber', master)
+            USING reporttype, gform LOOP
+        CONTINUE WHEN to_regclass('dbo.' || quote_ident(f.tbl)) IS NULL;
+        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, f.tbl) INTO n USING ucompid, nclientid, sfinyear, nisconsolidate;
+        IF stage = 'forms' THEN
+            EXECUTE format('SELECT count(*) FROM dbo.%I D WHERE D.FormNameID = $1 AND lower(D.IsRequired) = ''y''', detail) INTO r USING f.num;
+            IF n = 0 AND r > 0 AND f.num <> gform THEN
+                RETURN QUERY SELECT f.num, sfinyear, NULL::integer, f.name, 'Form not filled'::varchar;
+            END IF;
+            CONTINUE;
+        END IF;
+        CONTINUE WHEN n = 0;
+        FOR e IN EXECUTE format('SELECT D.nID, D.Label::varchar AS label, lower(D.FieldName) AS col, lower(D.ApplyYear) AS ay FROM dbo.%I D
+                WHERE D.FormNameID = $1 AND lower(D.IsRequired) = ''y'' AND coalesce(lower(D.IsCalculationField), '''') <> ''y''
+                AND D.FieldName <> '''' AND D.ElementType IN (''Element'', ''Enumerated'') ORDER BY D.ControlID', detail) USING f.num LOOP
+            CONTINUE WHEN NOT EXISTS (SELECT 1 FROM information_schema.columns C WHERE C.table_schema = 'dbo' AND C.table_name = f.tbl
+                AND C.column_name = e.col);
+            FOREACH y IN ARRAY CASE WHEN e.ay IN ('b', 'p') THEN ARRAY[sfinyear, prevyear] ELSE ARRAY[sfinyear] END LOOP
+                EXECUTE format('SELECT count(*) FROM dbo.%I WHERE ' || k, f.tbl) INTO n USING ucompid, nclientid, y, nisconsolidate;
+                CONTINUE WHEN n = 0;
+                EXECUTE format('SELECT %I::text FROM dbo.%I WHERE ' || k || ' LIMIT 1', e.col, f.tbl) INTO v USING ucompid, nclientid, y, nisconsolidate;
+                IF coalesce(btrim(v), '') = '' THEN
+                    RETURN QUERY SELECT f.num, y, e.nID, e.label, 'Value is required'::varchar;
+                END IF;
+            END LOOP;
+        END LOOP;
+    END LOOP;
+END $$;
+
+CREATE OR REPLACE FUNCTION dbo.spSYValidationRules1516(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblsyformmaster1415', 'tblsyformdetail1415', 'tblsynew400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate,
+        reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYCheckValidationError1516(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE WHEN action = 'CheckYearData' THEN 'year' END, 'tblsyformmaster1415', 'tblsyformdetail1415',
+        'tblsynew400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+
+-- The C&I taxonomy of 2011-12 to 2013-14 (frmSYReportTest): the general information the instance reads, the
+-- subsidiaries' reporting currencies and the ratios' table (form 400101, read for the profit and loss).
+ALTER TABLE dbo.tblSY400100
+    ADD COLUMN IF NOT EXISTS PeriodCoveredByFinancialStatements varchar(200),
+    ADD COLUMN IF NOT EXISTS DateOfBoardMeetingWhenFinalAccountsWereApproved timestamp,
+    ADD COLUMN IF NOT EXISTS SRNOfForm66 varchar(50),
+    ADD COLUMN IF NOT EXISTS DateFromWhichRegisterOfMembersRemainedClosed timestamp,
+    ADD COLUMN IF NOT EXISTS DateTillWhichRegisterOfMembersRemainedClosed timestamp,
+    ADD COLUMN IF NOT EXISTS DescriptionOfPrincipalProductOrServicesCategory varchar(500),
+    ADD COLUMN IF NOT EXISTS TotalNumberOfProductOrServiceCategory numeric;
+CREATE TABLE IF NOT EXISTS dbo.tblSY202801 (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0, uInsertBy integer, dInsertDate timestamp DEFAULT now(),
+    NameOfSubsidiary varchar(500), ReportingCurrencyOfSubsidiary varchar(10)
+);
+CREATE TABLE IF NOT EXISTS dbo.tblSY400101 (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, nClientId integer NOT NULL,
+    sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0, uInsertBy integer, dInsertDate timestamp DEFAULT now()
+);
+CREATE OR REPLACE FUNCTION dbo.spSYValidationRules(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblsyformmaster', 'tblsyformdetail', 'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate,
+        reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYCheckValidationError(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE WHEN action = 'CheckYearData' THEN 'year' END, 'tblsyformmaster', 'tblsyformdetail',
+        'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+
+-- The 2010-11 taxonomy (FrmReport): the subsidiaries' reporting currencies (tuple tables: columns in the order
+-- the tuple forms write them), the forms of the balance sheet and the profit and loss (CustomUserMaster lists them
+-- too), and the report checks: the general information not filled (spValidationCheckForms), else, past the first
+-- year, last year's general information not filled (spValidationError). spAutoUpdate would refresh the forms' computed
+-- elements before that check: the seeded 2010-11 forms have none (tblMCAStracture.CalculatedField 0), so it has nothing to do.
+-- The report takes a company incorporated on the first day of the reporting period to be in its first year by comparing
+-- the two dates as the database gives them back: the general information keeps that date as a date (as tblSY400100 does).
+DO $$ BEGIN
+    IF (SELECT C.data_type FROM information_schema.columns C WHERE C.table_schema = 'dbo' AND C.table_name = 'tblmca610000'
+            AND C.column_name = 'dateofstartofreportingperiod') = 'character varying' THEN
+        ALTER TABLE dbo.tblMCA610000 ALTER COLUMN DateOfStartOfReportingPeriod TYPE timestamp USING nullif(DateOfStartOfReportingPeriod, '')::timestamp;
+    END IF;
+END $$;
+CREATE TABLE IF NOT EXISTS dbo.tblMCA401300_DetailsOfSubsidiaries (
+    uCompID uuid NOT NULL, nClientId integer NOT NULL, sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0,
+    uInsertBy integer, dInsertDate timestamp DEFAULT now(), nMasterId integer, NameOfSubsidiary varchar(500),
+    ReportingCurrencyOfSubsidiary varchar(10), nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY
+);
+-- The principal products or services of the general information (a tuple of form 610000, read for the profit and loss).
+CREATE TABLE IF NOT EXISTS dbo.tblMCA610000_DisclosureOfPrincipalProductOrServicesAbstract (
+    uCompID uuid NOT NULL, nClientId integer NOT NULL, sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0,
+    uInsertBy integer, dInsertDate timestamp DEFAULT now(), nMasterId integer, nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY
+);
+INSERT INTO dbo.tblCustomMaster (FormId, FormName, Status) VALUES ('610000', 'General information about company', 'Both'),
+    ('100000', 'Balance sheet', 'BS'), ('200000', 'Statement of profit and loss', 'PL') ON CONFLICT DO NOTHING;
+CREATE OR REPLACE FUNCTION dbo.spValidationCheckForms(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT '610000'::varchar, scyear, NULL::integer, 'General information about company'::varchar, 'Form not filled'::varchar
+    WHERE NOT EXISTS (SELECT 1 FROM dbo.tblMCA610000 G WHERE G.uCompID = spValidationCheckForms.ucompid
+        AND G.nClientId = spValidationCheckForms.nclientid AND G.sFinYear = spValidationCheckForms.scyear
+        AND G.nIsConsolidate = coalesce(spValidationCheckForms.nisconsolidate, 0)) $$;
+CREATE OR REPLACE FUNCTION dbo.spValidationError(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors('year', NULL, NULL, 'tblmca610000', '610000', ucompid, nclientid, scyear, nisconsolidate,
+        reporttype, dbo.fnSYPreviousYear1415(scyear)) $$;
+CREATE OR REPLACE FUNCTION dbo.spAutoUpdate(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, uinsertby integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS void LANGUAGE plpgsql AS $$ BEGIN END $$;
+
+-- The Cost Audit taxonomy (FrmCAReport, FrmCAReport1415): the cost audit report (COST/AUD) is made from the general
+-- information (100100) and the other forms, the compliance report (COMP/COM) from the forms numbered 2xxxxx, its general
+-- information 200100 (not among the seeded forms). The checks: the report's general information not filled, else its
+-- required values left empty.
+CREATE OR REPLACE FUNCTION dbo.spCAReportlist(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormID varchar, TableName varchar) LANGUAGE sql STABLE AS $$
+    SELECT M.FormNumber, M.InsertTableName FROM dbo.tblCAFormMaster M WHERE action = 'GetCAFormList' AND M.IsTupple = 0
+    AND (M.FormNumber LIKE '2%') = (reporttype = 'COM') ORDER BY M.FormNumber $$;
+CREATE OR REPLACE FUNCTION dbo.spCAReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormID varchar, TableName varchar) LANGUAGE sql STABLE AS $$
+    SELECT M.FormNumber, M.InsertTableName FROM dbo.tblCAFormMaster1415 M WHERE action = 'GetCAFormList' AND M.IsTupple = 0
+    AND (M.FormNumber LIKE '2%') = (reporttype = 'COM') ORDER BY M.FormNumber $$;
+CREATE OR REPLACE FUNCTION dbo.spCAValidationRules(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblcaformmaster', 'tblcaformdetail', CASE WHEN upper(reporttype) = 'COST' THEN 'tblca100100' ELSE 'tblca200100' END,
+        CASE WHEN upper(reporttype) = 'COST' THEN '100100' ELSE '200100' END, ucompid, nclientid, sfinyear, nisconsolidate, NULL, NULL) $$;
+CREATE OR REPLACE FUNCTION dbo.spCAValidationRules1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
+RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
+    SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
+        'tblcaformmaster1415', 'tblcaformdetail1415', CASE WHEN upper(reporttype) = 'COST' THEN 'tblcanew100100' ELSE 'tblcanew200100' END,
+        CASE WHEN upper(reporttype) = 'COST' THEN '100100' ELSE '200100' END, ucompid, nclientid, sfinyear, nisconsolidate, NULL, NULL) $$;
+
+-- Menu: the instances of the balance sheet and of the profit and loss (C&I: 1415, 2011-14 and 2010-11 menus), the cost
+-- audit report's (CA: 1415 and earlier menus).
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (4000, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest1415New.aspx?Id=BS', 'CI', 'New'),
+    (4001, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest1415New.aspx?Id=PL', 'CI', 'New'),
+    (4002, 200, 'XBRL Balance Sheet', '~/Forms/frmSYReportTest.aspx?Id=BS', 'CI', 'SY'),
+    (4003, 200, 'XBRL Profit and Loss', '~/Forms/frmSYReportTest.aspx?Id=PL', 'CI', 'SY'),
+    (4004, 200, 'XBRL Balance Sheet', '~/Forms/FrmReport.aspx?Id=BS', 'CI', 'MCA'),
+    (4005, 200, 'XBRL Profit and Loss', '~/Forms/FrmReport.aspx?Id=PL', 'CI', 'MCA'),
+    (4006, 200, 'XBRL Cost Audit Report', '~/Forms/FrmCAReport.aspx?Id=COST', 'CA', 'Old'),
+    (4007, 200, 'XBRL Cost Audit Report', '~/Forms/FrmCAReport1415.aspx?Id=COST', 'CA', 'New')
 ON CONFLICT DO NOTHING;
