@@ -43,7 +43,7 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
     {
         if (clsVersion.IsSAAS())
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=notinsaas");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("notinsaas"));
             return;
         }
 
@@ -91,7 +91,7 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Insert");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Insert"));
         }
         if (Session["ClientID"] != null)
         {

@@ -184,7 +184,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
             }
             catch (Exception e)
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return;
             }
 

@@ -551,7 +551,7 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
         }
         catch
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
         writer.WriteStartDocument();
@@ -751,7 +751,7 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
         }
         catch
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
         writer.WriteStartDocument();

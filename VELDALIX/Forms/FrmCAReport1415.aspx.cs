@@ -585,7 +585,7 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
         }
         catch
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
         writer.WriteStartDocument();
@@ -779,7 +779,7 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
         }
         catch
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
         writer.WriteStartDocument();

@@ -38,7 +38,7 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
             int i = Permission.UserRights(Convert.ToInt32(Session["UserID"].ToString()), "Data Import from other Company", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()));
             if (i == 0)
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
                 return;
             }
             else if (!IsPostBack)
@@ -114,7 +114,7 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
         int i = Permission.UserRights(Convert.ToInt32(Session["UserID"].ToString()), "Data Import from other Company", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()));
         if (i == -1)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             return;
         }
         else if (Page.IsValid)

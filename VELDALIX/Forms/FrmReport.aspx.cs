@@ -179,7 +179,7 @@ public partial class Forms_FrmReport : System.Web.UI.Page
         }
         catch
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
 
@@ -522,7 +522,7 @@ public partial class Forms_FrmReport : System.Web.UI.Page
         }
         catch
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
         writer.WriteStartDocument();

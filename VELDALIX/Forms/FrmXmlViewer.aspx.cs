@@ -60,7 +60,7 @@ public partial class Forms_FrmXmlViewer : System.Web.UI.Page
                 catch (Exception)
                 {
 
-                    Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                    Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                     return;
                 }
             }
@@ -160,7 +160,7 @@ public partial class Forms_FrmXmlViewer : System.Web.UI.Page
         }
         catch (Exception)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=wrong XBRL file selected or Tag is not valid of this XBRL!");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("wrong XBRL file selected or Tag is not valid of this XBRL!"));
             return;
         }
 

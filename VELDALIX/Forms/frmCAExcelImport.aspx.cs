@@ -6,7 +6,7 @@ public partial class Forms_frmCAExcelImport : System.Web.UI.Page
     {
         // Any taxonomy other than CA is refused; a missing Taxonomy value throws here instead.
         if (Session["Taxonomy"].ToString()!="CA")
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
         
         else
         {

@@ -96,7 +96,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         int nFlag = Permission.CompanyRightsCA(Convert.ToInt32(nUserID), (sFormNumber), Convert.ToInt32(nClientId), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()),sFinYear);
         if (nFlag == -1)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             return;
         }
 
@@ -1378,7 +1378,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Delete");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Delete"));
         }
     }
 
@@ -1653,12 +1653,12 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         {
             if (btnOK.Text.ToLower() == "save")
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Insert");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Insert"));
                 return;
             }
             else
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Edit");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit"));
                 return;
             }
 

@@ -94,7 +94,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         int result = Permission.CompanyRightsCA(Convert.ToInt32(nUserID), sFormNumber, Convert.ToInt32(nClientId), (!clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString())), sFinYear);
         if (result == -1)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             return;
         }
 
@@ -1806,7 +1806,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         }
         else
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Delete");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Delete"));
         }
     }
 
@@ -2091,11 +2091,11 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         {
             if (btnOK.Text.ToLower() == "save")
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Insert");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Insert"));
             }
             else
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Edit");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit"));
             }
         }
     }

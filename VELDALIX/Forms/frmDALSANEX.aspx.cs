@@ -70,7 +70,7 @@ public partial class Forms_frmDALSANEX : System.Web.UI.Page
               new string[] { Session["CompID"].ToString(), nClientId.ToString() , filename, docPath, "1", DateTime.Now.ToShortDateString() }
                 );
 
-            Response.Redirect("~/Forms/Mesage.aspx?MessageId=recordUpdated", false);
+            Response.Redirect("~/Forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("recordUpdated"), false);
             }    
             else
         {
@@ -83,7 +83,7 @@ public partial class Forms_frmDALSANEX : System.Web.UI.Page
               new string[] { Session["CompID"].ToString(), nClientId.ToString(), filename, path, "1", DateTime.Now.ToShortDateString() }
                 );
 
-            Response.Redirect("~/Forms/Mesage.aspx?MessageId=recordSave", false);
+            Response.Redirect("~/Forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("recordSave"), false);
         }
 
 

@@ -29,7 +29,7 @@ public partial class Forms_frmEditAdmint : System.Web.UI.Page
         int RUser = Permission.UserRights(Convert.ToInt32(Session["UserID"].ToString()), "Manage Master Information", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()));
         if (RUser == 0)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             return;
         }
 
@@ -139,7 +139,7 @@ public partial class Forms_frmEditAdmint : System.Web.UI.Page
         // is saved.
         if (RUser == -1)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Edit");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit"));
             return;
         }
 

@@ -22,7 +22,7 @@ public partial class Forms_frmEditAdmintI : System.Web.UI.Page
         int rights = Permission.UserRights(Convert.ToInt32(Session["UserID"].ToString()), "Manage Master Information", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()));
         if (rights == 0)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights"); return;
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights")); return;
         }
         if (clsVersion.IsSAAS())
         {
@@ -92,7 +92,7 @@ public partial class Forms_frmEditAdmintI : System.Web.UI.Page
         // any record is changed.
         if (rights == -1)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Edit"); return;
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit")); return;
         }
 
         DbLayer.tblCompany tc = frmSignUp.getCompany(new Guid(Session["CompID"].ToString()));

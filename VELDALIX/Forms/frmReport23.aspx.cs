@@ -231,7 +231,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
             {
                 // If the XML file cannot be created, the user is sent to the access-permission
                 // message page.
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return false;
             }
 
@@ -430,7 +430,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
             }
             catch
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return false;
             }
 

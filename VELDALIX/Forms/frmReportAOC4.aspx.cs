@@ -231,7 +231,7 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
             }
             catch
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return false;
             }
 
@@ -557,7 +557,7 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
             }
             catch
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return false;
             }
 
@@ -799,7 +799,7 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
             }
             catch
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return false;
             }
 

@@ -172,7 +172,7 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
             }
             catch
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return false;
             }
 

@@ -220,7 +220,7 @@ public partial class Forms_frmReportMGT15 : System.Web.UI.Page
             {
                 // If the XML file cannot be opened, the user is sent to the access-permission
                 // message page.
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
                 return false;
             }
 

@@ -72,7 +72,7 @@ public partial class Forms_frmSYExportDocx : System.Web.UI.Page
             }
             else
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             }
         }
     }

@@ -100,7 +100,7 @@ public partial class Forms_frmSYExportDocx1415 : System.Web.UI.Page
             }
             else
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             }
         }
     }

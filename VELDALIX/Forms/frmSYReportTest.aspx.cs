@@ -588,7 +588,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
         writer.WriteStartDocument();
@@ -947,7 +947,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
             return;
         }
         writer.WriteStartDocument();

@@ -90,7 +90,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
         catch (Exception)
         {
 
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=AccessPermission");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("AccessPermission"));
 
             return;
 

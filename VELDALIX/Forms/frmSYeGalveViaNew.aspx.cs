@@ -86,7 +86,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         int i = Permission.CompanyRights(Convert.ToInt32(nUserID), sFormNumber, Convert.ToInt32(nClientId), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()), sFinYear);
         if (i == -1)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
         }
         else
         {
@@ -1469,7 +1469,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Delete");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Delete"));
         }
     }
     //OK Button
@@ -1705,11 +1705,11 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         {
             if (btnOK.Text.ToLower() == "save")
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Insert");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Insert"));
             }
             else
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Edit");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit"));
             }
         }
     }

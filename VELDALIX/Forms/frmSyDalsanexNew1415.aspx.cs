@@ -112,7 +112,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
                                                       Convert.ToInt32(nClientId), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()), sFinYear);
         if (Permissionresult == -1)
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             return;
         }
 
@@ -2173,7 +2173,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Delete");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Delete"));
         }
     }
 
@@ -2481,11 +2481,11 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
         {
             if (btnOK.Text.ToLower() == "save")
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Insert");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Insert"));
             }
             else
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=Edit");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit"));
             }
         }
     }

@@ -57,7 +57,7 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
 
             if (nRights == -1)
             {
-                Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
+                Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
                 return;
             }
 
@@ -3121,11 +3121,11 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
             {
                 if(btnSave.Text.ToLower()=="save")
                 {
-                    Response.Redirect("~/forms/Mesage.aspx?MessageId=Insert");
+                    Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Insert"));
                 }
                 else
                 {
-                    Response.Redirect("~/forms/Mesage.aspx?MessageId=Edit"); 
+                    Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit")); 
                 }
             }
     }
@@ -3174,7 +3174,7 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("~/forms/Mesage.aspx?MessageId=Delete");
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Delete"));
         }
     }
     protected void lnkBack_Click(object sender, EventArgs e)

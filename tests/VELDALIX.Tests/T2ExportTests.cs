@@ -193,11 +193,11 @@ public class T2ExportTests
     {
         var b = await Flow.LoggedIn();
         await Select(b, "Export New Private Limited", "CI", "20162017", "2");
-        // an Id that is not letters only is refused when exporting: the page sends to Mesage.aspx?MessageId=NoRights, whose
-        // plain (not encoded) id the message page itself refuses in turn (Decode.aspx)
+        // an Id that is not letters only is refused when exporting: the page sends to the message of no rights
         var p = await Ok(b.Get("Forms/frmSYExportDocx1415.aspx?Id=WBS1"));
         p = await Ok(b.PostBack(p, "btnWordExport"));
-        Assert.Equal("/Forms/Decode.aspx", p.Url.AbsolutePath);
+        Assert.Equal("/Forms/Mesage.aspx", p.Url.AbsolutePath);
+        Assert.Contains("You do not have access rights for this page !", p.Text);
 
         // the year has no general information: nothing is written and Download sends nothing
         p = await FromMenu(b, "Export Word (Balance Sheet)");
