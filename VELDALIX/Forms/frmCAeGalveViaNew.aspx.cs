@@ -2209,9 +2209,9 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
     }
 
     // the sheets and charts of an uploaded workbook, as "Name*WorkSheet" / "Name*Chart" (btnDisplay_Click shows the selected one)
-    public void GetListofSheetsAndCharts(string strFileName, bool bSelectOne, DropDownList drpList)
+    public void GetListofSheetsAndCharts(string strFileName, bool bSelectFirst, DropDownList drpList)
     {
-        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectOne, drpList);
+        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectFirst, drpList);
     }
 
     protected void rbList_SelectedIndexChanged(object sender, EventArgs e)

@@ -2564,9 +2564,9 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     }
 
     // the sheets and charts of an uploaded workbook, as "Name*WorkSheet" / "Name*Chart" (btnDisplay_Click shows the selected one)
-    public void GetListofSheetsAndCharts(string strFileName, bool bSelectOne, DropDownList drpList)
+    public void GetListofSheetsAndCharts(string strFileName, bool bSelectFirst, DropDownList drpList)
     {
-        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectOne, drpList);
+        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectFirst, drpList);
     }
 
     public string ConvertWordtoHtml(string strFileName, Label lblErrorText)

@@ -2392,9 +2392,9 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         return htmlPath;
     }
     // the sheets and charts of an uploaded workbook, as "Name*WorkSheet" / "Name*Chart" (btnDisplay_Click shows the selected one)
-    public void GetListofSheetsAndCharts(string strFileName, bool bSelectOne, DropDownList drpList)
+    public void GetListofSheetsAndCharts(string strFileName, bool bSelectFirst, DropDownList drpList)
     {
-        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectOne, drpList);
+        WebExcelToHTMLConvertor.ExcelToHTML.GetListofSheetsAndCharts(strFileName, bSelectFirst, drpList);
     }
     #endregion
 

@@ -63,7 +63,7 @@ public static class Flow
     }
 
     /// <summary>Creates a company on frmSelectClientMaster (code, name and CIN as given), selects it, and picks the year,
-    /// taxonomy ("CI" or "CA") and taxonomy type ("1" Old, "2" New) on frmSelectYear, as a user does after logging in.</summary>
+    /// taxonomy ("CI" or "CA"), taxonomy type ("1" Old, "2" New) and standalone report on frmSelectYear, as a user does after logging in.</summary>
     public static async Task CompanyAndYear(Browser b, string code, string name, string cin, string taxonomy, string year, string type = "2")
     {
         var p = await b.PostBack(await b.Get("Forms/frmSelectClientMaster.aspx"), "btnAddNew");
@@ -81,7 +81,7 @@ public static class Flow
         p = await b.Get("Forms/frmSelectYear.aspx");
         p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
-        p = await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type });
+        p = await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type, ["ddlReportType"] = "0" }); // standalone
         if (Browser.IsError(p)) throw new Exception("year not taken: " + p.Url + "\n" + p.Text);
     }
 }

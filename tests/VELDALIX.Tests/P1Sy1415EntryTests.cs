@@ -134,7 +134,7 @@ public class P1Sy1415EntryTests
         var b = await Company();
         var bs = await FromMenu(b, "Balance Sheet");
         bs = await b.PostBack(bs, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$LinkButton1" }); // Tag Data Show
-        // the workbook goes up with "List..", which lists its sheets; picking one shows it beside the form
+        // the workbook goes up with "List..", which lists its sheets and shows the first beside the form
         var form = new MultipartFormDataContent();
         foreach (var f in bs.Fields()) form.Add(new StringContent(f.Value), f.Key);
         form.Add(new StringContent("List.."), bs.Name("btnAvailableShtAndChrt"));
@@ -145,9 +145,7 @@ public class P1Sy1415EntryTests
         bs = new Page(r.RequestMessage.RequestUri, r.StatusCode, await r.Content.ReadAsStringAsync());
         Assert.False(Browser.IsError(bs), bs.Html);
         var sheets = bs.Doc.DocumentNode.Descendants("select").First(s => s.Id.EndsWith("drpShtAndChrt")).Descendants("option").Select(o => o.InnerText).ToList();
-        Assert.Equal(new[] { "Select One", "schedule*WorkSheet" }, sheets);
-        bs = await b.PostBack(bs, eventTarget: "drpShtAndChrt", set: new() { ["drpShtAndChrt"] = "schedule*WorkSheet" });
-        Assert.False(Browser.IsError(bs), bs.Html);
+        Assert.Equal(new[] { "schedule*WorkSheet" }, sheets);
         Assert.Contains("Reserves and surplus", bs.Doc.DocumentNode.Descendants("div").First(d => d.Id.EndsWith("pnlBottPane")).InnerText);
     }
 }

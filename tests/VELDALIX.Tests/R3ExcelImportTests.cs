@@ -54,7 +54,7 @@ public class R3ExcelImportTests
 
     static async Task<List<string>> Rows(string sql)
     {
-        await using var c = new NpgsqlConnection($"Host=127.0.0.1;Port={Environment.GetEnvironmentVariable("PGPORT") ?? "5433"};Username=postgres;Database=dalsanex");
+        await using var c = new NpgsqlConnection($"Host=127.0.0.1;Port={Environment.GetEnvironmentVariable("PGPORT") ?? "5433"};Username=postgres;Database=dalsanex;Pooling=false");
         await c.OpenAsync();
         var list = new List<string>();
         await using var r = await new NpgsqlCommand(sql, c).ExecuteReaderAsync();

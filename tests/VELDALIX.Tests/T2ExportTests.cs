@@ -85,7 +85,7 @@ public class T2ExportTests
         await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
         var p = await b.PostBack(await b.Get("Forms/frmSelectYear.aspx"), eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
-        Assert.Contains("main.htm", (await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type })).Html);
+        Assert.Contains("main.htm", (await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type, ["ddlReportType"] = "0" })).Html);
     }
 
     [Fact]
