@@ -2745,9 +2745,10 @@ CREATE OR REPLACE FUNCTION dbo.spSYFormsDetail(action varchar DEFAULT NULL, ucom
     axisname2 varchar DEFAULT NULL, axisvalue2 varchar DEFAULT NULL, axisname3 varchar DEFAULT NULL, axisvalue3 varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE c1 refcursor; c2 refcursor; t varchar;
+DECLARE c1 refcursor; c2 refcursor; t varchar; dv varchar;
 BEGIN
-    SELECT lower(M.InsertTableName) INTO t FROM dbo.tblSYFormMaster M WHERE M.FormNumber = formnumber;
+    SELECT lower(M.InsertTableName), lower(coalesce(nullif(M.DisplayTableName, ''), M.InsertTableName)) INTO t, dv
+    FROM dbo.tblSYFormMaster M WHERE M.FormNumber = formnumber;
     IF action = 'GetControl' THEN
         OPEN c1 FOR SELECT M.FormNumber, M.FormName, M.HeadingName, M.InsertTableName, M.IsTupple FROM dbo.tblSYFormMaster M
             WHERE M.FormNumber = formnumber;
@@ -2766,7 +2767,7 @@ BEGIN
             AND D.IsVisible = 'Y' AND D.ElementType IN ('Axis', 'Enumerated', 'Element') ORDER BY D.ControlID;
         RETURN NEXT c1;
         OPEN c2 FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = %L AND nClientId = %L AND nIsConsolidate = %L '
-            || 'AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', t, ucompid, nclientid, nisconsolidate, cyear, cyear);
+            || 'AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', dv, ucompid, nclientid, nisconsolidate, cyear, cyear);
         RETURN NEXT c2;
     ELSIF action = 'CheckAxisValidation' THEN
         OPEN c1 FOR EXECUTE format('SELECT nId FROM dbo.%I WHERE uCompID = %L AND nClientId = %L AND nIsConsolidate = %L AND sFinYear = %L '
@@ -3008,9 +3009,10 @@ CREATE OR REPLACE FUNCTION dbo.spSYDataViewer(action varchar DEFAULT NULL, ucomp
     sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE c refcursor; t text := lower(tablename); f varchar; cols text; jc jsonb; jp jsonb;
+DECLARE c refcursor; t text := lower(tablename); f varchar; cols text; jc jsonb; jp jsonb; dv text;
 BEGIN
-    SELECT M.FormNumber INTO f FROM dbo.tblSYFormMaster M WHERE lower(M.InsertTableName) = t;
+    SELECT M.FormNumber, lower(coalesce(nullif(M.DisplayTableName, ''), M.InsertTableName)) INTO f, dv
+    FROM dbo.tblSYFormMaster M WHERE lower(M.InsertTableName) = t;
     IF action = 'GetFormName' THEN
         OPEN c FOR SELECT M.FormNumber || ' :: ' || M.FormName AS DisplayNameNew, M.InsertTableName FROM dbo.tblSYFormMaster M
             WHERE coalesce(M.InsertTableName, '') <> '' ORDER BY M.FormNumber;
@@ -3019,11 +3021,11 @@ BEGIN
     ELSIF action = 'GettuppleRecord' THEN
         SELECT string_agg(format('%I::text AS %I', lower(D.FieldName), D.Label || 'æ' || coalesce(D.DataType, '') || 'æ'
                 || D.IsCalculationField || 'æ' || D.nID), ', ' ORDER BY D.ControlID) INTO cols
-            FROM dbo.tblSYFormDetail D JOIN information_schema.columns i ON i.table_schema = 'dbo' AND i.table_name = t
+            FROM dbo.tblSYFormDetail D JOIN information_schema.columns i ON i.table_schema = 'dbo' AND i.table_name = dv
                 AND i.column_name = lower(D.FieldName)
             WHERE D.FormNameId = f AND D.IsVisible = 'Y' AND D.ElementType IN ('Axis', 'Enumerated', 'Element');
-        OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year"%s FROM dbo.%I', coalesce(', ' || cols, ''), t)
-            || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, nisconsolidate) || format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', scyear, scyear);
+        OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year"%s FROM dbo.%I', coalesce(', ' || cols, ''), dv)
+            || dbo.fnSYKeyFilter(dv, ucompid, nclientid, NULL, nisconsolidate) || format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', scyear, scyear);
     ELSIF action = 'Data' THEN
         EXECUTE format('SELECT to_jsonb(x) FROM dbo.%I x', t) || dbo.fnSYKeyFilter(t, ucompid, nclientid, scyear, nisconsolidate) || ' ORDER BY nId LIMIT 1' INTO jc;
         EXECUTE format('SELECT to_jsonb(x) FROM dbo.%I x', t) || dbo.fnSYKeyFilter(t, ucompid, nclientid, dbo.fnSYPreviousYear(scyear), nisconsolidate)
@@ -3059,3 +3061,28 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (1520, 140, 'Tag Search', '~/Forms/FrmTagSearch.aspx', 'CI', 'Old'),
     (1521, 200, 'Data Viewer', '~/Forms/frmSYDataViewer.aspx', 'CI', 'Old')
 ON CONFLICT DO NOTHING;
+
+-- ===== Tuple detail forms (J22): remuneration to directors, auditors, directors signing =====
+-- The tuple pages keep a record's director or auditor as its master's id (nMasterId). The main form's grid of the
+-- records and the data viewer read a tuple form's display table: for these forms a view with the details the master
+-- holds under the form's element names.
+CREATE OR REPLACE VIEW dbo.vwSY300701 AS
+SELECT T.nId, T.uCompID, T.nClientId, T.sFinYear, T.nIsConsolidate, T.uInsertBy, T.dInsertDate, T.nMasterId,
+    concat_ws(' ', D.DirectorFirstName, nullif(D.DirectorMiddleName, ''), D.DirectorLastName) AS NameOfDirector,
+    D.Designation AS DesignationOfDirector, D.Qualification AS QualificationOfDirector, D.DIN AS DirectorIdentificationNumberOfDirector,
+    D.DOB AS DateOfBirthOfDirector, T.SharesHeldByDirector, T.TotalSalarytoDirector, T.BasicPayDirector, T.AllowancesDirector,
+    T.PerquisitesDirector, T.CommissionDirector, T.SittingFeesDirector, T.StockCompensationDirector, T.PostRetirementBenefitsDirector,
+    T.OtherCompensationDirector, T.DirectorRemuneration
+FROM dbo.tblSY300701 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSY400202 AS
+SELECT T.*, A.MembershipNo AS MembershipNumberOfAuditor FROM dbo.tblSY400202 T LEFT JOIN dbo.tblAuditorMaster A ON A.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSY400301 AS
+SELECT T.*, D.DIN AS DirectorIdentificationNumberOfDirector, D.DirectorFirstName AS FirstNameOfDirector, D.DirectorMiddleName AS MiddleNameOfDirector,
+    D.DirectorLastName AS LastNameOfDirector, D.Designation AS DesignationOfDirector
+FROM dbo.tblSY400301 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSY400403 AS
+SELECT T.*, D.DIN AS DirectorIdentificationNumberOfDirector, D.DirectorFirstName AS FirstNameOfDirector, D.DirectorMiddleName AS MiddleNameOfDirector,
+    D.DirectorLastName AS LastNameOfDirector, D.Designation AS DesignationOfDirector
+FROM dbo.tblSY400403 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+UPDATE dbo.tblSYFormMaster SET DisplayTableName = 'vwSY' || FormNumber
+WHERE FormNumber IN ('300701', '400202', '400301', '400403') AND DisplayTableName <> 'vwSY' || FormNumber;

@@ -101,6 +101,6 @@ public class BLLAuditorMaster
     /// <summary>Form 400200 row (new C&amp;I taxonomy).</summary>
     public IEnumerable<FillSY400200Auditor> GetSYAuditor400200()
     {
-        return GetRecord("SELECT nMasterId, SRNOfForm23B, DateOfSigningAuditReportByAuditors, DateOfSigningOfBalanceSheetByAuditors, CategoryOfAuditor FROM tblsynew400200 WHERE nId = @nId");
+        return GetRecord("SELECT nMasterId, SRNOfForm23B, DateOfSigningAuditReportByAuditors, DateOfSigningOfBalanceSheetByAuditors, CategoryOfAuditor FROM tblSY400202 WHERE nId = @nId");
     }
 }

@@ -58,3 +58,22 @@ public class FillSY400200Auditor
     public DateTime DateOfSigningAuditReportByAuditors { get; set; }
     public DateTime DateOfSigningOfBalanceSheetByAuditors { get; set; }
 }
+
+/// <summary>
+/// Row of a form 400301 table (directors signing the balance sheet / financial statements): the director master id and the signing date.
+/// </summary>
+public class FillDirectorSY400300
+{
+    public int nMasterId { get; set; }
+    public DateTime DateOfSigningOfBalanceSheetByDirector { get; set; }
+    public DateTime DateOfSigningOfFinancialStatementsByDirector { get; set; }
+}
+
+/// <summary>
+/// Row of a directors-signing-board-report table (form 400403, 400417 from 2014-15): the director master id and the signing date.
+/// </summary>
+public class FillDirectorSY400400
+{
+    public int nMasterId { get; set; }
+    public DateTime DateOfSigningBoardReport { get; set; }
+}

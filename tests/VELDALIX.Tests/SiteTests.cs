@@ -21,7 +21,12 @@ public class Z9SiteTests
         var query = new Dictionary<string, string> { ["Forms/Mesage.aspx"] = "?MessageId=" + C1HomeTests.MessageId("NoRights"),
             ["Forms/DirectorMasterDetail.aspx"] = "?Action=" + C1HomeTests.MessageId("Insert"),
             ["NLPCongratulation.aspx"] = "?EmailID=asha@example.com",
-            ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com" };
+            ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com",
+            // the tuple forms are opened from their main form, which names itself (PfrmId) for the way back
+            ["Forms/frmSY300700_RemunerationToDirectors.aspx"] = "?frmId=300701&PfrmId=300700",
+            ["Forms/frmSY400200_DetailsRegardingAuditors.aspx"] = "?frmId=400202&PfrmId=400200",
+            ["Forms/frmSY400300_DirectorSigningBalanceSheet.aspx"] = "?frmId=400301&PfrmId=400300",
+            ["Forms/frmSY400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400403&PfrmId=400400" };
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
         // subscriber's, from the subscriber list (N1 goes that way)
         var unreachable = new HashSet<string> { "NLPUpdateCustomerInformation.aspx", "SignupAdditionalInfo.aspx", "UserInformation.aspx",

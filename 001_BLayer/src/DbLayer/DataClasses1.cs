@@ -46,6 +46,25 @@ namespace DbLayer
         public Table<tblLoginHistory> tblLoginHistories { get { return GetTable<tblLoginHistory>(); } }
         public Table<tblVersion> tblVersions { get { return GetTable<tblVersion>(); } }
 
+        // A null argument is sent as NULL, as LINQ to SQL documents for ExecuteCommand (Mono's provider refuses a parameter
+        // whose type it cannot tell from a null): it is written into the command, the other arguments stay parameters.
+        public new int ExecuteCommand(string command, params object[] parameters)
+        {
+            if (parameters != null && Array.IndexOf(parameters, null) >= 0)
+            {
+                object[] format = new object[parameters.Length];
+                System.Collections.Generic.List<object> args = new System.Collections.Generic.List<object>();
+                for (int i = 0; i < parameters.Length; i++)
+                {
+                    format[i] = parameters[i] == null ? "NULL" : "{" + args.Count + "}";
+                    if (parameters[i] != null) args.Add(parameters[i]);
+                }
+                command = string.Format(command, format);
+                parameters = args.ToArray();
+            }
+            return base.ExecuteCommand(command, parameters);
+        }
+
         // Runs the admin's query text on this context's connection and returns every result set.
         public DataSet SQLGenericQueryResults(string sQuery)
         {

@@ -1,8 +1,7 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true"
-    EnableEventValidation="false" CodeFile="frmSY400400_DirectorsSigningBoardReport.aspx.cs"
+    EnableEventValidation="false"
     Inherits="Forms_frmSY400400_DirectorsSigningBoardReport" Theme="skinfile" ViewStateEncryptionMode="Always" %>
 
-<%@ Register Assembly="DropDownCheckBoxes" Namespace="Saplin.Controls" TagPrefix="cc1" %>
 <%@ Register Src="~/CONTROLS/txtDateReq.ascx" TagName="TxtDateReq" TagPrefix="uc2" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="asp" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">

@@ -313,7 +313,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.controls_txtdatereq_ascx DateOfSigningAuditReportByAuditors;
+    protected global::Controls_txtDateReq DateOfSigningAuditReportByAuditors;
     
     /// <summary>
     /// Literal10 control.
@@ -331,7 +331,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::ASP.controls_txtdatereq_ascx DateOfSigningOfBalanceSheetByAuditors;
+    protected global::Controls_txtDateReq DateOfSigningOfBalanceSheetByAuditors;
     
     /// <summary>
     /// btnSave control.

@@ -1,0 +1,158 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace VELDALIX.Tests;
+
+/// <summary>J22 the tuple detail forms (directors' remuneration, auditors, directors signing) opened from their main
+/// data-entry form: the C&amp;I taxonomy before 2014-15 for company R1SY.</summary>
+public class R1TupleFormsTests
+{
+    static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        if (Browser.IsError(p)) Assert.Fail(p.Url + "\n" + Regex.Match(p.Html, "(?s)<h2[^>]*>(.*?)</h2>").Groups[1].Value + "\n" + string.Concat(Regex.Replace(p.Text, "(?s)^.*?(?=Description:)", "").Take(3000)));
+        return p;
+    }
+
+    /// <summary>Logs in and picks the company (made, with its director and auditor, on the first call) and the year.</summary>
+    static async Task<Browser> Open(string code, string company, string cin, string year, string type)
+    {
+        var b = await Flow.LoggedIn();
+        bool made = (await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(company);
+        if (!made) await Flow.CompanyAndYear(b, code, company, cin, "CI", year, type);
+        var list = await b.Get("Forms/frmSelectClientMaster.aspx");
+        string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(company)).OuterHtml;
+        await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
+        var p = await b.Get("Forms/frmSelectYear.aspx");
+        p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = "CI" });
+        p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
+        Assert.Contains("main.htm", (await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type }))).Html);
+        var directors = await Ok(b.Get("Forms/DirectorMaster.aspx"));
+        if (!directors.Text.Contains("07654321"))
+        {
+            // the director (prefilled from the MCA by DIN) and the auditor the forms pick from their masters
+            var form = await Ok(b.PostBack(directors, "btnAddNew"));
+            form = await Ok(b.PostBack(form, set: new() { ["txtDIN"] = "07654321", ["__EVENTTARGET"] = Target(form.Html, "lnkGetDetail") }));
+            var set = new Dictionary<string, string>();
+            if (form.Html.Contains("$ddlDesignation\"")) set["ddlDesignation"] = "Director"; else set["txtDesignation"] = "Director";
+            Assert.Contains("Director created successfully", (await Ok(b.PostBack(form, "btnSave", set))).Text);
+            form = await Ok(b.PostBack(await Ok(b.Get("Forms/AuditorMaster.aspx")), "btnAddNew"));
+            await Ok(b.PostBack(form, "btnSave", new()
+            {
+                ["txtMembershipNo"] = "112233", ["txtAuditorName"] = "Ravi Shah", ["txtAuditFirm"] = "Shah & Co", ["txtPAN"] = "AAAPL1234C",
+                ["txtFirmsRegistrationNumberOfAuditFirm"] = "101248W", ["txtAddressAuditor"] = "2 Fort, Mumbai",
+            }));
+        }
+        return b;
+    }
+
+    static Task<Browser> OpenSY() => Open("R1SY", "Tuple Forms Sy Private Limited", "U74999MH2012PTC600021", "2013-2014", "2");
+
+    static string Target(string html, string id) =>
+        Regex.Match(html, "(?:name=\"|__doPostBack\\(&#39;)([^\"&]*\\$" + id + ")[\"&]").Groups[1].Value;
+
+    /// <summary>Opens an item of the home page's menu, as the user does.</summary>
+    static async Task<Page> FromMenu(Browser b, string item)
+    {
+        var home = await b.Get("Forms/Home.aspx");
+        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
+        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
+        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
+        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+    }
+
+    /// <summary>Follows a link of the page (the first a element whose text is given, or the n-th row's Modify).</summary>
+    static Task<Page> Follow(Browser b, Page p, string text) =>
+        Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == text).GetAttributeValue("href", ""))).ToString()));
+
+    /// <summary>The text of a grid's rows, cells joined by " | " (none when the grid is not shown).</summary>
+    static List<string> Rows(Page p, string grid) =>
+        p.Doc.DocumentNode.Descendants("table").Where(t => t.Id.EndsWith(grid)).SelectMany(t => t.Descendants("tr").Skip(1))
+            .Select(r => string.Join(" | ", r.Elements("td").Select(c => Regex.Replace(WebUtility.HtmlDecode(c.InnerText), "\\s+", " ").Trim()))).ToList();
+
+    /// <summary>The value of the option of a drop-down whose text starts with the given text.</summary>
+    static string OptionOf(Page p, string id, string text) =>
+        p.Doc.DocumentNode.Descendants("select").First(n => n.GetAttributeValue("name", "").EndsWith("$" + id))
+            .Descendants("option").First(o => WebUtility.HtmlDecode(o.InnerText).StartsWith(text)).GetAttributeValue("value", "");
+
+    /// <summary>The value a text box shows (read-only ones too).</summary>
+    static string Box(Page p, string id) =>
+        WebUtility.HtmlDecode(p.Doc.DocumentNode.Descendants("input").First(n => n.GetAttributeValue("name", "") == p.Name(id)).GetAttributeValue("value", ""));
+
+    [Fact]
+    public async Task J22_RemunerationToDirectors_AddEditDelete_ShownInTheMainFormAndTheViewer()
+    {
+        var b = await OpenSY();
+        var main = await FromMenu(b, "Remuneration to Directors");
+        Assert.Empty(Rows(main, "grv_300701"));
+        var rec = await Follow(b, main, "Add Record");
+        Assert.Contains("frmSY300700_RemunerationToDirectors.aspx?frmId=300701&PfrmId=300700", rec.Url.ToString());
+
+        // the director is picked from the master: the form shows the master's details
+        rec = await Ok(b.PostBack(rec, eventTarget: "DirectorIdentificationNumberOfDirector",
+            set: new() { ["DirectorIdentificationNumberOfDirector"] = OptionOf(rec, "DirectorIdentificationNumberOfDirector", "07654321") }));
+        Assert.Equal(("ANIKET RAJESH KULKARNI", "04-Nov-1978", "B.E."), (Box(rec, "NameofDirector").Trim(), Box(rec, "DateOfBirthOfDirector"), Box(rec, "QualificationofDirector")));
+        main = await Ok(b.PostBack(rec, "btnSave", new() { ["SharesHeldByDirector"] = "500", ["BasicPayDirector"] = "120000", ["TotalSalarytoDirector"] = "150000" }));
+        Assert.EndsWith("frmSYeGalveViaNew.aspx?frmId=300700", main.Url.ToString());
+        Assert.Equal(new[] { "Modify | 2013-2014 | ANIKET RAJESH KULKARNI | Director | B.E. | 500 | 07654321" }, Rows(main, "grv_300701"));
+
+        // a record opened from the grid shows its values; saved again, the grid shows the change
+        rec = await Follow(b, main, "Modify");
+        Assert.Equal(("500", "120000", "Update"), (Box(rec, "SharesHeldByDirector"), Box(rec, "BasicPayDirector"), rec.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith("btnSave")).GetAttributeValue("value", "")));
+        main = await Ok(b.PostBack(rec, "btnSave", new() { ["SharesHeldByDirector"] = "750" }));
+        Assert.Equal(new[] { "Modify | 2013-2014 | ANIKET RAJESH KULKARNI | Director | B.E. | 750 | 07654321" }, Rows(main, "grv_300701"));
+
+        // the data viewer shows the record with its director
+        var viewer = await FromMenu(b, "Data Viewer");
+        viewer = await Ok(b.PostBack(viewer, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY300701" }));
+        Assert.Equal(new[] { "2013-2014 | ANIKET RAJESH KULKARNI | Director | B.E. | 750 | 07654321 | 1978-11-04 00:00:00 | 120000 |  |  |  | 150000 |  |  |  |  | " },
+            Rows(viewer, "gv"));
+
+        // deleted, it leaves the grid; Back returns to the main form
+        rec = await Follow(b, await FromMenu(b, "Remuneration to Directors"), "Modify");
+        main = await Ok(b.PostBack(rec, "btnDelete"));
+        Assert.EndsWith("frmSYeGalveViaNew.aspx?frmId=300700", main.Url.ToString());
+        Assert.Empty(Rows(main, "grv_300701"));
+        rec = await Follow(b, main, "Add Record");
+        Assert.Contains("frmSYeGalveViaNew.aspx?frmId=300700", WebUtility.HtmlDecode(rec.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Back").GetAttributeValue("href", "")));
+    }
+
+    static Dictionary<string, string> Dates(params string[] kv)
+    {
+        var d = new Dictionary<string, string>();
+        for (int i = 0; i < kv.Length; i += 2) d[kv[i] + "$TextBox1"] = kv[i + 1];
+        return d;
+    }
+
+    [Fact]
+    public async Task J22_SigningDates_AfterToday_OrTheAuditReportBeforeTheBalanceSheet_AreRefused()
+    {
+        var b = await OpenSY();
+        // the auditor is picked from the master; the audit report is not signed before the balance sheet
+        var main = await FromMenu(b, "Details Regarding Auditors");
+        var rec = await Follow(b, main, "Add Record");
+        rec = await Ok(b.PostBack(rec, eventTarget: "MembershipNumberOfAuditor",
+            set: new() { ["MembershipNumberOfAuditor"] = OptionOf(rec, "MembershipNumberOfAuditor", "112233") }));
+        Assert.Equal(("Shah & Co", "Ravi Shah", "AAAPL1234C"), (Box(rec, "NameOfAuditFirm"), Box(rec, "NameOfAuditorSigningReport"),
+            Box(rec, "PermanentAccountNumberOfAuditorOrAuditorsFirm")));
+        var set = Dates("DateOfSigningAuditReportByAuditors", "10/Sep/2014", "DateOfSigningOfBalanceSheetByAuditors", "15/Sep/2014");
+        set["SRNOfForm23B"] = "A12345678";
+        set["ddlCategoryOfAuditor"] = OptionOf(rec, "ddlCategoryOfAuditor", "Auditor's firm");
+        var refused = await Ok(b.PostBack(rec, "btnSave", set));
+        Assert.Contains("alert('Date of signing audit report by auditors should be greater than or equlas to Date of signing of balance sheet by auditors !')", refused.Html);
+        Assert.Contains("frmSY400200_DetailsRegardingAuditors.aspx", refused.Url.ToString());
+        set["DateOfSigningAuditReportByAuditors$TextBox1"] = "20/Sep/2014";
+        main = await Ok(b.PostBack(refused, "btnSave", set));
+        Assert.Equal(new[] { "Modify | 2013-2014 | 112233 | Auditor's firm | A12345678 | 20-09-2014 | 15-09-2014" }, Rows(main, "grv_400202"));
+
+        // a director cannot sign the board report after today
+        main = await FromMenu(b, "Directors Signing Board Report");
+        rec = await Follow(b, main, "Add Record");
+        rec = await Ok(b.PostBack(rec, eventTarget: "DirectorIdentificationNumberOfDirector",
+            set: new() { ["DirectorIdentificationNumberOfDirector"] = OptionOf(rec, "DirectorIdentificationNumberOfDirector", "07654321") }));
+        refused = await Ok(b.PostBack(rec, "btnSave", Dates("DateOfSigningBoardReport", DateTime.Today.AddDays(1).ToString("dd/MMM/yyyy"))));
+        Assert.Contains("alert('Date of signing board report should not be greater than system date !')", refused.Html);
+        Assert.Empty(Rows(await FromMenu(b, "Directors Signing Board Report"), "grv_400403"));
+    }
+}
