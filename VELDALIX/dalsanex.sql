@@ -3649,9 +3649,10 @@ CREATE OR REPLACE FUNCTION dbo.spSYFormsDetail1415(action varchar DEFAULT NULL, 
     axisname3 varchar DEFAULT NULL, axisvalue3 varchar DEFAULT NULL, axisid integer DEFAULT NULL, tagname varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE c1 refcursor; c2 refcursor; tbl varchar; w text;
+DECLARE c1 refcursor; c2 refcursor; tbl varchar; w text; dv varchar;
 BEGIN
-    SELECT lower(M.InsertTableName) INTO tbl FROM dbo.tblSYFormMaster1415 M WHERE M.FormNumber = formnumber;
+    SELECT lower(M.InsertTableName), lower(coalesce(nullif(M.DisplayTableName, ''), M.InsertTableName)) INTO tbl, dv
+    FROM dbo.tblSYFormMaster1415 M WHERE M.FormNumber = formnumber;
     IF action = 'GetControl' THEN
         OPEN c1 FOR SELECT M.FormNumber, M.HeadingName, M.InsertTableName, M.IsTupple FROM dbo.tblSYFormMaster1415 M WHERE M.FormNumber = formnumber;
         RETURN NEXT c1;
@@ -3668,11 +3669,11 @@ BEGIN
               AND D.ElementType IN ('Member', 'ShowMember') AND D.ControlID IN (SELECT m.ControlID FROM m) ORDER BY D.ControlID;
         RETURN NEXT c1;
     ELSIF action = 'BindTuppleGrid' THEN
-        OPEN c1 FOR SELECT D.ElementType, D.FieldName, D.Label, D.DataType FROM dbo.tblSYFormDetail1415 D
-            JOIN information_schema.columns C ON C.table_schema = 'dbo' AND C.table_name = tbl AND C.column_name = lower(D.FieldName)
+        OPEN c1 FOR SELECT D.ElementType, coalesce(D.FieldName, D.Name) AS FieldName, D.Label, D.DataType FROM dbo.tblSYFormDetail1415 D
+            JOIN information_schema.columns C ON C.table_schema = 'dbo' AND C.table_name = dv AND C.column_name = lower(coalesce(D.FieldName, D.Name))
             WHERE D.FormNameID = formnumber AND D.ElementType IN ('Axis', 'Enumerated', 'Element') ORDER BY D.ControlID;
         RETURN NEXT c1;
-        OPEN c2 FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND nIsConsolidate = $3 AND sFinYear IN ($4, $5) ORDER BY sFinYear DESC, nId', tbl)
+        OPEN c2 FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND nIsConsolidate = $3 AND sFinYear IN ($4, $5) ORDER BY sFinYear DESC, nId', dv)
             USING ucompid, nclientid, nisconsolidate, cyear, dbo.fnSYPreviousYear1415(cyear);
         RETURN NEXT c2;
     ELSIF action = 'CheckAxisValidation' THEN
@@ -3847,7 +3848,7 @@ RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE c refcursor;
 BEGIN
-    IF action = 'GetSYFootNoteDetailExist' THEN
+    IF action IN ('GetSYFootNoteDetailExist', 'GetSYFootNoteDetail') THEN
         OPEN c FOR SELECT F.TagValue FROM dbo.tblSYnewFootNote F WHERE F.uCompID = ucompid AND F.nClientId = nclientid
             AND F.sFinYear = sfinyear AND F.nIsConsolidate = nisconsolidate AND F.FormId = formid AND F.TagID = tagid
             AND F.nPId = coalesce(npid, 0);
@@ -3920,3 +3921,20 @@ SELECT T.*, D.DIN AS DirectorIdentificationNumberOfDirector, D.DirectorFirstName
 FROM dbo.tblSY400403 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
 UPDATE dbo.tblSYFormMaster SET DisplayTableName = 'vwSY' || FormNumber
 WHERE FormNumber IN ('300701', '400202', '400301', '400403') AND DisplayTableName <> 'vwSY' || FormNumber;
+-- 2014-15 and later: the director tuples' display tables (tblSYFormMaster1415.DisplayTableName, under the names the
+-- Excel import knows them by) give each record its director's details under the form's element names.
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector300701 AS
+SELECT T.*, concat_ws(' ', D.DirectorFirstName, nullif(D.DirectorMiddleName, ''), D.DirectorLastName) AS NameOfKeyManagerialPersonnelOrDirector,
+    D.DIN AS DirectorIdentificationNumberOfKeyManagerialPersonnelOrDirector
+FROM dbo.tblSYnew300701 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector400301 AS
+SELECT T.*, D.DirectorFirstName AS FirstNameOfDirector, D.DirectorMiddleName AS MiddleNameOfDirector, D.DirectorLastName AS LastNameOfDirector,
+    D.Designation AS DesignationOfDirector, D.DIN AS DirectorIdentificationNumberOfDirector
+FROM dbo.tblSYnew400301 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector400417 AS
+SELECT T.*, D.DirectorFirstName AS FirstNameOfDirectorSigningBoardReport, D.DirectorMiddleName AS MiddleNameOfDirectorSigningBoardReport,
+    D.DirectorLastName AS LastNameOfDirectorSigningBoardReport, D.Designation AS DesignationOfDirectorSigningBoardReport,
+    D.DIN AS DirectorIdentificationNumberOfDirectorSigningBoardReport
+FROM dbo.tblSYNew400417 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+UPDATE dbo.tblSYFormMaster1415 SET DisplayTableName = 'vwSYnewDirector' || FormNumber
+WHERE FormNumber IN ('300701', '400301', '400417') AND DisplayTableName <> 'vwSYnewDirector' || FormNumber;

@@ -63,4 +63,26 @@ public class clsSYeGalveVia
         }
         return Rows;
     }
+
+    /// <summary>Form 400301 record of 2014-15 and later (directors signing the financial statements).</summary>
+    public IEnumerable<FillDirectorSY400300> GetSYnewDirector400300()
+    {
+        List<FillDirectorSY400300> Rows = new List<FillDirectorSY400300>();
+        foreach (KeyValuePair<int, DateTime> r in GetSigningRows("tblSYnew400301", "DateOfSigningOfFinancialStatementsByDirector"))
+        {
+            Rows.Add(new FillDirectorSY400300 { nMasterId = r.Key, DateOfSigningOfFinancialStatementsByDirector = r.Value });
+        }
+        return Rows;
+    }
+
+    /// <summary>Form 400417 record of 2014-15 and later (directors signing the board report).</summary>
+    public IEnumerable<FillDirectorSY400400> GetSYNewDirector400400()
+    {
+        List<FillDirectorSY400400> Rows = new List<FillDirectorSY400400>();
+        foreach (KeyValuePair<int, DateTime> r in GetSigningRows("tblSYNew400417", "DateOfSigningBoardReport"))
+        {
+            Rows.Add(new FillDirectorSY400400 { nMasterId = r.Key, DateOfSigningBoardReport = r.Value });
+        }
+        return Rows;
+    }
 }

@@ -42,7 +42,7 @@ public partial class Forms_frmSY300700_RemunerationToDirectors : System.Web.UI.P
                 btnDelete.Visible = true;
             }
 
-            lnk.PostBackUrl = "frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
+            lnk.PostBackUrl = "frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
 
             if (Request.QueryString["TagId"] != null)
             {

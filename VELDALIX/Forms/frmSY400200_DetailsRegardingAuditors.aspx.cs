@@ -69,7 +69,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
 
                 // PfrmId must be present in the query string. ToString on a missing value throws,
                 // and the save, cancel and delete paths all need it to return to the list.
-                lnk.PostBackUrl = "frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
+                lnk.PostBackUrl = "frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
                 // A non-empty TagId bolds the matching label, so the field the user came looking
                 // for stands out.
                 if (Request.QueryString["TagId"] != null && Request.QueryString["TagId"].ToString() != "")
@@ -209,7 +209,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
             if (RetCode == 1)
             {
                 Save();
-                Response.Redirect("frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
+                Response.Redirect("frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
             }
             else if (Request.QueryString["RecordId"] != null)
             {
@@ -225,7 +225,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
 
     protected void btnCancel_Click(object sender, EventArgs e)
     {
-        Response.Redirect("frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
+        Response.Redirect("frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
     }
     #endregion
     protected void MembershipNumberOfAuditor_SelectedIndexChanged(object sender, EventArgs e)
@@ -287,7 +287,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
         {
             string strPR5 = "Delete from tblSY400202 where nId={0} AND uCompID={1} AND nClientId={2}";
             DCDC.ExecuteCommand(strPR5, Request.QueryString["RecordId"], Session["CompID"].ToString(), Convert.ToInt32(Session["ClientID"].ToString()));
-            Response.Redirect("frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
+            Response.Redirect("frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
 
         }
         else

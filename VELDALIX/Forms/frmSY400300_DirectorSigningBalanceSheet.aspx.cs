@@ -54,7 +54,7 @@ public partial class Forms_frmSY400300_DirectorSigningBalanceSheet : System.Web.
             }
 
 
-            BackLinkButton.PostBackUrl = "frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
+            BackLinkButton.PostBackUrl = "frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
              if (Request.QueryString["TagId"] == null)
             {
                 searchTagId = "";

@@ -39,7 +39,7 @@ public partial class Forms_frmSY400400_DirectorsSigningBoardReport : System.Web.
                     btnSave.Text = "Update";
                     btnDelete.Visible = true;
                 }
-                lnk.PostBackUrl = "frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
+                lnk.PostBackUrl = "frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString();
                 if (Request.QueryString["TagId"] != null)
                 {
                     if (Request.QueryString["TagId"].ToString() != "")

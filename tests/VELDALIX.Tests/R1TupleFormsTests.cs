@@ -5,13 +5,13 @@ using Xunit;
 namespace VELDALIX.Tests;
 
 /// <summary>J22 the tuple detail forms (directors' remuneration, auditors, directors signing) opened from their main
-/// data-entry form: the C&amp;I taxonomy before 2014-15 for company R1SY.</summary>
+/// data-entry form: the C&amp;I taxonomy from 2014-15 (company R1NEW, year 2015-16) and before it (R1SY, 2013-14).</summary>
 public class R1TupleFormsTests
 {
     static async Task<Page> Ok(Task<Page> t)
     {
         var p = await t;
-        if (Browser.IsError(p)) Assert.Fail(p.Url + "\n" + Regex.Match(p.Html, "(?s)<h2[^>]*>(.*?)</h2>").Groups[1].Value + "\n" + string.Concat(Regex.Replace(p.Text, "(?s)^.*?(?=Description:)", "").Take(3000)));
+        if (Browser.IsError(p)) Assert.Fail(p.Url + "\n" + Regex.Match(p.Html, "(?s)<h2[^>]*>(.*?)</h2>").Groups[1].Value + "\n" + string.Concat(Regex.Replace(p.Html, "(?s)^.*?(?=Exception stack trace)", "").Take(3000)));
         return p;
     }
 
@@ -48,6 +48,21 @@ public class R1TupleFormsTests
     }
 
     static Task<Browser> OpenSY() => Open("R1SY", "Tuple Forms Sy Private Limited", "U74999MH2012PTC600021", "2013-2014", "2");
+    static Task<Browser> OpenNew() => Open("R1NEW", "Tuple Forms New Private Limited", "U74999MH2016PTC600022", "2015-2016", "2");
+
+    /// <summary>Clicks a link button whose PostBackUrl posts the form to another page (the way back to the main form).</summary>
+    static async Task<Page> Back(Browser b, Page p, string id)
+    {
+        // WebForm_DoPostback("<control>", "<argument>", "<page>", ...): the form goes to that page
+        var a = p.Doc.DocumentNode.Descendants("a").First(n => n.Id.EndsWith("_" + id));
+        var m = Regex.Match(WebUtility.HtmlDecode(a.GetAttributeValue("href", "")), "\"([^\"]*)\",\\s*\"([^\"]*)\",\\s*\"([^\"]+)\"");
+        var f = p.Fields();
+        f["__EVENTTARGET"] = m.Groups[1].Value; f["__EVENTARGUMENT"] = m.Groups[2].Value;
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0");
+        var r = await http.PostAsync(new Uri(p.Url, m.Groups[3].Value), new FormUrlEncodedContent(f));
+        return await Ok(Task.FromResult(new Page(r.RequestMessage.RequestUri, r.StatusCode, await r.Content.ReadAsStringAsync())));
+    }
 
     static string Target(string html, string id) =>
         Regex.Match(html, "(?:name=\"|__doPostBack\\(&#39;)([^\"&]*\\$" + id + ")[\"&]").Groups[1].Value;
@@ -62,7 +77,7 @@ public class R1TupleFormsTests
         return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
     }
 
-    /// <summary>Follows a link of the page (the first a element whose text is given, or the n-th row's Modify).</summary>
+    /// <summary>Follows a link of the page (the first a element whose text is given).</summary>
     static Task<Page> Follow(Browser b, Page p, string text) =>
         Ok(b.Get(new Uri(p.Url, WebUtility.HtmlDecode(p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == text).GetAttributeValue("href", ""))).ToString()));
 
@@ -81,41 +96,41 @@ public class R1TupleFormsTests
         WebUtility.HtmlDecode(p.Doc.DocumentNode.Descendants("input").First(n => n.GetAttributeValue("name", "") == p.Name(id)).GetAttributeValue("value", ""));
 
     [Fact]
-    public async Task J22_RemunerationToDirectors_AddEditDelete_ShownInTheMainFormAndTheViewer()
+    public async Task J22_RemunerationToDirectors_AddEditDelete_ShownInTheMainForm_BackReturnsToIt()
     {
-        var b = await OpenSY();
+        var b = await OpenNew();
         var main = await FromMenu(b, "Remuneration to Directors");
         Assert.Empty(Rows(main, "grv_300701"));
         var rec = await Follow(b, main, "Add Record");
-        Assert.Contains("frmSY300700_RemunerationToDirectors.aspx?frmId=300701&PfrmId=300700", rec.Url.ToString());
+        Assert.Contains("frmSYnew300700_RemunerationToDirectors.aspx?frmId=300701&PfrmId=300700", rec.Url.ToString());
 
         // the director is picked from the master: the form shows the master's details
         rec = await Ok(b.PostBack(rec, eventTarget: "DirectorIdentificationNumberOfDirector",
             set: new() { ["DirectorIdentificationNumberOfDirector"] = OptionOf(rec, "DirectorIdentificationNumberOfDirector", "07654321") }));
-        Assert.Equal(("ANIKET RAJESH KULKARNI", "04-Nov-1978", "B.E."), (Box(rec, "NameofDirector").Trim(), Box(rec, "DateOfBirthOfDirector"), Box(rec, "QualificationofDirector")));
-        main = await Ok(b.PostBack(rec, "btnSave", new() { ["SharesHeldByDirector"] = "500", ["BasicPayDirector"] = "120000", ["TotalSalarytoDirector"] = "150000" }));
-        Assert.EndsWith("frmSYeGalveViaNew.aspx?frmId=300700", main.Url.ToString());
-        Assert.Equal(new[] { "Modify | 2013-2014 | ANIKET RAJESH KULKARNI | Director | B.E. | 500 | 07654321" }, Rows(main, "grv_300701"));
+        Assert.Equal(("ANIKET RAJESH KULKARNI", "AKRPK1234F", "04-Nov-1978", "B.E."), (Box(rec, "NameofDirector"), Box(rec, "txtPAN"),
+            Box(rec, "DateOfBirthOfDirector"), Box(rec, "QualificationofDirector")));
+        main = await Ok(b.PostBack(rec, "btnSave", new()
+        {
+            ["SharesHeldByKeyManagerialPersonnelOrDirector"] = "500", ["SalaryKeyManagerialPersonnelOrDirector"] = "100000",
+            ["PerquisitesKeyManagerialPersonnelOrDirector"] = "20000", ["GrosssalaryToKeyManagerialPersonnelOrDirector"] = "120000",
+            ["KeyManagerialPersonnelOrDirectorRemuneration"] = "120000",
+        }));
+        Assert.Contains("frmId=300700", main.Url.ToString());
+        Assert.Equal(new[] { "Modify | 2015-2016 | 500 | 100000 | 20000 |  | 120000" }, Rows(main, "grv_300701"));
 
-        // a record opened from the grid shows its values; saved again, the grid shows the change
+        // a record opened from the grid shows its director and values; saved again, the grid shows the change
         rec = await Follow(b, main, "Modify");
-        Assert.Equal(("500", "120000", "Update"), (Box(rec, "SharesHeldByDirector"), Box(rec, "BasicPayDirector"), rec.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith("btnSave")).GetAttributeValue("value", "")));
-        main = await Ok(b.PostBack(rec, "btnSave", new() { ["SharesHeldByDirector"] = "750" }));
-        Assert.Equal(new[] { "Modify | 2013-2014 | ANIKET RAJESH KULKARNI | Director | B.E. | 750 | 07654321" }, Rows(main, "grv_300701"));
+        Assert.Equal(("ANIKET RAJESH KULKARNI", "500", "120000", "Update"), (Box(rec, "NameofDirector"), Box(rec, "SharesHeldByKeyManagerialPersonnelOrDirector"),
+            Box(rec, "GrosssalaryToKeyManagerialPersonnelOrDirector"), Box(rec, "btnSave")));
+        main = await Ok(b.PostBack(rec, "btnSave", new() { ["SharesHeldByKeyManagerialPersonnelOrDirector"] = "750" }));
+        Assert.Equal(new[] { "Modify | 2015-2016 | 750 | 100000 | 20000 |  | 120000" }, Rows(main, "grv_300701"));
 
-        // the data viewer shows the record with its director
-        var viewer = await FromMenu(b, "Data Viewer");
-        viewer = await Ok(b.PostBack(viewer, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY300701" }));
-        Assert.Equal(new[] { "2013-2014 | ANIKET RAJESH KULKARNI | Director | B.E. | 750 | 07654321 | 1978-11-04 00:00:00 | 120000 |  |  |  | 150000 |  |  |  |  | " },
-            Rows(viewer, "gv"));
-
-        // deleted, it leaves the grid; Back returns to the main form
-        rec = await Follow(b, await FromMenu(b, "Remuneration to Directors"), "Modify");
-        main = await Ok(b.PostBack(rec, "btnDelete"));
-        Assert.EndsWith("frmSYeGalveViaNew.aspx?frmId=300700", main.Url.ToString());
+        // deleted, it leaves the grid; Back (a post to the main form) returns to the form
+        main = await Ok(b.PostBack(await Follow(b, main, "Modify"), "btnDelete"));
         Assert.Empty(Rows(main, "grv_300701"));
-        rec = await Follow(b, main, "Add Record");
-        Assert.Contains("frmSYeGalveViaNew.aspx?frmId=300700", WebUtility.HtmlDecode(rec.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Back").GetAttributeValue("href", "")));
+        var back = await Back(b, await Follow(b, main, "Add Record"), "BackLink");
+        Assert.Contains("Details of remuneration to key managerial personnel or director", back.Text);
+        Assert.Contains("Add Record", back.Text);
     }
 
     static Dictionary<string, string> Dates(params string[] kv)
@@ -126,7 +141,7 @@ public class R1TupleFormsTests
     }
 
     [Fact]
-    public async Task J22_SigningDates_AfterToday_OrTheAuditReportBeforeTheBalanceSheet_AreRefused()
+    public async Task J22_Pre1415_TheAuditReportBeforeTheBalanceSheet_OrASigningAfterToday_IsRefused()
     {
         var b = await OpenSY();
         // the auditor is picked from the master; the audit report is not signed before the balance sheet
@@ -145,6 +160,8 @@ public class R1TupleFormsTests
         set["DateOfSigningAuditReportByAuditors$TextBox1"] = "20/Sep/2014";
         main = await Ok(b.PostBack(refused, "btnSave", set));
         Assert.Equal(new[] { "Modify | 2013-2014 | 112233 | Auditor's firm | A12345678 | 20-09-2014 | 15-09-2014" }, Rows(main, "grv_400202"));
+        var viewer = await Ok(b.PostBack(await FromMenu(b, "Data Viewer"), eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblSY400202" }));
+        Assert.Equal(new[] { "2013-2014 | 112233 | Auditor's firm | A12345678 | 2014-09-20 00:00:00 | 2014-09-15 00:00:00" }, Rows(viewer, "gv"));
 
         // a director cannot sign the board report after today
         main = await FromMenu(b, "Directors Signing Board Report");
@@ -154,5 +171,20 @@ public class R1TupleFormsTests
         refused = await Ok(b.PostBack(rec, "btnSave", Dates("DateOfSigningBoardReport", DateTime.Today.AddDays(1).ToString("dd/MMM/yyyy"))));
         Assert.Contains("alert('Date of signing board report should not be greater than system date !')", refused.Html);
         Assert.Empty(Rows(await FromMenu(b, "Directors Signing Board Report"), "grv_400403"));
+    }
+
+    [Fact]
+    public async Task J22_1415_TheFinancialStatementsSignedAfterToday_IsRefused()
+    {
+        var b = await OpenNew();
+        var main = await FromMenu(b, "Directors Signing Balance Sheet");
+        var rec = await Follow(b, main, "Add Record");
+        rec = await Ok(b.PostBack(rec, eventTarget: "DirectorIdentificationNumberOfDirector",
+            set: new() { ["DirectorIdentificationNumberOfDirector"] = OptionOf(rec, "DirectorIdentificationNumberOfDirector", "07654321") }));
+        var refused = await Ok(b.PostBack(rec, "btnSave", Dates("DateOfSigningOfBalanceSheetByDirector", DateTime.Today.AddDays(1).ToString("dd/MMM/yyyy"))));
+        Assert.Contains("alert('Date of signing board report should not be greater than system date !')", refused.Html);
+        Assert.Empty(Rows(await FromMenu(b, "Directors Signing Balance Sheet"), "grv_400301"));
+        main = await Ok(b.PostBack(refused, "btnSave", Dates("DateOfSigningOfBalanceSheetByDirector", "12/Sep/2015")));
+        Assert.Equal(new[] { "Modify | 2015-2016 | ANIKET | RAJESH | KULKARNI | Director | 07654321" }, Rows(main, "grv_400301"));
     }
 }

@@ -26,7 +26,10 @@ public class Z9SiteTests
             ["Forms/frmSY300700_RemunerationToDirectors.aspx"] = "?frmId=300701&PfrmId=300700",
             ["Forms/frmSY400200_DetailsRegardingAuditors.aspx"] = "?frmId=400202&PfrmId=400200",
             ["Forms/frmSY400300_DirectorSigningBalanceSheet.aspx"] = "?frmId=400301&PfrmId=400300",
-            ["Forms/frmSY400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400403&PfrmId=400400" };
+            ["Forms/frmSY400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400403&PfrmId=400400",
+            ["Forms/frmSYnew300700_RemunerationToDirectors.aspx"] = "?frmId=300701&PfrmId=300700",
+            ["Forms/frmSYnew400300_DirectorSigningBalanceSheet.aspx"] = "?frmId=400301&PfrmId=400300",
+            ["Forms/frmSYNew400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400417&PfrmId=400400" };
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
         // subscriber's, from the subscriber list (N1 goes that way); or only from the SD workflow step that names the
         // flow it verifies (SDVerifyOTP: S1 goes that way)

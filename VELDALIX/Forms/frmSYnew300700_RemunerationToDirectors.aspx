@@ -5,6 +5,26 @@
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <script type="text/javascript">
+        // the footnote of a tag of the record (opened by the footnote buttons)
+        function OpenFootNote(tagid, year, title, tempID) {
+            window.open('frmSYFootnote1415.aspx?frmId=300701&tagid=' + tagid + '&year=' + year + '&title=' + encodeURIComponent(title)
+                + '&tempID=' + tempID, 'footnote', 'width=700,height=450,resizable=yes,scrollbars=yes');
+            return false;
+        }
+        // the totals: gross salary (salary, perquisites, profits in lieu of salary) and the total remuneration
+        function FillAllControl() {
+            function v(id) { var n = parseFloat(document.getElementById(id).value); return isNaN(n) ? 0 : n; }
+            var gross = v('<%= SalaryKeyManagerialPersonnelOrDirector.ClientID %>') + v('<%= PerquisitesKeyManagerialPersonnelOrDirector.ClientID %>')
+                + v('<%= ProfitsInLieuOfSalaryKeyManagerialPersonnelOrDirector.ClientID %>');
+            document.getElementById('<%= GrosssalaryToKeyManagerialPersonnelOrDirector.ClientID %>').value = gross;
+            document.getElementById('<%= KeyManagerialPersonnelOrDirectorRemuneration.ClientID %>').value = gross
+                + v('<%= SittingFeesKeyManagerialPersonnelOrDirector.ClientID %>') + v('<%= StockOptionKeyManagerialPersonnelOrDirector.ClientID %>')
+                + v('<%= SweatEquityKeyManagerialPersonnelOrDirector.ClientID %>') + v('<%= CommissionAsPercentageOfProfitKeyManagerialPersonnelOrDirector.ClientID %>')
+                + v('<%= OtherCommissionKeyManagerialPersonnelOrDirector.ClientID %>') + v('<%= OtherCompensationKeyManagerialPersonnelOrDirector.ClientID %>');
+            return true;
+        }
+        // a computed box takes no typing (Tab moves on)
+        function disableAllkey(e) { return (e || window.event).keyCode == 9; }
         function CallPrint(strid) {
             var prtContent = document.getElementById(strid);
             var WinPrint = window.open('', '');

@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using System.Text.RegularExpressions;
 using System.Globalization;
 using BLayer;
-using BGLayer;
 using DbLayer;
 using System.Data.Linq;
 
