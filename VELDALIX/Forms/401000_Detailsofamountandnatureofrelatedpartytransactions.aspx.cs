@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Globalization;
-using BusinessLayer;
 using System.Data.SqlClient;
 using DbLayer;
 using System.Data.OleDb;

@@ -1,6 +1,6 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" EnableEventValidation="false" Theme="skinfile"
-    CodeFile="401000_Detailsofamountandnatureofrelatedpartytransactions.aspx.cs"
     Inherits="Forms_401000_Detailsofamountandnatureofrelatedpartytransactions" viewStateEncryptionMode="Always" %>
+<%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="ajaxToolkit" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" Runat="Server">
     <script language="javascript" type="text/javascript">

@@ -6,10 +6,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.Sql;
-using DataBaseLayer;
 using System.Text.RegularExpressions;
 using DbLayer;
-using BusinessLayer;
 using System.Globalization;
 public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
 {
