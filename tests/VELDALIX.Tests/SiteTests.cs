@@ -29,7 +29,8 @@ public class Z9SiteTests
             ["Forms/frmSY400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400403&PfrmId=400400",
             ["Forms/frmSYnew300700_RemunerationToDirectors.aspx"] = "?frmId=300701&PfrmId=300700",
             ["Forms/frmSYnew400300_DirectorSigningBalanceSheet.aspx"] = "?frmId=400301&PfrmId=400300",
-            ["Forms/frmSYNew400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400417&PfrmId=400400" };
+            ["Forms/frmSYNew400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400417&PfrmId=400400",
+            ["Forms/frmexbace.aspx"] = "?frmId=0" }; // the menu names the form; 0 has none to draw, whatever the session's year
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
         // subscriber's, from the subscriber list (N1 goes that way); or only from the SD workflow step that names the
         // flow it verifies (SDVerifyOTP: S1 goes that way)
