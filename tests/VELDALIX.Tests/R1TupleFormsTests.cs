@@ -5,7 +5,8 @@ using Xunit;
 namespace VELDALIX.Tests;
 
 /// <summary>J22 the tuple detail forms (directors' remuneration, auditors, directors signing) opened from their main
-/// data-entry form: the C&amp;I taxonomy from 2014-15 (company R1NEW, year 2015-16) and before it (R1SY, 2013-14).</summary>
+/// data-entry form: the C&amp;I taxonomy from 2014-15 (company R1NEW, year 2015-16), before it (R1SY, 2013-14) and the old
+/// 2010-11 one (R1OLD, its forms drawn by frmexbace).</summary>
 public class R1TupleFormsTests
 {
     static async Task<Page> Ok(Task<Page> t)
@@ -48,6 +49,7 @@ public class R1TupleFormsTests
     }
 
     static Task<Browser> OpenSY() => Open("R1SY", "Tuple Forms Sy Private Limited", "U74999MH2012PTC600021", "2013-2014", "2");
+    static Task<Browser> OpenOld() => Open("R1OLD", "Tuple Forms Old Private Limited", "U74999MH2011PTC600023", "2010-2011", "1");
     static Task<Browser> OpenNew() => Open("R1NEW", "Tuple Forms New Private Limited", "U74999MH2016PTC600022", "2015-2016", "2");
 
     /// <summary>Clicks a link button whose PostBackUrl posts the form to another page (the way back to the main form).</summary>
@@ -186,5 +188,47 @@ public class R1TupleFormsTests
         Assert.Empty(Rows(await FromMenu(b, "Directors Signing Balance Sheet"), "grv_400301"));
         main = await Ok(b.PostBack(refused, "btnSave", Dates("DateOfSigningOfBalanceSheetByDirector", "12/Sep/2015")));
         Assert.Equal(new[] { "Modify | 2015-2016 | ANIKET | RAJESH | KULKARNI | Director | 07654321" }, Rows(main, "grv_400301"));
+    }
+
+    /// <summary>The old main form's Add Record (a link button that posts back): the first, or the one of the nested table.</summary>
+    static Task<Page> AddOld(Browser b, Page p, bool last = false)
+    {
+        var links = p.Doc.DocumentNode.Descendants("a").Where(a => a.InnerText == "Add Record");
+        string href = (last ? links.Last() : links.First()).GetAttributeValue("href", "");
+        return Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = Regex.Match(href, "__doPostBack\\(&#39;([^&]*)&#39;").Groups[1].Value }));
+    }
+
+    /// <summary>The rows of the old main form's record grids (they begin with Modify).</summary>
+    static List<string> OldRows(Page p) => p.Doc.DocumentNode.Descendants("tr").Where(r => r.Elements("td").FirstOrDefault()?.InnerText.Trim() == "Modify")
+        .Select(r => string.Join(" | ", r.Elements("td").Select(c => Regex.Replace(WebUtility.HtmlDecode(c.InnerText), "\\s+", " ").Trim()))).ToList();
+
+    [Fact]
+    public async Task J22_Old_AnAuditReportSignedAfterToday_IsRefused_ARelatedPartysTransactionsShowUnderIt()
+    {
+        var b = await OpenOld();
+        var main = await FromMenu(b, "Details of Auditors");
+        var rec = await AddOld(b, main);
+        rec = await Ok(b.PostBack(rec, eventTarget: "MembershipNumberOfAuditor",
+            set: new() { ["MembershipNumberOfAuditor"] = OptionOf(rec, "MembershipNumberOfAuditor", "112233") }));
+        var set = Dates("DateOfSigningAuditReportByAuditors", DateTime.Today.AddDays(1).ToString("dd/MMM/yyyy"), "DateOfSigningOfBalanceSheetByAuditors", "15/Sep/2011");
+        set["SRNOfForm23B"] = "A12345678";
+        var refused = await Ok(b.PostBack(rec, "btnSave", set));
+        Assert.Contains("alert('Date of signing audit report by auditors should not be greater than system date !')", refused.Html);
+        set["DateOfSigningAuditReportByAuditors$TextBox1"] = "20/Sep/2011";
+        main = await Ok(b.PostBack(refused, "btnSave", set));
+        Assert.EndsWith("frmexbace.aspx?frmId=620000", main.Url.ToString());
+        Assert.Equal(new[] { "Modify | 2010-2011 | 112233 | Ravi Shah | Shah & Co | A12345678 | 20-09-2011 | 15-09-2011" }, OldRows(main));
+
+        // a related party is a record of form 401000; its transactions are records under it, entered on their own page
+        var party = await Ok(b.PostBack(await AddOld(b, await FromMenu(b, "Related Party Transactions")), "btnSave",
+            new() { ["txt_NameOfRelatedParty"] = "Kulkarni Holdings", ["txt_CINOfRelatedParty"] = "U65990MH2001PTC100001" }));
+        party = await Follow(b, party, "Modify");
+        rec = await AddOld(b, party, last: true);
+        Assert.Contains("401000_Detailsofamountandnatureofrelatedpartytransactions.aspx", rec.Url.ToString());
+        party = await Ok(b.PostBack(rec, "btnSave", new() { ["txt_DescriptionOfRelatedPartyTransaction"] = "Purchase of goods", ["txt_AmountOfRelatedPartyTransaction"] = "25000" }));
+        Assert.Equal(new[] { "Modify | 2010-2011 | Purchase of goods | 25000.00" }, OldRows(party));
+        var viewer = await FromMenu(b, "Data Viewer");
+        viewer = await Ok(b.PostBack(viewer, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "vwDetailsofamountandnatureofrelatedpartytransactions" }));
+        Assert.Equal(new[] { "Purchase of goods | 25000.00" }, Rows(viewer, "gv"));
     }
 }
