@@ -1606,7 +1606,8 @@ BEGIN
             SELECT v.o, v.n FROM (VALUES (0, 'tblClientMaster'), (1, 'tblAuditorMaster'), (1, 'tblDirectorMaster')) v(o, n)
             UNION ALL
             SELECT 2, coalesce((SELECT name FROM public.tds_names WHERE lname = k.table_name), k.table_name)
-            FROM information_schema.columns k WHERE k.table_schema = 'dbo'
+            FROM information_schema.columns k JOIN information_schema.tables b ON b.table_schema = k.table_schema
+                AND b.table_name = k.table_name AND b.table_type = 'BASE TABLE' WHERE k.table_schema = 'dbo'
                 AND k.column_name IN ('ucompid', 'nclientid', 'sfinyear', 'nisconsolidate')
             GROUP BY k.table_name HAVING count(*) = 4) t ORDER BY t.o, t.n;
     ELSIF action = 'GetTableData' THEN
