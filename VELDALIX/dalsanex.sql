@@ -5351,6 +5351,435 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (4069, 200, 'Export Word (Compliance)', '~/Forms/frmCAExportDocx1415.aspx?Id=WCOM', 'CA', 'New')
 ON CONFLICT DO NOTHING;
 
+-- ===== Non-financial data from another company (J32) and merging companies for a consolidated report (J33) =====
+-- FrmImportNonFinancialData(1415) copy forms (auditors' and directors' reports, policies, events after the balance
+-- sheet date) of one company and nature of report into another; frmSYMergeData(1415) and frmMergePg add up the forms
+-- of several companies into one company's (consolidated) return.
+
+-- The directors' report of the 1415 taxonomy (form 400400): a line item beside its table of directors signing it.
+ALTER TABLE dbo.tblSYnew400400 ADD COLUMN IF NOT EXISTS DescriptionOfStateOfCompaniesAffair varchar(4000);
+INSERT INTO dbo.tblSYFormDetail1415 (nID, FormNameID, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, ApplyYear,
+    NSPrefix, PeriodType, Abstract)
+OVERRIDING SYSTEM VALUE VALUES (3592, '400400', 3, 1, 'DescriptionOfStateOfCompaniesAffair', 'DescriptionOfStateOfCompaniesAffair',
+    'Description of state of companies affair', 'Element', 'String', 'c', 'in-gaap', 'duration', 0)
+ON CONFLICT DO NOTHING;
+
+-- Replaces the rows of table t that wdst selects with copies of those wsrc selects, as rows of the given company and
+-- nature of report (the year and the other columns as in the copied row); nothing when wsrc selects none.
+CREATE OR REPLACE FUNCTION dbo.fnReplaceClientRows(t varchar, wsrc text, wdst text, ucompid uuid, nclientid integer,
+    nisconsolidate integer, uinsertby integer) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE cols text; n integer;
+BEGIN
+    t := lower(t);
+    IF to_regclass('dbo.' || quote_ident(t)) IS NULL THEN RETURN; END IF;
+    EXECUTE format('SELECT count(*) FROM dbo.%I WHERE %s', t, wsrc) INTO n;
+    IF n = 0 THEN RETURN; END IF;
+    SELECT string_agg(quote_ident(c.column_name), ', ' ORDER BY c.ordinal_position) INTO cols FROM information_schema.columns c
+    WHERE c.table_schema = 'dbo' AND c.table_name = t AND c.column_name NOT IN ('nid', 'ucompid', 'nclientid', 'nisconsolidate', 'uinsertby', 'dinsertdate');
+    EXECUTE format('CREATE TEMP TABLE tmpReplaceRows ON COMMIT DROP AS SELECT %s FROM dbo.%I WHERE %s', cols, t, wsrc);
+    EXECUTE format('DELETE FROM dbo.%I WHERE %s', t, wdst);
+    EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, nIsConsolidate, uInsertBy, %s) SELECT $1, $2, $3, $4, %s FROM tmpReplaceRows', t, cols, cols)
+        USING ucompid, nclientid, nisconsolidate, uinsertby;
+    DROP TABLE tmpReplaceRows;
+END $$;
+
+-- Copies the forms of TableName (their tables, joined by commas) of a company's year and nature of report into another
+-- company's: each form's table, the tables of its tuple forms (GridTable rows of the form name them; of a 2011 form
+-- tblMCA<form>, the tables tblMCA<form>_<tuple>) and the form's own text blocks and footnotes (nPId 0). A company is
+-- not copied onto itself.
+CREATE OR REPLACE FUNCTION dbo.fnImportNonFinancialData(tablename text, master varchar, detail varchar, prefix varchar, textblock varchar,
+    footnote varchar, fromclientid integer, fromconsolidated integer, toclientid integer, toconsolidated integer, cyear varchar,
+    insertby integer) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE t text; f varchar; u text; comp uuid; src text; dst text; tuples text[];
+BEGIN
+    IF fromclientid = toclientid AND fromconsolidated = toconsolidated THEN RETURN; END IF;
+    SELECT C.uCompID INTO comp FROM dbo.tblClientMaster C WHERE C.nClientId = toclientid;
+    src := format('nClientId = %s AND sFinYear = %L AND nIsConsolidate = %s', fromclientid, cyear, fromconsolidated);
+    dst := format('nClientId = %s AND sFinYear = %L AND nIsConsolidate = %s', toclientid, cyear, toconsolidated);
+    FOREACH t IN ARRAY string_to_array(lower(tablename), ',') LOOP
+        t := trim(t);
+        f := substr(t, length(prefix) + 1);
+        IF prefix = 'tblmca' THEN
+            tuples := ARRAY(SELECT X.table_name::text FROM information_schema.tables X WHERE X.table_schema = 'dbo' AND X.table_name LIKE t || '\_%');
+        ELSE
+            EXECUTE format('SELECT array_agg(lower(M.InsertTableName)) FROM dbo.%I D JOIN dbo.%I M ON M.FormNumber = D.FieldName '
+                'WHERE D.FormNameID = $1 AND D.ElementType = ''GridTable''', detail, master) INTO tuples USING f;
+        END IF;
+        FOREACH u IN ARRAY t || coalesce(tuples, '{}') LOOP
+            PERFORM dbo.fnReplaceClientRows(u, src, dst, comp, toclientid, toconsolidated, insertby);
+        END LOOP;
+        FOREACH u IN ARRAY ARRAY[textblock, footnote] LOOP
+            CONTINUE WHEN u IS NULL;
+            PERFORM dbo.fnReplaceClientRows(u, src || format(' AND FormId = %L AND nPId = 0', f), dst || format(' AND FormId = %L AND nPId = 0', f),
+                comp, toclientid, toconsolidated, insertby);
+        END LOOP;
+    END LOOP;
+END $$;
+
+-- The 2014-15 (and later) C&I forms (tblsynew<form>); spImportOneClientToAnother(1415): the 2011 forms (tblMCA<form>).
+CREATE OR REPLACE FUNCTION dbo.spSYImportNonFinancialData1415(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, 'tblsyformmaster1415', 'tblsyformdetail1415', 'tblsynew', 'tblsynewtextblock', 'tblsynewfootnote',
+        fromclientid, fromconsolidated, toclientid, toconsolidated, cyear, insertby) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYImportNonFinancialData(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, 'tblsyformmaster', 'tblsyformdetail', 'tblsy', 'tblsytextblock', 'tblsyfootnote',
+        fromclientid, fromconsolidated, toclientid, toconsolidated, cyear, insertby) $$;
+CREATE OR REPLACE FUNCTION dbo.spImportOneClientToAnother1415(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, NULL, NULL, 'tblmca', NULL, NULL, fromclientid, fromconsolidated, toclientid, toconsolidated,
+        cyear, insertby) $$;
+CREATE OR REPLACE FUNCTION dbo.spImportOneClientToAnother(fromclientid integer DEFAULT NULL, fromconsolidated integer DEFAULT NULL,
+    toclientid integer DEFAULT NULL, toconsolidated integer DEFAULT NULL, cyear varchar DEFAULT NULL, insertby integer DEFAULT NULL,
+    tablename text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+    SELECT dbo.fnImportNonFinancialData(tablename, NULL, NULL, 'tblmca', NULL, NULL, fromclientid, fromconsolidated, toclientid, toconsolidated,
+        cyear, insertby) $$;
+
+-- Merging (Action MergeData): for each table of TableNameALL, the rows Query selects (" OR (uCompId = .. AND nClientId = ..
+-- AND sFinYear = .. AND nIsConsolidate = ..)", one clause a company, the destination's own row too unless the user
+-- overwrites) are added up into the destination's row of the year, which they replace: numbers summed, other values the
+-- greatest. The share capital form (<prefix>200100, added by the page when the destination is one of the companies)
+-- takes that company's (nClientIdFrom) rows only. The forms' footnotes of the companies FootNoteQuery selects are added
+-- to the destination's (FootNoteOverwrite 1: in their place). T0 comp: true, false when it failed.
+CREATE OR REPLACE FUNCTION dbo.fnMergeData(tablenameall text, prefix varchar, footnote varchar, desclientid integer, nclientidfrom varchar,
+    desisconsolidated integer, desfinyear varchar, descompid uuid, desinsertby integer, query text, footnotequery text,
+    footnoteoverwrite varchar) RETURNS TABLE (comp boolean) LANGUAGE plpgsql AS $$
+DECLARE t text; w text; cols text; vals text; n integer; forms text := ''; dst text;
+BEGIN
+    dst := format('uCompID = %L AND nClientId = %s AND sFinYear = %L AND nIsConsolidate = %s', descompid, desclientid, desfinyear, desisconsolidated);
+    FOREACH t IN ARRAY string_to_array(lower(tablenameall), ',') LOOP
+        t := trim(t);
+        CONTINUE WHEN to_regclass('dbo.' || quote_ident(t)) IS NULL;
+        forms := forms || format(',%L', substr(t, length(prefix) + 1));
+        w := '(false ' || coalesce(query, '') || ')';
+        IF t = prefix || '200100' AND coalesce(nclientidfrom, '0') <> '0' THEN w := w || ' AND nClientId = ' || nclientidfrom::int; END IF;
+        SELECT string_agg(quote_ident(c.column_name), ', ' ORDER BY c.ordinal_position),
+               string_agg(CASE WHEN c.data_type IN ('numeric', 'integer', 'bigint', 'smallint', 'real', 'double precision') THEN 'sum('
+                               WHEN c.data_type = 'boolean' THEN 'bool_or(' ELSE 'max(' END || quote_ident(c.column_name) || ') AS ' || quote_ident(c.column_name),
+                          ', ' ORDER BY c.ordinal_position)
+          INTO cols, vals FROM information_schema.columns c WHERE c.table_schema = 'dbo' AND c.table_name = t
+          AND c.column_name NOT IN ('nid', 'ucompid', 'nclientid', 'sfinyear', 'nisconsolidate', 'uinsertby', 'dinsertdate');
+        EXECUTE format('SELECT count(*) FROM dbo.%I WHERE %s', t, w) INTO n;
+        CONTINUE WHEN n = 0 OR cols IS NULL;
+        EXECUTE format('CREATE TEMP TABLE tmpMergeData ON COMMIT DROP AS SELECT %s FROM dbo.%I WHERE %s', vals, t, w);
+        EXECUTE format('DELETE FROM dbo.%I WHERE %s', t, dst);
+        EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, sFinYear, nIsConsolidate, uInsertBy, %s) SELECT $1, $2, $3, $4, $5, * FROM tmpMergeData', t, cols)
+            USING descompid, desclientid, desfinyear, desisconsolidated, desinsertby;
+        DROP TABLE tmpMergeData;
+    END LOOP;
+    IF forms <> '' AND to_regclass('dbo.' || footnote) IS NOT NULL THEN
+        forms := 'FormId IN (' || substr(forms, 2) || ') AND coalesce(nPId, 0) = 0';
+        IF footnoteoverwrite = '1' THEN EXECUTE format('DELETE FROM dbo.%I WHERE %s AND %s', footnote, dst, forms); END IF;
+        IF coalesce(footnotequery, '') <> '' THEN
+            PERFORM dbo.fnReplaceClientRows(footnote, '(false ' || footnotequery || ') AND ' || forms, 'false', descompid, desclientid,
+                desisconsolidated, desinsertby);
+        END IF;
+    END IF;
+    RETURN QUERY SELECT true;
+EXCEPTION WHEN OTHERS THEN
+    RETURN QUERY SELECT false;
+END $$;
+
+-- The forms offered for merging (GetRecord: FormName the form number, Label its name, TableName its table): the forms
+-- with amounts that are not tuple forms, without the share capital note (the page adds it itself). spSYMergeData: the
+-- pre-2014-15 forms (tblSY<form>); spMergeData: the 2011 forms (tblMCA<form>).
+CREATE OR REPLACE FUNCTION dbo.spSYMergeData1415(action varchar DEFAULT NULL, tablenameall text DEFAULT NULL, desclientid integer DEFAULT NULL,
+    nclientidfrom varchar DEFAULT NULL, desisconsolidated integer DEFAULT NULL, desfinyear varchar DEFAULT NULL, descompid uuid DEFAULT NULL,
+    desinsertby integer DEFAULT NULL, query text DEFAULT NULL, footnotequery text DEFAULT NULL, footnoteoverwrite varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; ok boolean;
+BEGIN
+    IF action = 'GetRecord' THEN
+        OPEN c FOR SELECT M.FormNumber AS FormName, M.FormName AS Label, M.InsertTableName AS TableName FROM dbo.tblSYFormMaster1415 M
+            WHERE M.IsTupple = 0 AND M.FormNumber <> '200100' AND EXISTS (SELECT 1 FROM dbo.tblSYFormDetail1415 D
+                WHERE D.FormNameID = M.FormNumber AND D.DataType LIKE 'Monetary%') ORDER BY M.FormNumber;
+    ELSIF action = 'MergeData' THEN
+        SELECT m.comp INTO ok FROM dbo.fnMergeData(tablenameall, 'tblsynew', 'tblsynewfootnote', desclientid, nclientidfrom, desisconsolidated,
+            desfinyear, descompid, desinsertby, query, footnotequery, footnoteoverwrite) m;
+        OPEN c FOR SELECT ok AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+CREATE OR REPLACE FUNCTION dbo.spSYMergeData(action varchar DEFAULT NULL, tablenameall text DEFAULT NULL, desclientid integer DEFAULT NULL,
+    nclientidfrom varchar DEFAULT NULL, desisconsolidated integer DEFAULT NULL, desfinyear varchar DEFAULT NULL, descompid uuid DEFAULT NULL,
+    desinsertby integer DEFAULT NULL, query text DEFAULT NULL, footnotequery text DEFAULT NULL, footnoteoverwrite varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; ok boolean;
+BEGIN
+    IF action = 'GetRecord' THEN
+        OPEN c FOR SELECT M.FormNumber AS FormName, M.FormName AS Label, M.InsertTableName AS TableName FROM dbo.tblSYFormMaster M
+            WHERE M.IsTupple = 0 AND M.FormNumber <> '200100' AND EXISTS (SELECT 1 FROM dbo.tblSYFormDetail D
+                WHERE D.FormNameId = M.FormNumber AND D.DataType LIKE 'Monetary%') ORDER BY M.FormNumber;
+    ELSIF action = 'MergeData' THEN
+        SELECT m.comp INTO ok FROM dbo.fnMergeData(tablenameall, 'tblsy', 'tblsyfootnote', desclientid, nclientidfrom, desisconsolidated,
+            desfinyear, descompid, desinsertby, query, footnotequery, footnoteoverwrite) m;
+        OPEN c FOR SELECT ok AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+-- The 2011 forms' elements are the rows of tblMCAStracture (the form's name: its heading row).
+CREATE OR REPLACE FUNCTION dbo.spMergeData(action varchar DEFAULT NULL, nclientidform varchar DEFAULT NULL, sfinyearform varchar DEFAULT NULL,
+    ucompidfrom uuid DEFAULT NULL, isconsolidatedform varchar DEFAULT NULL, tablenameall text DEFAULT NULL, desclientid integer DEFAULT NULL,
+    desisconsolidated integer DEFAULT NULL, desfinyear varchar DEFAULT NULL, descompid uuid DEFAULT NULL, desinsertby integer DEFAULT NULL,
+    query text DEFAULT NULL, footnotequery text DEFAULT NULL, footnoteoverwrite varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE c refcursor; ok boolean;
+BEGIN
+    IF action = 'GetRecord' THEN
+        OPEN c FOR SELECT S.FormName, (SELECT regexp_replace(H.Label, ' \[Abstract\]$', '') FROM dbo.tblMCAStracture H
+                WHERE H.FormName = S.FormName ORDER BY H.nID LIMIT 1) AS Label, S.TableName
+            FROM dbo.tblMCAStracture S WHERE lower(S.TableName) = 'tblmca' || S.FormName GROUP BY S.FormName, S.TableName
+            HAVING bool_or(S.DataType = 'monetary') ORDER BY S.FormName;
+    ELSIF action = 'MergeData' THEN
+        SELECT m.comp INTO ok FROM dbo.fnMergeData(tablenameall, 'tblmca', 'tblmcafootnote', desclientid, NULL, desisconsolidated,
+            desfinyear, descompid, desinsertby, query, footnotequery, footnoteoverwrite) m;
+        OPEN c FOR SELECT ok AS comp;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+-- Derived figures (clsCheckValidation.AutoUpdate, after a merge of the 2011 forms): the calculated elements of the
+-- return's balance sheet (BS) or profit and loss (PL) forms that are sums and differences of the form's own elements
+-- (CalculationValue 'A+B-C', the pre-2014-15 forms, tblSYFormMaster.ReportStatus; the 2011 forms have none here),
+-- worked out again from the saved values.
+CREATE OR REPLACE FUNCTION dbo.spAutoUpdate(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL,
+    nisconsolidate integer DEFAULT NULL, uinsertby integer DEFAULT NULL, reporttype varchar DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE r record;
+BEGIN
+    FOR r IN SELECT lower(M.InsertTableName) AS t, lower(D.FieldName) AS f, D.CalculationValue AS v FROM dbo.tblSYFormMaster M
+        JOIN dbo.tblSYFormDetail D ON D.FormNameId = M.FormNumber
+        WHERE M.ReportStatus IN (reporttype, 'Both') AND D.CalculationValue ~ '^[A-Za-z0-9]+([+-][A-Za-z0-9]+)*$' ORDER BY M.FormNumber, D.ControlID LOOP
+        EXECUTE format('UPDATE dbo.%I SET %I = %s WHERE uCompID = $1 AND nClientId = $2 AND sFinYear = $3 AND nIsConsolidate = $4', r.t, r.f,
+            regexp_replace(r.v, '([A-Za-z0-9]+)', 'coalesce(\1, 0)', 'g')) USING ucompid, nclientid, sfinyear, nisconsolidate;
+    END LOOP;
+END $$;
+
+-- Menu (Import): the non-financial data of another company and the merging, in each taxonomy's years.
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu, sPermission) VALUES
+    (3200, 160, 'Data Import from other Company', '~/Forms/FrmImportNonFinancialData1415.aspx', 'CI', 'New', 'Data Import from other Company'),
+    (3201, 160, 'Data Import from other Company', '~/Forms/FrmImportNonFinancialData.aspx', 'CI', 'Old', 'Data Import from other Company'),
+    (3202, 160, 'Merge Companies', '~/Forms/frmSYMergeData1415.aspx', 'CI', 'New', NULL),
+    (3203, 160, 'Merge Companies', '~/Forms/frmSYMergeData.aspx', 'CI', 'SY', NULL),
+    (3204, 160, 'Merge Companies', '~/Forms/frmMergePg.aspx', 'CI', 'MCA', NULL)
+ON CONFLICT DO NOTHING;
+
+-- ===== XBRL instance import (J31): FrmImportXML (2011 taxonomy), frmsyXBrlImport1314 (2011-14), XBRLImportFromOtherCompany1415New (2014-15 on) =====
+-- The pages read the instance's facts into tblImportXML / tblSYImportXML (SqlBulkCopy by the column names below) and
+-- its contexts into tblXBRLContextImport (SqlBulkCopy by position: the columns stand in the pages' order); the
+-- general information goes to the form's table through its class (ClsCpGeneralInformation...), the tuples through
+-- the INSERTs the pages write. ImportDataNew then puts each fact of the return's two years into the column of its
+-- element; Axis1/Member1: the member of a form on an axis (its record).
+CREATE TABLE IF NOT EXISTS dbo.tblSYImportXML (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompId uuid, nClientId integer, finYear varchar(20), TagName varchar(300), TagValue text, ReportType varchar(10),
+    TagId varchar(300), ContextRef varchar(500), Axis1 varchar(300), Member1 varchar(300), Axis2 varchar(300), Member2 varchar(300),
+    Axis3 varchar(300), Member3 varchar(300), FootNoteValue text
+);
+CREATE TABLE IF NOT EXISTS dbo.tblImportXML (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
+    uCompId uuid, nClientId integer, finYear varchar(20), TagName varchar(300), TagValue text, ReportType varchar(10),
+    TagId varchar(300), ContextRef varchar(500), Axis1 varchar(300), Member1 varchar(300), Axis2 varchar(300), Member2 varchar(300),
+    Axis3 varchar(300), Member3 varchar(300), FootNoteValue text
+);
+CREATE TABLE IF NOT EXISTS dbo.tblXBRLContextImport (
+    Id bigint, ContextName varchar(500), StartDate varchar(20), EndDate varchar(20), PeriodType varchar(20), FinYear varchar(20),
+    AxisName1 varchar(300), Member1 varchar(300), AxisName2 varchar(300), Member2 varchar(300), AxisName3 varchar(300), Member3 varchar(300),
+    AxisName4 varchar(300), Member4 varchar(300), AxisName5 varchar(300), Member5 varchar(300)
+);
+
+-- The general information and product categories the import classes write (one column per class member).
+ALTER TABLE dbo.tblSYnew400100
+    ADD COLUMN IF NOT EXISTS CorporateIdentityNumber varchar(21), ADD COLUMN IF NOT EXISTS PermanentAccountNumberOfEntity varchar(10),
+    ADD COLUMN IF NOT EXISTS AddressOfRegisteredOfficeOfCompany varchar(1000), ADD COLUMN IF NOT EXISTS TypeOfIndustry varchar(200),
+    ADD COLUMN IF NOT EXISTS ContentOfReport varchar(200), ADD COLUMN IF NOT EXISTS DescriptionOfPresentationCurrency varchar(50),
+    ADD COLUMN IF NOT EXISTS RegistrationDate date,
+    ADD COLUMN IF NOT EXISTS WhetherCompanyIsMaintainingBooksOfAccountAndOtherRelevantBooksAndPapersInElectronicForm varchar(10),
+    ADD COLUMN IF NOT EXISTS CompletePostalAddressOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(1000),
+    ADD COLUMN IF NOT EXISTS NameOfCityOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS NameOfStateUnionTerritoryOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS PinCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(20),
+    ADD COLUMN IF NOT EXISTS NameOfDistrictOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS ISOCountryCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(10),
+    ADD COLUMN IF NOT EXISTS NameOfCountryOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(200),
+    ADD COLUMN IF NOT EXISTS PhoneWithSTDISDCodeOfPlaceOfMaintenanceOfComputerServersStoringAccountingData varchar(50);
+ALTER TABLE dbo.tblSY400100
+    ADD COLUMN IF NOT EXISTS NameOfCompany varchar(500), ADD COLUMN IF NOT EXISTS CorporateIdentityNumber varchar(21),
+    ADD COLUMN IF NOT EXISTS PermanentAccountNumberOfEntity varchar(10), ADD COLUMN IF NOT EXISTS AddressOfRegisteredOfficeOfCompany varchar(1000),
+    ADD COLUMN IF NOT EXISTS TypeOfIndustry varchar(200), ADD COLUMN IF NOT EXISTS PeriodCoveredByFinancialStatements varchar(200),
+    ADD COLUMN IF NOT EXISTS DateOfBoardMeetingWhenFinalAccountsWereApproved timestamp, ADD COLUMN IF NOT EXISTS ContentOfReport varchar(200),
+    ADD COLUMN IF NOT EXISTS DescriptionOfPresentationCurrency varchar(50), ADD COLUMN IF NOT EXISTS TypeOfBalanceSheet varchar(100),
+    ADD COLUMN IF NOT EXISTS TypeOfIncomeStatement varchar(100), ADD COLUMN IF NOT EXISTS SRNOfForm66 varchar(50),
+    ADD COLUMN IF NOT EXISTS DateFromWhichRegisterOfMembersRemainedClosed timestamp, ADD COLUMN IF NOT EXISTS DateTillWhichRegisterOfMembersRemainedClosed timestamp,
+    ADD COLUMN IF NOT EXISTS DescriptionOfPrincipalProductOrServicesCategory varchar(500), ADD COLUMN IF NOT EXISTS TotalNumberOfProductOrServiceCategory numeric;
+ALTER TABLE dbo.tblMCA610000 ADD COLUMN IF NOT EXISTS ContentOfReport varchar(200), ADD COLUMN IF NOT EXISTS DescriptionOfPresentationCurrency varchar(50);
+CREATE TABLE IF NOT EXISTS dbo.tblSY400101 (
+    nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, nClientId integer NOT NULL,
+    nIsConsolidate integer NOT NULL DEFAULT 0, sFinYear varchar(20), uInsertBy integer, dInsertDate timestamp DEFAULT now()
+);
+DO $$
+DECLARE t text;
+BEGIN
+    FOREACH t IN ARRAY ARRAY['tblsy400101', 'tblsynew400101'] LOOP
+        EXECUTE format('ALTER TABLE dbo.%I ADD COLUMN IF NOT EXISTS ProductOrServiceCategoryITC4DigitCode varchar(10),
+            ADD COLUMN IF NOT EXISTS DescriptionOfProductOrServiceCategory varchar(500), ADD COLUMN IF NOT EXISTS TurnoverOfProductOrServiceCategory numeric,
+            ADD COLUMN IF NOT EXISTS HighestTurnoverContributingProductOrServiceITC8DigitCode varchar(10), ADD COLUMN IF NOT EXISTS DescriptionOfProductOrService varchar(500),
+            ADD COLUMN IF NOT EXISTS UnitOfMeasurementOfHighestContributingProductOrService varchar(50),
+            ADD COLUMN IF NOT EXISTS TurnoverOfHighestContributingProductOrService numeric, ADD COLUMN IF NOT EXISTS QuantityOfHighestContributingProductOrServiceInUom numeric', t);
+    END LOOP;
+END $$;
+
+-- The elements a fact can go to, per taxonomy: its column (fieldname) in its form's table, its data type, and the axis
+-- of a form on an axis (its records are one per member). Tuple forms take their facts from the pages' INSERTs.
+CREATE OR REPLACE VIEW dbo.vwXBRLImportElements1415 AS
+SELECT E.* FROM (SELECT D.Name, D.FieldName, M.InsertTableName AS TableName, D.DataType, M.IsTupple,
+        (SELECT A.Name FROM dbo.tblSYFormDetail1415 A WHERE A.FormNameID = D.FormNameID AND A.ElementType = 'Axis' ORDER BY A.ControlID LIMIT 1) AS Axis
+    FROM dbo.tblSYFormDetail1415 D JOIN dbo.tblSYFormMaster1415 M ON M.FormNumber = D.FormNameID
+    WHERE D.ElementType IN ('Element', 'Enumerated') AND coalesce(D.FieldName, '') <> '') E
+WHERE E.IsTupple = 0 OR E.Axis IS NOT NULL;
+CREATE OR REPLACE VIEW dbo.vwXBRLImportElements1314 AS
+SELECT E.* FROM (SELECT D.Name, D.FieldName, M.InsertTableName AS TableName, D.DataType, M.IsTupple,
+        (SELECT A.Name FROM dbo.tblSYFormDetail A WHERE A.FormNameId = D.FormNameId AND A.ElementType = 'Axis' ORDER BY A.ControlID LIMIT 1) AS Axis
+    FROM dbo.tblSYFormDetail D JOIN dbo.tblSYFormMaster M ON M.FormNumber = D.FormNameId
+    WHERE D.ElementType IN ('Element', 'Enumerated') AND coalesce(D.FieldName, '') <> '') E
+WHERE E.IsTupple = 0 OR E.Axis IS NOT NULL;
+CREATE OR REPLACE VIEW dbo.vwXBRLImportElementsMCA AS
+SELECT S.Name, S.FieldName, S.TableName, S.DataType, 0 AS IsTupple, NULL::varchar AS Axis FROM dbo.tblMCAStracture S
+WHERE S.Abstract = 0 AND S.TableName ILIKE 'tblMCA%';
+
+-- The division of a monetary value at the return's level of rounding.
+CREATE OR REPLACE FUNCTION dbo.fnXBRLRounding(lvl varchar) RETURNS numeric LANGUAGE sql IMMUTABLE AS $$
+    SELECT CASE lower(btrim(coalesce(lvl, ''))) WHEN 'thousands' THEN 1000 WHEN 'lakhs' THEN 100000 WHEN 'millions' THEN 1000000
+        WHEN 'crores' THEN 10000000 WHEN 'billions' THEN 1000000000 ELSE 1 END::numeric $$;
+
+-- Puts the imported facts of a report (src: the import table) of the years yrs (finYear, the year a context ends in)
+-- into their elements' columns, in the record of the year finyears gives for it (and of the member, on an axis),
+-- updated or added; monetary values divided by factor. Returns the number of facts put.
+CREATE OR REPLACE FUNCTION dbo.fnXBRLImportFacts(src varchar, elems varchar, ucompid uuid, nclientid integer, nisconsolidate integer,
+    reporttype varchar, uinsertby integer, yrs varchar[], finyears varchar[], factor numeric) RETURNS integer LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE f record; ty text; v text; w text; k integer; n integer := 0;
+BEGIN
+    FOR f IN EXECUTE format('SELECT X.TagValue, X.finYear, coalesce(X.Axis1, '''') AS Axis1, X.Member1, E.FieldName, lower(E.TableName) AS Tbl,
+            E.DataType, coalesce(E.Axis, '''') AS Axis
+        FROM dbo.%I X JOIN dbo.%I E ON lower(E.Name) = lower(X.TagName)
+        WHERE X.uCompId = $1 AND X.nClientId = $2 AND X.ReportType = $3 AND X.finYear = ANY($4) ORDER BY X.nId', src, elems)
+        USING ucompid, nclientid, reporttype, yrs
+    LOOP
+        CONTINUE WHEN f.Axis <> f.Axis1 OR coalesce(f.TagValue, '') = '';
+        SELECT format_type(a.atttypid, a.atttypmod) INTO ty FROM pg_attribute a
+        WHERE a.attrelid = to_regclass('dbo.' || quote_ident(f.Tbl)) AND a.attname = lower(f.FieldName) AND NOT a.attisdropped;
+        CONTINUE WHEN ty IS NULL;
+        v := CASE WHEN f.DataType ILIKE 'monetary%' AND factor <> 1 THEN trim_scale(f.TagValue::numeric / factor)::text ELSE f.TagValue END;
+        w := 'uCompID = $2 AND nClientId = $3 AND sFinYear = $4 AND nIsConsolidate = $5' || CASE WHEN f.Axis <> '' THEN format(' AND %I = $7', lower(f.Axis)) ELSE '' END;
+        EXECUTE format('UPDATE dbo.%I SET %I = CAST($1 AS %s) WHERE %s', f.Tbl, lower(f.FieldName), ty, w)
+            USING v, ucompid, nclientid, finyears[array_position(yrs, f.finYear)], nisconsolidate, uinsertby, f.Member1;
+        GET DIAGNOSTICS k = ROW_COUNT;
+        IF k = 0 THEN
+            EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, sFinYear, nIsConsolidate, uInsertBy%s, %I) VALUES ($2, $3, $4, $5, $6%s, CAST($1 AS %s))',
+                    f.Tbl, CASE WHEN f.Axis <> '' THEN ', ' || quote_ident(lower(f.Axis)) ELSE '' END, lower(f.FieldName),
+                    CASE WHEN f.Axis <> '' THEN ', $7' ELSE '' END, ty)
+                USING v, ucompid, nclientid, finyears[array_position(yrs, f.finYear)], nisconsolidate, uinsertby, f.Member1;
+        END IF;
+        n := n + 1;
+    END LOOP;
+    RETURN n;
+END $$;
+
+-- The import procedures of the three pages. GetTupleStructure: the elements (column and data type) of the tuples' facts;
+-- GetTableNameAndDeleteRecord: the table of a tuple (the tuple form whose heading is the tag and "Abstract"), whose
+-- records of the client are deleted before the page adds the instance's; DeleteRecord: the report's earlier imported
+-- facts; SetRecord: whether the report's facts are there; ImportDataNew: the facts into the forms (the return's year and
+-- the year before; on the 2011 taxonomy the year asked), the monetary ones at the return's level of rounding. A fact's
+-- finYear is the year its context ends in (2014-15 on, 2011), the year its financial year starts in (2011-14 page).
+CREATE OR REPLACE FUNCTION dbo.fnXBRLImport(taxonomy varchar, action varchar, ucompid uuid, nclientid integer, isconsolidated integer,
+    tagname varchar, reporttype varchar, sfinyear varchar, uinsertby integer)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor; src varchar := CASE WHEN taxonomy = 'MCA' THEN 'tblimportxml' ELSE 'tblsyimportxml' END;
+    tbl varchar; py varchar; lvl varchar;
+BEGIN
+    IF action IN ('GetTupleStructure', 'GetTupleStracture') THEN
+        IF taxonomy = '1415' THEN
+            OPEN c FOR SELECT D.Name, coalesce(nullif(D.FieldName, ''), D.Name) AS FieldName, D.DataType FROM dbo.tblSYFormDetail1415 D WHERE D.ElementType IN ('Element', 'Enumerated');
+        ELSIF taxonomy = '1314' THEN
+            OPEN c FOR SELECT D.Name, coalesce(nullif(D.FieldName, ''), D.Name) AS FieldName, D.DataType FROM dbo.tblSYFormDetail D WHERE D.ElementType IN ('Element', 'Enumerated');
+        ELSE
+            OPEN c FOR SELECT S.Name, S.FieldName, S.DataType FROM dbo.tblMCAStracture S WHERE S.Abstract = 0;
+        END IF;
+    ELSIF action = 'GetTableNameAndDeleteRecord' THEN
+        IF taxonomy = '1415' THEN
+            SELECT M.InsertTableName INTO tbl FROM dbo.tblSYFormMaster1415 M JOIN dbo.tblSYFormDetail1415 D ON D.FormNameID = M.FormNumber AND D.PControlID = 0
+            WHERE M.IsTupple = 1 AND lower(regexp_replace(D.Name, 'Abstract$', '')) = lower(tagname) LIMIT 1;
+        ELSIF taxonomy = '1314' THEN
+            SELECT M.InsertTableName INTO tbl FROM dbo.tblSYFormMaster M JOIN dbo.tblSYFormDetail D ON D.FormNameId = M.FormNumber AND D.PControlID = 0
+            WHERE M.IsTupple = 1 AND lower(regexp_replace(D.Name, 'Abstract$', '')) = lower(tagname) LIMIT 1;
+        ELSIF lower(tagname) = 'detailsofrelatedpartytransactions' THEN
+            tbl := 'tblMCA401000_DetailsOfRelatedPartyTransactions';
+        END IF;
+        IF tbl IS NOT NULL AND taxonomy <> 'MCA' THEN
+            EXECUTE format('DELETE FROM dbo.%I WHERE nClientId = $1 AND nIsConsolidate = $2', lower(tbl)) USING nclientid, isconsolidated;
+        END IF;
+        OPEN c FOR SELECT tbl AS TableName WHERE tbl IS NOT NULL;
+    ELSIF action = 'DeleteRecord' THEN
+        EXECUTE format('DELETE FROM dbo.%I WHERE uCompId = $1 AND nClientId = $2 AND ReportType = $3', src) USING ucompid, nclientid, reporttype;
+    ELSIF action = 'DeleteRelatedPartyTuppleRecord' THEN
+        DELETE FROM dbo.tblMCA401000_Detailsofamountandnatureofrelatedpartytransactions N WHERE N.nMasterId IN (SELECT M.nId FROM dbo.tblMCA401000_DetailsOfRelatedPartyTransactions M
+            WHERE M.uCompID = ucompid AND M.nClientId = nclientid AND M.nIsConsolidate = isconsolidated);
+        DELETE FROM dbo.tblMCA401000_DetailsOfRelatedPartyTransactions M WHERE M.uCompID = ucompid AND M.nClientId = nclientid AND M.nIsConsolidate = isconsolidated;
+    ELSIF action = 'SetRecord' THEN
+        OPEN c FOR EXECUTE format('SELECT CASE WHEN EXISTS (SELECT 1 FROM dbo.%I WHERE uCompId = $1 AND nClientId = $2 AND ReportType = $3) THEN ''true'' ELSE ''false'' END AS QueryStates', src)
+            USING ucompid, nclientid, reporttype;
+    ELSIF action = 'ImportDataNew' THEN
+        IF taxonomy = '1415' THEN
+            py := dbo.fnSYPreviousYear1415(sfinyear);
+            SELECT G.LevelOfRoundingUsedInFinancialStatements INTO lvl FROM dbo.tblSYnew400100 G WHERE G.uCompID = ucompid AND G.nClientId = nclientid AND G.sFinYear = sfinyear;
+            PERFORM dbo.fnXBRLImportFacts(src, 'vwxbrlimportelements1415', ucompid, nclientid, isconsolidated, reporttype, uinsertby,
+                ARRAY[right(sfinyear, 4), right(py, 4)]::varchar[], ARRAY[sfinyear, py]::varchar[], dbo.fnXBRLRounding(lvl));
+        ELSIF taxonomy = '1314' THEN
+            py := dbo.fnSYPreviousYear(sfinyear);
+            SELECT G.LevelOfRoundingUsedInFinancialStatements INTO lvl FROM dbo.tblSY400100 G WHERE G.uCompID = ucompid AND G.nClientId = nclientid AND G.sFinYear = sfinyear;
+            PERFORM dbo.fnXBRLImportFacts(src, 'vwxbrlimportelements1314', ucompid, nclientid, isconsolidated, reporttype, uinsertby,
+                ARRAY[left(sfinyear, 4), left(py, 4)]::varchar[], ARRAY[sfinyear, py]::varchar[], dbo.fnXBRLRounding(lvl));
+        ELSE
+            SELECT G.LevelOfRoundingUsedInFinancialStatements INTO lvl FROM dbo.tblMCA610000 G WHERE G.uCompID = ucompid AND G.nClientId = nclientid
+                AND G.LevelOfRoundingUsedInFinancialStatements IS NOT NULL ORDER BY G.sFinYear = sfinyear DESC, G.sFinYear DESC LIMIT 1;
+            PERFORM dbo.fnXBRLImportFacts(src, 'vwxbrlimportelementsmca', ucompid, nclientid, isconsolidated, reporttype, uinsertby,
+                ARRAY[right(sfinyear, 4)]::varchar[], ARRAY[sfinyear]::varchar[], dbo.fnXBRLRounding(lvl));
+        END IF;
+        OPEN c FOR SELECT 'true' AS QueryStates;
+    END IF;
+    IF c IS NOT NULL THEN RETURN NEXT c; END IF;
+END $$;
+
+CREATE OR REPLACE FUNCTION dbo.spSYXBRLImportDataFULL1415New(action varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nclientid integer DEFAULT NULL,
+    isconsolidated integer DEFAULT NULL, ucompid uuid DEFAULT NULL, reporttype varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, uinsertby integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT dbo.fnXBRLImport('1415', action, ucompid, nclientid, isconsolidated, tagname, reporttype, sfinyear, uinsertby) $$;
+CREATE OR REPLACE FUNCTION dbo.spSYXBRLImportNew1314(action varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nclientid integer DEFAULT NULL,
+    isconsolidated integer DEFAULT NULL, ucompid uuid DEFAULT NULL, reporttype varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, uinsertby integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT dbo.fnXBRLImport('1314', action, ucompid, nclientid, isconsolidated, tagname, reporttype, sfinyear, uinsertby) $$;
+-- Also the Excel add-in's services: DeleteRelatedPartyTuppleRecord (the company's related party transactions, before they send theirs).
+CREATE OR REPLACE FUNCTION dbo.spImportXML(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    isconsolidated integer DEFAULT NULL, tagname varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, uinsertby integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE sql AS $$ SELECT dbo.fnXBRLImport('MCA', action, ucompid, nclientid, isconsolidated, tagname, reporttype, sfinyear, uinsertby) $$;
+
+-- After a financial statements import (form400406): the corrections of form 400406's imported records; the seeded
+-- taxonomy has no form 400406, so there is nothing to correct.
+CREATE OR REPLACE FUNCTION dbo.spxbrl1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
+    sfinyear varchar DEFAULT NULL, isconsolidated integer DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+END $$;
+
+-- Menu (Import): the year's import page, and the viewer of an instance's facts.
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (3150, 160, 'XBRL Import', '~/Forms/XBRLImportFromOtherCompany1415New.aspx', 'CI', 'New'),
+    (3151, 160, 'XBRL Import', '~/Forms/frmsyXBrlImport1314.aspx', 'CI', 'SY'),
+    (3152, 160, 'XBRL Import', '~/Forms/FrmImportXML.aspx', 'CI', 'MCA'),
+    (3153, 160, 'XBRL Viewer', '~/Forms/FrmXmlViewer.aspx', 'CI', NULL)
+ON CONFLICT DO NOTHING;
+
 -- ===== Tuple detail forms (J22): remuneration to directors, auditors, directors signing =====
 -- The tuple pages keep a record's director or auditor as its master's id (nMasterId). The main form's grid of the
 -- records and the data viewer read a tuple form's display table: for these forms a view with the details the master
