@@ -428,7 +428,7 @@ END $$;
 -- Login sessions: one row per login, LogoutTime set at logout (or when an administrator ends it).
 ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS LogoutTime timestamp;
 ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS IPAddress varchar(50);
-ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS sPageName varchar(200);
+ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS sPageName varchar(1000);
 ALTER TABLE dbo.tblLoginHistory ADD COLUMN IF NOT EXISTS LastSessionUpdateTime timestamp;
 
 -- The year, report type, client and taxonomy each user last worked on (clsLastInformation).
@@ -2874,9 +2874,10 @@ CREATE OR REPLACE FUNCTION dbo.spSYFormsDetail(action varchar DEFAULT NULL, ucom
     axisname2 varchar DEFAULT NULL, axisvalue2 varchar DEFAULT NULL, axisname3 varchar DEFAULT NULL, axisvalue3 varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE c1 refcursor; c2 refcursor; t varchar;
+DECLARE c1 refcursor; c2 refcursor; t varchar; dv varchar;
 BEGIN
-    SELECT lower(M.InsertTableName) INTO t FROM dbo.tblSYFormMaster M WHERE M.FormNumber = formnumber;
+    SELECT lower(M.InsertTableName), lower(coalesce(nullif(M.DisplayTableName, ''), M.InsertTableName)) INTO t, dv
+    FROM dbo.tblSYFormMaster M WHERE M.FormNumber = formnumber;
     IF action = 'GetControl' THEN
         OPEN c1 FOR SELECT M.FormNumber, M.FormName, M.HeadingName, M.InsertTableName, M.IsTupple FROM dbo.tblSYFormMaster M
             WHERE M.FormNumber = formnumber;
@@ -2895,7 +2896,7 @@ BEGIN
             AND D.IsVisible = 'Y' AND D.ElementType IN ('Axis', 'Enumerated', 'Element') ORDER BY D.ControlID;
         RETURN NEXT c1;
         OPEN c2 FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = %L AND nClientId = %L AND nIsConsolidate = %L '
-            || 'AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', t, ucompid, nclientid, nisconsolidate, cyear, cyear);
+            || 'AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', dv, ucompid, nclientid, nisconsolidate, cyear, cyear);
         RETURN NEXT c2;
     ELSIF action = 'CheckAxisValidation' THEN
         OPEN c1 FOR EXECUTE format('SELECT nId FROM dbo.%I WHERE uCompID = %L AND nClientId = %L AND nIsConsolidate = %L AND sFinYear = %L '
@@ -3167,9 +3168,10 @@ CREATE OR REPLACE FUNCTION dbo.spSYDataViewer(action varchar DEFAULT NULL, ucomp
     sfinyear varchar DEFAULT NULL, stagid varchar DEFAULT NULL, npid varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE c refcursor; t text := lower(tablename); f varchar; cols text; jc jsonb; jp jsonb;
+DECLARE c refcursor; t text := lower(tablename); f varchar; cols text; jc jsonb; jp jsonb; dv text;
 BEGIN
-    SELECT M.FormNumber INTO f FROM dbo.tblSYFormMaster M WHERE lower(M.InsertTableName) = t;
+    SELECT M.FormNumber, lower(coalesce(nullif(M.DisplayTableName, ''), M.InsertTableName)) INTO f, dv
+    FROM dbo.tblSYFormMaster M WHERE lower(M.InsertTableName) = t;
     IF action = 'GetFormName' THEN
         OPEN c FOR SELECT M.FormNumber || ' :: ' || M.FormName AS DisplayNameNew, M.InsertTableName FROM dbo.tblSYFormMaster M
             WHERE coalesce(M.InsertTableName, '') <> '' ORDER BY M.FormNumber;
@@ -3178,11 +3180,11 @@ BEGIN
     ELSIF action = 'GettuppleRecord' THEN
         SELECT string_agg(format('%I::text AS %I', lower(D.FieldName), D.Label || 'æ' || coalesce(D.DataType, '') || 'æ'
                 || D.IsCalculationField || 'æ' || D.nID), ', ' ORDER BY D.ControlID) INTO cols
-            FROM dbo.tblSYFormDetail D JOIN information_schema.columns i ON i.table_schema = 'dbo' AND i.table_name = t
+            FROM dbo.tblSYFormDetail D JOIN information_schema.columns i ON i.table_schema = 'dbo' AND i.table_name = dv
                 AND i.column_name = lower(D.FieldName)
             WHERE D.FormNameId = f AND D.IsVisible = 'Y' AND D.ElementType IN ('Axis', 'Enumerated', 'Element');
-        OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year"%s FROM dbo.%I', coalesce(', ' || cols, ''), t)
-            || dbo.fnSYKeyFilter(t, ucompid, nclientid, NULL, nisconsolidate) || format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', scyear, scyear);
+        OPEN c FOR EXECUTE format('SELECT sFinYear AS "Year"%s FROM dbo.%I', coalesce(', ' || cols, ''), dv)
+            || dbo.fnSYKeyFilter(dv, ucompid, nclientid, NULL, nisconsolidate) || format(' AND sFinYear IN (%L, dbo.fnSYPreviousYear(%L)) ORDER BY nId', scyear, scyear);
     ELSIF action = 'Data' THEN
         EXECUTE format('SELECT to_jsonb(x) FROM dbo.%I x', t) || dbo.fnSYKeyFilter(t, ucompid, nclientid, scyear, nisconsolidate) || ' ORDER BY nId LIMIT 1' INTO jc;
         EXECUTE format('SELECT to_jsonb(x) FROM dbo.%I x', t) || dbo.fnSYKeyFilter(t, ucompid, nclientid, dbo.fnSYPreviousYear(scyear), nisconsolidate)
@@ -3697,9 +3699,10 @@ CREATE OR REPLACE FUNCTION dbo.spSYFormsDetail1415(action varchar DEFAULT NULL, 
     axisname3 varchar DEFAULT NULL, axisvalue3 varchar DEFAULT NULL, axisid integer DEFAULT NULL, tagname varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
-DECLARE c1 refcursor; c2 refcursor; tbl varchar; w text;
+DECLARE c1 refcursor; c2 refcursor; tbl varchar; w text; dv varchar;
 BEGIN
-    SELECT lower(M.InsertTableName) INTO tbl FROM dbo.tblSYFormMaster1415 M WHERE M.FormNumber = formnumber;
+    SELECT lower(M.InsertTableName), lower(coalesce(nullif(M.DisplayTableName, ''), M.InsertTableName)) INTO tbl, dv
+    FROM dbo.tblSYFormMaster1415 M WHERE M.FormNumber = formnumber;
     IF action = 'GetControl' THEN
         OPEN c1 FOR SELECT M.FormNumber, M.HeadingName, M.InsertTableName, M.IsTupple FROM dbo.tblSYFormMaster1415 M WHERE M.FormNumber = formnumber;
         RETURN NEXT c1;
@@ -3716,11 +3719,11 @@ BEGIN
               AND D.ElementType IN ('Member', 'ShowMember') AND D.ControlID IN (SELECT m.ControlID FROM m) ORDER BY D.ControlID;
         RETURN NEXT c1;
     ELSIF action = 'BindTuppleGrid' THEN
-        OPEN c1 FOR SELECT D.ElementType, D.FieldName, D.Label, D.DataType FROM dbo.tblSYFormDetail1415 D
-            JOIN information_schema.columns C ON C.table_schema = 'dbo' AND C.table_name = tbl AND C.column_name = lower(D.FieldName)
+        OPEN c1 FOR SELECT D.ElementType, coalesce(D.FieldName, D.Name) AS FieldName, D.Label, D.DataType FROM dbo.tblSYFormDetail1415 D
+            JOIN information_schema.columns C ON C.table_schema = 'dbo' AND C.table_name = dv AND C.column_name = lower(coalesce(D.FieldName, D.Name))
             WHERE D.FormNameID = formnumber AND D.ElementType IN ('Axis', 'Enumerated', 'Element') ORDER BY D.ControlID;
         RETURN NEXT c1;
-        OPEN c2 FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND nIsConsolidate = $3 AND sFinYear IN ($4, $5) ORDER BY sFinYear DESC, nId', tbl)
+        OPEN c2 FOR EXECUTE format('SELECT * FROM dbo.%I WHERE uCompID = $1 AND nClientId = $2 AND nIsConsolidate = $3 AND sFinYear IN ($4, $5) ORDER BY sFinYear DESC, nId', dv)
             USING ucompid, nclientid, nisconsolidate, cyear, dbo.fnSYPreviousYear1415(cyear);
         RETURN NEXT c2;
     ELSIF action = 'CheckAxisValidation' THEN
@@ -5228,12 +5231,6 @@ BEGIN
     RETURN NEXT c;
 END $$;
 
--- The remuneration tuple as the report reads it (tblSYFormMaster1415.DisplayTableName of 300701): its records with
--- the director's name and DIN.
-CREATE OR REPLACE VIEW dbo.vwSYnewDirector300701 AS
-SELECT T.*, D.DirectorFirstName, D.DirectorMiddleName, D.DirectorLastName, D.DIN FROM dbo.tblSYnew300701 T
-LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
-
 -- C&I 2011-12 to 2013-14 (tblSYFormMaster/tblSYFormDetail, tblSY<form>, tblSYFootNote, tblSYTextBlock): the same.
 CREATE OR REPLACE FUNCTION dbo.spSYDocExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
     parentchildlist text DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formname varchar DEFAULT NULL, tablename varchar DEFAULT NULL)
@@ -6024,3 +6021,61 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (4006, 200, 'XBRL Cost Audit Report', '~/Forms/FrmCAReport.aspx?Id=COST', 'CA', 'Old'),
     (4007, 200, 'XBRL Cost Audit Report', '~/Forms/FrmCAReport1415.aspx?Id=COST', 'CA', 'New')
 ON CONFLICT DO NOTHING;
+
+-- ===== Tuple detail forms (J22): remuneration to directors, auditors, directors signing =====
+-- The tuple pages keep a record's director or auditor as its master's id (nMasterId). The main form's grid of the
+-- records and the data viewer read a tuple form's display table: for these forms a view with the details the master
+-- holds under the form's element names.
+CREATE OR REPLACE VIEW dbo.vwSY300701 AS
+SELECT T.nId, T.uCompID, T.nClientId, T.sFinYear, T.nIsConsolidate, T.uInsertBy, T.dInsertDate, T.nMasterId,
+    concat_ws(' ', D.DirectorFirstName, nullif(D.DirectorMiddleName, ''), D.DirectorLastName) AS NameOfDirector,
+    D.Designation AS DesignationOfDirector, D.Qualification AS QualificationOfDirector, D.DIN AS DirectorIdentificationNumberOfDirector,
+    D.DOB AS DateOfBirthOfDirector, T.SharesHeldByDirector, T.TotalSalarytoDirector, T.BasicPayDirector, T.AllowancesDirector,
+    T.PerquisitesDirector, T.CommissionDirector, T.SittingFeesDirector, T.StockCompensationDirector, T.PostRetirementBenefitsDirector,
+    T.OtherCompensationDirector, T.DirectorRemuneration
+FROM dbo.tblSY300701 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSY400202 AS
+SELECT T.*, A.MembershipNo AS MembershipNumberOfAuditor FROM dbo.tblSY400202 T LEFT JOIN dbo.tblAuditorMaster A ON A.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSY400301 AS
+SELECT T.*, D.DIN AS DirectorIdentificationNumberOfDirector, D.DirectorFirstName AS FirstNameOfDirector, D.DirectorMiddleName AS MiddleNameOfDirector,
+    D.DirectorLastName AS LastNameOfDirector, D.Designation AS DesignationOfDirector
+FROM dbo.tblSY400301 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSY400403 AS
+SELECT T.*, D.DIN AS DirectorIdentificationNumberOfDirector, D.DirectorFirstName AS FirstNameOfDirector, D.DirectorMiddleName AS MiddleNameOfDirector,
+    D.DirectorLastName AS LastNameOfDirector, D.Designation AS DesignationOfDirector
+FROM dbo.tblSY400403 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+UPDATE dbo.tblSYFormMaster SET DisplayTableName = 'vwSY' || FormNumber
+WHERE FormNumber IN ('300701', '400202', '400301', '400403') AND DisplayTableName <> 'vwSY' || FormNumber;
+-- 2014-15 and later: the director tuples' display tables (tblSYFormMaster1415.DisplayTableName, under the names the
+-- Excel import knows them by) give each record its director's details under the form's element names.
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector300701 AS
+SELECT T.*, concat_ws(' ', D.DirectorFirstName, nullif(D.DirectorMiddleName, ''), D.DirectorLastName) AS NameOfKeyManagerialPersonnelOrDirector,
+    D.DIN AS DirectorIdentificationNumberOfKeyManagerialPersonnelOrDirector
+FROM dbo.tblSYnew300701 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector400301 AS
+SELECT T.*, D.DirectorFirstName AS FirstNameOfDirector, D.DirectorMiddleName AS MiddleNameOfDirector, D.DirectorLastName AS LastNameOfDirector,
+    D.Designation AS DesignationOfDirector, D.DIN AS DirectorIdentificationNumberOfDirector
+FROM dbo.tblSYnew400301 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+CREATE OR REPLACE VIEW dbo.vwSYnewDirector400417 AS
+SELECT T.*, D.DirectorFirstName AS FirstNameOfDirectorSigningBoardReport, D.DirectorMiddleName AS MiddleNameOfDirectorSigningBoardReport,
+    D.DirectorLastName AS LastNameOfDirectorSigningBoardReport, D.Designation AS DesignationOfDirectorSigningBoardReport,
+    D.DIN AS DirectorIdentificationNumberOfDirectorSigningBoardReport
+FROM dbo.tblSYNew400417 T LEFT JOIN dbo.tblDirectorMaster D ON D.nId = T.nMasterId;
+UPDATE dbo.tblSYFormMaster1415 SET DisplayTableName = 'vwSYnewDirector' || FormNumber
+WHERE FormNumber IN ('300701', '400301', '400417') AND DisplayTableName <> 'vwSYnewDirector' || FormNumber;
+-- The old C&I taxonomy's tuple forms: frmexbace draws each (DBXML/<form>.xml: the grid of its records, with Add Record)
+-- and reads the form's own record first (tblMCA<form>, the key columns); the records are kept by the tuple pages in the
+-- tables above (vwAuditor, vwDirector402300, vwDirector640000; 401000's related parties and their transactions).
+DO $$
+DECLARE f text;
+BEGIN
+    FOREACH f IN ARRAY ARRAY['tblMCA401000', 'tblMCA402300', 'tblMCA620000', 'tblMCA640000'] LOOP
+        EXECUTE format('CREATE TABLE IF NOT EXISTS dbo.%s (nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY, uCompID uuid NOT NULL, '
+            || 'nClientId integer NOT NULL, sFinYear varchar(20) NOT NULL, nIsConsolidate integer NOT NULL DEFAULT 0, uInsertBy integer)', f);
+    END LOOP;
+END $$;
+INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
+    (1900, 140, 'Related Party Transactions', '~/Forms/frmexbace.aspx?frmId=401000', 'CI', 'MCA'),
+    (1901, 140, 'Details of Directors', '~/Forms/frmexbace.aspx?frmId=402300', 'CI', 'MCA'),
+    (1902, 140, 'Details of Auditors', '~/Forms/frmexbace.aspx?frmId=620000', 'CI', 'MCA'),
+    (1903, 140, 'Directors Signing the Balance Sheet', '~/Forms/frmexbace.aspx?frmId=640000', 'CI', 'MCA')

@@ -24,6 +24,14 @@ public class Z9SiteTests
             ["Forms/frmSYExportDocx1415.aspx"] = "?Id=WBS", ["Forms/frmSYExportDocx.aspx"] = "?Id=WBS", ["Forms/FrmExportDocx.aspx"] = "?Id=WBS",
             ["Forms/frmCAExportDocx.aspx"] = "?Id=WCOST", ["Forms/frmCAExportDocx1415.aspx"] = "?Id=WCOST",
             ["EmailConfirmation.aspx"] = "?UID=1&EmailID=asha@example.com", ["EmailConfirmation1415.aspx"] = "?UID=1&EmailID=asha@example.com",
+            // the tuple forms are opened from their main form, which names itself (PfrmId) for the way back
+            ["Forms/frmSY300700_RemunerationToDirectors.aspx"] = "?frmId=300701&PfrmId=300700",
+            ["Forms/frmSY400200_DetailsRegardingAuditors.aspx"] = "?frmId=400202&PfrmId=400200",
+            ["Forms/frmSY400300_DirectorSigningBalanceSheet.aspx"] = "?frmId=400301&PfrmId=400300",
+            ["Forms/frmSY400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400403&PfrmId=400400",
+            ["Forms/frmSYnew300700_RemunerationToDirectors.aspx"] = "?frmId=300701&PfrmId=300700",
+            ["Forms/frmSYnew400300_DirectorSigningBalanceSheet.aspx"] = "?frmId=400301&PfrmId=400300",
+            ["Forms/frmSYNew400400_DirectorsSigningBoardReport.aspx"] = "?frmId=400417&PfrmId=400400",
             ["Forms/frmexbace.aspx"] = "?frmId=0" }; // the menu names the form; 0 has none to draw, whatever the session's year
         // reached only with the id of a record: one the registration service (a licence stand-in) never gives, or a
         // subscriber's, from the subscriber list (N1 goes that way); or only from the SD workflow step that names the
