@@ -6079,3 +6079,4 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (1901, 140, 'Details of Directors', '~/Forms/frmexbace.aspx?frmId=402300', 'CI', 'MCA'),
     (1902, 140, 'Details of Auditors', '~/Forms/frmexbace.aspx?frmId=620000', 'CI', 'MCA'),
     (1903, 140, 'Directors Signing the Balance Sheet', '~/Forms/frmexbace.aspx?frmId=640000', 'CI', 'MCA')
+ON CONFLICT DO NOTHING;
