@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" Theme="skinfile"
-    CodeFile="frmfavorites.aspx.cs" Inherits="forms_frmfavorites" %>
+    Inherits="forms_frmfavorites" %>
 
 <asp:Content ID="Content1" runat="server" ContentPlaceHolderID="ContentPlaceHolder1">
     <asp:UpdatePanel ID="upt1" runat="server">
