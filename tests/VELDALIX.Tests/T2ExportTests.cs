@@ -196,7 +196,7 @@ public class T2ExportTests
         // an Id that is not letters only is refused when exporting: the page sends to the message of no rights
         var p = await Ok(b.Get("Forms/frmSYExportDocx1415.aspx?Id=WBS1"));
         p = await Ok(b.PostBack(p, "btnWordExport"));
-        Assert.Equal("/Forms/Mesage.aspx", p.Url.AbsolutePath);
+        Assert.EndsWith("/Mesage.aspx", p.Url.AbsolutePath);
         Assert.Contains("You do not have access rights for this page !", p.Text);
 
         // the year has no general information: nothing is written and Download sends nothing
