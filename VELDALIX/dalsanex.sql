@@ -1538,18 +1538,8 @@ BEGIN
             OPEN c FOR SELECT M.FormNumber AS FormId, M.FormName, M.ReportStatus AS Status FROM dbo.tblSYFormMaster M
                 WHERE M.ReportStatus <> '' AND M.IsTupple = 0 ORDER BY M.FormNumber;
         END IF;
-    ELSIF action = 'GetFormListCustom' THEN -- 2010-2011 (J45): the tables of the forms (tblCustomMaster) of that report type
-        OPEN c FOR SELECT DISTINCT M.FormId AS FormID, S.TableName FROM dbo.tblCustomMaster M
-            JOIN dbo.tblMCAStracture S ON S.FormName = M.FormId
-            WHERE coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid) AND D.nClientId = clientid
-                AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormId LIMIT 1), M.Status) IN (reporttype, 'Both')
-            ORDER BY 1, 2;
-    ELSIF action = 'GetSYFormListCustom' THEN -- the forms of report type reporttype (J45): their status is it or Both
-        OPEN c FOR SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.tblSYFormMaster M
-            WHERE M.IsTupple = 0 AND coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid)
-                AND D.nClientId = clientid AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormNumber LIMIT 1),
-                M.ReportStatus) IN (reporttype, 'Both')
-            ORDER BY M.FormNumber;
+    ELSIF action IN ('GetSYFormListCustom', 'GetSYFormListCustom1415', 'GetFormListCustom') THEN
+        OPEN c FOR SELECT * FROM dbo.fnCustomFormList(action, reporttype, compid, clientid, finyear, isconsolidated);
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
@@ -3101,8 +3091,10 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
     WHERE action = 'getFieldName' AND D.FormNameId = formnameid AND lower(D.FieldName) = lower(fieldname) ORDER BY D.nID $$;
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
--- the company's footnotes of the year; SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35);
--- Get/Save/DeleteFootNoteDetail: the old taxonomy's footnote popup frmFootnote's (tblMCAFootNote, a tag by its name).
+-- the company's footnotes of the year and the previous year (the instance's facts of both years look theirs up);
+-- SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35); Get/Save/DeleteFootNoteDetail: the old
+-- taxonomy's footnote popup frmFootnote's (tblMCAFootNote, a tag by its name); GetAllFootNoteDetail: all those of the
+-- 2010-11 forms, for the instance.
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, tagname varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL,
@@ -3112,10 +3104,15 @@ RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 DECLARE c refcursor;
 BEGIN
     IF action IN ('GetSYFootNoteDetail', 'GetSYAllFootNoteDetail') THEN
-        OPEN c FOR SELECT N.TagValue, N.nId, N.FormId, N.TagID, N.nPId FROM dbo.tblSYFootNote N
-            WHERE N.uCompID::text = ucompid AND N.nClientId::text = nclientid AND N.sFinYear = sfinyear AND N.nIsConsolidate::text = nisconsolidate
+        OPEN c FOR SELECT N.TagValue, N.nId, N.FormId, N.TagID, N.nPId, N.sFinYear FROM dbo.tblSYFootNote N
+            WHERE N.uCompID::text = ucompid AND N.nClientId::text = nclientid AND N.nIsConsolidate::text = nisconsolidate
+              AND (N.sFinYear = sfinyear OR (action = 'GetSYAllFootNoteDetail' AND N.sFinYear = dbo.fnSYPreviousYear1415(sfinyear)))
               AND (action = 'GetSYAllFootNoteDetail' OR (N.FormId = formid AND N.TagID::text = tagid AND N.nPId::text = coalesce(npid, '0')))
             ORDER BY N.nId;
+        RETURN NEXT c;
+    ELSIF action = 'GetAllFootNoteDetail' THEN
+        OPEN c FOR SELECT N.TagValue, N.nId, N.FormId, N.TagName, N.nPId, N.sFinYear FROM dbo.tblMCAFootNote N
+            WHERE N.uCompID::text = ucompid AND N.nClientId::text = nclientid AND N.nIsConsolidate::text = nisconsolidate ORDER BY N.nId;
         RETURN NEXT c;
     ELSIF action = 'SaveSYFootNoteDetail' THEN
         PERFORM dbo.fnTagNoteSave('tblsyfootnote', 'tagid', nid, ucompid, nclientid, sfinyear, nisconsolidate, formid, tagid, npid, tagvalue, insertuserid);
@@ -5190,26 +5187,6 @@ BEGIN
         EXECUTE format(note, textblock) INTO PYTextBlock USING ucompid, nclientid, pyear, nisconsolidate, formname, r.nID;
         RETURN NEXT;
     END LOOP;
-END $$;
-
--- C&I 2014-15 and later: the forms of a report are those whose ReportStatus (the client's own choice on the Custom
--- Report page when it made one) is the report type or Both; tuple forms come with the form whose grid table names them.
-UPDATE dbo.tblSYFormMaster1415 SET ReportStatus = CASE WHEN FormNumber = '100100' THEN 'BS' ELSE 'Both' END
-WHERE ReportStatus IS NULL AND IsTupple = 0 AND FormNumber <> '400100';
-CREATE OR REPLACE FUNCTION dbo.spCustomReportlist1415(action varchar DEFAULT NULL, reporttype varchar DEFAULT NULL, compid varchar DEFAULT NULL,
-    clientid integer DEFAULT NULL, finyear varchar DEFAULT NULL, isconsolidated varchar DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
-#variable_conflict use_variable
-DECLARE c refcursor;
-BEGIN
-    IF action = 'GetSYFormListCustom' THEN
-        OPEN c FOR SELECT M.FormNumber AS FormID, M.InsertTableName AS TableName, M.IsTupple FROM dbo.tblSYFormMaster1415 M
-            WHERE M.IsTupple = 0 AND coalesce((SELECT D.Status FROM dbo.tblCustomClientData D WHERE lower(D.nCompId) = lower(compid)
-                AND D.nClientId = clientid AND D.nFinYear = finyear AND D.IsConsolidated = isconsolidated AND D.FormId = M.FormNumber LIMIT 1),
-                M.ReportStatus) IN (reporttype, 'Both')
-            ORDER BY M.FormNumber;
-        RETURN NEXT c;
-    END IF;
 END $$;
 
 CREATE OR REPLACE FUNCTION dbo.spSYDocExport1415(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
