@@ -5923,8 +5923,8 @@ RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label va
 -- The 2010-11 taxonomy (FrmReport): the subsidiaries' reporting currencies (tuple tables: columns in the order
 -- the tuple forms write them), the forms of the balance sheet and the profit and loss (CustomUserMaster lists them
 -- too), and the report checks: the general information not filled (spValidationCheckForms), else, past the first
--- year, last year's general information not filled (spValidationError). spAutoUpdate would refresh the forms' computed
--- elements before that check: the seeded 2010-11 forms have none (tblMCAStracture.CalculatedField 0), so it has nothing to do.
+-- year, last year's general information not filled (spValidationError); spAutoUpdate (in the merge section) refreshes the
+-- forms' computed elements before that check.
 -- The report takes a company incorporated on the first day of the reporting period to be in its first year by comparing
 -- the two dates as the database gives them back: the general information keeps that date as a date (as tblSY400100 does).
 DO $$ BEGIN
@@ -5957,9 +5957,6 @@ CREATE OR REPLACE FUNCTION dbo.spValidationError(ucompid uuid DEFAULT NULL, ncli
 RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
     SELECT * FROM dbo.fnXbrlReportErrors('year', NULL, NULL, 'tblmca610000', '610000', ucompid, nclientid, scyear, nisconsolidate,
         reporttype, dbo.fnSYPreviousYear1415(scyear)) $$;
-CREATE OR REPLACE FUNCTION dbo.spAutoUpdate(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, sfinyear varchar DEFAULT NULL,
-    nisconsolidate integer DEFAULT NULL, uinsertby integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
-RETURNS void LANGUAGE plpgsql AS $$ BEGIN END $$;
 
 -- The Cost Audit taxonomy (FrmCAReport, FrmCAReport1415): the cost audit report (COST/AUD) is made from the general
 -- information (100100) and the other forms, the compliance report (COMP/COM) from the forms numbered 2xxxxx, its general
