@@ -21,7 +21,9 @@ public class CaseInsensitivePathModule : IHttpModule
         {
             HttpContext ctx = ((HttpApplication)sender).Context;
             string found = Find(ctx.Request.AppRelativeCurrentExecutionFilePath);
-            if (found != null) ctx.RewritePath(found, "", ctx.Request.QueryString.ToString());
+            // the query string goes on as it came (Mono's QueryString.ToString() would leave a '+' of a value unescaped)
+            string raw = ctx.Request.RawUrl;
+            if (found != null) ctx.RewritePath(found, "", raw.IndexOf('?') < 0 ? "" : raw.Substring(raw.IndexOf('?') + 1));
         };
     }
 
