@@ -104,13 +104,13 @@ public class T2ExportTests
         Assert.Equal("BS_2016_STD_U74999MH2016PTC600081.docx", word.Name);
         Assert.Matches(@"^Export New Private Limited\|U74999MH2016PTC600081\|Standalone Balance Sheet for period 01\W04\W2015 to 31\W03\W2016\|", text);
         Assert.Contains("Reserves and surplus|4321|3210", text);
-        Assert.DoesNotContain("Revenue from operations", text);
+        Assert.Contains("Revenue from operations|98765", text);
 
         var pdf = await Export(b, "Export PDF (Profit and Loss)");
         Assert.Equal("BS_2016_STD_U74999MH2016PTC600081.pdf", pdf.Name);
         text = PdfText(pdf.Data);
+        Assert.Contains("Reserves and surplus|4321|3210", text);
         Assert.Contains("Revenue from operations|98765", text);
-        Assert.DoesNotContain("Reserves and surplus", text);
     }
 
     [Fact]
