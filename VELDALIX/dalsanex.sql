@@ -5780,9 +5780,10 @@ ALTER TABLE dbo.tblSYnew400100
 ALTER TABLE dbo.tblSYnew202801 ADD COLUMN IF NOT EXISTS NameOfSubsidiary varchar(500),
     ADD COLUMN IF NOT EXISTS ReportingCurrencyOfSubsidiary varchar(10);
 
--- Which 1415 forms go into the balance sheet (BS), the profit and loss (PL) or both instances.
+-- Which 1415 forms go into the balance sheet (BS), the profit and loss (PL) or both instances; the statement of profit
+-- and loss goes into both, as the 1415 exports make their full statement as the "BS" report.
 UPDATE dbo.tblSYFormMaster1415 M SET ReportStatus = v.s FROM (VALUES ('400100', 'Both'), ('100100', 'BS'), ('200100', 'BS'),
-    ('300700', 'Both'), ('400300', 'Both'), ('400400', 'Both'), ('100200', 'PL')) v(n, s)
+    ('300700', 'Both'), ('400300', 'Both'), ('400400', 'Both'), ('100200', 'Both')) v(n, s)
 WHERE M.FormNumber = v.n AND M.ReportStatus IS NULL;
 
 -- The forms an instance of a report type (BS/PL) holds, in form order, by the client's saved choices of the year
