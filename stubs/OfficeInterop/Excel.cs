@@ -1,7 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Excel (the Excel primary interop assembly, COM automation of EXCEL.EXE):
-// the members the pages call to publish a sheet or chart of an uploaded workbook as HTML, and to fill cells of a
-// template and save it. Cells are read and written with EPPlus; opening other formats and saving in them, and the HTML,
-// are LibreOffice's (LibreOffice.cs).
+// the members the pages call to publish a sheet or chart of an uploaded workbook as HTML. The workbook is read with
+// EPPlus; opening other formats, and the HTML, are LibreOffice's (LibreOffice.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,12 +14,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         xlSourceWorkbook = 0, xlSourceSheet = 1, xlSourcePrintArea = 2, xlSourceAutoFilter = 3, xlSourceRange = 4, xlSourceChart = 5,
         xlSourcePivotTable = 6, xlSourceQuery = 7
-    }
-
-    public enum XlFileFormat
-    {
-        xlCSV = 6, xlHtml = 44, xlOpenXMLWorkbook = 51, xlWorkbookDefault = 51, xlExcel8 = 56, xlOpenDocumentSpreadsheet = 60,
-        xlWorkbookNormal = -4143
     }
 
     public class Application
@@ -47,20 +40,12 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Workbook
     {
-        // the LibreOffice export filter of each format Excel saves in
-        static readonly Dictionary<XlFileFormat, string> Filters = new Dictionary<XlFileFormat, string> {
-            { XlFileFormat.xlCSV, "csv" }, { XlFileFormat.xlHtml, "html" }, { XlFileFormat.xlOpenXMLWorkbook, "xlsx" },
-            { XlFileFormat.xlExcel8, "xls" }, { XlFileFormat.xlWorkbookNormal, "xls" }, { XlFileFormat.xlOpenDocumentSpreadsheet, "ods" } };
-
         readonly string file;
         ExcelPackage package;
 
         internal Workbook(string file) { this.file = file; }
 
         public PublishObjects PublishObjects => new PublishObjects(this);
-        public Sheets Sheets => new Sheets(this, null);
-        public Sheets Worksheets => new Sheets(this, false);
-        public Sheets Charts => new Sheets(this, true);
 
         // the workbook's sheets, read with EPPlus (from an .xlsx copy LibreOffice makes when the file is in another format)
         internal ExcelPackage Package
@@ -94,22 +79,6 @@ namespace Microsoft.Office.Interop.Excel
 
         static void Delete(string temp) { Directory.Delete(Path.GetDirectoryName(temp), true); }
 
-        // Saves the workbook as it stands (with the cells written) in the format asked, or the one of the file name's extension.
-        public void SaveAs([Optional] object Filename, [Optional] object FileFormat)
-        {
-            string target = LibreOffice.Path(Filename);
-            string filter = FileFormat == null || FileFormat is System.Reflection.Missing ? Path.GetExtension(target).TrimStart('.').ToLowerInvariant()
-                : Filters.TryGetValue((XlFileFormat)Convert.ToInt32(FileFormat), out string f) ? f : throw new ArgumentException("Excel cannot save in the format " + FileFormat + ".", "FileFormat");
-            string xlsx = Temp(Path.GetFileNameWithoutExtension(target) + ".xlsx");
-            try
-            {
-                File.WriteAllBytes(xlsx, Bytes());
-                if (filter == "xlsx") File.Copy(xlsx, target, true);
-                else LibreOffice.Convert(xlsx, target, filter);
-            }
-            finally { Delete(xlsx); }
-        }
-
         internal void Publish(string sheet, string target)
         {
             string xlsx = Temp(Path.GetFileNameWithoutExtension(target) + ".xlsx");
@@ -133,7 +102,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Close([Optional] object SaveChanges, [Optional] object Filename, [Optional] object RouteWorkbook)
         {
-            if (SaveChanges is bool save && save) SaveAs(Filename is string ? Filename : file);
             package?.Dispose();
             package = null;
         }
@@ -162,58 +130,5 @@ namespace Microsoft.Office.Interop.Excel
         internal PublishObject(Workbook book, string sheet, string file) { this.book = book; this.sheet = sheet; this.file = file; }
 
         public void Publish([Optional] object Create) { book.Publish(sheet, file); }
-    }
-
-    public class Sheets : System.Collections.IEnumerable
-    {
-        readonly Workbook book;
-        readonly bool? charts;   // null: every sheet; true: the chart sheets; false: the worksheets
-
-        internal Sheets(Workbook book, bool? charts) { this.book = book; this.charts = charts; }
-
-        // foreach: a Worksheet or a Chart for each sheet
-        public System.Collections.IEnumerator GetEnumerator()
-        {
-            foreach (ExcelWorksheet ws in book.Package.Workbook.Worksheets)
-                if (charts == null || (ws is ExcelChartsheet) == charts) yield return ws is ExcelChartsheet ? (object)new Chart(ws.Name) : new Worksheet(ws);
-        }
-
-        // Index: the sheet's number (from 1) or its name
-        public object get_Item(object Index)
-        {
-            ExcelWorksheet ws = Index is string name ? book.Package.Workbook.Worksheets[name] : book.Package.Workbook.Worksheets[Convert.ToInt32(Index)];
-            return new Worksheet(ws ?? throw new ArgumentException("The workbook has no sheet " + Index + ".", "Index"));
-        }
-    }
-
-    public class Worksheet
-    {
-        internal Worksheet(ExcelWorksheet sheet) { Cells = new Range(sheet, sheet.Cells); Name = sheet.Name; }
-
-        public Range Cells { get; }
-        public string Name { get; }
-    }
-
-    public class Chart
-    {
-        internal Chart(string name) { Name = name; }
-
-        public string Name { get; }
-    }
-
-    public class Range
-    {
-        readonly ExcelWorksheet sheet;
-        readonly ExcelRange cells;
-
-        internal Range(ExcelWorksheet sheet, ExcelRange cells) { this.sheet = sheet; this.cells = cells; }
-
-        public object this[object RowIndex, object ColumnIndex] => new Range(sheet, sheet.Cells[Convert.ToInt32(RowIndex), Convert.ToInt32(ColumnIndex)]);
-
-        public object Value2
-        {
-            get { return cells.Value; }
-            set { cells.Value = value; }
-        }
     }
 }
