@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -43,13 +44,6 @@ public class F1MastersTests
 
     static string InRow(Page list, string text, string id) =>
         Target(list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(text)).OuterHtml, id);
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
 
     static async Task<Page> NewDirector(Browser b, string din)
     {

@@ -84,4 +84,30 @@ public static class Flow
         p = await b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type, ["ddlReportType"] = "0" }); // standalone
         if (Browser.IsError(p)) throw new Exception("year not taken: " + p.Url + "\n" + p.Text);
     }
+    /// <summary>The page, once the test has checked it is no server error.</summary>
+    public static async Task<Page> Ok(Task<Page> t)
+    {
+        var p = await t;
+        Xunit.Assert.False(Browser.IsError(p), p.Html);
+        return p;
+    }
+
+    /// <summary>Opens a menu item of the home page (past the once-per-user What's New), as the user does.</summary>
+    public static async Task<Page> FromMenu(Browser b, string item)
+    {
+        var home = await b.Get("Forms/Home.aspx");
+        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
+        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
+        Xunit.Assert.True(a != null, item + " is not in the menu\n" + home.Text);
+        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
+    }
+
+    /// <summary>The first value a query gives on the site's database (PostgreSQL behind the stand-in), on a connection of
+    /// its own (a restore ends the others).</summary>
+    public static async Task<object> Scalar(string sql)
+    {
+        await using var c = new Npgsql.NpgsqlConnection($"Host=127.0.0.1;Port={Environment.GetEnvironmentVariable("PGPORT") ?? "5433"};Username=postgres;Database=dalsanex;Pooling=false");
+        await c.OpenAsync();
+        return await new Npgsql.NpgsqlCommand(sql, c).ExecuteScalarAsync();
+    }
 }

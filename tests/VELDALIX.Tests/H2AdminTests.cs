@@ -1,7 +1,7 @@
 using System.Net;
 using System.Text.RegularExpressions;
-using Npgsql;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -40,12 +40,6 @@ public class H2AdminTests
         return Value(details, "txtCompID");
     }
 
-    static async Task<object> Scalar(string sql)
-    {
-        await using var c = new NpgsqlConnection($"Host=127.0.0.1;Port={Environment.GetEnvironmentVariable("PGPORT") ?? "5433"};Username=postgres;Database=dalsanex");
-        await c.OpenAsync();
-        return await new NpgsqlCommand(sql, c).ExecuteScalarAsync();
-    }
     static Task Sql(string sql) => Scalar(sql);
 
     [Fact]

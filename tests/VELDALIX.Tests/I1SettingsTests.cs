@@ -1,6 +1,7 @@
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -35,28 +36,11 @@ public class I1SettingsTests
         await Ok(b.Get("Forms/Header.aspx"));
     }
 
-    /// <summary>Opens a page from the Company menu of the home page, as the user does.</summary>
-    static async Task<Page> FromMenu(Browser b, string item)
-    {
-        var home = await b.Get("Forms/Home.aspx");
-        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
-        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
-        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
-        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
-    }
-
     static string Target(string html, string id) =>
         Regex.Match(html, "(?:name=\"|__doPostBack\\(&#39;)([^\"&]*\\$" + id + ")[\"&]").Groups[1].Value;
 
     static string InRow(Page p, string text, string id) =>
         Target(p.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(text) && !r.InnerText.Contains("Name of Company")).OuterHtml, id);
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
 
     static async Task<Browser> Setup()
     {

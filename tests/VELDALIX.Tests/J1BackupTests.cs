@@ -1,22 +1,14 @@
 using System.IO.Compression;
 using System.Net;
 using System.Text.RegularExpressions;
-using Npgsql;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
 /// <summary>J52 back up and restore the database or one company (BackupRestore.aspx), J53 repair a year's data.</summary>
 public class J1BackupTests
 {
-    static async Task<object> Scalar(string sql)
-    {
-        string port = Environment.GetEnvironmentVariable("PGPORT") ?? "5433";
-        await using var c = new NpgsqlConnection($"Host=127.0.0.1;Port={port};Username=postgres;Database=dalsanex;Pooling=false");
-        await c.OpenAsync();
-        return await new NpgsqlCommand(sql, c).ExecuteScalarAsync();
-    }
-
     /// <summary>Logs in, adds a company of its own, selects it and picks the C&amp;I (New) year.</summary>
     static async Task<Browser> WithCompany(string code, string cin, string year = "20142015")
     {

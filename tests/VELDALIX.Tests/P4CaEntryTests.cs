@@ -2,6 +2,7 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -9,13 +10,6 @@ namespace VELDALIX.Tests;
 public class P4CaEntryTests
 {
     const string Code = "P4CA", Company = "Ca Entry Private Limited", Cin = "U74999MH2012PTC600004";
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
 
     /// <summary>Logs in and picks the company (made on the first call), the CA taxonomy, the year and the type Old.</summary>
     static async Task<Browser> Open(string year = "2013-2014")
@@ -31,16 +25,6 @@ public class P4CaEntryTests
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
         Assert.Contains("main.htm", (await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "1" }))).Html);
         return b;
-    }
-
-    /// <summary>Opens an item of the home page's menu, as the user does.</summary>
-    static async Task<Page> FromMenu(Browser b, string item)
-    {
-        var home = await b.Get("Forms/Home.aspx");
-        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
-        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
-        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
-        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
     }
 
     static Task<Page> Follow(Browser b, Page p, string text) =>

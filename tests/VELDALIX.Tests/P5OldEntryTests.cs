@@ -1,5 +1,6 @@
 using System.Net;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -18,23 +19,6 @@ public class P5OldEntryTests
         var b = await Flow.LoggedIn();
         await Flow.CompanyAndYear(b, "P5OLD", Name, "U74999MH2011PTC600005", "CI", "2010-2011", "1");
         return b;
-    }
-
-    /// <summary>Opens a Data Entry menu item of the home page, as the user does.</summary>
-    static async Task<Page> FromMenu(Browser b, string item)
-    {
-        var home = await b.Get("Forms/Home.aspx");
-        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
-        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
-        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
-        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
-    }
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
     }
 
     static string Value(Page p, string id) => WebUtility.HtmlDecode(p.Doc.DocumentNode.Descendants()

@@ -2,6 +2,7 @@ using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -37,13 +38,6 @@ public class Q1CaroTests
     /// <summary>The full name of a control (an image button's name, a link's __doPostBack target) ending in id.</summary>
     static string Target(string html, string id) =>
         Regex.Match(html, "(?:name=\"|__doPostBack\\(&#39;)([^\"&]*\\$" + Regex.Escape(id) + ")[\"&]").Groups[1].Value;
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
 
     /// <summary>Home's menu item CARO Report, followed: the page of the year's variant.</summary>
     static async Task<Page> FromMenu(Browser b, string page)

@@ -2,6 +2,7 @@ using System.IO.Compression;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -30,13 +31,6 @@ public class Q3Mgt10Mgt15Tests
         p = await b.PostBack(p, "btnSave", type == null ? new() : new() { ["ddltypeoftax"] = type }); // 2013-14 has no type
         Assert.Contains("main.htm", p.Html);
         return b;
-    }
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
     }
 
     static string Value(Page p, string id) => p.Fields()[p.Name(id)];

@@ -2,6 +2,7 @@ using System.IO.Compression;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -31,13 +32,6 @@ public class Q4Form23Aoc4Tests
             && !s.Attributes.Contains("disabled")) ? new() { ["ddltypeoftax"] = type } : new());
         Assert.Contains("main.htm", p.Html);
         return b;
-    }
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
     }
 
     /// <summary>Posts the page back with the button, as a browser does when the user has unticked the checkboxes named.</summary>

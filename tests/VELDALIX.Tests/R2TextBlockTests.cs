@@ -1,6 +1,7 @@
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -8,13 +9,6 @@ namespace VELDALIX.Tests;
 /// link of a text block, the footnote icon of a value's box), and the read-only text block the data viewer shows.</summary>
 public class R2TextBlockTests
 {
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
-
     /// <summary>Logs in, picks the company (made on the first call), the year and the taxonomy type (2 New, 1 Old).</summary>
     static async Task<Browser> Open(string code, string cin, string taxonomy, string year, string type = "2")
     {
@@ -33,16 +27,6 @@ public class R2TextBlockTests
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
         await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type }));
         return b;
-    }
-
-    /// <summary>Opens an item of the home page's menu, as the user does.</summary>
-    static async Task<Page> FromMenu(Browser b, string item)
-    {
-        var home = await b.Get("Forms/Home.aspx");
-        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
-        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
-        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
-        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
     }
 
     /// <summary>Clicks a tag control of the form (the element whose id ends with id): its onclick calls the page's

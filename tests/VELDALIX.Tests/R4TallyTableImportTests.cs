@@ -2,6 +2,7 @@ using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -13,13 +14,6 @@ public class R4TallyTableImportTests
     const string Code = "R4SY", Company = "Tally Table Private Limited", Cin = "U74999MH2012PTC600052";
 
     static string Data(string name, [CallerFilePath] string src = "") => Path.Combine(Path.GetDirectoryName(src)!, "..", "data", name);
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
 
     /// <summary>Logs in and picks the company (made on the first call) and the year.</summary>
     static async Task<Browser> Open()
@@ -35,16 +29,6 @@ public class R4TallyTableImportTests
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = "2013-2014" });
         Assert.Contains("main.htm", (await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }))).Html);
         return b;
-    }
-
-    /// <summary>Opens an item of the home page's menu, as the user does.</summary>
-    static async Task<Page> FromMenu(Browser b, string item)
-    {
-        var home = await b.Get("Forms/Home.aspx");
-        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
-        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
-        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
-        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
     }
 
     static Dictionary<string, string> Boxes(params string[] kv)

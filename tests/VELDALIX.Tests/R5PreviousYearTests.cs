@@ -1,6 +1,7 @@
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -11,13 +12,6 @@ public class R5PreviousYearTests
 {
     const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited",
         Ca = "Pyear Cost Private Limited";
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
 
     /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I or CA, taxonomy type New).</summary>
     static async Task<Browser> Open(string company, string code, string cin, string year, string taxonomy = "CI")
@@ -36,15 +30,6 @@ public class R5PreviousYearTests
     }
 
     static Task<Browser> OpenNew(string year) => Open(New, "R5NEW", "U74999MH2016PTC600061", year);
-
-    static async Task<Page> FromMenu(Browser b, string item)
-    {
-        var home = await b.Get("Forms/Home.aspx");
-        if (home.Url.AbsolutePath.EndsWith("WhatIsNew.aspx")) home = await b.Get("Forms/Home.aspx");
-        var a = home.Doc.DocumentNode.Descendants("a").FirstOrDefault(x => WebUtility.HtmlDecode(x.InnerText).Trim() == item);
-        Assert.True(a != null, item + " is not in the menu\n" + home.Text);
-        return await Ok(b.Get(new Uri(home.Url, WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))).ToString()));
-    }
 
     static Dictionary<string, string> Boxes(params string[] kv)
     {

@@ -1,8 +1,8 @@
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using Npgsql;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -26,20 +26,6 @@ public class S2RemainingTests
         string err = p.StandardError.ReadToEnd();
         p.WaitForExit();
         Assert.True(p.ExitCode == 0, err);
-    }
-
-    static async Task<object> Scalar(string sql)
-    {
-        await using var c = new NpgsqlConnection($"Host=127.0.0.1;Port={Environment.GetEnvironmentVariable("PGPORT") ?? "5433"};Username=postgres;Database=dalsanex;Pooling=false");
-        await c.OpenAsync();
-        return await new NpgsqlCommand(sql, c).ExecuteScalarAsync();
-    }
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
     }
 
     static async Task<Browser> WithCompany(int n)

@@ -2,6 +2,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -36,13 +37,6 @@ public class T1XbrlInstanceTests
 
     const string NewName = "T1 New Instance Private Limited", NewCin = "U74999MH2016PTC600071";
     static Task<Browser> New() => Open("T1NEW", NewName, NewCin, "CI", "2015-2016", "2");
-
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
 
     /// <summary>The menu item's page, as the user opens it from the menu of the home page.</summary>
     static async Task<Page> FromMenu(Browser b, string item)

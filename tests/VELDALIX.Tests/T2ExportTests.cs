@@ -3,6 +3,7 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
+using static VELDALIX.Tests.Flow;
 
 namespace VELDALIX.Tests;
 
@@ -11,13 +12,6 @@ namespace VELDALIX.Tests;
 /// before, FrmExportDocx for 2010-2011, frmCAExportDocx / frmCAExportDocx1415 for cost audit).</summary>
 public class T2ExportTests
 {
-    static async Task<Page> Ok(Task<Page> t)
-    {
-        var p = await t;
-        Assert.False(Browser.IsError(p), p.Html);
-        return p;
-    }
-
     /// <summary>The menu item's page, as the user opens it from the menu of the home page.</summary>
     static async Task<Page> FromMenu(Browser b, string item)
     {
