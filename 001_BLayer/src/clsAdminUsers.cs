@@ -16,10 +16,15 @@ public class clsAdminUsers
         return "~/Admin/Default.aspx";
     }
 
-    /// <summary>One-way hash stored for passwords: the MD5 hex form the admin user page also stores.</summary>
+    /// <summary>The password as this edition stores it: the hosted edition its MD5 hex form (as the admin user page stores
+    /// it), the on-premise edition as typed (as clsFrmSignUp.ResetPassword stores each).</summary>
     public static string PasswordEncrypt(string sPassword)
     {
-        return FormsAuthentication.HashPasswordForStoringInConfigFile(sPassword ?? "", "MD5");
+        if (clsVersion.IsSAAS())
+        {
+            return FormsAuthentication.HashPasswordForStoringInConfigFile(sPassword ?? "", "MD5");
+        }
+        return sPassword;
     }
 
     public void DeleteAdminMenuRightsForUser(string sUserId)

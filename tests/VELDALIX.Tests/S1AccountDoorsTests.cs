@@ -95,6 +95,17 @@ public class S1AccountDoorsTests
     }
 
     [Fact]
+    public async Task J11_AfterSignOut_TheFirmLogsInAgainOnDefault()
+    {
+        var b = await Flow.LoggedIn();
+        var p = await Flow.FromMenu(b, "Sign Out");
+        var login = await b.Get(new Uri(p.Url, Opens(p)).ToString());
+        Assert.Equal("invalid", await Flow.Callback(b, login, "login", "GALNELIO", Flow.User, "wrong" + Flow.Password));
+        string r = await Flow.Callback(b, login, "login", "GALNELIO", Flow.User, Flow.Password);
+        Assert.Equal("true", r == "already" ? await Flow.Callback(b, login, "already", "GALNELIO", Flow.User, Flow.Password) : r);
+    }
+
+    [Fact]
     public async Task J1_ICAIxbrl_OutsideThePartnersEditionGoesToTheLogin_ATamperedRequestIsRefused()
     {
         var b = new Browser();
