@@ -64,6 +64,29 @@ public class H1AdminTests
         Assert.Contains(Flow.Firm, p.Text);
     }
 
+    /// <summary>The lock is the user's (the same database behind both editions): five wrong passwords on the hosted edition's
+    /// Default lock the firm's administrator out of the on-premise Default too, where its password is the one given.</summary>
+    [Fact]
+    public async Task J57_AdminResetsALoginLockedByFiveWrongPasswords()
+    {
+        var h = new Browser();
+        var login = await Get(h, "default.aspx");
+        for (int i = 0; i < 5; i++) await Flow.Callback(h, login, "login", "GALNELIO", Flow.User, "Wrong#" + i);
+        var b = new Browser();
+        var onPremise = await b.Get("default.aspx?_action=_session_false");
+        Assert.Equal("Failed", await Flow.Callback(b, onPremise, "login", "GALNELIO", Flow.User, Flow.Password));
+
+        var admin = await AsAdmin();
+        var p = await Get(admin, "Admin/ResetFailedLoginSession.aspx"); // the menu's "Reset Login Failed"
+        Assert.False(Browser.IsError(p), p.Html);
+        var row = p.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(Flow.Firm));
+        Assert.Contains("GALNELIO(GALNELIO)", row.InnerText);
+        p = await admin.PostBack(p, row.Descendants("input").First(i => i.GetAttributeValue("title", "") == "Reset Session").GetAttributeValue("name", ""));
+        Assert.DoesNotContain(Flow.Firm, p.Text);
+        string r = await Flow.Callback(b, onPremise, "login", "GALNELIO", Flow.User, Flow.Password);
+        Assert.Equal("true", r == "already" ? await Flow.Callback(b, onPremise, "already", "GALNELIO", Flow.User, Flow.Password) : r);
+    }
+
     [Fact]
     public async Task J54_AdminLogsInToTheBackOfficeMenu()
     {

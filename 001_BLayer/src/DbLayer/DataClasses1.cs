@@ -401,7 +401,7 @@ namespace DbLayer
     public class tblFailedLoginCount
     {
         [Column(IsPrimaryKey = true, IsDbGenerated = true)] public int nId { get; set; }
-        [Column] public string nUserid { get; set; }
+        [Column(DbType = "Int")] public string nUserid { get; set; } // the callers keep the user id as text
         [Column] public string Loginip { get; set; }
         [Column] public int FailedCount { get; set; }
         [Column] public DateTime? FailedAttemptTimeFirst { get; set; }
