@@ -138,7 +138,7 @@ public partial class Admin_CompanyDetails : System.Web.UI.Page
         sPassword = frmSignUp.ResetPassword(txtCompID.Text, txtUser.Text);
 
         clsComm.SendEmail(MailFormat.getForgetPasswordMailSubject(), MailFormat.getForgetPasswordMailBody(txtCompID.Text, txtUser.Text, sPassword), txtEmail.Text);
-        string mobileNumber = frmSignUp.getMobile(txtMobile.Text, "Mobile");
+        string mobileNumber = frmSignUp.getMobile(txtCompID.Text, "Mobile");
         if (mobileNumber != "")
         {
             clsComm.SendSMS(mobileNumber, MailFormat.getForgetPasswordSMSText(txtCompID.Text, txtUser.Text, sPassword));

@@ -74,6 +74,28 @@ public class H2AdminTests
     }
 
     [Fact]
+    public async Task J56_ResetPassword_TheNewPasswordIsTextedToTheFirmsMobileAndLogsIn()
+    {
+        await Flow.LoggedIn();
+        var b = await AsAdmin();
+        var found = await Click(b, await Get(b, "Admin/GetCompanyDetails.aspx?Reset=Password"), "btnSearch", new() { ["txtCompName"] = "asha" });
+        var details = await b.PostBack(found, "imgEdit");
+        string mobile = Value(details, "txtMobile"), sms = Path.Combine(Environment.GetEnvironmentVariable("RUN") ?? Path.Combine(Here(), "..", "..", ".run"), "sms.txt");
+        int before = File.Exists(sms) ? File.ReadAllLines(sms).Length : 0;
+        Assert.Contains("Password details has been send successfully", (await Click(b, details, "btnReset")).Text);
+        var sent = File.ReadAllLines(sms).Skip(before).Select(l => System.Text.Json.JsonDocument.Parse(l).RootElement).Single(m => m.GetProperty("mobile").GetString() == mobile);
+        string pass = Regex.Match(sent.GetProperty("message").GetString(), @"Reset Password: (\w+)").Groups[1].Value;
+
+        var h = new Browser();
+        var login = await Get(h, "default.aspx"); // the hosted edition, which stored it
+        string r = await Flow.Callback(h, login, "login", "GALNELIO", Flow.User, pass);
+        Assert.Equal("true", r == "already" ? await Flow.Callback(h, login, "already", "GALNELIO", Flow.User, pass) : r);
+        await Sql($"UPDATE dbo.tblUsers SET sPassword = '{Flow.Password}' WHERE sLoginId = '{Flow.User}' AND uCompID = (SELECT uCompID FROM dbo.tblCompany WHERE sCompanyId = 'GALNELIO')"); // as the on-premise firm keeps it, for the other tests
+    }
+
+    static string Here([System.Runtime.CompilerServices.CallerFilePath] string src = "") => Path.GetDirectoryName(src)!;
+
+    [Fact]
     public async Task J58_AdminKeepsARegistrationRecordButTheImsServiceRegistersNothing()
     {
         await Flow.LoggedIn();
