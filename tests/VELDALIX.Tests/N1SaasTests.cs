@@ -1,5 +1,4 @@
 using System.Text.RegularExpressions;
-using Npgsql;
 using Xunit;
 
 namespace VELDALIX.Tests;
@@ -16,23 +15,20 @@ public class N1SaasTests
         Regex.Match(p.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(text)).InnerHtml,
             "(?:&#39;|')([^&']*\\$" + id + ")(?:&#39;|')").Groups[1].Value });
 
-    /// <summary>A subscriber a partner signed up: its sign-up row, the plan it was given and its registration.</summary>
-    static async Task<string> Subscriber(string company)
+    /// <summary>A subscriber as a partner adds one: Add Subscriber, SignUpNew (STD code and phone apart, the first plan), then
+    /// SignupAdditionalInfo, whose Save goes on to Default.</summary>
+    static async Task Subscriber(string company)
     {
-        await using var c = new NpgsqlConnection($"Host=127.0.0.1;Port={Environment.GetEnvironmentVariable("PGPORT") ?? "5433"};Username=postgres;Database=dalsanex;Pooling=false");
-        await c.OpenAsync();
-        var cmd = new NpgsqlCommand(@"WITH s AS (INSERT INTO dbo.tblNewSignup (uCompId, CompanyName, emailId, FirstName, LastName, MobileNumber,
-              PhoneNumber, OfficeNumber, BuildingNumber, BuildingName, Area, sCountry, sState, sCity, PinCode, SecurityQuestion, Answer,
-              BusinessType, PlanName, sPassword, ConfirmPassword) VALUES (gen_random_uuid(), @c, 'ravi@acme.test', 'Ravi', 'Kumar',
-              9876543210, 2212345678, '12', '4', 'Tower A', 'Fort', '1', '1', '1', 400001, '1', 'Rex', '1', 'XBRL Single User', 'Old#123', 'Old#123')
-              RETURNING nId, uCompId),
-            h AS (INSERT INTO dbo.tblPlanHistory SELECT gen_random_uuid(), uCompId, gen_random_uuid(), gen_random_uuid(), 'insert', now(),
-              now() + interval '1 year', 10, 2, 1, 1 FROM s),
-            r AS (INSERT INTO dbo.tblRegistrationOnlineNEW (uCompId, PersonName, CompanyName, ProductId, NoOfReturn, NoOfSubUsers)
-              SELECT uCompId, 'Ravi Kumar', @c, 1, 10, 2 FROM s)
-            SELECT nId FROM s", c);
-        cmd.Parameters.AddWithValue("c", company);
-        return (await cmd.ExecuteScalarAsync()).ToString();
+        var b = new Browser();
+        var p = await b.PostBack(await Get(b, "SignUpSubscriberManager.aspx"), "btnAdd");
+        p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = Flow.Option(p, "ddlState") });
+        p = await b.PostBack(p, "btnSignUp", new() { ["txtCompanyName"] = company, ["txtEmail"] = "ravi@acme.test", ["txtFirstName"] = "Ravi",
+            ["txtLastName"] = "Kumar", ["txtMobile"] = "9876543210", ["txtStdCode"] = "2212", ["txtPhone"] = "345670", ["ddlCity"] = Flow.Option(p, "ddlCity"),
+            ["ddlPlan"] = "1", ["txtPassword"] = "Old#123", ["txtConfirmPassword"] = "Old#123" });
+        Assert.EndsWith("/SignupAdditionalInfo.aspx", p.Url.AbsolutePath);
+        p = await b.PostBack(p, "btnAdd", new() { ["txtOfficeNo"] = "12", ["txtBuildingNo"] = "4", ["txtBuildingName"] = "Tower A", ["txtArea"] = "Fort",
+            ["txtPinCode"] = "400001", ["ddlSquestion"] = Flow.Option(p, "ddlSquestion"), ["txtAnswer"] = "Rex", ["ddlBusinessType"] = Flow.Option(p, "ddlBusinessType") });
+        Assert.EndsWith("/Default.aspx", p.Url.AbsolutePath);
     }
 
     /// <summary>Fills SignUpPlanChange as a partner does for a cash payment and presses Save.</summary>
@@ -110,5 +106,22 @@ public class N1SaasTests
         Assert.False(Browser.IsError(p), p.Text);
         Assert.Contains("XBRL Multi User", p.Text);
         Assert.Contains("InForce", p.Text);
+    }
+
+    [Fact]
+    public async Task J62_AddSubscriber_TwoAreListedAndEachOpensOnEveryPage()
+    {
+        string[] firms = { "Gamma Subscribers " + Guid.NewGuid().ToString("N")[..6], "Delta Subscribers " + Guid.NewGuid().ToString("N")[..6] };
+        foreach (string firm in firms) await Subscriber(firm);
+        var b = new Browser();
+        var list = await Get(b, "SignUpSubscriberManager.aspx");
+        foreach (string firm in firms)
+        {
+            Assert.Contains("XBRL Single User", list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(firm)).InnerText);
+            var edit = await Flow.Ok(Click(b, list, "lnkEdit", firm));
+            Assert.EndsWith("/SignupChangePassword.aspx", (await Flow.Ok(b.PostBack(edit, "btnChangePassword"))).Url.AbsolutePath);
+            Assert.Equal("Ravi Kumar", (await Flow.Ok(Click(b, list, "lnkPlan", firm))).Doc.GetElementbyId("ctl00_ContentPlaceHolder1_txtpersonname").GetAttributeValue("value", ""));
+            Assert.Contains("InForce", (await Flow.Ok(Click(b, list, "lnkView", firm))).Text);
+        }
     }
 }
