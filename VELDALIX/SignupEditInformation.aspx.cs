@@ -60,8 +60,8 @@ public partial class SignupEditInformation : System.Web.UI.Page, IRequiresSessio
         txtFirstName.Text = signup.FirstName;
         txtLastName.Text = signup.LastName;
         txtMobile.Text = Convert.ToString(signup.MobileNumber);
-        txtStdCode.Text = Convert.ToString(signup.PhoneNumber).Substring(0, 4); 
-        txtPhone.Text = Convert.ToString(signup.PhoneNumber).Substring(4);
+        txtStdCode.Text = Convert.ToString(signup.STDCode); 
+        txtPhone.Text = Convert.ToString(signup.PhoneNumber);
         txtOfficeNo.Text = signup.OfficeNumber;
 
         txtBuildingNo.Text = signup.BuildingNumber;

@@ -124,4 +124,18 @@ public class N1SaasTests
             Assert.Contains("InForce", (await Flow.Ok(Click(b, list, "lnkView", firm))).Text);
         }
     }
+
+    [Fact]
+    public async Task J62_EditInformation_ThePhoneReadsBackAsEnteredTwiceOver()
+    {
+        string firm = "Epsilon Subscribers " + Guid.NewGuid().ToString("N")[..6];
+        await Subscriber(firm);
+        var b = new Browser();
+        for (int i = 0; i < 3; i++)
+        {
+            var p = await Flow.Ok(Click(b, await Get(b, "SignUpSubscriberManager.aspx"), "lnkEdit", firm));
+            Assert.Equal(("2212", "345670"), (p.Fields()[p.Name("txtStdCode")], p.Fields()[p.Name("txtPhone")]));
+            if (i < 2) await Flow.Ok(b.PostBack(p, "btnAdd")); // Update, as entered
+        }
+    }
 }
