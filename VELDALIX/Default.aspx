@@ -40,6 +40,7 @@
                 <td style="text-align: right">
                     <asp:LinkButton ID="lnkbtnForgetPass" runat="server" Text="Forgot Password?" CausesValidation="false" OnClick="lnkbtnForgetPass_Click"></asp:LinkButton>
                     <asp:Button ID="btnSignUp" runat="server" Text="Sign Up" CausesValidation="false" OnClick="btnSignUp_Click" />
+                    <asp:LinkButton ID="lnkbtnFreeTrail" runat="server" Text="Free Trial" CausesValidation="false" OnClick="lnkbtnFreeTrail_Click"></asp:LinkButton>
                     <input type="button" id="btnSubmit" value="Login" onclick="return defaultLogin('login');" />
                 </td>
             </tr>

@@ -16,11 +16,12 @@ public class N1SaasTests
             "(?:&#39;|')([^&']*\\$" + id + ")(?:&#39;|')").Groups[1].Value });
 
     /// <summary>A subscriber as a partner adds one: Add Subscriber, SignUpNew (STD code and phone apart, the first plan), then
-    /// SignupAdditionalInfo, whose Save goes on to Default.</summary>
-    static async Task Subscriber(string company)
+    /// SignupAdditionalInfo, whose Save goes on to Default. (A new firm's own way in: Default's Free Trial.)</summary>
+    static async Task Subscriber(string company, bool freeTrial = false)
     {
         var b = new Browser();
-        var p = await b.PostBack(await Get(b, "SignUpSubscriberManager.aspx"), "btnAdd");
+        var p = freeTrial ? await b.PostBack(await Get(b, "Default.aspx"), set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$lnkbtnFreeTrail" })
+            : await b.PostBack(await Get(b, "SignUpSubscriberManager.aspx"), "btnAdd");
         p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = Flow.Option(p, "ddlState") });
         p = await b.PostBack(p, "btnSignUp", new() { ["txtCompanyName"] = company, ["txtEmail"] = "ravi@acme.test", ["txtFirstName"] = "Ravi",
             ["txtLastName"] = "Kumar", ["txtMobile"] = "9876543210", ["txtStdCode"] = "2212", ["txtPhone"] = "345670", ["ddlCity"] = Flow.Option(p, "ddlCity"),
@@ -112,7 +113,8 @@ public class N1SaasTests
     public async Task J62_AddSubscriber_TwoAreListedAndEachOpensOnEveryPage()
     {
         string[] firms = { "Gamma Subscribers " + Guid.NewGuid().ToString("N")[..6], "Delta Subscribers " + Guid.NewGuid().ToString("N")[..6] };
-        foreach (string firm in firms) await Subscriber(firm);
+        await Subscriber(firms[0]);
+        await Subscriber(firms[1], freeTrial: true);
         var b = new Browser();
         var list = await Get(b, "SignUpSubscriberManager.aspx");
         foreach (string firm in firms)
