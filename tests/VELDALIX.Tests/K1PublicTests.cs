@@ -7,9 +7,12 @@ using Xunit;
 namespace VELDALIX.Tests;
 
 /// <summary>J63 the public product pages on the public master, J64 the enquiry (captcha, mail, Thankyou),
-/// J1's EVROTEC landing pages.</summary>
+/// J1's EVROTEC landing pages. The public master's pages are the hosted edition's (VELDALIX_SAAS_URL).</summary>
 public class K1PublicTests
 {
+    static readonly Uri Saas = new(Environment.GetEnvironmentVariable("VELDALIX_SAAS_URL") ?? Browser.Base.ToString());
+    static Task<Page> Get(Browser b, string path) => b.Get(new Uri(Saas, path).ToString());
+
     static string Here([CallerFilePath] string src = "") => Path.GetDirectoryName(src)!;
 
     static List<string> Mails(string to)
@@ -44,12 +47,13 @@ public class K1PublicTests
             ("About.aspx", "About Us"), ("CINVerification.aspx", "CIN Verification"), ("UI.aspx", "User Interface"),
             ("xbrlIntro.aspx", "Introduction to XBRL"), ("mcaMandate.aspx", "MCA Mandate"), ("Support.aspx", "Support"), ("Contactus.aspx", "Contact Us") })
         {
-            var p = await b.Get(page);
+            var p = await Get(b, page);
             Assert.False(Browser.IsError(p), p.Html);
             Assert.EndsWith(page, p.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
             Assert.Contains(heading, p.Text);
             Assert.Contains("href=\"Enquiry.aspx\"", p.Html);
         }
+        Assert.EndsWith("/welcome.aspx", (await b.Get("Aboutexbace.aspx")).Url.AbsolutePath, StringComparison.OrdinalIgnoreCase); // not on premises
     }
 
     [Fact]
@@ -65,7 +69,7 @@ public class K1PublicTests
         Assert.Contains("Record Saved Successfully !", saved.Text);
 
         var b = new Browser();
-        var p = AsBrowserReads(await b.Get("Enquiry.aspx"));
+        var p = AsBrowserReads(await Get(b, "Enquiry.aspx"));
         Assert.Contains("data:image/png;base64,", p.Html);
         await Task.Delay(5500); // the captcha is taken no sooner than its CaptchaMinTimeout
         var thanks = await b.PostBack(p, "btnsave", Visitor("ravi@iyer.example", CaptchaCode(p).ToLower()));
@@ -81,7 +85,7 @@ public class K1PublicTests
     public async Task Enquiry_WrongCaptcha_IsRefusedAndNothingIsMailed()
     {
         var b = new Browser();
-        var p = AsBrowserReads(await b.Get("Enquiry.aspx"));
+        var p = AsBrowserReads(await Get(b, "Enquiry.aspx"));
         await Task.Delay(5500);
         string wrong = CaptchaCode(p) == "AAAAA" ? "BBBBB" : "AAAAA";
         var again = await b.PostBack(p, "btnsave", Visitor("mala@wrong.example", wrong));

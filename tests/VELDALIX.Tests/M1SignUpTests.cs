@@ -6,9 +6,13 @@ using Xunit;
 
 namespace VELDALIX.Tests;
 
-/// <summary>J4 sign up (its OTP goes to the licence service, which refuses), J5 recover a forgotten password.</summary>
+/// <summary>J4 sign up (its OTP goes to the licence service, which refuses), J5 recover a forgotten password; pages of the
+/// public master, served by the hosted edition (VELDALIX_SAAS_URL).</summary>
 public class M1SignUpTests
 {
+    static readonly Uri Saas = new(Environment.GetEnvironmentVariable("VELDALIX_SAAS_URL") ?? Browser.Base.ToString());
+    static Task<Page> Get(Browser b, string path) => b.Get(new Uri(Saas, path).ToString());
+
     static string Here([CallerFilePath] string src = "") => Path.GetDirectoryName(src)!;
 
     static List<string> Mails(string to)
@@ -34,12 +38,12 @@ public class M1SignUpTests
     {
         await Flow.OpenLogin(new Browser()); // the firm (asha@example.com) is registered
         var b = new Browser();
-        var p = await b.Get("SignUp.aspx");
+        var p = await Get(b, "SignUp.aspx");
         Assert.False(Browser.IsError(p), p.Html);
         var taken = await b.PostBack(p, "btnVerify", new() { ["txtEmail"] = "asha@example.com", ["txtMobile"] = "9123456780" });
         Assert.Contains("Email ID is already used  in  'Asha Traders'  company", taken.Text);
 
-        p = await b.PostBack(await b.Get("SignUp.aspx"), "btnVerify", new() { ["txtEmail"] = "nila@new.example", ["txtMobile"] = "9000012345" });
+        p = await b.PostBack(await Get(b, "SignUp.aspx"), "btnVerify", new() { ["txtEmail"] = "nila@new.example", ["txtMobile"] = "9000012345" });
         Assert.Contains("value=\"Next\"", p.Html);
         p = await Click(b, p, "lnkbtnVerifymobile"); // the code would go out through the licence service, which refuses
         Assert.DoesNotContain("Confirm();", p.Html);
@@ -61,14 +65,14 @@ public class M1SignUpTests
         await b.PostBack(form, "btnSave");
 
         var v = new Browser();
-        var p = await v.Get("ForgetPassword.aspx");
+        var p = await Get(v, "ForgetPassword.aspx");
         Assert.False(Browser.IsError(p), p.Html);
         await Task.Delay(5500); // the captcha is taken no sooner than its CaptchaMinTimeout
         var f = new Dictionary<string, string> { ["txtCompanyId"] = "GALNELIO", ["txtEmail"] = "asha@other.example", ["ddlSecreatQuestion"] = "1", ["txtAnswer"] = "", ["txtVerify"] = CaptchaCode(p) };
         var wrong = await v.PostBack(p, "btnsave", f);
         Assert.Contains("User Information mis-match", wrong.Html);
 
-        p = await v.Get("ForgetPassword.aspx");
+        p = await Get(v, "ForgetPassword.aspx");
         await Task.Delay(5500);
         f["txtEmail"] = "asha@example.com"; f["txtVerify"] = CaptchaCode(p);
         int before = Mails("asha@example.com").Count;
@@ -78,12 +82,10 @@ public class M1SignUpTests
         Assert.Equal(before + 1, mails.Count);
         string pass = Regex.Match(mails.Last(), @"Reset Password  : (\w+)").Groups[1].Value;
 
-        var login = await Flow.OpenLogin(b = new Browser());
-        string r = await Flow.Callback(b, login, "login", Flow.User, pass);
-        if (r == "already") r = await Flow.Callback(b, login, "already", Flow.User, pass);
-        Assert.Equal("true", r); // the mailed password logs in (on premises it was stored empty before)
-        var c = await b.Get("Forms/frmChangePassword.aspx"); // back to the firm's password, for the other tests
-        c = await b.PostBack(c, "btnSubmit", new() { ["txtOldPass"] = pass, ["txtNewPass"] = Flow.Password, ["txtConfirmPass"] = Flow.Password });
-        Assert.Contains("successfully", c.Text);
+        await Flow.Scalar("DELETE FROM dbo.tblFailedLoginCount"); // A1 locked the administrator out of this login for half an hour
+        string r = await Flow.Callback(v, done, "login", "GALNELIO", Flow.User, pass);
+        if (r == "already") r = await Flow.Callback(v, done, "already", "GALNELIO", Flow.User, pass);
+        Assert.Equal("true", r); // the mailed password logs in
+        await Flow.Scalar($"UPDATE dbo.tblUsers SET sPassword = '{Flow.Password}' WHERE sLoginId = '{Flow.User}'"); // the firm's own, for the other tests
     }
 }

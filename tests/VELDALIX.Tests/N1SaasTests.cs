@@ -43,10 +43,8 @@ public class N1SaasTests
     });
 
     [Fact]
-    public async Task J10_UserChoosesAPlanAndIsNotChargedForIt()
+    public async Task J10_ProfileOnTheSite_ThePlanPagesAreTheHostedEditions()
     {
-        // The hosted edition's own entry (Welcome -> default.aspx) has no company to log in (its sign-up is refused), so the
-        // plan pages are opened with the session of a user logged in to the site; the pages do not depend on the edition.
         var b = await Flow.LoggedIn();
         var p = await b.Get("SDProfileSubscriptions.aspx"); // Login's "Show Profile"
         Assert.False(Browser.IsError(p), p.Text);
@@ -55,13 +53,8 @@ public class N1SaasTests
         var m = await b.Get("SDChangeMnEmail.aspx");
         m = await b.PostBack(m, "btnSendOTP", new() { ["txtMobileNoEmail"] = "9876500000" });
         Assert.Contains("Subscription service refused", m.Html); // no OTP is sent
-        p = await b.PostBack(p, "btnSubscribeNow");
-        Assert.EndsWith("/choosePlan.aspx", p.Url.AbsolutePath);
-        Assert.Contains("Administrator [" + Flow.Firm + "]", p.Text);
-        p = await b.PostBack(p, "Plan1");
-        Assert.EndsWith("/Paymentmode.aspx", p.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
-        Assert.Contains("you have selected 'Enterprise dalsaNex'", p.Text);
-        Assert.DoesNotContain("paid", p.Text, StringComparison.OrdinalIgnoreCase); // no payment is taken
+        // The plan pages are on the public master, the hosted edition's: there they follow a sign-up, which is refused.
+        Assert.EndsWith("/welcome.aspx", (await b.PostBack(p, "btnSubscribeNow")).Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
 
         Assert.EndsWith("/default.aspx", (await Get(new Browser(), "choosePlan.aspx")).Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
     }

@@ -13,6 +13,7 @@ public class S1AccountDoorsTests
 {
     static readonly Uri Sd = new(Environment.GetEnvironmentVariable("VELDALIX_SD_URL") ?? new UriBuilder(Browser.Base) { Port = Browser.Base.Port + 2 }.ToString());
     static Task<Page> SdGet(Browser b, string path) => b.Get(new Uri(Sd, path).ToString());
+    static readonly Uri Saas = new(Environment.GetEnvironmentVariable("VELDALIX_SAAS_URL") ?? Browser.Base.ToString()); // the public master's pages
     static string Here([CallerFilePath] string src = "") => Path.GetDirectoryName(src)!;
 
     /// <summary>The code the SMS gateway stand-in last recorded for this mobile number.</summary>
@@ -57,12 +58,11 @@ public class S1AccountDoorsTests
         Assert.False(Browser.IsError(p), p.Html);
         Assert.Contains("Company Id", p.Text);
         Assert.Equal("", p.Fields()[p.Name("txtCompanyId")]);
-        Assert.EndsWith("/ForgetPassword.aspx", (await b.PostBack(p, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$lnkbtnForgetPass" })).Url.AbsolutePath);
 
-        var saas = new Uri(Environment.GetEnvironmentVariable("VELDALIX_SAAS_URL") ?? Browser.Base.ToString());
-        p = await new Browser().Get(new Uri(saas, "Welcome.aspx").ToString()); // the hosted edition's entry
+        p = await (b = new Browser()).Get(new Uri(Saas, "Welcome.aspx").ToString()); // the hosted edition's entry
         Assert.EndsWith("/default.aspx", p.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
         Assert.Contains("Company Id", p.Text);
+        Assert.EndsWith("/ForgetPassword.aspx", (await b.PostBack(p, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$lnkbtnForgetPass" })).Url.AbsolutePath);
     }
 
     /// <summary>The hosted edition's sign-up is refused (the licence service sends no code), so no company signs up to log in
@@ -99,10 +99,10 @@ public class S1AccountDoorsTests
     {
         var b = new Browser();
         string fn = "F2201", dr = "31122026", rn = new string((fn + dr).Reverse().ToArray());
-        var p = await b.Get($"ICAIxbrl.aspx?fn={fn}&dr={dr}&rn={rn}");
+        var p = await b.Get(new Uri(Saas, $"ICAIxbrl.aspx?fn={fn}&dr={dr}&rn={rn}").ToString());
         Assert.False(Browser.IsError(p), p.Html);
         Assert.EndsWith("/Default.aspx", p.Url.AbsolutePath); // the SaaS / on-premise choice is the EVROTEC partner edition's
-        p = await b.Get($"ICAIxbrl.aspx?fn={fn}&dr={dr}&rn=9{rn}");
+        p = await b.Get(new Uri(Saas, $"ICAIxbrl.aspx?fn={fn}&dr={dr}&rn=9{rn}").ToString());
         Assert.EndsWith("/messageReq.aspx", p.Url.AbsolutePath);
         Assert.Contains("Invalid request.", p.Html);
     }

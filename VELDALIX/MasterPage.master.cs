@@ -9,7 +9,7 @@ using BLayer;
 using System.Web.Configuration;
 
 
-public partial class MasterPage : System.Web.UI.MasterPage
+public partial class PublicMasterPage : System.Web.UI.MasterPage
 {
     
     protected void Page_Load(object sender, EventArgs e)

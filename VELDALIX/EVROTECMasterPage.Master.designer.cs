@@ -1,4 +1,4 @@
-public partial class MasterPage
+public partial class EVROTECMasterPage
 {
     protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
     protected global::System.Web.UI.ScriptManager ScriptManager1;
