@@ -4880,12 +4880,13 @@ BEGIN
     IF c1 IS NOT NULL THEN RETURN NEXT c1; END IF;
 END $$;
 
--- Menu (1415 menu): the import settings and their copy to other companies, C&I and Cost Audit.
+-- Menu (1415 menu): the import settings and their copy to other companies, C&I and Cost Audit; the C&I copy before 2014-15.
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (3100, 160, 'Previous Year Import Setting', '~/Forms/frmSY1415PYearImport.aspx', 'CI', 'New'),
     (3101, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmSYImportpYearInterClient1415.aspx', 'CI', 'New'),
     (3102, 160, 'Previous Year Import Setting', '~/Forms/frmCA1415PYearImport.aspx', 'CA', 'New'),
-    (3103, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmCAImportpYearInterClient1415.aspx', 'CA', 'New')
+    (3103, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmCAImportpYearInterClient1415.aspx', 'CA', 'New'),
+    (3104, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmSYImportpYearInterClient.aspx', 'CI', 'SY')
 ON CONFLICT DO NOTHING;
 
 -- ===== Text blocks and footnotes of a tag (J34, J35) =====

@@ -7,11 +7,12 @@ namespace VELDALIX.Tests;
 
 /// <summary>J29 the previous-year import settings (frmSY1415PYearImport, its Modification page frmSYPYearImportModifiy1415;
 /// frmSYPYearImportModifiy before 2014-15): how a 2014-15 form's previous-year values are taken from the previous taxonomy's
-/// 2013-14 filing; J30 those settings applied to another company (frmSYImportpYearInterClient1415).</summary>
+/// 2013-14 filing; J30 those settings applied to another company (frmSYImportpYearInterClient1415; frmSYImportpYearInterClient
+/// before 2014-15).</summary>
 public class R5PreviousYearTests
 {
     const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited",
-        Ca = "Pyear Cost Private Limited";
+        Ca = "Pyear Cost Private Limited", Copy = "Pyear Copy Private Limited";
 
     /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I or CA, taxonomy type New).</summary>
     static async Task<Browser> Open(string company, string code, string cin, string year, string taxonomy = "CI")
@@ -192,5 +193,28 @@ public class R5PreviousYearTests
 
         pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Equal(("700", "730"), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome")));
+    }
+
+    [Fact]
+    public async Task J30_Before2014_TheFormulaAppliedToAnotherCompany_FillsItsPreviousYear()
+    {
+        var b = await Open(Copy, "R5COPY", "U74999MH2012PTC600065", "20122013");
+        var pl = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Contains(" successfully", (await Ok(b.PostBack(pl, "btnOK", Boxes("GALNELIO_RevenueFromOperations", "500", "GALNELIO_OtherIncome", "20")))).Html);
+
+        b = await Open(Sy, "R5SY", "U74999MH2012PTC600063", "2013-2014"); // Other income = Revenue from operations + Other income (above)
+        var p = await FromMenu(b, "Apply Import Setting to Other Companies");
+        p = await Ok(b.PostBack(p, "btnImport", new() { [InRow(p, "grdeGalvevia", Copy, "chkOne")] = "on" }));
+        Assert.Contains("Current Setting(s) Apply to all selected companies successfully !", p.Html);
+
+        b = await Open(Copy, "R5COPY", "U74999MH2012PTC600065", "2013-2014");
+        var search = await Ok(b.PostBack(await FromMenu(b, "Tag Search"), "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "other income", ["DDLSearchwith"] = "1" }));
+        string id = Regex.Match((await Ok(b.PostBack(search, "GrdFormSelection$ctl02$imgEdit"))).Url.Query, "TagId=(\\d+)").Groups[1].Value;
+        var m = await Ok(b.Get($"Forms/frmSYPYearImportModifiy.aspx?cYearnID={id}&formId=100200&FNote=0"));
+        string tag1 = m.Name("GrdSourceCompanies$ctl02$GrdTagName"), tag2 = m.Name("GrdSourceCompanies$ctl03$GrdTagName");
+        Assert.Equal(("Revenue from operations", "Other income"), (Options(m, tag1).First(o => Option(m, tag1, o) == m.Fields()[tag1]),
+            Options(m, tag2).First(o => Option(m, tag2, o) == m.Fields()[tag2])));
+        pl = await FromMenu(b, "Statement of Profit and Loss");
+        Assert.Equal(("500", "520"), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome")));
     }
 }

@@ -13,7 +13,7 @@ using System.Collections;
 /// Lists the other companies of the selected client and copies the current company's settings to
 /// each ticked one through spSYPyearImport.
 /// </summary>
-public class Forms_frmImportExcel : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+public class Forms_frmSYImportpYearInterClient : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     protected Literal ltMessage;
     protected HtmlTable tblMessage;
