@@ -3,7 +3,7 @@ using AjaxControlToolkit;
 
 /// <summary>
 /// The text box control of ~/CONTROLS/KDKText.ascx (the first commit has its markup only, as a compiled class): the
-/// controls of its markup, which ~/Forms/Default.aspx hosts.
+/// controls of its markup (042_part's Forms_Default, out of the build, declares fields of it).
 /// </summary>
 public class CONTROLS_KDKText : System.Web.UI.UserControl
 {

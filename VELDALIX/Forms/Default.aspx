@@ -1,16 +1,16 @@
 <%@ Page Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" Inherits="Forms_Default" Title="" EnableEventValidation="false" Theme="skinfile" StyleSheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
-<%@ Register Src="~/CONTROLS/KDKText.ascx" TagName="KDKText" TagPrefix="uc1" %>
+<%@ Register Src="~/CONTROLS/GALNELIOText.ascx" TagName="GALNELIOText" TagPrefix="uc1" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <div>
-        <uc1:KDKText ID="text1" runat="server" />
-        <uc1:KDKText ID="KDKText1" runat="server" />
-        <uc1:KDKText ID="KDKText4" runat="server" />
+        <uc1:GALNELIOText ID="text1" runat="server" Type="Date" Required="true" />
+        <uc1:GALNELIOText ID="GALNELIOText1" runat="server" Type="Date" />
+        <uc1:GALNELIOText ID="GALNELIOText4" runat="server" Type="Date" Decimal="2" />
 
-        <uc1:KDKText ID="KDKText2" runat="server" />
-        <uc1:KDKText ID="KDKText5" runat="server" />
-        <uc1:KDKText ID="KDKText3" runat="server" />
-        <uc1:KDKText ID="adf" runat="server" />
-        <uc1:KDKText ID="KDKText6" runat="server" />
+        <uc1:GALNELIOText ID="GALNELIOText2" runat="server" Required="true" />
+        <uc1:GALNELIOText ID="GALNELIOText5" runat="server" FootNote="true" />
+        <uc1:GALNELIOText ID="GALNELIOText3" runat="server" Decimal="3" />
+        <uc1:GALNELIOText ID="adf" runat="server" Type="Text" />
+        <uc1:GALNELIOText ID="GALNELIOText6" runat="server" Type="Text" Required="true" />
         <asp:Button ID="save" runat="server" />
     </div>
 </asp:Content>
