@@ -37,6 +37,13 @@
             <td>
                 <asp:TextBox ID="txtCinNummber" runat="server" />
                 <asp:LinkButton ID="lnkGetDetail" runat="server" Text="Get Details" OnClick="lnkGetDetail_Click" />
+                <asp:LinkButton ID="LinkButton1" runat="server" Text="Check Availability" ValidationGroup="CIN" OnClick="LinkButton1_Click" />
+                <asp:RequiredFieldValidator ID="rfvCinNumber" runat="server" ControlToValidate="txtCinNummber" ValidationGroup="RFV"
+                    Display="Dynamic" ForeColor="Red" ErrorMessage="Please Enter CIN" />
+                <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtCinNummber" ValidationGroup="RFV"
+                    Display="Dynamic" ForeColor="Red" ErrorMessage="Please Enter Correct CIN" ValidationExpression="^[ULul]\d{5}[A-Za-z]{2}\d{4}[A-Za-z]{3}\d{6}$" />
+                <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtCinNummber" ValidationGroup="CIN"
+                    Display="Dynamic" ForeColor="Red" ErrorMessage="Please Enter Correct CIN" ValidationExpression="^[ULul]\d{5}[A-Za-z]{2}\d{4}[A-Za-z]{3}\d{6}$" />
             </td>
         </tr>
         <tr>
@@ -113,7 +120,7 @@
         <tr>
             <td></td>
             <td>
-                <asp:Button ID="btnSave" runat="server" SkinID="BtnBlue" EnableTheming="false" Text="Save" OnClick="btnSave_Click" />
+                <asp:Button ID="btnSave" runat="server" SkinID="BtnBlue" EnableTheming="false" Text="Save" ValidationGroup="RFV" OnClick="btnSave_Click" />
                 <asp:Button ID="btnReset" runat="server" SkinID="BtnBlue" EnableTheming="false" Text="Reset" OnClick="btnReset_Click" />
                 <asp:Button ID="btnCancel" runat="server" SkinID="BtnBlue" EnableTheming="false" Text="Cancel"
                     OnClientClick="window.location.href='frmSelectClientMaster.aspx'; return false;" />

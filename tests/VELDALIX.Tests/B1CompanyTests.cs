@@ -102,6 +102,16 @@ public class B1CompanyTests
     }
 
     [Fact]
+    public async Task DuplicateCin_IsRefused()
+    {
+        var b = await Flow.LoggedIn();
+        await Save(b, await NewCompanyForm(b), "B1CIN1", "U74999MH2015PTC666666", "Cin One Private Limited");
+        var p = await Save(b, await NewCompanyForm(b), "B1CIN2", "U74999MH2015PTC666666", "Cin Two Private Limited");
+        Assert.Contains("CIN Already Exist!", p.Html);
+        Assert.DoesNotContain("Cin Two", (await b.Get("Forms/frmSelectClientMaster.aspx")).Text);
+    }
+
+    [Fact]
     public async Task CinLookup_FillsTheFormFromTheMcaPortal_UnknownCinSaysSo()
     {
         var b = await Flow.LoggedIn();

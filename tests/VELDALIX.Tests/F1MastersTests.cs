@@ -16,7 +16,7 @@ public class F1MastersTests
         p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = "21" });
         p = await b.PostBack(p, "btnSave", new()
         {
-            ["txtClientCode"] = code, ["txtCinNummber"] = "U74999MH2016PTC9100" + n.ToString("00"), ["txtClientCompanyName"] = code + " Private Limited",
+            ["txtClientCode"] = code, ["txtCinNummber"] = "U74999MH2016PTC9110" + n.ToString("00"), ["txtClientCompanyName"] = code + " Private Limited",
             ["txtAddress1"] = "1 Park Street", ["ddlDistrict"] = "44", ["txtCity"] = "Pune", ["txtPinCode"] = "411001",
             ["txtEmailId"] = "f1@example.com", ["txtAccountNumber"] = "AAFCF1234K", ["ddlTypeofCompany"] = "1",
             ["ddlHavingShareCapital"] = "1", ["rbClassofCompany"] = "2", ["ddlCompanyType"] = "3",

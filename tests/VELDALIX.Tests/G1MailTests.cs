@@ -84,14 +84,14 @@ public class G1MailTests
     }
 
     /// <summary>Logs in, creates and selects a company, picks the year: the letterhead pages need all three.</summary>
-    static async Task<Browser> WithCompany(string code, string name)
+    static async Task<Browser> WithCompany(string code, string name, string cin)
     {
         var b = await Flow.LoggedIn();
         var p = await b.PostBack(await b.Get("Forms/frmSelectClientMaster.aspx"), "btnAddNew");
         p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = "21" });
         await b.PostBack(p, "btnSave", new()
         {
-            ["txtClientCode"] = code, ["txtCinNummber"] = "U74999MH2015PTC777777", ["txtClientCompanyName"] = name,
+            ["txtClientCode"] = code, ["txtCinNummber"] = cin, ["txtClientCompanyName"] = name,
             ["txtAddress1"] = "7 Hill Road", ["ddlDistrict"] = "44", ["txtCity"] = "Pune", ["txtPinCode"] = "411001",
             ["txtEmailId"] = "lh@example.com", ["txtAccountNumber"] = "AABCD1234E", ["ddlTypeofCompany"] = "1",
             ["ddlHavingShareCapital"] = "1", ["rbClassofCompany"] = "2", ["ddlCompanyType"] = "3",
@@ -114,7 +114,7 @@ public class G1MailTests
     [Fact]
     public async Task J48_DesignTemplateAndSetItForTheCaroReport()
     {
-        var b = await WithCompany("G1LH", "Letter Head Private Limited");
+        var b = await WithCompany("G1LH", "Letter Head Private Limited", "U74999MH2015PTC777777");
         var p = await b.Get("Forms/FrmLaterHeadMaster.aspx");
         Assert.False(Browser.IsError(p), p.Html);
         p = await NewTemplate(b, p, "Plain Head");
@@ -147,7 +147,7 @@ public class G1MailTests
     [Fact]
     public async Task Template_NameTakenInAnyCase_OrSetForAReport_IsRefused()
     {
-        var b = await WithCompany("G1LH2", "Second Head Private Limited");
+        var b = await WithCompany("G1LH2", "Second Head Private Limited", "U74999MH2015PTC777778");
         var p = await b.Get("Forms/FrmLaterHeadMaster.aspx");
         Assert.False(Browser.IsError(p), p.Html);
         p = await b.PostBack(await NewTemplate(b, p, "Formal"), "btnAdd", new() { ["txttop1"] = "<!CompanyName!>" });

@@ -14,6 +14,10 @@ namespace BLayer
             {
                 return "Client Code already exist!";
             }
+            if (IsExistClientFromCINNumber(CPCM.sCIN, CPCM.uCompID))
+            {
+                return "CIN Already Exist!";
+            }
             objMain.ExecuteNonQuery("spClientMaster", CommandType.StoredProcedure, getParam("Insert", 0, CPCM));
             return "Client Inserted Successfully";
         }
@@ -23,6 +27,10 @@ namespace BLayer
             if (IsExistClientFromCode(CPCM.sClientCode, CPCM.uCompID, nClientId))
             {
                 return "Client Code already exist!";
+            }
+            if (IsExistClientFromCINNumber(CPCM.sCIN, CPCM.uCompID, nClientId))
+            {
+                return "CIN Already Exist!";
             }
             objMain.ExecuteNonQuery("spClientMaster", CommandType.StoredProcedure, getParam("Update", nClientId, CPCM));
             return "Client Information Update Successfully";
