@@ -59,23 +59,33 @@ namespace AjaxControlToolkit
     {
     }
 
-    // Show() opens the popup element (PopupControlID, usually hidden with display:none) when the page that
+    // The popup element (PopupControlID) is kept hidden until it is shown: Show() opens it when the page that
     // answers this request loads; Hide() undoes it. Clicking the target opens it and the cancel control
     // closes it, in the browser, as the toolkit's popup did.
     public class ModalPopupExtender : DynamicPopulateExtenderControlBase
     {
-        bool shown;
+        bool shown, asked;
         public string PopupControlID { get; set; }
         public string BackgroundCssClass { get; set; }
         public string CancelControlID { get; set; }
 
-        public void Show() { shown = true; }
-        public void Hide() { shown = false; }
+        public void Show() { shown = asked = true; }
+        public void Hide() { shown = false; asked = true; }
 
         string ClientIdOf(string id)
         {
             Control c = string.IsNullOrEmpty(id) ? null : NamingContainer.FindControl(id);
             return c != null ? c.ClientID : id;
+        }
+
+        // A partial postback does not draw the extender again: there Show() or Hide() reach the popup by a startup script.
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            ScriptManager sm = ScriptManager.GetCurrent(Page);
+            if (Enabled && asked && sm != null && sm.IsInAsyncPostBack)
+                ScriptManager.RegisterStartupScript(Page, GetType(), UniqueID, "var e=document.getElementById('" + ClientIdOf(PopupControlID)
+                    + "');if(e)e.style.display='" + (shown ? "block" : "none") + "';", true);
         }
 
         protected override void Render(HtmlTextWriter writer)
@@ -84,7 +94,7 @@ namespace AjaxControlToolkit
             string popup = ClientIdOf(PopupControlID);
             writer.Write("<script type=\"text/javascript\">(function(){function s(v){var e=document.getElementById('" + popup + "');if(e)e.style.display=v;}"
                 + "function w(id,v){var e=id&&document.getElementById(id);if(e)e.onclick=function(){s(v);return false;};}"
-                + "function f(){w('" + ClientIdOf(TargetControlID) + "','block');w('" + ClientIdOf(CancelControlID) + "','none');" + (shown ? "s('block');" : "") + "}"
+                + "function f(){w('" + ClientIdOf(TargetControlID) + "','block');w('" + ClientIdOf(CancelControlID) + "','none');s('" + (shown ? "block" : "none") + "');}"
                 + "if(document.readyState=='loading')document.addEventListener('DOMContentLoaded',f);else f();})();</script>");
         }
     }
