@@ -4,18 +4,18 @@
     <script type="text/javascript">
         // Import needs at least one ticked director, and a qualification for each ticked one.
         function validationCheck() {
-            var boxes = document.querySelectorAll("input[type=checkbox][id$='_chk']"), any = false;
+            var boxes = document.querySelectorAll("input[type=checkbox][id$='_chk'], input[type=checkbox][id*='_chk_']"), any = false;
             for (var i = 0; i < boxes.length; i++) {
                 if (!boxes[i].checked) continue;
                 any = true;
-                var q = document.getElementById(boxes[i].id.replace(/_chk$/, "_txtQualification"));
+                var q = document.getElementById(boxes[i].id.replace(/_chk(_\d+)?$/, "_txtQualification$1"));
                 if (q && q.value.replace(/\s/g, "") == "") { alert("Please enter the qualification of each selected director."); q.focus(); return false; }
             }
             if (!any) alert("Please select at least one director.");
             return any;
         }
         function checkAll(all) {
-            var boxes = document.querySelectorAll("input[type=checkbox][id$='_chk']");
+            var boxes = document.querySelectorAll("input[type=checkbox][id$='_chk'], input[type=checkbox][id*='_chk_']");
             for (var i = 0; i < boxes.length; i++) boxes[i].checked = all.checked;
         }
     </script>

@@ -44,8 +44,9 @@ public class Forms_frmImportRocDirector : System.Web.UI.Page
         if (!IsPostBack)
         {
             // Display names come from a database-side Decode applied to cName with its last
-            // character removed. The value of each item is CompanyID.
-            DataSet dsCompanies = clsROC.GetDataSetFromSql("Select CompanyID,Decode(Left(cName, Length(cName)-1), 'äìÞ¢ø¦æøôæÒáª¬çÜô') Name  from roc_companymaster");
+            // character removed, as text (Decode gives a binary string, which the ODBC driver
+            // hands over as bytes). The value of each item is CompanyID.
+            DataSet dsCompanies = clsROC.GetDataSetFromSql("Select CompanyID,Convert(Decode(Left(cName, Length(cName)-1), 'äìÞ¢ø¦æøôæÒáª¬çÜô') Using latin1) Name  from roc_companymaster");
             ddlClientList.DataSource = dsCompanies;
             ddlClientList.DataTextField = "Name";
             ddlClientList.DataValueField = "CompanyID";

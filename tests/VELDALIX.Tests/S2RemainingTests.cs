@@ -71,6 +71,7 @@ public class S2RemainingTests
         var imp = await ThroughSettings(b, "Forms/DirectorMaster.aspx");
         Assert.EndsWith("/Forms/frmImportRocDirector.aspx", imp.Url.AbsolutePath);
         Assert.Contains("41", Options(imp, "ddlClientList")); // the eROC company (its CompanyID)
+        Assert.Contains("Sahyadri Foods Limited", imp.Text); // its name, as text
         var list = await Ok(b.PostBack(imp, eventTarget: "ddlClientList", set: new() { ["ddlClientList"] = "41" }));
         Assert.Contains("RAVI", list.Text);
         Assert.Contains("SUNITA", list.Text);
