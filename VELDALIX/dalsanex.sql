@@ -781,6 +781,24 @@ CREATE TABLE IF NOT EXISTS dbo.tblFavorites (
     nMenuID integer NOT NULL
 );
 
+-- frmFavorites: GetList the user's favourites (ScheduleName: the menu row's name), Insert one, Update its menu row.
+CREATE OR REPLACE FUNCTION dbo.spFavorites(action varchar DEFAULT NULL, nid integer DEFAULT NULL, ucompid uuid DEFAULT NULL,
+    nuserid integer DEFAULT NULL, nmenuid integer DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE c refcursor;
+BEGIN
+    IF action = 'GetList' THEN
+        OPEN c FOR SELECT f.nId, f.nMenuID, m.sMenuName AS ScheduleName FROM dbo.tblFavorites f
+            JOIN dbo.tblmenu m ON m.nMenuID = f.nMenuID WHERE f.uCompID = ucompid AND f.nUserId = nuserid ORDER BY f.nId;
+        RETURN NEXT c;
+    ELSIF action = 'Insert' THEN
+        INSERT INTO dbo.tblFavorites (uCompID, nUserId, nMenuID) VALUES (ucompid, nuserid, nmenuid);
+    ELSIF action = 'Update' THEN
+        UPDATE dbo.tblFavorites T SET nMenuID = nmenuid WHERE T.nId = nid AND T.uCompID = ucompid AND T.nUserId = nuserid;
+    END IF;
+END $$;
+
 -- Rights are named in tblSettingPermission.sPermission (clsfrmGroupPermissions.UserRights).
 ALTER TABLE dbo.tblSettingPermission ADD COLUMN IF NOT EXISTS sPermission varchar(100);
 

@@ -35,7 +35,7 @@
                                     </asp:TemplateField>
                                     <asp:TemplateField HeaderText="Edit">
                                         <ItemTemplate>
-                                            <asp:LinkButton ID="lnkedit" runat="server" Text="Edit"></asp:LinkButton>
+                                            <asp:LinkButton ID="lnkedit" runat="server" Text="Edit" OnClick="lnkedit_Click"></asp:LinkButton>
                                         </ItemTemplate>
                                     </asp:TemplateField>
                                 </Columns>
@@ -62,7 +62,7 @@
                                         Select Link:
                                     </td>
                                     <td style="width: 20%;">
-                                        <asp:DropDownList ID="ddllink" runat="server">
+                                        <asp:DropDownList ID="ddllink" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddllink_SelectedIndexChanged">
                                         </asp:DropDownList>
                                     </td>
                                 </tr>

@@ -1,6 +1,7 @@
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace VELDALIX.Tests;
@@ -57,6 +58,30 @@ public class C1HomeTests
         home = await b.Get("Forms/Home.aspx");
         Assert.False(Browser.IsError(home), home.Html);
         Assert.Contains("Select Year", Menu(home));
+    }
+
+    [Fact]
+    public async Task J14_FavoritesShowInTheMasterAndOpen_OneEdited_AnEmptyChoiceRefused()
+    {
+        var b = await Flow.LoggedIn();
+        await PickYear(b, "CI", "20142015", "2");
+        // Add, then module (a menu group), link (a page of it) and schedule (its menu row), then Save or, editing, Update
+        async Task<Page> Pick(Page p, string module, string link, string schedule, string button = "btnsave")
+        {
+            if (module != null) p = await b.PostBack(p, eventTarget: "rdbModule", set: new() { ["rdbModule"] = module });
+            p = await b.PostBack(p, eventTarget: "ddllink", set: new() { ["ddllink"] = link });
+            return await Flow.Ok(b.PostBack(p, button, schedule == null ? null : new() { ["ddchedule"] = schedule }));
+        }
+        var p = await Pick(await b.PostBack(await b.Get("Forms/frmFavorites.aspx"), "imgAdd"), "120", "~/Forms/DirectorMaster.aspx", "121");
+        p = await Pick(await b.PostBack(p, "imgAdd"), "140", "~/Forms/frmSyDalsanexNew1415.aspx", "1402");
+        p = await Pick(await b.PostBack(p, "imgAdd"), "300", "~/Forms/frmRepairData.aspx", null); // schedule left unchosen
+        var edit = Regex.Match(p.Html, "Director Master</span>.*?__doPostBack\\(&#39;([^&]*lnkedit)&#39;", RegexOptions.Singleline).Groups[1].Value;
+        Assert.Contains("Record updated successfully", (await Pick(await b.PostBack(p, set: new() { ["__EVENTTARGET"] = edit }), null, "~/Forms/AuditorMaster.aspx", "122", "btnedit")).Text);
+
+        await b.Get("Forms/Home.aspx"); // past What's New
+        var links = (await b.Get("Forms/Home.aspx")).Doc.DocumentNode.Descendants("a").Where(a => a.Id.Contains("lnkFavorite")).ToList();
+        Assert.Equal(new[] { "Auditor Master", "Balance Sheet" }, links.Select(a => a.InnerText));
+        foreach (var a in links) Assert.Contains(a.InnerText, (await Flow.Ok(b.Get("Forms/" + WebUtility.HtmlDecode(a.GetAttributeValue("href", ""))))).Text);
     }
 
     /// <summary>The MessageId pages put in the link to Mesage.aspx (Decode.QueryStringEncode: value and its MAC).</summary>
