@@ -1,3 +1,4 @@
+using System.IO.Compression;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
@@ -141,5 +142,59 @@ public class R3ExcelImportTests
         string back = await Soap("wsExcelImport1415.asmx", "GetRecordNew", login.Append(("sSheetName", "100200")).ToArray());
         Assert.Contains("<CurrentYear><RevenueFromOperations>4200</RevenueFromOperations><OtherIncome>300</OtherIncome>", back);
         Assert.Contains("<PreviousYear><RevenueFromOperations>3900</RevenueFromOperations><OtherIncome>250</OtherIncome>", back);
+    }
+
+    /// <summary>A workbook of the given sheets (each row's cells: text or numbers), as plain as a workbook goes.</summary>
+    static byte[] Workbook(params (string Sheet, object[][] Rows)[] sheets)
+    {
+        const string main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main", rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+        var ms = new MemoryStream();
+        using (var zip = new ZipArchive(ms, ZipArchiveMode.Create))
+        {
+            void Put(string name, string xml) { using var w = new StreamWriter(zip.CreateEntry(name).Open()); w.Write(xml); }
+            Put("xl/workbook.xml", $"<workbook xmlns=\"{main}\" xmlns:r=\"{rel}\"><sheets>"
+                + string.Concat(sheets.Select((s, i) => $"<sheet name=\"{s.Sheet}\" sheetId=\"{i + 1}\" r:id=\"r{i}\"/>")) + "</sheets></workbook>");
+            Put("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"
+                + string.Concat(sheets.Select((s, i) => $"<Relationship Id=\"r{i}\" Type=\"{rel}/worksheet\" Target=\"worksheets/s{i}.xml\"/>")) + "</Relationships>");
+            for (int i = 0; i < sheets.Length; i++)
+                Put($"xl/worksheets/s{i}.xml", $"<worksheet xmlns=\"{main}\"><sheetData>" + string.Concat(sheets[i].Rows.Select(r => "<row>" + string.Concat(r.Select(v =>
+                    v is string t ? $"<c t=\"inlineStr\"><is><t>{t}</t></is></c>" : $"<c><v>{v}</v></c>")) + "</row>")) + "</sheetData></worksheet>");
+        }
+        return ms.ToArray();
+    }
+
+    /// <summary>The rows of an old (2010-11) form's record grids, cells joined by " | " (they begin with Modify).</summary>
+    static List<string> Records(Page p) => p.Doc.DocumentNode.Descendants("tr").Where(r => r.Elements("td").FirstOrDefault()?.InnerText.Trim() == "Modify")
+        .Select(r => string.Join(" | ", r.Elements("td").Select(c => WebUtility.HtmlDecode(c.InnerText).Trim()))).ToList();
+
+    [Fact]
+    public async Task J26_Old_TwoSchedulesImported_OnTheirFormsAndInTheViewer_ARecordCopiedToThePreviousYear()
+    {
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "R3OLD", "Old Schedules Private Limited", "U74999MH2010PTC600043", "CI", "2010-2011", "1");
+        var book = Workbook(
+            ("tblMCA402200", new[] { new object[] { "sFinYear", "Validate", "NameSupplierBeingMicroSmallMediumEnterprises", "PrincipalAmountDueToMicroSmallMediumEnterprises" },
+                new object[] { "Current Year", 1, "Kiran Tools", 125000 }, new object[] { "Current Year", 1, "Sai Castings", 40000 } }),
+            ("tblMCA2003001", new[] { new object[] { "sFinYear", "Validate", "NameOfGoods", "TurnoverOfGoods" },
+                new object[] { "Current Year", 1, "Cotton yarn", 900000 }, new object[] { "Current Year", 1, "Denim", 350000 } }));
+        var p = await Upload(b, await FromMenu(b, "Excel Import"), "schedules.xlsx", book, "402200", "200300");
+        Assert.Contains("Sign-Select-icon.png", Row(p, "402200"));
+        Assert.Contains("Sign-Select-icon.png", Row(p, "200300"));
+
+        var dues = await FromMenu(b, "Amounts Due to MSMEs");
+        Assert.Equal(new[] { "Modify | 2010-2011 | Kiran Tools | 125000", "Modify | 2010-2011 | Sai Castings | 40000" }, Records(dues));
+        Assert.Equal(new[] { "Modify | 2010-2011 | Cotton yarn | 900000", "Modify | 2010-2011 | Denim | 350000" }, Records(await FromMenu(b, "Goods and Raw Materials")));
+        var viewer = await FromMenu(b, "Data Viewer");
+        viewer = await Flow.Ok(b.PostBack(viewer, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "tblMCA200300_DetailsOfGoods" }));
+        Assert.Equal(new[] { "Cotton yarn | 900000", "Denim | 350000" }, viewer.Doc.DocumentNode.Descendants("table").First(t => t.Id.EndsWith("_gv"))
+            .Descendants("tr").Skip(1).Select(r => string.Join(" | ", r.Elements("td").Select(c => c.InnerText.Trim()))));
+
+        // a record's Import link (frmImportTupple): the record copied into the previous year
+        string modify = dues.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Modify").GetAttributeValue("href", "");
+        var rec = await b.Get(new Uri(dues.Url, WebUtility.HtmlDecode(modify)).ToString());
+        var copy = await Flow.Ok(b.PostBack(rec, set: new() { ["__EVENTTARGET"] = Regex.Match(rec.Html, "__doPostBack\\(&#39;([^&]*\\$lnkGoto)&#39;").Groups[1].Value }));
+        copy = await Flow.Ok(b.PostBack(copy, "BtnImportFrm", new() { ["Grdtupple$ctl02$chkOne"] = "on", ["DDLDestYr"] = "2009-2010" }));
+        Assert.Contains("Data Import Successfully !", copy.Text);
+        Assert.Contains("Modify | 2009-2010 | Kiran Tools | 125000", Records(await FromMenu(b, "Amounts Due to MSMEs")));
     }
 }
