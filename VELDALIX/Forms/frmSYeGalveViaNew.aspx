@@ -1,6 +1,23 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Forms/MasterPage.master" AutoEventWireup="true" Inherits="Forms_frmSYeGalveViaNew"
     EnableEventValidation="false" Theme="skinfile" StylesheetTheme="skinfile" ViewStateEncryptionMode="Always" %>
 <%@ Register Assembly="AjaxControlToolkit" Namespace="AjaxControlToolkit" TagPrefix="cc1" %>
+<script runat="server">
+    // the form's calculated tags ([field, formula, IsCalculationField]) whose CalculationValue adds and subtracts tags of
+    // this form, in their order on it; a formula on another form's table (table.column) is filled by the server
+    protected string SYFormulas()
+    {
+        System.Collections.Hashtable h = new System.Collections.Hashtable();
+        h.Add("Action", "GetControl");
+        h.Add("FormNumber", Request.QueryString["frmID"]);
+        System.Data.DataSet d = new clsDBOperation().GetDataSet("spSYFormsDetail", System.Data.CommandType.StoredProcedure, h);
+        System.Collections.Generic.List<string[]> l = new System.Collections.Generic.List<string[]>();
+        if (d != null && d.Tables.Count > 1)
+            foreach (System.Data.DataRow r in d.Tables[1].Rows)
+                if (r["CalculationValue"].ToString() != "" && !r["CalculationValue"].ToString().Contains("."))
+                    l.Add(new string[] { r["FieldName"].ToString(), r["CalculationValue"].ToString(), r["IsCalculationField"].ToString().ToLower() });
+        return new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(l);
+    }
+</script>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <script type="text/javascript">
         // the footnote and text block popups of a tag (tempID / PTempID: the tuple record, 0 for the form, -1 while new)
@@ -18,6 +35,34 @@
         function SetHeight(mode) {
             var pane = document.getElementById('divForm');
             if (pane) pane.style.height = mode == 'show' ? '300px' : 'auto';
+        }
+        // the number boxes (GALNELIOText): a value that is no number is refused
+        function CheckValidNumberFormat(id, len, decimals) {
+            var t = document.getElementById(id), v = t.value.replace(/,/g, '');
+            if (v == '') return true;
+            if (isNaN(Number(v))) { alert('Please enter a number'); t.value = ''; return false; }
+            var n = Number(v), s = decimals > 0 ? n.toFixed(decimals).replace(/\.?0+$/, '') : Math.round(n).toString();
+            if (s.replace('-', '').split('.')[0].length > len) { alert('The number is too long'); t.value = ''; return false; }
+            t.value = s; return true;
+        }
+        // the startup script calls it before SYCheckCalculation (as do the members' lists of some tables); as on
+        // frmSyDalsanexNew1415 it has nothing to do here
+        function SYNotAllApplicable() { }
+        // the calculated boxes, for the year (GALNELIO_) and the year before (GALNELIO_P_), from the boxes their formula names
+        var SYFormulas = <%= SYFormulas() %>;
+        function SYBox(name) { return document.querySelector('input[name$="$' + name + '$GALNELIOText"]'); }
+        function SYCheckCalculation() {
+            SYFormulas.forEach(function (f) {
+                ['GALNELIO_', 'GALNELIO_P_'].forEach(function (pre) {
+                    var box = SYBox(pre + f[0]), s = 0, any = false;
+                    if (!box || f[2] == (pre == 'GALNELIO_' ? 'p' : 'c')) return;
+                    f[1].match(/[+-]?[^+-]+/g).forEach(function (t) {
+                        var b = SYBox(pre + t.replace(/^[+-]/, '')), v = b ? parseFloat(b.value) : NaN;
+                        if (!isNaN(v)) { any = true; s += t.charAt(0) == '-' ? -v : v; }
+                    });
+                    box.value = any ? +s.toFixed(6) : '';
+                });
+            });
         }
     </script>
     <table width="100%">

@@ -123,6 +123,16 @@ public class P2SyEntryTests
     }
 
     [Fact]
+    public async Task J21_BalanceSheet_HasItsNumberCheck_AndComputesItsTotalFromTheFormula()
+    {
+        var b = await Open();
+        var p = await FromMenu(b, "Balance Sheet");
+        Assert.Contains("function CheckValidNumberFormat(", p.Html);
+        Assert.Contains("function SYCheckCalculation(", p.Html);
+        Assert.Contains("[\"ShareholdersFunds\",\"ShareCapital+ReservesAndSurplus\",\"y\"]", p.Html);
+    }
+
+    [Fact]
     public async Task J23_TagSearch_FindsALabel_ItsPropertiesAndGoesToTheFormAtTheTag()
     {
         var b = await Open();
