@@ -15,8 +15,27 @@
                 'textblock', 'width=800,height=600,scrollbars=yes,resizable=yes');
             return false;
         }
-        // Save: the page's validators of the group "save" first.
-        function checkCommanValidation() { return typeof (Page_ClientValidate) != 'function' || Page_ClientValidate('save'); }
+        // Save: the page's validators of the group "save" first; then a record whose axis members are those of another
+        // record of the year is refused (CheckDuplicateAxis).
+        function checkCommanValidation() {
+            if (typeof (Page_ClientValidate) == 'function' && !Page_ClientValidate('save')) return false;
+            var names = [], values = [], ids = [], sels = document.getElementsByTagName('select');
+            for (var i = 0; i < sels.length; i++) {
+                var m = sels[i].id.match(/_axis_(.+)$/);
+                if (m) { names.push(m[1]); values.push(sels[i].value); ids.push(sels[i].value.indexOf('-') < 0 ? '' : sels[i].value.split('-').pop()); }
+            }
+            if (names.length == 0) return true;
+            var yr = document.getElementById('<%= ddlYear.ClientID %>') || document.getElementById('<%= SessionYear.ClientID %>');
+            var x = new XMLHttpRequest();
+            x.open('POST', 'frmCAeGalveViaNew1415.aspx/CheckDuplicateAxis', false);
+            x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+            x.send(JSON.stringify({ year: yr.value, tagname: names.join(','), tagvalue: values.join(','),
+                nID: document.getElementById('<%= hfcYearId.ClientID %>').value, NIdArray: ids.join(',') }));
+            var r = x.status == 200 ? JSON.parse(x.responseText).d : 'error';
+            if (r == 'true') return true;
+            alert(r);
+            return false;
+        }
         // The calculated fields are filled by the server from their formulas (other forms' values); these have nothing to redo here.
         function CACheckCalculation() { }
         function SYNotAllApplicable() { }

@@ -64,6 +64,24 @@
                 });
             });
         }
+        // before Save: a record whose axis members are those of another record of the year is refused (CheckDuplicateAxis)
+        function checkCommanValidation() {
+            var names = [], values = [], sels = document.getElementsByTagName('select');
+            for (var i = 0; i < sels.length; i++) {
+                var m = sels[i].id.match(/_axis_(.+)$/);
+                if (m) { names.push(m[1]); values.push(sels[i].value); }
+            }
+            if (names.length == 0) return true;
+            var yr = document.getElementById('<%= ddlYear.ClientID %>') || document.getElementById('<%= SessionYear.ClientID %>');
+            var x = new XMLHttpRequest();
+            x.open('POST', 'frmSYeGalveViaNew.aspx/CheckDuplicateAxis', false);
+            x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+            x.send(JSON.stringify({ year: yr.value, tagname: names.join(','), tagvalue: values.join(','), nID: document.getElementById('<%= hfcYearId.ClientID %>').value }));
+            var r = x.status == 200 ? JSON.parse(x.responseText).d : 'error';
+            if (r == 'true') return true;
+            alert(r);
+            return false;
+        }
     </script>
     <table width="100%">
         <tr>
@@ -125,7 +143,7 @@
                         <tr>
                             <td colspan="2" align="right" style="padding-right: 30px">
                                 <asp:Button ID="btnImportpYear" runat="server" Text="Import From Previous Year" CausesValidation="false" OnClick="btnImportpYear_Click" />
-                                <asp:Button ID="btnOK" runat="server" Text="Save" ValidationGroup="save" OnClick="btnOK_Click" />
+                                <asp:Button ID="btnOK" runat="server" Text="Save" ValidationGroup="save" OnClientClick="return checkCommanValidation();" OnClick="btnOK_Click" />
                                 <asp:Button ID="btnReset" runat="server" Text="Reset" CausesValidation="false" OnClick="btnReset_Click" />
                                 <asp:Button ID="btnDelete" runat="server" Text="Delete" Visible="false" CausesValidation="false"
                                     OnClientClick="return confirm('Are you sure you want to Delete?')" OnClick="btnDelete_Click" />

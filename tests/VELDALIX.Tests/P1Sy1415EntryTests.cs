@@ -97,6 +97,23 @@ public class P1Sy1415EntryTests
     }
 
     [Fact]
+    public async Task J21_TheSaveAsksWhetherTheClassIsRecordedForTheYear()
+    {
+        var b = await Company();
+        var note = await FromMenu(b, "Share Capital");
+        var add = note.Doc.DocumentNode.Descendants("a").First(x => x.InnerText == "Add Record").GetAttributeValue("href", "");
+        var shares = await b.Get(new Uri(note.Url, WebUtility.HtmlDecode(add)).ToString());
+        Assert.Contains("frmSyDalsanexNew1415.aspx/CheckDuplicateAxis", shares.Html);
+        // the page method the script calls, from the record's page
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.Referrer = shares.Url;
+        var r = await http.PostAsync(new Uri(shares.Url, "frmSyDalsanexNew1415.aspx/CheckDuplicateAxis"), new StringContent(
+            "{\"year\":\"2015-2016\",\"tagname\":\"ClassesOfShareCapitalAxis\",\"tagvalue\":\"EquitySharesMember\",\"nID\":\"\"}",
+            System.Text.Encoding.UTF8, "application/json"));
+        Assert.Equal("{\"d\":\"Axis Combination Already Exists\"}", await r.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
     public async Task J23_SearchALabel_TheHitOpensItsFormAtTheTag()
     {
         var b = await Company();

@@ -123,6 +123,23 @@ public class P2SyEntryTests
     }
 
     [Fact]
+    public async Task J21_Table_TheSaveAsksWhetherTheClassIsRecordedForTheYear()
+    {
+        var b = await Open();
+        var p = await FromMenu(b, "Share Capital");
+        var rec = await Follow(b, p, AddRecord(p));
+        Assert.Contains("frmSYeGalveViaNew.aspx/CheckDuplicateAxis", rec.Html);
+        Assert.StartsWith("return checkCommanValidation();", rec.Doc.DocumentNode.Descendants("input").First(n => n.Id.EndsWith("btnOK")).GetAttributeValue("onclick", ""));
+        // the page method the script calls, from the record's page
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.Referrer = rec.Url;
+        var r = await http.PostAsync(new Uri(rec.Url, "frmSYeGalveViaNew.aspx/CheckDuplicateAxis"), new StringContent(
+            "{\"year\":\"2013-2014\",\"tagname\":\"ClassesOfShareCapitalAxis\",\"tagvalue\":\"EquitySharesWithDifferentialVotingRightsMember\",\"nID\":\"\"}",
+            System.Text.Encoding.UTF8, "application/json"));
+        Assert.Equal("{\"d\":\"Axis Combination Already Exists\"}", await r.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
     public async Task J21_BalanceSheet_HasItsNumberCheck_AndComputesItsTotalFromTheFormula()
     {
         var b = await Open();

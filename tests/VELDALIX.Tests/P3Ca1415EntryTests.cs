@@ -117,6 +117,7 @@ public class P3Ca1415EntryTests
     public async Task J21_MemberAlreadyRecordedForTheYear_Refused()
     {
         var b = await Company();
+        Assert.Contains("frmCAeGalveViaNew1415.aspx/CheckDuplicateAxis", (await b.Get("Forms/frmCAeGalveViaNew1415.aspx?frmId=1003611&PfrmId=100361")).Html);
         using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
         async Task<string> Check(string member, string year)
         {
