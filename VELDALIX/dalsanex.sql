@@ -3125,14 +3125,24 @@ BEGIN
 END $$;
 
 -- Search: the elements whose tag name (@FieldName 'TagName') or label is like @TagSearch, with their forms;
--- Properties: an element's XBRL properties; SearchCA, PropertiesCA: the same in the CA pre-2014-15 taxonomy.
+-- Properties: an element's XBRL properties; in 2010-2011 both of the old taxonomy (tblMCAStracture: the form, its
+-- heading row's label, and its table); SearchCA, PropertiesCA: the same in the CA pre-2014-15 taxonomy.
 CREATE OR REPLACE FUNCTION dbo.spSearch(action varchar DEFAULT NULL, fieldname varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL,
     tagsearch varchar DEFAULT NULL, nid varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 #variable_conflict use_variable
 DECLARE c refcursor;
 BEGIN
-    IF action = 'Search' THEN
+    IF action = 'Search' AND sfinyear = '2010-2011' THEN
+        OPEN c FOR SELECT S.nID, S.FormName AS FormId, S.TableName, (SELECT regexp_replace(btrim(H.Label), ' \[Abstract\]$', '')
+                FROM dbo.tblMCAStracture H WHERE H.TableName = S.TableName ORDER BY H.nID LIMIT 1) AS FormName, btrim(S.Label) AS Label, S.FieldName, S.Name
+            FROM dbo.tblMCAStracture S WHERE CASE WHEN fieldname = 'TagName' THEN S.Name ELSE btrim(S.Label) END ILIKE tagsearch
+            ORDER BY S.FormName, S.nID;
+    ELSIF action = 'Properties' AND sfinyear = '2010-2011' THEN
+        OPEN c FOR SELECT btrim(S.Label) AS Label, S.Name, CASE WHEN S.Abstract = 1 THEN 'True' ELSE 'False' END AS AbstractNew, S.NSPrefix,
+                S.DataType, NULL AS BalanceType, S.PeriodType, S.ElementType
+            FROM dbo.tblMCAStracture S WHERE S.nID::text = nid;
+    ELSIF action = 'Search' THEN
         OPEN c FOR SELECT D.nID, D.FormNameId AS FormId, M.InsertTableName AS TableName, M.FormName, D.Label, D.FieldName, D.Name
             FROM dbo.tblSYFormDetail D JOIN dbo.tblSYFormMaster M ON M.FormNumber = D.FormNameId
             WHERE D.IsVisible = 'Y' AND D.FieldName <> '' AND D.ElementType <> 'GridTable'

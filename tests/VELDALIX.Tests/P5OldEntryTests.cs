@@ -134,4 +134,16 @@ public class P5OldEntryTests
         p = await View(b, p, "Select One"); // no form
         Assert.Contains("Record Not Found", Rows(p, "grdeGalvevia")[0][0]);
     }
+
+    [Fact]
+    public async Task J23_TagSearch_FindsTheOldElement_EditOpensItsForm()
+    {
+        var b = await Session();
+        var p = await FromMenu(b, "Tag Search");
+        p = await Ok(b.PostBack(p, "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "share capital", ["DDLSearchwith"] = "0" }));
+        Assert.Equal(new[] { "1 |  | Balance sheet | Share capital | ShareCapital" }, Rows(p, "GrdFormSelection").Select(r => string.Join(" | ", r)));
+        var form = await Ok(b.PostBack(p, "GrdFormSelection$ctl02$imgEdit"));
+        Assert.EndsWith("frmexbace.aspx?frmId=100000", form.Url.ToString());
+        Assert.Equal("150000.00", Value(form, "txt_ShareCapital"));
+    }
 }
