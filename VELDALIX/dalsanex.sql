@@ -4774,10 +4774,12 @@ BEGIN
 END $$;
 
 -- After an import from the previous taxonomy into a form's records of year sfinyear: each tag of the form with a
--- formula of the company's takes the formula's value from the records cond picks.
+-- formula of the company's takes the formula's value from the records cond picks; a value makes the year's record
+-- when the import made none (the previous taxonomy has no such form, as the Cost Audit's 100400).
 CREATE OR REPLACE FUNCTION dbo.fnPYearApplyFormulas(tax varchar, formnumber varchar, ucompid uuid, nclientid integer, nisconsolidate integer,
     sfinyear varchar, cond text) RETURNS void LANGUAGE plpgsql AS $$
-DECLARE t record := dbo.fnPYearTables(tax); r record; dst text; ty text;
+DECLARE t record := dbo.fnPYearTables(tax); r record; dst text; ty text; v text;
+    k text := ' WHERE uCompID = $2 AND nClientId = $3 AND nIsConsolidate = $4 AND sFinYear = $5';
 BEGIN
     EXECUTE format('SELECT lower(InsertTableName) FROM dbo.%I WHERE FormNumber = $1', t.cm) INTO dst USING formnumber;
     FOR r IN EXECUTE format('SELECT lower(C.FieldName) AS col, C.DataType, F.pYearTagIDs FROM dbo.tblPYearImportFormula F '
@@ -4786,8 +4788,10 @@ BEGIN
         SELECT format_type(a.atttypid, a.atttypmod) INTO ty FROM pg_attribute a
         WHERE a.attrelid = to_regclass('dbo.' || quote_ident(dst)) AND a.attname = r.col AND NOT a.attisdropped;
         CONTINUE WHEN ty IS NULL;
-        EXECUTE format('UPDATE dbo.%I SET %I = CAST($1 AS %s) WHERE uCompID = $2 AND nClientId = $3 AND nIsConsolidate = $4 AND sFinYear = $5',
-            dst, r.col, ty) USING dbo.fnPYearValue(tax, r.pYearTagIDs, cond, r.DataType), ucompid, nclientid, nisconsolidate, sfinyear;
+        v := dbo.fnPYearValue(tax, r.pYearTagIDs, cond, r.DataType);
+        EXECUTE format('INSERT INTO dbo.%I (uCompID, nClientId, nIsConsolidate, sFinYear) SELECT $2, $3, $4, $5 WHERE $1 IS NOT NULL '
+            || 'AND NOT EXISTS (SELECT 1 FROM dbo.%I' || k || ')', dst, dst) USING v, ucompid, nclientid, nisconsolidate, sfinyear;
+        EXECUTE format('UPDATE dbo.%I SET %I = CAST($1 AS %s)' || k, dst, r.col, ty) USING v, ucompid, nclientid, nisconsolidate, sfinyear;
     END LOOP;
 END $$;
 

@@ -162,7 +162,7 @@
                                     <td align="right" style="padding-right: 30px" colspan="3">
                                         <asp:Button ID="btnImportpYear22" runat="server" Text="Import From Previous Year" CausesValidation="false" Enabled="false"
                                             OnClientClick="return confirm('Are you sure you want to Overwrite  Data for Previous year only ?')" OnClick="btnImportpYear22_Click" />
-                                        <asp:Button ID="btnImportpYear" runat="server" Text="Import From Previous Taxonomy" CausesValidation="false" Enabled="false"
+                                        <asp:Button ID="btnImportpYear" runat="server" Text="Import From Previous Taxonomy" CausesValidation="false" Visible="false"
                                             OnClientClick="return confirm('Are you sure you want to Overwrite Existing Data for both year?')" OnClick="btnImportpYear_Click" />
                                         <asp:Button ID="btnOK" runat="server" Text="Save" OnClientClick="return checkCommanValidation();" ValidationGroup="save" CausesValidation="true" OnClick="btnOK_Click" />
                                         <asp:Button ID="btnSave" runat="server" Style="display: none;" EnableTheming="false" CausesValidation="true" ValidationGroup="save" OnClick="btnOK_Click" />

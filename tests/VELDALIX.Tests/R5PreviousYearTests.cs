@@ -13,8 +13,8 @@ public class R5PreviousYearTests
     const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited",
         Ca = "Pyear Cost Private Limited";
 
-    /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I or CA, taxonomy type New).</summary>
-    static async Task<Browser> Open(string company, string code, string cin, string year, string taxonomy = "CI")
+    /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I or CA, taxonomy type New unless given).</summary>
+    static async Task<Browser> Open(string company, string code, string cin, string year, string taxonomy = "CI", string type = "2")
     {
         var b = await Flow.LoggedIn();
         if (!(await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(company))
@@ -25,7 +25,7 @@ public class R5PreviousYearTests
         var p = await b.Get("Forms/frmSelectYear.aspx");
         p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
-        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }));
+        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type }));
         return b;
     }
 
@@ -192,5 +192,19 @@ public class R5PreviousYearTests
 
         pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Equal(("700", "730"), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome")));
+    }
+
+    [Fact]
+    public async Task J29_CostAudit_AMapped2013ValueFillsThe2014FormsPreviousYear()
+    {
+        var b = await Open(Ca, "R5CA", "U74999MH2016PTC600064", "2013-2014", "CA", "1");
+        var p = await FromMenu(b, "Profit Reconciliation");
+        Assert.Contains(" successfully", (await Ok(b.PostBack(p, "btnOK", Boxes("GALNELIO_ProfitOrLossAsPerCostAccounts", "1000")))).Html);
+
+        b = await Open(Ca, "R5CA", "U74999MH2016PTC600064", "20142015", "CA");
+        await Map(b, await Setting(b, "100400"), "Other direct expenses", "100360", "Profit or loss as per cost accounts");
+        p = await FromMenu(b, "Abridged Cost Statement");
+        Assert.Equal("1000", Box(p, "GALNELIO_P_OtherDirectExpenses"));
+        Assert.Equal("1000", Box(await Ok(b.PostBack(p, "btnImportpYear")), "GALNELIO_P_OtherDirectExpenses"));
     }
 }
