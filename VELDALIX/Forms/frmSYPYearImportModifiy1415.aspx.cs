@@ -382,10 +382,8 @@ public partial class Forms_frmSYPYearImportModifiy1415 : System.Web.UI.Page
                 }
                 else if (((DataTable)Session["Create"]).Rows.Count > 1)
                 {
-                    // While rows are being bound, Rows.Count is the number already bound, so this
-                    // is true only for the last row: it gets the add button and all others get
-                    // delete.
-                    if (GrdSourceCompanies.Rows.Count == ((DataTable)Session["Create"]).Rows.Count - 1)
+                    // The last row gets the add button and all others get delete.
+                    if (e.Row.RowIndex == ((DataTable)Session["Create"]).Rows.Count - 1)
                     {
                         sTrue = true;
                         ((ImageButton)e.Row.FindControl("imgAction")).ToolTip = "Add Record";

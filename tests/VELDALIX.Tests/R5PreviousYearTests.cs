@@ -207,4 +207,26 @@ public class R5PreviousYearTests
         Assert.Equal("1000", Box(p, "GALNELIO_P_OtherDirectExpenses"));
         Assert.Equal("1000", Box(await Ok(b.PostBack(p, "btnImportpYear")), "GALNELIO_P_OtherDirectExpenses"));
     }
+
+    [Fact]
+    public async Task J29_AFormulaOfThreeTerms_EachRowAddsTheNext_ItsValueFillsThePreviousYear()
+    {
+        var b = await OpenNew("20142015");
+        var set = await Setting(b, "100200");
+        var m = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Profit (loss) for period", "imgAction")));
+        // Profit (loss) for period = Revenue from operations + Other income - Total expenses of 2013-14 (900 + 40 - 600)
+        foreach (var (row, label, sign) in new[] { ("ctl02", "Revenue from operations", "+"), ("ctl03", "Other income", "-") })
+        {
+            string form = m.Name($"GrdSourceCompanies${row}$GrdFormName"), tag = m.Name($"GrdSourceCompanies${row}$GrdTagName");
+            m = await Ok(b.PostBack(m, eventTarget: form, set: new() { [form] = "100200" }));
+            m = await Ok(b.PostBack(m, $"GrdSourceCompanies${row}$imgAction", new() { [tag] = Option(m, tag, label), [$"GrdSourceCompanies${row}$Grdsymble"] = sign }));
+        }
+        string form3 = m.Name("GrdSourceCompanies$ctl04$GrdFormName"), tag3 = m.Name("GrdSourceCompanies$ctl04$GrdTagName");
+        m = await Ok(b.PostBack(m, eventTarget: form3, set: new() { [form3] = "100200" }));
+        set = await Ok(b.PostBack(m, "BtnMerging", new() { [tag3] = Option(m, tag3, "Total expenses") }));
+        Assert.Contains("4 | Profit (loss) for period | Monetary | Revenue from operations + Other income - Total expenses |", Rows(set, "GrdSourceCompanies"));
+
+        var pl = await Ok(b.PostBack(await FromMenu(b, "Statement of Profit and Loss"), "btnImportpYear"));
+        Assert.Equal("340", Box(pl, "GALNELIO_P_ProfitLossForPeriod"));
+    }
 }
