@@ -1302,7 +1302,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
         }
         #endregion
 
-        if (strCurrentYear.Substring(0, 4) == Session["finyear"].ToString().Substring(0, 4) && strEndYear.Substring(0, 4) == Session["finyear"].ToString().Substring(5, 4))
+        if (strCurrentYear.Substring(0, 4) == Session["finyear"].ToString().Substring(0, 4) && strEndYear.Substring(0, 4) == sRecentYear)
         {
 
             #region if XBRL Any Type

@@ -163,4 +163,19 @@ public class R6XbrlImportTests
         string Old(string id) => WebUtility.HtmlDecode(bs.Doc.DocumentNode.Descendants().First(x => x.GetAttributeValue("name", "") == bs.Name(id)).GetAttributeValue("value", ""));
         Assert.Equal(("150.00", "120.00"), (Old("txt_ShareCapital"), Old("txt_P_ShareCapital")));
     }
+
+    [Fact]
+    public async Task J31_2012_InstanceImportedIntoTheYearsForms()
+    {
+        // 2012-13, the year the list keeps as "20122013"
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "R6SY12", "Xbrl Import Twelve Private Limited", "U74999MH2012PTC600094", "CI", "20122013", "1");
+        var p = await Upload(b, await FromMenu(b, "XBRL Import"), "balance-sheet.xml", EarlierInstance("U74999MH2012PTC600094", 2013, "in-gaap",
+            "<{p}:ReservesAndSurplus contextRef=\"I{y}\" unitRef=\"INR\" decimals=\"-3\">350000</{p}:ReservesAndSurplus>"
+            + "<{p}:ReservesAndSurplus contextRef=\"I{py}\" unitRef=\"INR\" decimals=\"-3\">300000</{p}:ReservesAndSurplus>"));
+        Assert.Equal("", Message(p));
+        Assert.Contains("XBRL of 'Balance Sheet' Imported Successfully", Message(await b.PostBack(p, "btnOK")));
+        var bs = await FromMenu(b, "Balance Sheet");
+        Assert.Equal(("350", "300"), (Value(bs, "GALNELIO_ReservesAndSurplus"), Value(bs, "GALNELIO_P_ReservesAndSurplus")));
+    }
 }
