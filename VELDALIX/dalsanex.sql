@@ -5911,11 +5911,13 @@ RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label va
     SELECT * FROM dbo.fnXbrlReportErrors(CASE action WHEN 'CheckMandatoryFormList' THEN 'forms' WHEN 'CheckRuleList' THEN 'values' END,
         'tblsyformmaster', 'tblsyformdetail', 'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate,
         reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+-- (the previous year's general information: 2012-13 under the name the year list gives it, "20122013")
 CREATE OR REPLACE FUNCTION dbo.spSYCheckValidationError(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, reporttype varchar DEFAULT NULL)
 RETURNS TABLE (FormNameIDF varchar, FinYear varchar, ControlId integer, Label varchar, ErrorMsg varchar) LANGUAGE sql AS $$
     SELECT * FROM dbo.fnXbrlReportErrors(CASE WHEN action = 'CheckYearData' THEN 'year' END, 'tblsyformmaster', 'tblsyformdetail',
-        'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype, dbo.fnSYPreviousYear1415(sfinyear)) $$;
+        'tblsy400100', '400100', ucompid, nclientid, sfinyear, nisconsolidate, reporttype,
+        replace(dbo.fnSYPreviousYear1415(sfinyear), '2012-2013', '20122013')) $$;
 
 -- The 2010-11 taxonomy (FrmReport): the subsidiaries' reporting currencies (tuple tables: columns in the order
 -- the tuple forms write them), the forms of the balance sheet and the profit and loss (CustomUserMaster lists them

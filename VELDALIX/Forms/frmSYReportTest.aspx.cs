@@ -546,7 +546,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
             }
             dsRecord = objMain.GetDataSet("select * from  dbo.tblSY400100 WHERE nClientId=" + ClientId + " AND uCompID='" + uCompId + "' and " + strYear + "");
 
-            dsRecord = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + uCompId + "'  and " + strYear + " ORDER BY sFinYear desc ");
+            dsRecord = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + uCompId + "'  and " + strYear.Replace("2012-2013", "20122013") + " ORDER BY sFinYear desc ");
         }
         GetFootNoteDetailFromDatabase(Session["CompID"].ToString(), Session["ClientId"].ToString());
 
@@ -625,7 +625,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
         //Add years into file
         if (dsRecord.Tables[0].Rows.Count > 1)
         {
-            if (Session["FinYear"].ToString() == "20122013" || Session["FinYear"].ToString() == "20142015")
+            if (Session["FinYear"].ToString() == "20122013" || Session["FinYear"].ToString() == "20142015" || Session["FinYear"].ToString() == "2013-2014")
             {
                 sYearS = dsRecord.Tables[0].Rows[1]["sFinYear"].ToString().Substring(4, 4);
             }
@@ -910,7 +910,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                 strYear = " (sFinYear='" + (Convert.ToInt16(Session["FinYear"].ToString().Split('-')[0].ToString()) - 1) + "-" + (Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString()) - 1) + "' or sFinYear='" + Session["FinYear"].ToString() + "')";
             }
             dsRecord = objMain.GetDataSet("select * from  dbo.tblSY400100 WHERE nClientId=" + ClientId + " AND uCompID='" + uCompId + "' and " + strYear + "");
-            dsRecord = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + uCompId + "'  and " + strYear + " ORDER BY sFinYear desc ");
+            dsRecord = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + uCompId + "'  and " + strYear.Replace("2012-2013", "20122013") + " ORDER BY sFinYear desc ");
 
         }
         GetFootNoteDetailFromDatabase(Session["CompID"].ToString(), Session["ClientId"].ToString());
@@ -984,7 +984,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
         //Add years into file
         if (dsRecord.Tables[0].Rows.Count > 1)
         {
-            if (Session["FinYear"].ToString() == "20122013" || Session["FinYear"].ToString() == "20142015")
+            if (Session["FinYear"].ToString() == "20122013" || Session["FinYear"].ToString() == "20142015" || Session["FinYear"].ToString() == "2013-2014")
             {
                 sYearS = dsRecord.Tables[0].Rows[1]["sFinYear"].ToString().Substring(4, 4);
             }

@@ -103,7 +103,7 @@ public class T1XbrlInstanceTests
         Assert.Equal("Standalone", p.Fields()[p.Name("ddl_NatureOfReportStandaloneConsolidated")]); // the form opens itself again, saved
         // the instance's previous period comes from last year's general information, which this company lacks
         p = await FromMenu(b, "XBRL Balance Sheet");
-        Assert.Equal(new[] { "400100 2012-2013 General information Previous year's general information not filled" }, Errors(p));
+        Assert.Equal(new[] { "400100 20122013 General information Previous year's general information not filled" }, Errors(p));
 
         // incorporated on the first day of the year: its first year, which has no previous period
         var master = await CompanyMaster(b, SyName);
@@ -277,5 +277,28 @@ public class T1XbrlInstanceTests
         // spCIN Set did not run: the company keeps an editable CIN (a counted return would lock it)
         var master = await CompanyMaster(b, NewName);
         Assert.False(master.Doc.DocumentNode.Descendants("input").First(i => i.GetAttributeValue("name", "").EndsWith("$txtCinNummber")).Attributes.Contains("disabled"));
+    }
+
+    const string Sy2Name = "T1 Sy Two Years Private Limited", Sy2Cin = "U74999MH2012PTC600075";
+
+    [Fact]
+    public async Task J44_I_Sy2013_WithThe2012GeneralInformation_TheInstanceHasBothYearsContexts()
+    {
+        Browser b = null!;
+        // the general information of 2012-13 (the year list's "20122013"), then of 2013-14
+        foreach (var (year, from) in new[] { ("20122013", 2012), ("2013-2014", 2013) })
+        {
+            b = await Open("T1SY2", Sy2Name, Sy2Cin, "CI", year, "1");
+            await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnOK", new()
+            {
+                ["GALNELIO_DateOfStartOfReportingPeriod$GALNELIOText"] = $"01/Apr/{from}", ["GALNELIO_DateOfEndOfReportingPeriod$GALNELIOText"] = $"31/Mar/{from + 1}",
+                ["ddl_NatureOfReportStandaloneConsolidated"] = "Standalone", ["ddl_LevelOfRoundingUsedInFinancialStatements"] = "Actual",
+                ["ddl_TypeOfCashFlowStatement"] = "Indirect Method",
+            }));
+        }
+        var p = await FromMenu(b, "XBRL Balance Sheet");
+        Assert.Empty(Errors(p));
+        var root = XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!;
+        Assert.Equal((Sy2Cin + " 2012-04-01..2013-03-31", Sy2Cin + " 2013-04-01..2014-03-31"), (Period(root, "D2013"), Period(root, "D2014")));
     }
 }
