@@ -14,8 +14,8 @@ public class R5PreviousYearTests
     const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited",
         Ca = "Pyear Cost Private Limited", Copy = "Pyear Copy Private Limited";
 
-    /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I or CA, taxonomy type New).</summary>
-    static async Task<Browser> Open(string company, string code, string cin, string year, string taxonomy = "CI")
+    /// <summary>Logs in, makes the company on the first call, picks it and the year (C&amp;I or CA, taxonomy type New unless given).</summary>
+    static async Task<Browser> Open(string company, string code, string cin, string year, string taxonomy = "CI", string type = "2")
     {
         var b = await Flow.LoggedIn();
         if (!(await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(company))
@@ -26,7 +26,7 @@ public class R5PreviousYearTests
         var p = await b.Get("Forms/frmSelectYear.aspx");
         p = await b.PostBack(p, eventTarget: "ddlTaxonomy", set: new() { ["ddlTaxonomy"] = taxonomy });
         p = await b.PostBack(p, eventTarget: "ddlYear", set: new() { ["ddlYear"] = year });
-        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = "2" }));
+        await Ok(b.PostBack(p, "btnSave", new() { ["ddltypeoftax"] = type }));
         return b;
     }
 
@@ -216,5 +216,41 @@ public class R5PreviousYearTests
             Options(m, tag2).First(o => Option(m, tag2, o) == m.Fields()[tag2])));
         pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Equal(("500", "520"), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome")));
+    }
+
+    [Fact]
+    public async Task J29_CostAudit_AMapped2013ValueFillsThe2014FormsPreviousYear()
+    {
+        var b = await Open(Ca, "R5CA", "U74999MH2016PTC600064", "2013-2014", "CA", "1");
+        var p = await FromMenu(b, "Profit Reconciliation");
+        Assert.Contains(" successfully", (await Ok(b.PostBack(p, "btnOK", Boxes("GALNELIO_ProfitOrLossAsPerCostAccounts", "1000")))).Html);
+
+        b = await Open(Ca, "R5CA", "U74999MH2016PTC600064", "20142015", "CA");
+        await Map(b, await Setting(b, "100400"), "Other direct expenses", "100360", "Profit or loss as per cost accounts");
+        p = await FromMenu(b, "Abridged Cost Statement");
+        Assert.Equal("1000", Box(p, "GALNELIO_P_OtherDirectExpenses"));
+        Assert.Equal("1000", Box(await Ok(b.PostBack(p, "btnImportpYear")), "GALNELIO_P_OtherDirectExpenses"));
+    }
+
+    [Fact]
+    public async Task J29_AFormulaOfThreeTerms_EachRowAddsTheNext_ItsValueFillsThePreviousYear()
+    {
+        var b = await OpenNew("20142015");
+        var set = await Setting(b, "100200");
+        var m = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Profit (loss) for period", "imgAction")));
+        // Profit (loss) for period = Revenue from operations + Other income - Total expenses of 2013-14 (900 + 40 - 600)
+        foreach (var (row, label, sign) in new[] { ("ctl02", "Revenue from operations", "+"), ("ctl03", "Other income", "-") })
+        {
+            string form = m.Name($"GrdSourceCompanies${row}$GrdFormName"), tag = m.Name($"GrdSourceCompanies${row}$GrdTagName");
+            m = await Ok(b.PostBack(m, eventTarget: form, set: new() { [form] = "100200" }));
+            m = await Ok(b.PostBack(m, $"GrdSourceCompanies${row}$imgAction", new() { [tag] = Option(m, tag, label), [$"GrdSourceCompanies${row}$Grdsymble"] = sign }));
+        }
+        string form3 = m.Name("GrdSourceCompanies$ctl04$GrdFormName"), tag3 = m.Name("GrdSourceCompanies$ctl04$GrdTagName");
+        m = await Ok(b.PostBack(m, eventTarget: form3, set: new() { [form3] = "100200" }));
+        set = await Ok(b.PostBack(m, "BtnMerging", new() { [tag3] = Option(m, tag3, "Total expenses") }));
+        Assert.Contains("4 | Profit (loss) for period | Monetary | Revenue from operations + Other income - Total expenses |", Rows(set, "GrdSourceCompanies"));
+
+        var pl = await Ok(b.PostBack(await FromMenu(b, "Statement of Profit and Loss"), "btnImportpYear"));
+        Assert.Equal("340", Box(pl, "GALNELIO_P_ProfitLossForPeriod"));
     }
 }
