@@ -103,7 +103,7 @@
                                               
                                                 <asp:TemplateField HeaderText="Modification">
                                                     <ItemTemplate>
-                                                         <asp:UpdatePanel ID="upGrid1" runat="server">
+                                                         <asp:UpdatePanel ID="upGrid1" runat="server" UpdateMode="Conditional">
                                                     <Triggers>
                                                         <asp:AsyncPostBackTrigger ControlID="imgAction" />
                                                     </Triggers>

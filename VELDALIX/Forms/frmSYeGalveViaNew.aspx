@@ -36,6 +36,19 @@
             var pane = document.getElementById('divForm');
             if (pane) pane.style.height = mode == 'show' ? '300px' : 'auto';
         }
+        // the tag boxes (GALNELIOText) and drop-downs: the one in use is highlighted, Enter does not submit
+        function fnTxtFocus(id) { document.getElementById(id).style.backgroundColor = '#FFFFCC'; }
+        function fnTxtFocusOut(id) { document.getElementById(id).style.backgroundColor = '#FFFFFF'; }
+        function fnDDLFocus(id) { var d = document.getElementById(id); if (d) d.style.backgroundColor = '#FFFFCC'; }
+        function fnDDLFocusOut(id) { var d = document.getElementById(id); if (d) d.style.backgroundColor = '#FFFFFF'; }
+        function checkEnterkey(e) { if (e.keyCode == 13) { e.preventDefault(); } }
+        function disableAllkey(e) { return e.keyCode == 9; }
+        function CheckValidPercentageFormat(id, len, decimals) { return CheckValidNumberFormat(id, len, decimals); }
+        function CheckValidDate(id) {
+            var t = document.getElementById(id);
+            if (t.value != '' && isNaN(Date.parse(t.value.replace(/\//g, ' ')))) { alert('Please enter a date as dd/MMM/yyyy'); t.value = ''; return false; }
+            return true;
+        }
         // the number boxes (GALNELIOText): a value that is no number is refused
         function CheckValidNumberFormat(id, len, decimals) {
             var t = document.getElementById(id), v = t.value.replace(/,/g, '');

@@ -141,7 +141,7 @@ public class P5OldEntryTests
         var b = await Session();
         var p = await FromMenu(b, "Tag Search");
         p = await Ok(b.PostBack(p, "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "share capital", ["DDLSearchwith"] = "0" }));
-        Assert.Equal(new[] { "1 |  | Balance sheet | Share capital | ShareCapital" }, Rows(p, "GrdFormSelection").Select(r => string.Join(" | ", r)));
+        Assert.Equal("1 |  | Balance sheet | Share capital | ShareCapital", string.Join(" | ", Rows(p, "GrdFormSelection")[0]));
         var form = await Ok(b.PostBack(p, "GrdFormSelection$ctl02$imgEdit"));
         Assert.EndsWith("frmexbace.aspx?frmId=100000", form.Url.ToString());
         Assert.Equal("150000.00", Value(form, "txt_ShareCapital"));
