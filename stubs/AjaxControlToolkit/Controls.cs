@@ -1,7 +1,7 @@
 // Stand-in for the ASP.NET AJAX Control Toolkit (assembly AjaxControlToolkit), which no package here serves.
 // Only the controls, properties and server-side calls the site's markup and code use. Extenders that only add
-// client behaviour keep their properties and render nothing; ModalPopupExtender's Show/Hide and the HTML
-// editor's Content work on the server.
+// client behaviour keep their properties and render nothing (a validator callout's message shows in its validator);
+// ModalPopupExtender's Show/Hide and the HTML editor's Content work on the server.
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -29,6 +29,14 @@ namespace AjaxControlToolkit
         public string CssClass { get; set; }
         public string HighlightCssClass { get; set; }
         public string WarningIconImageUrl { get; set; }
+
+        // the callout shows its validator's message beside the control: the validator (Display None) shows it itself
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            BaseValidator v = NamingContainer.FindControl(TargetControlID) as BaseValidator;
+            if (v != null && v.Display == ValidatorDisplay.None) v.Display = ValidatorDisplay.Dynamic;
+        }
     }
 
     [Flags]
