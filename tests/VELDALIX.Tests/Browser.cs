@@ -50,6 +50,39 @@ public class Page
     }
 
     public string Text => WebUtility.HtmlDecode(Doc.DocumentNode.InnerText);
+
+    /// <summary>The messages of the validators that keep the button from posting in a browser, the fields set as given: the
+    /// page's client validators of the button's group, as the site declares them (required, compare, regular expression).</summary>
+    public List<string> Refused(string button, Dictionary<string, string> set = null)
+    {
+        var f = Fields();
+        foreach (var kv in set ?? new()) f[Name(kv.Key)] = kv.Value;
+        string click = WebUtility.HtmlDecode(Doc.DocumentNode.Descendants().First(x => x.GetAttributeValue("name", "") == Name(button)).GetAttributeValue("onclick", ""));
+        var m = Regex.Match(click, "WebForm_DoPostback\\(\"[^\"]*\",\"[^\"]*\",[^,]*,[^,]*,true,[^,]*,[^,]*,\"([^\"]*)\"\\)");
+        var refused = new List<string>();
+        if (!m.Success) return refused;
+        string Value(string id)
+        {
+            var n = Doc.GetElementbyId(id);
+            string name = n.GetAttributeValue("name", null) ?? n.Descendants("input").First().GetAttributeValue("name", "");
+            return (f.TryGetValue(name, out var v) ? v : "").Trim();
+        }
+        var js = Regex.Matches(Html, "\\n(\\w+)\\.(\\w+) = \"((?:[^\"\\\\]|\\\\.)*)\";").GroupBy(x => x.Groups[1].Value)
+            .Select(g => g.ToDictionary(x => x.Groups[2].Value, x => Regex.Unescape(x.Groups[3].Value)));
+        foreach (var v in js.Where(v => v.GetValueOrDefault("validationGroup", "") == m.Groups[1].Value && v.ContainsKey("controltovalidate")))
+        {
+            string value = Value(v["controltovalidate"]);
+            bool ok = v["evaluationfunction"] switch
+            {
+                "RequiredFieldValidatorEvaluateIsValid" => value != v.GetValueOrDefault("initialvalue", ""),
+                "CompareValidatorEvaluateIsValid" => value == "" || value == Value(v["controltocompare"]),
+                "RegularExpressionValidatorEvaluateIsValid" => value == "" || Regex.IsMatch(value, "^(?:" + v["validationexpression"] + ")$"),
+                _ => true,
+            };
+            if (!ok) refused.Add(v["errormessage"]);
+        }
+        return refused;
+    }
 }
 
 /// <summary>A browser-like client: keeps cookies, follows redirects, posts forms back with their hidden fields.</summary>
