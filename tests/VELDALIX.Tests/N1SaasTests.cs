@@ -120,6 +120,21 @@ public class N1SaasTests
         }
     }
 
+    /// <summary>SignUpNew refuses an empty mobile (it failed with a FormatException) and a differing confirm password.</summary>
+    [Fact]
+    public async Task J62_AddSubscriber_AnEmptyMobileOrADifferingConfirmPasswordIsRefused()
+    {
+        var b = new Browser();
+        var p = await b.PostBack(await Get(b, "SignUpSubscriberManager.aspx"), "btnAdd");
+        p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = Flow.Option(p, "ddlState") });
+        var full = new Dictionary<string, string> { ["txtCompanyName"] = "Zeta Subscribers", ["txtEmail"] = "ravi@acme.test", ["txtFirstName"] = "Ravi",
+            ["txtLastName"] = "Kumar", ["txtMobile"] = "9876543210", ["txtStdCode"] = "2212", ["txtPhone"] = "345670", ["ddlCity"] = Flow.Option(p, "ddlCity"),
+            ["txtPassword"] = "Old#123", ["txtConfirmPassword"] = "Old#123" };
+        Assert.Empty(p.Refused("btnSignUp", full));
+        Assert.Equal(new[] { "Please enter Mobile" }, p.Refused("btnSignUp", new(full) { ["txtMobile"] = "" }));
+        Assert.Equal(new[] { "Password and Confirm Password do not match" }, p.Refused("btnSignUp", new(full) { ["txtConfirmPassword"] = "Old#124" }));
+    }
+
     [Fact]
     public async Task J62_EditInformation_ThePhoneReadsBackAsEnteredTwiceOver()
     {
