@@ -36,9 +36,10 @@ public class B1CompanyTests
     static string Row(Page list, string name) =>
         list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(name)).OuterHtml;
 
-    /// <summary>The full name of a control (an image button's name, a link's __doPostBack target) ending in id.</summary>
+    /// <summary>The full name of a control (an image button's name, a link's __doPostBack or, validating, WebForm_DoPostback
+    /// target) ending in id.</summary>
     static string Target(string html, string id) =>
-        Regex.Match(html, "(?:name=\"|__doPostBack\\(&#39;)([^\"&]*\\$" + id + ")[\"&]").Groups[1].Value;
+        Regex.Match(html, "(?:name=\"|__doPostBack\\(&#39;|WebForm_DoPostback\\(&quot;)([^\"&]*\\$" + id + ")[\"&]").Groups[1].Value;
 
     static string InRow(Page list, string name, string id) => Target(Row(list, name), id);
 
