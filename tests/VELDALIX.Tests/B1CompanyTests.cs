@@ -18,17 +18,20 @@ public class B1CompanyTests
         return p;
     }
 
+    /// <summary>A company's fields as a user fills them, with its code, CIN and name.</summary>
+    static Dictionary<string, string> Company(string code, string cin, string name) => new()
+    {
+        ["txtClientCode"] = code, ["txtCinNummber"] = cin, ["txtClientCompanyName"] = name, ["txtAddress1"] = "7 Hill Road",
+        ["ddlState"] = "21", ["ddlDistrict"] = "44", ["txtCity"] = "Pune", ["txtPinCode"] = "411001", ["txtEmailId"] = "Office@Example.com",
+        ["txtAccountNumber"] = "aabcd1234e", ["ddlTypeofCompany"] = "1", ["ddlHavingShareCapital"] = "1",
+        ["rbClassofCompany"] = "2", ["ddlCompanyType"] = "3",
+    };
+
     /// <summary>Fills the form as a user does (state first: it posts back for its districts), then Save or Update.</summary>
     static async Task<Page> Save(Browser b, Page p, string code, string cin, string name)
     {
         p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = "21" }); // MAHARASHTRA
-        p = await b.PostBack(p, "btnSave", new()
-        {
-            ["txtClientCode"] = code, ["txtCinNummber"] = cin, ["txtClientCompanyName"] = name, ["txtAddress1"] = "7 Hill Road",
-            ["ddlDistrict"] = "44", ["txtCity"] = "Pune", ["txtPinCode"] = "411001", ["txtEmailId"] = "Office@Example.com",
-            ["txtAccountNumber"] = "aabcd1234e", ["ddlTypeofCompany"] = "1", ["ddlHavingShareCapital"] = "1",
-            ["rbClassofCompany"] = "2", ["ddlCompanyType"] = "3",
-        });
+        p = await b.PostBack(p, "btnSave", Company(code, cin, name));
         Assert.False(Browser.IsError(p), p.Html);
         return p;
     }
@@ -86,6 +89,16 @@ public class B1CompanyTests
         Assert.Contains("Record deleted successfully", list.Text);
         Assert.DoesNotContain("Alpha Exports", list.Text);
         Assert.Contains("Beta Mills Private Limited", list.Text);
+    }
+
+    [Fact]
+    public async Task NewCompany_WithoutClassOfCompanyOrName_IsRefusedInTheBrowser()
+    {
+        var form = await NewCompanyForm(await Flow.LoggedIn());
+        var full = Company("B1REQ", "U74999MH2015PTC555555", "Req Private Limited");
+        Assert.Empty(form.Refused("btnSave", full));
+        Assert.Equal(new[] { "Please Select Class of Company" }, form.Refused("btnSave", new(full) { ["rbClassofCompany"] = "" }));
+        Assert.Equal(new[] { "Please Enter Company Name" }, form.Refused("btnSave", new(full) { ["txtClientCompanyName"] = "" }));
     }
 
     [Fact]
