@@ -4981,6 +4981,7 @@ BEGIN
             || 'ELSE '' '' || x.sign || '' '' END || x.TagName, '''' ORDER BY x.SRNo) FROM dbo.fnPYearTerms($1, dbo.fnPYearFormula($1, $2, $3, D.nID)) x) '
             || 'AS formula FROM dbo.%I D WHERE D.FormNameID = $4%s ORDER BY D.ControlID', t.cd, pyear) USING tax, ucompid, nclientid, formnameid;
         RETURN NEXT c1;
+        IF t.st IS NULL THEN RETURN; END IF; -- 'SY': no form settings
         OPEN c2 FOR EXECUTE format('SELECT coalesce(S.nId, 0) AS nId, CASE WHEN coalesce(S.AutoImport, true) THEN 1 ELSE 0 END AS AutoImport '
             || 'FROM (SELECT 1) d LEFT JOIN dbo.%I S ON S.uCompId = $1 AND S.nClientId = $2 AND S.FormNameID = $3', t.st) USING ucompid, nclientid, formnameid;
         c1 := c2;
