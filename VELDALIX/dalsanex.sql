@@ -4860,8 +4860,8 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
 ON CONFLICT DO NOTHING;
 
 -- ===== Previous-year import settings (J29) and their copy to other companies (J30) =====
--- The Import Setting pages (frmSY1415PYearImport, frmCA1415PYearImport) and their Modification pages
--- (frmSYPYearImportModifiy1415, frmCAPYearImportModifiy1415; frmSYPYearImportModifiy before 2014-15) set, per company,
+-- The Import Setting pages (frmSY1415PYearImport, frmCA1415PYearImport; frmSYPYearImport before 2014-15) and their
+-- Modification pages (frmSYPYearImportModifiy1415, frmCAPYearImportModifiy1415; frmSYPYearImportModifiy) set, per company,
 -- how the previous-year value of each tag of a form is made from tags of the previous taxonomy: a formula of their nIDs
 -- ("12+15-20"; text and dates joined). Without one a tag takes the previous taxonomy's tag of its name (before 2014-15:
 -- itself). The imports from the previous taxonomy (spSYPreviousYearImport1415, spCAPreviousYearImport1415) and the
@@ -5047,13 +5047,15 @@ BEGIN
     IF c1 IS NOT NULL THEN RETURN NEXT c1; END IF;
 END $$;
 
--- Menu (1415 menu): the import settings and their copy to other companies, C&I and Cost Audit; the C&I copy before 2014-15.
+-- Menu (1415 menu): the import settings and their copy to other companies, C&I and Cost Audit; the C&I settings and copy
+-- before 2014-15.
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMenu) VALUES
     (3100, 160, 'Previous Year Import Setting', '~/Forms/frmSY1415PYearImport.aspx', 'CI', 'New'),
     (3101, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmSYImportpYearInterClient1415.aspx', 'CI', 'New'),
     (3102, 160, 'Previous Year Import Setting', '~/Forms/frmCA1415PYearImport.aspx', 'CA', 'New'),
     (3103, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmCAImportpYearInterClient1415.aspx', 'CA', 'New'),
-    (3104, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmSYImportpYearInterClient.aspx', 'CI', 'SY')
+    (3104, 160, 'Apply Import Setting to Other Companies', '~/Forms/frmSYImportpYearInterClient.aspx', 'CI', 'SY'),
+    (3105, 160, 'Previous Year Import Setting', '~/Forms/frmSYPYearImport.aspx', 'CI', 'SY')
 ON CONFLICT DO NOTHING;
 
 -- ===== Text blocks and footnotes of a tag (J34, J35) =====
