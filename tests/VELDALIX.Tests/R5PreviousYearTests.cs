@@ -6,7 +6,7 @@ using static VELDALIX.Tests.Flow;
 namespace VELDALIX.Tests;
 
 /// <summary>J29 the previous-year import settings (frmSY1415PYearImport, its Modification page frmSYPYearImportModifiy1415;
-/// frmSYPYearImportModifiy before 2014-15): how a 2014-15 form's previous-year values are taken from the previous taxonomy's
+/// frmSYPYearImport and frmSYPYearImportModifiy before 2014-15): how a 2014-15 form's previous-year values are taken from the previous taxonomy's
 /// 2013-14 filing; J30 those settings applied to another company (frmSYImportpYearInterClient1415; frmSYImportpYearInterClient
 /// before 2014-15).</summary>
 public class R5PreviousYearTests
@@ -175,11 +175,10 @@ public class R5PreviousYearTests
         var pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Contains(" successfully", (await Ok(b.PostBack(pl, "btnOK", Boxes("GALNELIO_RevenueFromOperations", "700", "GALNELIO_OtherIncome", "30")))).Html);
 
+        // the settings list of 2013-14 (frmSYPYearImport): Other income = Revenue from operations + Other income
         b = await Open(Sy, "R5SY", "U74999MH2012PTC600063", "2013-2014");
-        var search = await Ok(b.PostBack(await FromMenu(b, "Tag Search"), "BtnSearch", new() { ["DDLtag"] = "Label", ["txtSearch"] = "other income", ["DDLSearchwith"] = "1" }));
-        string id = Regex.Match((await Ok(b.PostBack(search, "GrdFormSelection$ctl02$imgEdit"))).Url.Query, "TagId=(\\d+)").Groups[1].Value;
-        // the link of the settings list (frmSYPYearImport.aspx, not in the first commit): Other income = Revenue from operations + Other income
-        var m = await Ok(b.Get($"Forms/frmSYPYearImportModifiy.aspx?cYearnID={id}&formId=100200&FNote=0"));
+        var set = await Setting(b, "100200");
+        var m = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Other income", "imgAction")));
         Assert.Equal(("Statement of Profit and Loss", "Other income"), (m.Doc.DocumentNode.Descendants("span").First(s => s.Id.EndsWith("lblFormName")).InnerText,
             m.Doc.DocumentNode.Descendants("span").First(s => s.Id.EndsWith("lblLabel")).InnerText));
         string tag1 = m.Name("GrdSourceCompanies$ctl02$GrdTagName");
@@ -188,8 +187,9 @@ public class R5PreviousYearTests
             ["GrdSourceCompanies$ctl02$Grdsymble"] = "+" }));
         string form2 = m.Name("GrdSourceCompanies$ctl03$GrdFormName"), tag2 = m.Name("GrdSourceCompanies$ctl03$GrdTagName");
         m = await Ok(b.PostBack(m, eventTarget: form2, set: new() { [form2] = "100200" }));
-        var back = await b.PostBack(m, "BtnMerging", new() { [tag2] = Option(m, tag2, "Other income") });
-        Assert.EndsWith("frmSYPYearImport.aspx?formID=100200", back.Url.PathAndQuery);
+        set = await Ok(b.PostBack(m, "BtnMerging", new() { [tag2] = Option(m, tag2, "Other income") }));
+        Assert.EndsWith("frmSYPYearImport.aspx?formID=100200", set.Url.PathAndQuery);
+        Assert.Contains("2 | Other income | Monetary | Revenue from operations + Other income |", Rows(set, "GrdSourceCompanies"));
 
         pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Equal(("700", "730"), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome")));
