@@ -6,9 +6,9 @@ using static VELDALIX.Tests.Flow;
 namespace VELDALIX.Tests;
 
 /// <summary>J29 the previous-year import settings (frmSY1415PYearImport, its Modification page frmSYPYearImportModifiy1415;
-/// frmSYPYearImport and frmSYPYearImportModifiy before 2014-15): how a 2014-15 form's previous-year values are taken from the previous taxonomy's
-/// 2013-14 filing; J30 those settings applied to another company (frmSYImportpYearInterClient1415; frmSYImportpYearInterClient
-/// before 2014-15).</summary>
+/// frmSYPYearImport and frmSYPYearImportModifiy before 2014-15): how a 2014-15 form's previous-year values are taken from the
+/// previous taxonomy's 2013-14 filing; J30 those settings applied to another company (frmSYImportpYearInterClient1415;
+/// frmSYImportpYearInterClient before 2014-15).</summary>
 public class R5PreviousYearTests
 {
     const string New = "Pyear New Private Limited", Other = "Pyear Other Private Limited", Sy = "Pyear Sy Private Limited",
