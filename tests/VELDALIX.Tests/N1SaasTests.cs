@@ -15,6 +15,11 @@ public class N1SaasTests
         Regex.Match(p.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(text)).InnerHtml,
             "(?:&#39;|')([^&']*\\$" + id + ")(?:&#39;|')").Groups[1].Value });
 
+    /// <summary>SignUpNew's fields as a partner fills them (STD code and phone apart, the first plan).</summary>
+    static Dictionary<string, string> SignUp(Page p, string company) => new() { ["txtCompanyName"] = company, ["txtEmail"] = "ravi@acme.test",
+        ["txtFirstName"] = "Ravi", ["txtLastName"] = "Kumar", ["txtMobile"] = "9876543210", ["txtStdCode"] = "2212", ["txtPhone"] = "345670",
+        ["ddlCity"] = Flow.Option(p, "ddlCity"), ["ddlPlan"] = "1", ["txtPassword"] = "Old#123", ["txtConfirmPassword"] = "Old#123" };
+
     /// <summary>A subscriber as a partner adds one: Add Subscriber, SignUpNew (STD code and phone apart, the first plan), then
     /// SignupAdditionalInfo, whose Save goes on to Default. (A new firm's own way in: Default's Free Trial.)</summary>
     static async Task Subscriber(string company, bool freeTrial = false)
@@ -23,9 +28,7 @@ public class N1SaasTests
         var p = freeTrial ? await b.PostBack(await Get(b, "Default.aspx"), set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$lnkbtnFreeTrail" })
             : await b.PostBack(await Get(b, "SignUpSubscriberManager.aspx"), "btnAdd");
         p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = Flow.Option(p, "ddlState") });
-        p = await b.PostBack(p, "btnSignUp", new() { ["txtCompanyName"] = company, ["txtEmail"] = "ravi@acme.test", ["txtFirstName"] = "Ravi",
-            ["txtLastName"] = "Kumar", ["txtMobile"] = "9876543210", ["txtStdCode"] = "2212", ["txtPhone"] = "345670", ["ddlCity"] = Flow.Option(p, "ddlCity"),
-            ["ddlPlan"] = "1", ["txtPassword"] = "Old#123", ["txtConfirmPassword"] = "Old#123" });
+        p = await b.PostBack(p, "btnSignUp", SignUp(p, company));
         Assert.EndsWith("/SignupAdditionalInfo.aspx", p.Url.AbsolutePath);
         p = await b.PostBack(p, "btnAdd", new() { ["txtOfficeNo"] = "12", ["txtBuildingNo"] = "4", ["txtBuildingName"] = "Tower A", ["txtArea"] = "Fort",
             ["txtPinCode"] = "400001", ["ddlSquestion"] = Flow.Option(p, "ddlSquestion"), ["txtAnswer"] = "Rex", ["ddlBusinessType"] = Flow.Option(p, "ddlBusinessType") });
@@ -127,9 +130,7 @@ public class N1SaasTests
         var b = new Browser();
         var p = await b.PostBack(await Get(b, "SignUpSubscriberManager.aspx"), "btnAdd");
         p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = Flow.Option(p, "ddlState") });
-        var full = new Dictionary<string, string> { ["txtCompanyName"] = "Zeta Subscribers", ["txtEmail"] = "ravi@acme.test", ["txtFirstName"] = "Ravi",
-            ["txtLastName"] = "Kumar", ["txtMobile"] = "9876543210", ["txtStdCode"] = "2212", ["txtPhone"] = "345670", ["ddlCity"] = Flow.Option(p, "ddlCity"),
-            ["txtPassword"] = "Old#123", ["txtConfirmPassword"] = "Old#123" };
+        var full = SignUp(p, "Zeta Subscribers");
         Assert.Empty(p.Refused("btnSignUp", full));
         Assert.Equal(new[] { "Please enter Mobile" }, p.Refused("btnSignUp", new(full) { ["txtMobile"] = "" }));
         Assert.Equal(new[] { "Password and Confirm Password do not match" }, p.Refused("btnSignUp", new(full) { ["txtConfirmPassword"] = "Old#124" }));
