@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 
 namespace BLayer
@@ -118,18 +119,22 @@ namespace BLayer
             var TM = (from e in DCDC.tblTaxonomyMasters
                       where e.nTaxonomyID == Convert.ToInt32(nTaxonomyID)
                       select e).SingleOrDefault();
-            // TM is null when no row matches the id. DeleteOnSubmit then throws inside this try,
-            // and the caller gets the "in use" message instead of a not-found result.
+            // TM is null when no row matches the id, and the caller then gets a not-found result.
+            if (TM == null)
+                return "Record not found.";
             try
             {
                 DCDC.tblTaxonomyMasters.DeleteOnSubmit(TM);
                 DCDC.SubmitChanges();
             }
-            catch
+            catch (Exception ex)
             {
-                // Every exception from SubmitChanges ends up here, not only foreign-key conflicts,
-                // so any database failure is reported to the caller as "in use elsewhere". The
-                // pending delete stays queued in DCDC.
+                // The pending delete is taken back out of DCDC. Only a constraint conflict is
+                // reported to the caller as "in use elsewhere"; any other failure is rethrown.
+                DCDC.tblTaxonomyMasters.InsertOnSubmit(TM);
+                SqlException sqlEx = ex as SqlException;
+                if (sqlEx == null || sqlEx.Number != 547)
+                    throw;
                 return "Can not delete, because its use in other relation.";
             }
             return "Information Delete Successfully";
@@ -139,13 +144,19 @@ namespace BLayer
             var TM = (from e in DCDC.tblTaxonomyFeatureMasters
                       where e.nFeaturesID == Convert.ToInt32(nFeaturesID)
                       select e).SingleOrDefault();
+            if (TM == null)
+                return "Record not found.";
             try
             {
                 DCDC.tblTaxonomyFeatureMasters.DeleteOnSubmit(TM);
                 DCDC.SubmitChanges();
             }
-            catch
+            catch (Exception ex)
             {
+                DCDC.tblTaxonomyFeatureMasters.InsertOnSubmit(TM);
+                SqlException sqlEx = ex as SqlException;
+                if (sqlEx == null || sqlEx.Number != 547)
+                    throw;
                 return "Can not delete, because its use in other relation.";
             }
             return "Information Delete Successfully";
@@ -155,13 +166,19 @@ namespace BLayer
             var TM = (from e in DCDC.tblTaxonomyPlanMasters
                       where e.nPlanID == Convert.ToInt32(nPlanID)
                       select e).SingleOrDefault();
+            if (TM == null)
+                return "Record not found.";
             try
             {
                 DCDC.tblTaxonomyPlanMasters.DeleteOnSubmit(TM);
                 DCDC.SubmitChanges();
             }
-            catch
+            catch (Exception ex)
             {
+                DCDC.tblTaxonomyPlanMasters.InsertOnSubmit(TM);
+                SqlException sqlEx = ex as SqlException;
+                if (sqlEx == null || sqlEx.Number != 547)
+                    throw;
                 return "Can not delete, because its use in other relation.";
             }
             return "Information Delete Successfully";
