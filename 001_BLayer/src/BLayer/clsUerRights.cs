@@ -16,7 +16,7 @@ namespace BLayer
             DataRow row;
             var data = DCDC.tblUserGroups.Where(tbl => tbl.nUserId == UId).Select(tbl => tbl.nGroupId).ToArray();
             dt = CreateDataTable();
-            for (int j = 1; j < DCDC.tblSettingPermissions.Count(); j++)
+            for (int j = 1; j <= DCDC.tblSettingPermissions.Count(); j++)
             {
                 int Allow = 1;
                 row = dt.NewRow();
@@ -27,7 +27,7 @@ namespace BLayer
                     var Flag = DCDC.tblGroupSettingPermissions.Where(e => ((e.nGroupId == Convert.ToInt32(Uid)) &&
                         (e.nPermissionId == Convert.ToInt32(j)))).ToArray();
 
-                    if (((DbLayer.tblGroupSettingPermission[])(Flag))[0].bAllow || ((DbLayer.tblGroupSettingPermission[])(Flag))[0].bDenied)
+                    if (Flag.Length > 0 && (((DbLayer.tblGroupSettingPermission[])(Flag))[0].bAllow || ((DbLayer.tblGroupSettingPermission[])(Flag))[0].bDenied))
                     {
                         if (((DbLayer.tblGroupSettingPermission[])(Flag))[0].bDenied)
                         {
