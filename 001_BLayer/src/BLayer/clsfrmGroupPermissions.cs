@@ -222,9 +222,13 @@ namespace BLayer
         public void Update(clsCPfrmGroupPermission Prop, ArrayList UserName, Repeater rptSettingPermission, Repeater rptCompanyClient, Repeater rptDescription, string GId)
         {
 
-            // The id is looked up by the new name, so when the name is being changed it returns 0
-            // and the else branch updates by GId instead.
+            // The id is looked up by the new name; when the name is being changed that gives 0,
+            // so GId is used instead.
             int nGroupId = GetGroupId(Prop);
+            if (nGroupId == 0)
+            {
+                nGroupId = Convert.ToInt32(GId);
+            }
 
             string URL = "UPDATE tblGroups SET sGroupDesc={0} , sGroupName={1} WHERE nGroupId={2} AND uCompID={3}";
             // The placeholders are passed as command parameters by ExecuteCommand; with an id of 0
@@ -290,7 +294,7 @@ namespace BLayer
             {
 
 
-                // Rename path: only name, description and company are changed; users and
+                // Fallback path: only name, description and company are changed; users and
                 // permissions are left as they were.
                 tblGroup oGroup = getGroup(Convert.ToInt32(GId));
                 oGroup.nGroupId = Convert.ToInt32(GId);
