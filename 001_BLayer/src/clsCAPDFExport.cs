@@ -48,7 +48,7 @@ public class clsCAPDFExport
         DataSet ds = new DataSet();
 
         // FinYear must start with four digits, or the conversion throws.
-        if (FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
+        if (FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
         {
             ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblCAnew100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "'   ORDER BY sFinYear desc ");
         }
@@ -160,7 +160,7 @@ public class clsCAPDFExport
         clsParam.Add("Tablename", TableName);
         DataSet dstemp = new DataSet();
 
-        if (FinYear == "2011-2012" || FinYear == "20122013" || FinYear == "2013-2014" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
+        if (FinYear == "2011-2012" || FinYear == "2012-2013" || FinYear == "20122013" || FinYear == "2013-2014" || FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
         {
             dstemp = objMain.GetDataSet("spCADocExport", System.Data.CommandType.StoredProcedure, clsParam);
 
