@@ -121,7 +121,7 @@ public class clsCAPDFExport1415
         param.Add("FormName", FormName);
         param.Add("Tablename", TableName);
         DataSet ds = new DataSet();
-        if (FinYear == "2011-2012" || FinYear == "20122013" || FinYear == "2013-2014" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) >2015)
+        if (FinYear == "2011-2012" || FinYear == "2012-2013" || FinYear == "20122013" || FinYear == "2013-2014" || FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) >2015)
         {
             ds = objMain.GetDataSet("spCADocExport1415", CommandType.StoredProcedure, param);
         }
