@@ -426,7 +426,7 @@ public class clsCAWordExport
                                 FootNotesFC++;
                                 // The unit prefix is chosen from the data type, and for Decimal
                                 // also from the exact trimmed label text. A Decimal label not in
-                                // these lists writes no paragraph into the cell.
+                                // these lists gets no unit prefix.
                                 if (dt.Rows[cr][dt.Columns.Count - 2].ToString() == "Date")
                                 {
                                     CreateParagraphSubSuper(ref writer, "right", "23", "", "[F-" + FootNotesFC + "] @ " + (XlsDate(dt.Rows[cr][cc].ToString())), FontBold, "0", "1");
@@ -449,6 +449,10 @@ public class clsCAWordExport
                                     else if (label == "Quantity of principal product or services (in UoM)" || label == "Quantity of goods purchased or produced" || label == "Quantity of goods sold" || label == "Quantity of raw materials consumed" || label == "Quantity of stock of goods")
                                     {
                                         CreateParagraphSubSuper(ref writer, "right", "23", "", "[F-" + FootNotesFC + "] @ " + (dt.Rows[cr][cc].ToString().Trim() == "" ? "" : "[Qty] " + dt.Rows[cr][cc].ToString()), FontBold, "0", "1");
+                                    }
+                                    else
+                                    {
+                                        CreateParagraphSubSuper(ref writer, "right", "23", "", "[F-" + FootNotesFC + "] @ " + dt.Rows[cr][cc].ToString(), FontBold, "0", "1");
                                     }
                                 }
                                 else if (dt.Rows[cr][dt.Columns.Count - 2].ToString() == "Pure")
@@ -500,6 +504,10 @@ public class clsCAWordExport
                                 {
                                     CreateParagraph(ref writer, "right", "23", "", dt.Rows[cr][cc].ToString().Trim() == "" ? "" : "[Qty] " + dt.Rows[cr][cc].ToString(), FontBold, "0", "1");
                                 }
+                                else
+                                {
+                                    CreateParagraph(ref writer, "right", "23", "", dt.Rows[cr][cc].ToString(), FontBold, "0", "1");
+                                }
                             }
                             else if (dt.Rows[cr][dt.Columns.Count - 2].ToString() == "Pure")
                             {
@@ -546,7 +554,7 @@ public class clsCAWordExport
                     FootNotesFC++;
                     CreateParagraph(ref writer, "both", "23", "", FootNotesFC + ". " + dt.Rows[cr][3].ToString(), false, "0", "1");
                 }
-                if (dt.Rows[cr][4].ToString() != "")
+                if (i == 2 && dt.Rows[cr][4].ToString() != "")
                 {
                     FootNotesFC++;
                     CreateParagraph(ref writer, "both", "23", "", FootNotesFC + ". " + dt.Rows[cr][4].ToString(), false, "0", "1");
@@ -903,6 +911,10 @@ public class clsCAWordExport
                                   newRow["TextBlockValue"] = dt.Rows[cr][(cc + StratCol).ToString()].ToString();
                                   newRow["TextBlockFieldName"] = dt.Rows[cr]["Label"].ToString();
                                   TuppleTextBlocktbl.Rows.Add(newRow);
+                              }
+                              else
+                              {
+                                  CreateParagraph(ref writer, "both", "23", "", "", FontBold, "0", "1");
                               }
                           }
                           else if (strClone != "")
@@ -1544,7 +1556,7 @@ public class clsCAWordExport
                         writer.WriteEndElement();                                          
 
                         // A table cell must end with a paragraph, so empty cells get an empty one.
-                        if (row[ci].CompositeElements == null)
+                        if (row[ci] == null || row[ci].CompositeElements == null)
                         {
                             CreateParagraph(ref writer, "both", "23", "", "", false, "0", "1");
                         }
