@@ -463,7 +463,13 @@ public class clsCAWordExport1415
                 else if (dt.Rows[i][j + 4].ToString() != "")
                 {
                     TextBlockID++;
-                    CreateParagraph(ref writer, "both", "23", "", "[Textual information (" + TextBlockID + ") [See below]", isbold, "0", "1");
+                    if (dt.Rows[i][j + 2].ToString() != "")
+                    {
+                        FootNoteID++;
+                        CreateParagraphSubSuper(ref writer, "both", "23", "", "[F-" + FootNoteID + "] @ [Textual information (" + TextBlockID + ") [See below]", isbold, "0", "1");
+                    }
+                    else
+                        CreateParagraph(ref writer, "both", "23", "", "[Textual information (" + TextBlockID + ") [See below]", isbold, "0", "1");
 
                 }
                 else if (dt.Rows[i][j + 2].ToString() != "")
@@ -483,8 +489,7 @@ public class clsCAWordExport1415
                     else if (dt.Rows[i][dt.Columns.Count - 2].ToString() == "Decimal")
                     {
                         // Within "Decimal", the unit prefix depends on the exact trimmed label
-                        // text. A Decimal row with any other label writes no paragraph for the
-                        // cell.
+                        // text. A Decimal row with any other label gets no unit prefix.
                         string label = dt.Rows[i][0].ToString().Trim();
                         if (label == "Nominal value per debenture" ||
                             label == "Book value of debentures held by nominee or trustee of company" ||
@@ -508,6 +513,10 @@ public class clsCAWordExport1415
                                     label == "Quantity of stock of goods")
                         {
                             CreateParagraphSubSuper(ref writer, "right", "23", "", "[F-" + FootNoteID + "] @ " + (dt.Rows[i][j].ToString().Trim() == "" ? "" : "[Qty] " + dt.Rows[i][j].ToString()), isbold, "0", "1");
+                        }
+                        else
+                        {
+                            CreateParagraphSubSuper(ref writer, "right", "23", "", "[F-" + FootNoteID + "] @ " + dt.Rows[i][j].ToString(), isbold, "0", "1");
                         }
                     }
                     else if (dt.Rows[i][dt.Columns.Count - 2].ToString() == "Pure")
@@ -569,6 +578,10 @@ public class clsCAWordExport1415
                     {
                         CreateParagraph(ref writer, "right", "23", "", (dt.Rows[i][j].ToString().Trim() == "" ? "" : "[Qty] " + dt.Rows[i][j].ToString()), isbold, "0", "1");
                     }
+                    else
+                    {
+                        CreateParagraph(ref writer, "right", "23", "", dt.Rows[i][j].ToString(), isbold, "0", "1");
+                    }
                 }
                 else if (dt.Rows[i][dt.Columns.Count - 2].ToString() == "Pure")
                 {
@@ -613,7 +626,7 @@ public class clsCAWordExport1415
                     FootNoteID++;
                     CreateParagraph(ref writer, "both", "23", "", FootNoteID + ". " + dt.Rows[i][3].ToString(), false, "0", "1");
                 }
-                if (dt.Rows[i][4].ToString() != "")
+                if (Recount == 2 && dt.Rows[i][4].ToString() != "")
                 {
                     FootNoteID++;
                     CreateParagraph(ref writer, "both", "23", "", FootNoteID + ". " + dt.Rows[i][4].ToString(), false, "0", "1");
@@ -635,7 +648,7 @@ public class clsCAWordExport1415
                     CreateParagraph(ref writer, "center", "23", "", dt.Rows[i][0].ToString(), true, "0", "2");
                     WriteHTML(ref writer, dt.Rows[i][5].ToString());
                 }
-                if (dt.Rows[i][6].ToString() != "")
+                if (Recount == 2 && dt.Rows[i][6].ToString() != "")
                 {
                     TextBlockID++;
                     CreateParagraph(ref writer, "center", "24", "", "Textual information (" + TextBlockID + ")", true, "2", "2");
@@ -1215,9 +1228,9 @@ public class clsCAWordExport1415
             DataSetTable = objMain.GetDataSet("spcaDocExport1415", CommandType.StoredProcedure, h_Hashtable_Form);
         }
         else if (FinYear == "2011-2012" ||
-                FinYear == "20122013" ||
+                FinYear == "20122013" || FinYear == "2012-2013" ||
                 FinYear == "2013-2014" ||
-                FinYear == "20142015" ||
+                FinYear == "20142015" || FinYear == "2014-2015" ||
                 FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
         {
             DataSetTable = objMain.GetDataSet("spcaDocExport1415", CommandType.StoredProcedure, h_Hashtable_Form);
@@ -1695,6 +1708,10 @@ public class clsCAWordExport1415
             PdfPCell[] cells = table.GetRow(i).GetCells();
             for (int j = 0; j < table.NumberOfColumns; j++)
             {
+                if (cells[j] == null)
+                {
+                    continue;
+                }
                 writer.WriteStartElement("w:tc");
 
                 writer.WriteStartElement("w:tcPr");
@@ -1702,6 +1719,12 @@ public class clsCAWordExport1415
                 writer.WriteAttributeString("w:w", (9576 / table.NumberOfColumns).ToString());
                 writer.WriteAttributeString("w:type", "dxa");
                 writer.WriteEndElement();
+                if (cells[j].Colspan > 1)
+                {
+                    writer.WriteStartElement("w:gridSpan");
+                    writer.WriteAttributeString("w:val", cells[j].Colspan.ToString());
+                    writer.WriteEndElement();
+                }
                 writer.WriteEndElement();
 
                 // Every Word table cell must end with a paragraph, so an empty cell gets an empty
