@@ -53,6 +53,7 @@ public class clsExcelImport
     /// </summary>
     public bool ImportExcelFromDataTable(string sFilePath, string sFileExt, string sFromName, string sToName, bool Overwrite)
     {
+        OleDbConnection objCon = null;
         try
         {
             string FYEAR = System.Web.HttpContext.Current.Session["FinYear"].ToString();
@@ -75,9 +76,9 @@ public class clsExcelImport
                 objConBuilder.Provider = "Microsoft.ACE.OLEDB.12.0";
             }
             objConBuilder.DataSource = sFilePath;
-            objConBuilder["Extended Properties"] = "Excel 8.0";
+            objConBuilder["Extended Properties"] = sFileExt.ToLower() == ".xls" ? "Excel 8.0" : "Excel 12.0 Xml";
             sConnString = objConBuilder.ConnectionString;
-            var objCon = new OleDbConnection(sConnString);
+            objCon = new OleDbConnection(sConnString);
             // We make the connection here.
             objCon.Open();
             var ds = new DataSet();
@@ -139,6 +140,13 @@ public class clsExcelImport
         catch
         {
             return false;
+        }
+        finally
+        {
+            if (objCon != null)
+            {
+                objCon.Dispose();
+            }
         }
     }
 
