@@ -815,6 +815,7 @@ public class clsMGT8report
     /// </summary>
     protected void WriteHTML(ref XmlTextWriter writer, string contents)
     {
+        bool started = false;
         try
         {
             contents = contents.Replace("\r\n", "ÿ");
@@ -840,6 +841,7 @@ public class clsMGT8report
             }
             foreach (iTextSharp.text.IElement elm in htmlarraylist)
             {
+                started = true;
                 iTextSharp.text.pdf.PdfPTable t = elm as iTextSharp.text.pdf.PdfPTable;
                 if (t != null)
                 {
@@ -884,6 +886,7 @@ public class clsMGT8report
         }
         catch
         {
+            if (started) throw;
             CreateParagraph(ref writer, "both", "22", "Arial", "@"+contents, false, "-1", "1");
         }
     }
@@ -944,7 +947,7 @@ public class clsMGT8report
                 writer.WriteEndElement();//w:tcPr
                 // A cell with no content still gets an empty paragraph, because Word requires at
                 // least one paragraph in every cell.
-                if (cells[j].CompositeElements == null)
+                if (cells[j] == null || cells[j].CompositeElements == null)
                 {
                     CreateParagraph(ref writer, "both", "22", "Arial", "", false, "0", "1");
                 }
