@@ -318,8 +318,8 @@ public class clsPDFExport
     }
     #endregion
     /// <summary>
-    /// Builds the report for the older schema. The general row is picked by client only, most
-    /// recent sFinYear first, without filtering on FinYear. ParentChildList is loaded here and is
+    /// Builds the report for the older schema. The general row is picked by client and by
+    /// FinYear. ParentChildList is loaded here and is
     /// later excluded from the 2010-2011 structures.
     /// </summary>
     public string CreatePDF(string CompID, string ClientId, string FinYear, string IsConsolidated, string RepType)
@@ -329,7 +329,7 @@ public class clsPDFExport
         FinYear = EscapeSqlLiteral(FinYear);
         IsConsolidated = EscapeSqlLiteral(IsConsolidated);
         string PDFName = "";
-        DataSet dt1 = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompID + "' ORDER BY sFinYear desc ");
+        DataSet dt1 = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
         if (dt1.Tables[0].Rows.Count == 0)
         {
             return "";
@@ -1074,9 +1074,8 @@ public class clsPDFExport
         tblTuppleID.Columns.Add("TuppleRecordnID", typeof(string));
         tblTuppleID.Columns.Add("TuppleColumnId", typeof(string));
 
-        // The previous-year footnotes here come from tblSYFootNote, whereas the current year used
-        // tblSYnewFootNote.
-        tblTuppleFootnote = objMain.GetDataTable(" SELECT * FROM tblSYFootNote WHERE uCompId = '" + CompID + "' AND nClientId = '" + ClientId + "' AND nIsConsolidate = '" + IsConsolidated + "' AND FormId = '" + FormName + "' AND " + WhereClasue + " ");
+        // The previous-year footnotes here come from tblSYnewFootNote, as for the current year.
+        tblTuppleFootnote = objMain.GetDataTable(" SELECT * FROM tblSYnewFootNote WHERE uCompId = '" + CompID + "' AND nClientId = '" + ClientId + "' AND nIsConsolidate = '" + IsConsolidated + "' AND FormId = '" + FormName + "' AND " + WhereClasue + " ");
 
         if (FinYear == "2010-2011")
         {
@@ -1190,7 +1189,7 @@ public class clsPDFExport
         DataSet dt = new DataSet();
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
         }
         else
         {
@@ -1267,7 +1266,7 @@ public class clsPDFExport
 
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
         }
         else
         {
@@ -1649,13 +1648,13 @@ public class clsPDFExport
             document.Add(FormatParagraph("Footnotes", true, 3, 8, 2));
             for (int i = SkipFirstRowinTable ? 1 : 0; i < table.Rows.Count; i++)
             {
-                if (table.Rows[i][3].ToString() != "")
+                if (table.Rows[i][3].ToString() != "" && table.Rows[i][5].ToString() == "")
                 {
                     footnoteID++;
                     document.Add(FormatParagraph("[F-" + footnoteID + "]", true, 1, 8, 2));
                     WriteHTML(document, table.Rows[i][3].ToString());
                 }
-                if (table.Rows[i][4].ToString() != "")
+                if (table.Rows[i][4].ToString() != "" && table.Rows[i][6].ToString() == "")
                 {
                     footnoteID++;
                     document.Add(FormatParagraph("[F-" + footnoteID + "]", true, 1, 8, 2));
