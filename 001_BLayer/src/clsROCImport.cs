@@ -25,6 +25,10 @@ public class clsROCImport
     {
         cUser = cUser.ToLower();
         if (cUser == "appadmin") { cUser="root";}
+        if (Conn != null)
+        {
+            Conn.Dispose();
+        }
         Conn = new OdbcConnection("DRIVER={MySQL ODBC 3.51 Driver}; " +
                                  "SERVER=" + cServer +
                                   "; DATABASE=" + dBase +
@@ -66,6 +70,7 @@ public class clsROCImport
                 dhAdapter.Fill(odsData, tableName);
             else
                 dhAdapter.Fill(odsData);
+            Conn.Close();
             
             return odsData;
         }
