@@ -3128,11 +3128,16 @@ public class clsWordExport
             writer.WriteAttributeString("w:rsidR", "009E3448");
             writer.WriteAttributeString("w:rsidTr", "009E3448");
 
-            // Cells are read by column index, so each parsed row is expected to hold
-            // NumberOfColumns cells.
+            // Cells are read by column index. Each parsed row holds NumberOfColumns entries, with
+            // null at positions covered by a spanning cell.
             PdfPCell[] tableCell = table.GetRow(j).GetCells();
             for (int i = 0; i < table.NumberOfColumns; i++)
             {
+                // Positions covered by a spanning cell hold null and get no w:tc of their own.
+                if (tableCell[i] == null)
+                {
+                    continue;
+                }
                 writer.WriteStartElement("w:tc");
 
                 writer.WriteStartElement("w:tcPr");
@@ -3141,6 +3146,13 @@ public class clsWordExport
                 writer.WriteAttributeString("w:w", (9576 / table.NumberOfColumns).ToString());
                 writer.WriteAttributeString("w:type", "dxa");
                 writer.WriteEndElement();
+
+                if (tableCell[i].Colspan > 1)
+                {
+                    writer.WriteStartElement("w:gridSpan");
+                    writer.WriteAttributeString("w:val", tableCell[i].Colspan.ToString());
+                    writer.WriteEndElement();
+                }
 
                 writer.WriteEndElement();
 
