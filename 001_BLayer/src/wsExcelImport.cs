@@ -144,15 +144,14 @@ public class wsExcelImport : System.Web.Services.WebService
                                     sMsg = InsertRecord(TableName, new Guid(uCompId), nClientId, sIsConsolidate, sFinyear, Uid, xmForms, sTableType);
                                     break;
                             }
-                            sResult = "<msgbox>" + sMsg + " </msgbox>";
+                            sResult += sMsg + " ";
                         }
                         else
                         {
-                            sResult = "<msgbox>Forms Name Not Match in database  </msgbox>";
+                            sResult += "Forms Name Not Match in database  ";
                         }
-                        return sResult;
                     }
-                    sResult = "<msgbox>Get All Table Name </msgbox>";
+                    sResult = "<msgbox>" + (sResult == "" ? "Get All Table Name " : sResult) + "</msgbox>";
                 }
                 else
                 {
@@ -878,7 +877,7 @@ public class wsExcelImport : System.Web.Services.WebService
             }
             else
             {
-                SQLSTR = SQLSTR + " ; UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid + "' ,";
+                SQLSTR = " ; UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid + "' ,";
 
                 SQL = " WHERE [nId] = " + sValue + " And [uCompID] = '" + uCompId + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sYear + "'";
                 foreach (XmlNode xnFormValue in xnForm)
@@ -1022,7 +1021,7 @@ public class wsExcelImport : System.Web.Services.WebService
                                         ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                     }
                                 }
-                                if (foundRows1.Length > 0)
+                                if (foundRows1 != null && foundRows1.Length > 0)
                                 {
                                     NullOrNot = true;
                                     if (FNSql != "")
@@ -1199,7 +1198,7 @@ public class wsExcelImport : System.Web.Services.WebService
         {
             sFinyear = "20142015";
         }
-        if (CheckuserAuthication(Compid, Username, Psw, out uCompId))
+        if (CheckuserAuthication(Compid, Username, Psw, out uCompId, out Uid))
         {
             string nClientId = GetClientIdFromCIN(uCompId, sCIN);
             if (nClientId != "")
