@@ -101,6 +101,7 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                     {
                         dtGetAllTableName = objMain.GetDataTable("spSYExcelImportServices1415", CommandType.StoredProcedure, hst);
                     }
+                    string sAllMessage = null;
                     foreach (XmlNode xmGridHeader in doc.ChildNodes[0].ChildNodes) // ChildNodes[0] use for sFormName
                     {
                         DataRow[] arrTableSelect = dtGetAllTableName.Select("ExcelSheetName='" + xmGridHeader.Name.Substring(1) + "'");
@@ -134,12 +135,14 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                                     sMessage = this.InsertRecord(sTableName, new Guid(uCompId), nClientId, sIsConsolidate, sFinyear, Uid, xmGridHeader, sIsTupple);
                                     break;
                             }
-                            return "<msgbox>" + sMessage + " </msgbox>";
+                            sAllMessage = (sAllMessage == null) ? sMessage : sAllMessage + " ; " + sMessage;
 
                         }
                         else
                             return "<msgbox>Forms Name Not Match in database  </msgbox>";
                     }
+                    if (sAllMessage != null)
+                        return "<msgbox>" + sAllMessage + " </msgbox>";
                     return "<msgbox>Get All Table Name </msgbox>";
                 }
             }
@@ -856,7 +859,7 @@ public class wsExcelImport1415 : System.Web.Services.WebService
             }
             else
             {
-                strQuery = strQuery + " ; UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid.ToString() + "' ,";
+                strQuery = " ; UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid.ToString() + "' ,";
                 string strWhere = " WHERE [nId] = " + strId + " And [uCompID] = '" + uCompId + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + strFinyear + "'";
                 foreach (XmlNode xmDetails in xmTagName)
                 {
@@ -991,7 +994,7 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                                             dsAppr = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + strFieldMain + " = '" + Member1 + "' and " + strFieldMain1 + " = '" + Member2 + "' and " + strFieldMain2 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + strFinyear + "'");
                                         }
                                     }
-                                    if (rwsMain.Length > 0)
+                                    if (rwsMain != null && rwsMain.Length > 0)
                                     {
                                         isSuccess = true;
                                         if (strOutput != "")
