@@ -133,6 +133,7 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                     {
                         dt = objMain.GetDataTable("spSYExcelImportServices1516", System.Data.CommandType.StoredProcedure, hst);
                     }
+                    string MsgAll = "";
                     foreach (XmlNode xmFormsAll in xmlDoc.ChildNodes[0].ChildNodes)
                     {
                         DataRow[] drrS = dt.Select("ExcelSheetName='" + xmFormsAll.Name.Substring(1) + "'");
@@ -165,9 +166,14 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                                     MsgBox = InsertRecord(sTableName, new Guid(uCompId), nClientId, sIsConsolidate, sFinyear, Uid, xmFormsAll, IsTupple);
                                     break;
                             }
-                            return "<msgbox>" + MsgBox + " </msgbox>";
+                            MsgAll = MsgAll + MsgBox + " ";
+                            continue;
                         }
                         return "<msgbox>Forms Name Not Match in database  </msgbox>";
+                    }
+                    if (MsgAll != "")
+                    {
+                        return "<msgbox>" + MsgAll + "</msgbox>";
                     }
                     return "<msgbox>Get All Table Name </msgbox>";
                 }
@@ -908,7 +914,7 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                 }
                 else
                 {
-                    sQery = sQery + " ; UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid + "' ,";
+                    sQery = " ; UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid + "' ,";
                     string sWhereClause = " WHERE [nId] = " + ExistsnID + " And [uCompID] = '" + uCompId + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sFinyear + "'";
                     foreach (XmlNode MasterFormElements in xml)
                     {
@@ -1044,7 +1050,7 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                                         }
 
                                     }
-                                    if (rw.Length > 0)
+                                    if (rw != null && rw.Length > 0)
                                     {
                                         rowAvailble = true;
                                         if (sFootNoteQ != "")
