@@ -75,6 +75,7 @@ public class wsExcelImportCost : System.Web.Services.WebService {
                     hst.Add("SheetName", "ALL");
                     dt = objMain.GetDataTable("spExcelImportServicesCost", CommandType.StoredProcedure, hst);
 
+                    string sAllResult = "";
                     foreach (XmlNode ldNode in ldXML.ChildNodes[0].ChildNodes)
                     {
                         DataRow[] dr = dt.Select("ExcelSheetName='" + ldNode.Name.Substring(1) + "'");
@@ -109,14 +110,18 @@ public class wsExcelImportCost : System.Web.Services.WebService {
                                     }
                             }
 
-                            sResult = "<msgbox>" + sResult + " </msgbox>";
+                            sResult = sResult + " ";
                         }
                         else
                         {
-                            sResult = "<msgbox>Forms Name Not Match in database  </msgbox>";
+                            sResult = "Forms Name Not Match in database  ";
                         }
 
-                        return sResult;
+                        sAllResult = sAllResult + sResult;
+                    }
+                    if (sAllResult != "")
+                    {
+                        return "<msgbox>" + sAllResult + "</msgbox>";
                     }
                     return "<msgbox>Get All Table Name </msgbox>";
                 }
@@ -274,7 +279,7 @@ public class wsExcelImportCost : System.Web.Services.WebService {
 
                         string sLastRecord = ldXML.Name.ToString();
                         string sLast = "";
-                        if (sLastRecord.Length > 9)
+                        if (sLastRecord.Length > 10)
                         {
                             sLast = sLastRecord.Substring(sLastRecord.Length - 11, 11).ToLower();
                         }
@@ -304,7 +309,7 @@ public class wsExcelImportCost : System.Web.Services.WebService {
             }
             else
             {
-                sQuery = sQuery + " ; " + "UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid + "' ,";
+                sQuery = "UPDATE [" + sTableName + "] SET [uInsertBy] = '" + Uid + "' ,";
                 string WhereQuery = " WHERE [nId] = " + sRecordId + " And [uCompID] = '" + uCompId + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + GetSQLValue(sPreviousYear) + "'";
                 foreach (XmlNode ldXML in ldChilds)
                 {
@@ -494,7 +499,7 @@ public class wsExcelImportCost : System.Web.Services.WebService {
         {
             sFinyear = "20142015";
         }
-        if (CheckuserAuthication(Compid, Username, Psw, out uCompId))
+        if (CheckuserAuthication(Compid, Username, Psw, out uCompId, out Uid))
         {
             nClientId = GetClientIdFromCIN(uCompId, sCIN);
             if (nClientId != "")
