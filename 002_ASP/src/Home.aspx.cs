@@ -71,10 +71,12 @@ public class Home : System.Web.UI.Page, IRequiresSessionState {
             CookieContainer CC = new CookieContainer();
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.CookieContainer = CC;
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader sr = new StreamReader(response.GetResponseStream());
-            string content = sr.ReadToEnd();
-            divDesc.InnerHtml = content;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+            {
+                string content = sr.ReadToEnd();
+                divDesc.InnerHtml = content;
+            }
         }
         catch
         {
