@@ -184,9 +184,14 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                     objclsTallyImportSettingEntity.nModulemasterID = 8;
                 }
                 objclsTallyImportSettingEntity.Flag = 1;
-                // The message type and error text from the save are written into fields but never
-                // shown, so a failed save passes silently and the loop goes on.
+                // The message type and error text from the save are shown to the user, and the
+                // loop stops at the first row that returns an error text.
                 objclsTallyImportSetting.sdshTallyImportSetting_IU(objclsTallyImportSettingEntity, out _strMsgType, out _strErrMsg);
+                if (!string.IsNullOrEmpty(_strErrMsg))
+                {
+                    ScriptManager.RegisterStartupScript(this, GetType(), "saveError", "alert('" + HttpUtility.JavaScriptStringEncode(_strMsgType + ": " + _strErrMsg) + "');", true);
+                    return;
+                }
                 uPanel.Visible = true;
 
             }
@@ -259,6 +264,11 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                 }
                 objclsTallyImportSettingEntity.Flag = 1;
                 objclsTallyImportSetting.sdshTallyImportSetting_IU(objclsTallyImportSettingEntity, out _strMsgType, out _strErrMsg);
+                if (!string.IsNullOrEmpty(_strErrMsg))
+                {
+                    ScriptManager.RegisterStartupScript(this, GetType(), "saveError", "alert('" + HttpUtility.JavaScriptStringEncode(_strMsgType + ": " + _strErrMsg) + "');", true);
+                    return;
+                }
                 uPanel.Visible = true;
             }
         }
