@@ -50,8 +50,8 @@ public class Forms_frmAuditInformationreport : System.Web.UI.Page, System.Web.Se
             return;
         }
         // The checks run in dependency order: session first, then client, then year.
-        // btnGenerate_Click reads all three keys without null checks, relying on this load-time
-        // guard.
+        // btnGenerate_Click reads the client and year keys without null checks, relying on this
+        // load-time guard.
         if (Session["ClientId"] == null)
         {
             Response.Redirect("frmSelectClientMaster.aspx");
@@ -73,6 +73,10 @@ public class Forms_frmAuditInformationreport : System.Web.UI.Page, System.Web.Se
 
     protected void btnGenerate_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["UserID"] == null)
+        {
+            return;
+        }
         ClientId = Session["ClientId"].ToString();
         uCompID = Session["CompID"].ToString();
         SfinYear = Session["FinYear"].ToString();
