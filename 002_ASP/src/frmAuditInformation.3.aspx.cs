@@ -131,6 +131,7 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
         }
         else
         {
+            dt = new DataTable();
             BankandInsurance();
         }
 
@@ -233,11 +234,14 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
             //**********GV EVENT STARTS********
 
             //start -- To save Events in table
-            qry = "SELECT IDENT_CURRENT('tbl_Audit_FirmDetails')";
-            _objConnection.CreateTable(qry, "tblTemp");
-            qry = "";
-
-            int Id = Common.Int(_objConnection.objDs.Rows[0][0]);
+            sqlcmd = _objConnection.Dbconnection.CreateCommand();
+            sqlcmd.CommandText = "SELECT MAX(AIFD_Id) FROM tbl_Audit_FirmDetails WHERE AIFD_CompanyNo=@CompanyNo AND AIFD_BranchNo=@BranchNo AND AIFD_FinYearFrom=@FinYearFrom";
+            sqlcmd.Parameters.AddWithValue("@CompanyNo", Session["qsPubCompanyNo"]);
+            sqlcmd.Parameters.AddWithValue("@BranchNo", Session["qsPubBranchNo"]);
+            sqlcmd.Parameters.AddWithValue("@FinYearFrom", Session["qsPubFinancialYearNo"]);
+            sqlcmd.Connection.Open();
+            int Id = Common.Int(sqlcmd.ExecuteScalar());
+            sqlcmd.Connection.Close();
 
             int CA_ID, FN_ID, STATUS;
             DropDownList ddlCharteredAccounts, ddlFirmName, ddlStatus;
