@@ -660,6 +660,17 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
              // for the save paths to read.
              if (dt5.Rows.Count > 1)
              {
+                 for (int i = 0; i < dt5.Rows.Count; i++)
+                 {
+                     DropDownList ddlCharteredAccount = (DropDownList)gridEvents.Rows[i].FindControl("ddlCharteredAccounts");
+                     DropDownList ddlFirmName = (DropDownList)gridEvents.Rows[i].FindControl("ddlFirmName");
+                     DropDownList ddlStatus = (DropDownList)gridEvents.Rows[i].FindControl("ddlStatus");
+                     Label lblId = (Label)gridEvents.Rows[i].FindControl("lblId");
+                     dt5.Rows[i]["nId"] = ddlCharteredAccount.SelectedValue;
+                     dt5.Rows[i]["Firmname"] = ddlFirmName.SelectedItem != null ? ddlFirmName.SelectedItem.Text : "";
+                     dt5.Rows[i]["Status"] = ddlStatus.SelectedItem.Text;
+                     dt5.Rows[i]["Id"] = lblId.Text != "" ? lblId.Text : "0";
+                 }
                  dt5.Rows.Remove(dt5.Rows[rowindex]);
                  DataRow drCurrentRow5 = null;
                  drCurrentRow5 = dt5.NewRow();
