@@ -199,6 +199,12 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
     protected void btnSave_Click(object sender, EventArgs e)
     {
         lblMessage.Visible = true;
+        lblMessage.Text = "";
+
+        CheckAccessiblity(2);
+
+        if (lblMessage.Text != "")
+            return;
 
         try
         {           
@@ -569,6 +575,14 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
     protected void chkCheckAll_CheckedChanged(object sender, EventArgs e)
     {
         CheckBox chkCheckAll = (CheckBox)sender;
+
+        lblMessage.Text = "";
+        lblMessage.Visible = true;
+
+        CheckAccessiblity(2);
+
+        if (lblMessage.Text != "")
+            return;
         
         if (chkCheckAll.Checked == true)
         {
