@@ -17,6 +17,7 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
         if (!IsPostBack)
