@@ -77,10 +77,10 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
 			// This result is overwritten on the next line before it is read.
 			theGeneralDS = objMain.GetDataSet("select * from  dbo.tblSYnew400100 WHERE nClientId='" + anIDClient + "' AND uCompID='" + anIDAssessment + "' and " + FinYear + "");
 
-			// This query joins tblSY400100, not tblSYnew400100 as the first join did. Every later
+			// This query joins tblSYnew400100, as the first join did. Every later
 			// read of theGeneralDS uses this result, so its column names must match the ones used
 			// below.
-			theGeneralDS = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + anIDClient + "' AND CM.uCompID='" + anIDAssessment + "'  and " + FinYear + " ORDER BY sFinYear desc ");
+			theGeneralDS = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSYnew400100 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + anIDClient + "' AND CM.uCompID='" + anIDAssessment + "'  and " + FinYear + " ORDER BY sFinYear desc ");
 		}
 
 
@@ -164,10 +164,10 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
 
 
 		//for cf if statement start
-		if (dateFlag == false)
+		if (dateFlag == false && theGeneralDS.Tables[0].Rows.Count > 1)
 		{
-			// The prior-year context reads Rows[1] directly. This branch runs whenever dateFlag is
-			// false, so it throws if the prior year has no row in the database.
+			// The prior-year context reads Rows[1] directly. This branch runs only when dateFlag is
+			// false and the prior year has a row in the database.
 			theInstancedDocumentWritter.WriteStartElement("xbrli:context");
 			theInstancedDocumentWritter.WriteAttributeString("id", "D" + yearValuePre);
 			theInstancedDocumentWritter.WriteStartElement("xbrli:entity");
