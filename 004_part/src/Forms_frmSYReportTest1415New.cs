@@ -129,7 +129,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
         }
         startDatePre = resultDS.Tables[0].Rows[0]["DateOfStartofReportingPeriod"].ToString();
 
-        if (!IsIncorp)
+        if (!IsIncorp && resultDS.Tables[0].Rows.Count > 1)
         {
             {
                 objXmlTextWriter.WriteStartElement("xbrli:context");
