@@ -190,9 +190,8 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
 
         int intAllow = Convert.ToInt32(Permission.UserRights(Convert.ToInt32(Session["UserID"].ToString()), "Data Import from other Company", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString())));
 
-        // Unlike Page_Load, this only blocks a result of -1, so a result of 0 does not stop the
-        // import here.
-        if (intAllow == -1)
+        // Like Page_Load, a result of 0 blocks the import here, as does a result of -1.
+        if (intAllow == -1 || intAllow == 0)
         {
             Response.Redirect("~/forms/Mesage.aspx?MessageId=" + "NoRights");
             return;
@@ -209,10 +208,14 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                     if (chkImportList.Items[i].Selected)
                     {
                         // For 2010-2011 the table names use the "tblMCA" prefix and are sent as
-                        // one comma-separated list; with nothing checked the Substring below
-                        // throws.
+                        // one comma-separated list.
                         strTableName = strTableName + "tblMCA" + chkImportList.Items[i].Value.ToString() + ",";
                     }
+                }
+                if (strTableName.Length == 0)
+                {
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
+                    return;
                 }
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);
@@ -253,6 +256,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                         strTableName = strTableName + "tblsynew" + chkImportList.Items[i].Value.ToString() + ",";
                     }
                 }
+                if (strTableName.Length == 0)
+                {
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
+                    return;
+                }
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);
                 hstParameters.Add("FromConsolidated", ddlReportTypeFrom.SelectedItem.Value);
@@ -286,11 +294,15 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
         Response.Redirect(Request.Url.AbsoluteUri, true);
     }
     /// <summary>
-    /// Rebuilds the checklist to suit both report types: when both are at index 1 the Directors'
-    /// Report is offered; when either is at index 2 it is left out.
+    /// For years other than 2010-2011, rebuilds the checklist to suit both report types: when both
+    /// are at index 1 the Directors' Report is offered; when either is at index 2 it is left out.
     /// </summary>
     protected void ddlReportTypeTo_SelectedIndexChanged(object sender, EventArgs e)
     {
+        if (Session["FinYear"].ToString() == "2010-2011")
+        {
+            return;
+        }
         dt = new DataTable();
         dt.Columns.Add("Name", typeof(string));
         dt.Columns.Add("Value", typeof(string));
@@ -354,6 +366,10 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
     /// </summary>
     protected void ddlReportTypeFrom_SelectedIndexChanged(object sender, EventArgs e)
     {
+        if (Session["FinYear"].ToString() == "2010-2011")
+        {
+            return;
+        }
         dt = new DataTable();
         dt.Columns.Add("Name", typeof(string));
         dt.Columns.Add("Value", typeof(string));
