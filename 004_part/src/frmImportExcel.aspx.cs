@@ -55,6 +55,7 @@ public partial class Forms_frmImportExcel : System.Web.UI.Page
     {
         clsDBOperation objDB = new clsDBOperation();
         Hashtable hParam = new Hashtable();
+        bool failed = false;
         for (int i = 0; i < grdeGalvevia.Rows.Count; i++)
         {
             if (((CheckBox)grdeGalvevia.Rows[i].FindControl("chkOne")).Checked == true)
@@ -74,11 +75,15 @@ public partial class Forms_frmImportExcel : System.Web.UI.Page
                     }
                     catch 
                     {
+                        failed = true;
 
                     } 
                 } 
             }
         }
-        ScriptManager.RegisterStartupScript(this,typeof(UpdatePanel),"Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');",true);
+        if (failed)
+            ScriptManager.RegisterStartupScript(this,typeof(UpdatePanel),"Stop", "alert('Current Setting(s) could not be applied to one or more selected companies !');",true);
+        else
+            ScriptManager.RegisterStartupScript(this,typeof(UpdatePanel),"Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');",true);
     }
 }
