@@ -63,6 +63,12 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
                 hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
                 this.objOp.FillDropDownList(this.ddlForm, "spTuppleImport", System.Data.CommandType.StoredProcedure, hst, "DisplayNameNew", "TableName");
 
+                clsGeneralInfo generalinfo = new clsGeneralInfo();
+                // Source and destination year lists are filled before the grid is first loaded, so
+                // an initial FillGrid call reads a filled year list.
+                generalinfo.FillYearDDL(DDLDestYr, "b");
+                generalinfo.FillYearDDL(DDLYear, "b");
+
                 if (Request.QueryString["frmId"] != null)
                 {
                     sXml = Request.QueryString["frmId"].ToString();
@@ -84,12 +90,6 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
                     this.lnkBack2.Visible = true;
                     this.lnkBack2.CommandArgument = Request.QueryString["PfrmId"].ToString();
                 }
-
-                clsGeneralInfo generalinfo = new clsGeneralInfo();
-                // Source and destination year lists are filled after the grid is first loaded, so
-                // an initial FillGrid call reads the year list before it has been filled.
-                generalinfo.FillYearDDL(DDLDestYr, "b");
-                generalinfo.FillYearDDL(DDLYear, "b");
 
             }
         }
@@ -310,10 +310,17 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
             if (((CheckBox)(Grdtupple.Rows[i].FindControl("chkOne"))).Checked)
             {
                 string id = ((HiddenField)(Grdtupple.Rows[i].FindControl("HdnID"))).Value;
-                // Ids are joined with commas; with nothing checked IDS stays empty and the
-                // Substring below throws.
+                // Ids are joined with commas; with nothing checked IDS stays empty and nothing
+                // is sent.
                 IDS = IDS + id + ",";
             }
+        }
+
+        if (IDS == "")
+        {
+            tblMessage.Visible = true;
+            ltMessage.Text = "Data not Import !";
+            return;
         }
 
         hst.Clear();
