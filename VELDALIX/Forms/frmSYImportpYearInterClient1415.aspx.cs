@@ -54,6 +54,7 @@ public partial class Forms_frmSYImportpYearInterClient1415 : System.Web.UI.Page
     {
         clsDBOperation clsDB = new clsDBOperation();
         Hashtable hsttable = new Hashtable();
+        bool bFailed = false;
         for (int i = 0; grdeGalvevia.Rows.Count > i; i++)
         {
             if (((CheckBox)grdeGalvevia.Rows[i].FindControl("chkOne")).Checked)
@@ -73,11 +74,14 @@ public partial class Forms_frmSYImportpYearInterClient1415 : System.Web.UI.Page
                         clsDB.ExecuteNonQuery("spSYPyearImport1415", CommandType.StoredProcedure, hsttable);
                     }
                     catch
-                    { }
+                    { bFailed = true; }
                 }
             }
         }
-        ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');", true);
+        if (bFailed)
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) could not be applied to one or more selected companies !');", true);
+        else
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');", true);
     }
     #endregion
     #endregion
