@@ -155,8 +155,8 @@ public partial class Forms_frmSYNew400400_DirectorsSigningBoardReport : System.W
             strQuery = @"UPDATE tblSYNew400417 SET " +
                       "nMasterId={0}" +
                       ",DateOfSigningBoardReport ={1}" +
-                      " WHERE nId={2}";
-            DCDC.ExecuteCommand(strQuery, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"]);
+                      " WHERE nId={2} AND uCompId={3} AND nClientId={4}";
+            DCDC.ExecuteCommand(strQuery, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -219,8 +219,8 @@ public partial class Forms_frmSYNew400400_DirectorsSigningBoardReport : System.W
         int intPermission = objclsfrmGroupPermissions.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "400417", Convert.ToInt32(Session["ClientID"].ToString()), clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()) == false ? true : false, Session["finyear"].ToString());
         if (intPermission == 1)
         {
-            string strQuery = "Delete from tblSYNew400417 where nId={0}";
-            DCDC.ExecuteCommand(strQuery, Request.QueryString["RecordId"]);
+            string strQuery = "Delete from tblSYNew400417 where nId={0} AND uCompId={1} AND nClientId={2}";
+            DCDC.ExecuteCommand(strQuery, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
             Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString() + "");
         }
         else
