@@ -2938,12 +2938,19 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
     #endregion
 
     #region Kill Excel Process
-    public static void KillExcelProcess()
+    // the Excel process of this page's conversion; 0 where it cannot be known (no user32, as under Mono, where the call throws a TypeLoadException): then none is killed
+    private int m_nExcelPid;
+
+    [DllImport("user32.dll")]
+    private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
+    public void KillExcelProcess()
     {
         Process[] P = Process.GetProcessesByName("Excel");
         foreach (Process k in P)
         {
-            k.Kill();
+            if (k.Id == m_nExcelPid)
+                k.Kill();
         }
     }
     #endregion
@@ -2955,6 +2962,14 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
         if (txtfileValue.HasFile)
         {
             string sUploadfilename = txtfileValue.FileName;
+            string sUploadExt = Path.GetExtension(sUploadfilename).Replace(".", "").ToUpper();
+            if (Array.IndexOf(new string[] { "XLS", "XLSX", "XLSM", "DOC", "DOCX", "DOCM", "PDF", "HTML", "HTM" }, sUploadExt) == -1)
+            {
+                lblErrText.Text = "* Selected File is not Required Format";
+                tr1.Visible = false;
+                tr2.Visible = false;
+                return;
+            }
 
             m_strFileName = Server.MapPath("~") + "\\attachments\\" + txtfileValue.FileName;
             txtfileValue.SaveAs(m_strFileName);  // Save to attachment Folder
@@ -3140,6 +3155,8 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
     {
         Excel.ApplicationClass excel = new Excel.ApplicationClass();
         excel.DisplayAlerts = false;
+        try { GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out m_nExcelPid); }
+        catch (TypeLoadException) { }
         Excel.Workbook xlWorkbook = null;
 
         string filename = Path.GetDirectoryName(strFileName) + "\\" + strSheetRChartName + ".htm";
@@ -3323,5 +3340,9 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
         }
     }
     #endregion
-    protected static string m_strFileName = "";
+    protected string m_strFileName
+    {
+        get { return Session["m_strFileName"] == null ? "" : Session["m_strFileName"].ToString(); }
+        set { Session["m_strFileName"] = value; }
+    }
 }

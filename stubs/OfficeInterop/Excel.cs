@@ -20,6 +20,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         public bool DisplayAlerts { get; set; } = true;
         public bool Visible { get; set; }
+        // the window of EXCEL.EXE; none here (0)
+        public int Hwnd { get; set; }
         public Workbooks Workbooks { get; } = new Workbooks();
 
         public void Quit() { }
