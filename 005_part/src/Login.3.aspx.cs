@@ -21,9 +21,9 @@ public partial class Login : System.Web.UI.Page
             FillCompanyType();
 
             txtLoginId.Text = Request.Cookies["LEId"] != null ? Encryption.Decrypt(Request.Cookies["LEId"].Value) : "";
-            txtPassword.Attributes["value"] = Request.Cookies["LPass"] != null ? Encryption.Decrypt(Request.Cookies["LPass"].Value) : "";
+            string savedPassword = Request.Cookies["LPass"] != null ? Encryption.Decrypt(Request.Cookies["LPass"].Value) : "";
 
-            chkRememberMe.Checked = !string.IsNullOrWhiteSpace(txtLoginId.Text) && !string.IsNullOrWhiteSpace(txtPassword.Attributes["value"]);
+            chkRememberMe.Checked = !string.IsNullOrWhiteSpace(txtLoginId.Text) && !string.IsNullOrWhiteSpace(savedPassword);
 
             if (chkRememberMe.Checked)
             {
@@ -72,12 +72,16 @@ public partial class Login : System.Web.UI.Page
             clsIMS2SD.isSDWorkFlow = false;
         }
 
+        string enteredPassword = txtPassword.Text;
+        if (string.IsNullOrEmpty(enteredPassword) && chkRememberMe.Checked && Request.Cookies["LPass"] != null)
+            enteredPassword = Encryption.Decrypt(Request.Cookies["LPass"].Value);
+
         string loginId = SqlText(txtLoginId.Text);
-        string password = SqlText(txtPassword.Text);
+        string password = SqlText(enteredPassword);
 
         if (clsIMS2SD.isSDWorkFlow)
         {
-            if (CheckRecordExists(txtLoginId.Text, txtPassword.Text) == true)
+            if (CheckRecordExists(txtLoginId.Text, enteredPassword) == true)
                 sSql = "SELECT LEV.Role_Code,LEV.LoginId,LEV.Password,LEV.User_Name,LEV.Profile_Available,LMV.Location_Code FROM SD_Login_Entry_V1 LEV Left Outer Join  Adm_M_Role R On LEV.Role_Code = R.Role_Code JOIN Adm_M_Login_Master LMV ON clsIMS2.EncryptString(LMV.Login_Id)=clsIMS2.EncryptString('" + loginId + "') WHERE UPPER(clsIMS2.EncryptString(LEV.LoginId))=UPPER(clsIMS2.EncryptString('" + loginId + "')) AND UPPER(clsIMS2.EncryptString(LEV.Password))=UPPER(clsIMS2.EncryptString('" + password + "')) GROUP BY LEV.Role_Code,LEV.LoginId,LEV.Password,LEV.User_Name,LEV.Profile_Available,LMV.Location_Code,LEV.Role_Type;";
             else
                 sSql = "SELECT Role_Code,LoginId,Password,User_Name,Profile_Available,Location_Code FROM SD_Login_Entry_V WHERE UPPER(clsIMS2.EncryptString(LoginId))=UPPER(clsIMS2.EncryptString('" + loginId + "')) AND UPPER(clsIMS2.EncryptString(Password))=UPPER(clsIMS2.EncryptString('" + password + "'))";
@@ -102,7 +106,7 @@ public partial class Login : System.Web.UI.Page
                 if (dt.Rows.Count > 1 && Session["LocationCode"].ToString() == "" && string.IsNullOrWhiteSpace(Session["LocationCode"].ToString()))
                 {
                     Encryption.SetCookie("LEId", txtLoginId.Text);
-                    Encryption.SetCookie("LPass", txtPassword.Text);
+                    Encryption.SetCookie("LPass", enteredPassword);
                     Response.Redirect("LocationSelection.aspx", false);
                     break;
                 }
