@@ -484,10 +484,11 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
                 }
                 else
                 {
+                    int nWait = 0;
                     do
                     {
-
-                    } while (GetDatabaseProcess() == true);
+                        Thread.Sleep(1000);
+                    } while (GetDatabaseProcess() == true && ++nWait < 300);
                 }
             }
             else
