@@ -95,9 +95,9 @@ public partial class MasterPage : System.Web.UI.MasterPage
                 {
 
 
-                    if (Session["XBRLStatus"] == "HL")
+                    if (Convert.ToString(Session["XBRLStatus"]) == "HL")
                     {
-                        if (Session["XBRLLoginID"] == Session["LoginID"])
+                        if (Convert.ToString(Session["XBRLLoginID"]) == Convert.ToString(Session["LoginID"]))
                         {
                             WL1.Visible = false;
 
@@ -126,9 +126,9 @@ public partial class MasterPage : System.Web.UI.MasterPage
                         }
                     }
 
-                    else if (Session["XBRLStatus"] == "HU")
+                    else if (Convert.ToString(Session["XBRLStatus"]) == "HU")
                     {
-                        if (Session["XBRLLoginID"] == Convert.ToString(Session["LoginID"]))
+                        if (Convert.ToString(Session["XBRLLoginID"]) == Convert.ToString(Session["LoginID"]))
                         {
                             WL1.Visible = true;
                             if (btnCancel1.Text == "Unlock")
@@ -162,10 +162,10 @@ public partial class MasterPage : System.Web.UI.MasterPage
                         WL1.Visible = false;
                     }
 
-                    if (Session["XBRLStatus"].ToString() != "HM")
+                    if (Session["XBRLStatus"].ToString() != "HM" && Convert.ToString(Session["XBRLLoginID"]) == Convert.ToString(Session["LoginID"]))
                     {
                         String strUpdateXBRLStatus = Session["XBRLStatus"].ToString();
-                        UpdateStatus(strUpdateXBRLStatus);
+                        UpdateStatus(strUpdateXBRLStatus, strChkSession);
                     }
                 }
                 //End Of Updation
@@ -182,6 +182,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
     private void ShowMenu()
     {
         DataSet dsAppMenu;
+        if (Session["RoleId"] == null) return;
         if (Session["RoleId"].ToString() == "1")
         {
             dsAppMenu = objClsUsr1.SelectAppMenuNameCom();
@@ -207,7 +208,8 @@ public partial class MasterPage : System.Web.UI.MasterPage
                     lblMessageLock.Text = "";
                     WL1.Visible = true;
                     WL.Visible = false;
-                    Response.Redirect("Lockpage.aspx");
+                    Response.Redirect("Lockpage.aspx", false);
+                    Context.ApplicationInstance.CompleteRequest();
                 }
             }
             else if (Session["XBRLStatus"] == "HU")
@@ -239,7 +241,8 @@ public partial class MasterPage : System.Web.UI.MasterPage
                     Session["XBRLStatus"] = "HL";
                     WL.Visible = true;
                     WL1.Visible = false;
-                    Response.Redirect("Lockpage.aspx");
+                    Response.Redirect("Lockpage.aspx", false);
+                    Context.ApplicationInstance.CompleteRequest();
                 }
                 if (Session["XBRLLoginID"].ToString() == "")
                 { WL.Visible = false; WL1.Visible = true; }
