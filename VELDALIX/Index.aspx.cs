@@ -106,7 +106,10 @@ public partial class Index : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
 
             Session["LoginHistoryId"] = nLoginHistoryID;
         }
-        catch { }
+        catch
+        {
+            passValue = "invalid";
+        }
     }
     #endregion
 
