@@ -53,10 +53,8 @@ public partial class login : System.Web.UI.Page
                 HttpCookie aCookie = Request.Cookies["UserSettings"];
                 txtCompanyId.Text = Server.HtmlEncode(Convert.ToString(aCookie.Values["CompKeyA"]));
                 txtLoginId.Text = Server.HtmlEncode(Convert.ToString(aCookie.Values["UserNameA"]));
-                txtPassword.Attributes.Add("value", Server.HtmlEncode(Convert.ToString(aCookie.Values["PasswordA"])));
                 chkBxSign.Visible = true;
                 chkBxSign.Checked = Convert.ToBoolean(aCookie.Values["CheckSignIn"]);
-                FormsAuthentication.SetAuthCookie(txtLoginId.ClientID, chkBxSign.Checked);
 
             }
         }
@@ -90,7 +88,7 @@ public partial class login : System.Web.UI.Page
         {
             myCookie.Values["CompKeyA"] = txtCompanyId.Text.Trim();
             myCookie.Values["UserNameA"] = txtLoginId.Text.Trim();
-            myCookie.Values["PasswordA"] = txtPassword.Text.Trim();
+            myCookie.Values.Remove("PasswordA");
             myCookie.Values["CheckSignIn"] = chkBxSign.Checked.ToString();
         }
         else myCookie.Values["CheckSignIn"] = chkBxSign.Checked.ToString();
@@ -183,6 +181,7 @@ public partial class login : System.Web.UI.Page
         if (CaptchaControl1.UserValidated == false)
         {
             lblmessage.Text = "You entered a wrong code.";
+            return;
         }
 
         FormsAuthentication.Authenticate(txtLoginId.Text, txtPassword.Text);
