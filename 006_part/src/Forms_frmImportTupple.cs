@@ -34,6 +34,11 @@ public class Forms_frmImportTupple : System.Web.UI.Page, System.Web.SessionState
    hst.Add("sCYear", Session["FinYear"].ToString());
    hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
    objOp.FillDropDownList(ddlForm, "spTuppleImport", System.Data.CommandType.StoredProcedure, hst, "DisplayNameNew", "TableName");
+   clsGeneralInfo objGenInfo = new clsGeneralInfo();
+   // Both year lists are filled before FillGrid runs on first load, so that first grid uses
+   // DDLYear's filled value.
+   objGenInfo.FillYearDDL(DDLDestYr, "b");
+   objGenInfo.FillYearDDL(DDLYear, "b");
    if (Request.QueryString["frmId"] != null) {
     sXml = Request.QueryString["frmId"].ToString();
     // The query-string id is prefixed with "tblMCA" to match the table-name values in the list; if
@@ -50,11 +55,6 @@ public class Forms_frmImportTupple : System.Web.UI.Page, System.Web.SessionState
     // later postback.
     lnkBack2.CommandArgument = Request.QueryString["PfrmId"].ToString();
    }
-   clsGeneralInfo objGenInfo = new clsGeneralInfo();
-   // Both year lists are filled after FillGrid has already run on first load, so that first grid
-   // uses DDLYear's value before the list is filled.
-   objGenInfo.FillYearDDL(DDLDestYr, "b");
-   objGenInfo.FillYearDDL(DDLYear, "b");
   }
  }
  protected void ddlForm_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -186,6 +186,11 @@ public class Forms_frmImportTupple : System.Web.UI.Page, System.Web.SessionState
     IDS = IDS + getid + ",";
    }
   }
+  if (IDS == "") {
+   tblMessage.Visible = true;
+   ltMessage.Text = "Data not Import !";
+   return;
+  }
   hst.Clear();
   hst.Add("Action", "DATASAVED");
   hst.Add("uCompID", Session["CompID"].ToString());
@@ -194,8 +199,8 @@ public class Forms_frmImportTupple : System.Web.UI.Page, System.Web.SessionState
   hst.Add("TableName", ddlForm.SelectedValue);
   hst.Add("DescsFinYear", DDLDestYr.SelectedValue.ToString());
   hst.Add("uInsertBy", Session["UserId"].ToString());
-  // The trailing comma is dropped before sending. With no row ticked IDS is empty, and Substring
-  // with length -1 throws.
+  // The trailing comma is dropped before sending. With no row ticked the method has already
+  // returned above.
   hst.Add("nId", IDS.Substring(0, IDS.Length - 1));
   ds = objOp.GetDataSet("spTuppleImport", System.Data.CommandType.StoredProcedure, hst);
   // The procedure's first row must hold a "comp" column; only the text "true", in any case, counts
