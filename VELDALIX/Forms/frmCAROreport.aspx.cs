@@ -264,11 +264,11 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
             {
                 if (rdbSelectedCompany.Checked)
                 {
-                    sSQL = "Update tblCAROSuggestionMaster SET Answers='" + checkstring(txtsuggestionval) + "',  IsForAll=0 WHERE SuggestionnID='" + checkstring(hfdSuggestionId.Value) + "' ";
+                    sSQL = "Update tblCAROSuggestionMaster SET Answers='" + checkstring(txtsuggestionval) + "',  IsForAll=0 WHERE SuggestionnID='" + checkstring(hfdSuggestionId.Value) + "' AND (IsDefault=1 OR uCompId='" + checkstring(uCompID) + "') ";
                 }
                 else
                 {
-                    sSQL = "Update tblCAROSuggestionMaster SET Answers='" + checkstring(txtsuggestionval) + "' ,  IsForAll=1 WHERE SuggestionnID='" + checkstring(hfdSuggestionId.Value) + "' ";
+                    sSQL = "Update tblCAROSuggestionMaster SET Answers='" + checkstring(txtsuggestionval) + "' ,  IsForAll=1 WHERE SuggestionnID='" + checkstring(hfdSuggestionId.Value) + "' AND (IsDefault=1 OR uCompId='" + checkstring(uCompID) + "') ";
                 }
 
             }
@@ -482,7 +482,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
                 }
                 else
                 {
-                    str = "UPDATE [tblCAROAnnexure7a] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [Authority]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [Amount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' ";
+                    str = "UPDATE [tblCAROAnnexure7a] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [Authority]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [Amount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' AND ucompid='" + checkstring(uCompID) + "' AND nclientid='" + checkstring(nClientId) + "' AND sfinyear='" + checkstring(sFinYear) + "' AND nisconsolidate='" + checkstring(nIsconsolidate) + "' ";
 
                 }
                 hst = new Hashtable();
