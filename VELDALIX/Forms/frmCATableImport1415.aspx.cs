@@ -51,7 +51,6 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
                 // dropdown values. If no item matches, IndexOf returns -1 and the list is left
                 // with nothing selected.
                 ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
-                FillGrid();
             }
             if (Request.QueryString["PfrmId"] != null)
             {
@@ -63,6 +62,10 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
             // the import handler reads the same items after a postback.
             objGen.FillYearDDL(DDLDestYr, "b");
             objGen.FillYearDDL(DDLYear, "b");
+            if (Request.QueryString["frmId"] != null)
+            {
+                FillGrid();
+            }
         }
     }
 
