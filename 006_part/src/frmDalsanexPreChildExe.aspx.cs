@@ -62,7 +62,7 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
         string strValue = string.Empty;
         int p; int p1; int p2;
         // Only the topmost checked node on each path is collected: a checked node's descendants
-        // are skipped, and only three levels are read, so deeper nodes are never saved.
+        // are skipped, and levels below the third are read by GetTopCheckedValues.
         for (p = 0; p < treeview1.Nodes.Count; p++)
         {
             if (treeview1.Nodes[p].Checked == true)
@@ -86,6 +86,10 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
                             {
                                 strValue += treeview1.Nodes[p].ChildNodes[p1].ChildNodes[p2].Value.Trim() + "@";
                             }
+                            else
+                            {
+                                strValue += GetTopCheckedValues(treeview1.Nodes[p].ChildNodes[p1].ChildNodes[p2].ChildNodes);
+                            }
                         }
                     }
                 }
@@ -106,6 +110,18 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
             ObjClsPre.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), Value, 1, Convert.ToInt16(Session["Userid"].ToString()));
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Parent-child Exempted Detail Save successfully !');", true);
         }
+    }
+    private string GetTopCheckedValues(TreeNodeCollection nodes)
+    {
+        string result = string.Empty;
+        foreach (TreeNode node in nodes)
+        {
+            if (node.Checked)
+                result += node.Value.Trim() + "@";
+            else
+                result += GetTopCheckedValues(node.ChildNodes);
+        }
+        return result;
     }
     private void BindTree()
     {
