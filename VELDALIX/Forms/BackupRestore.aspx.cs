@@ -312,6 +312,10 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
             catch (Exception ex)
             {
                 InserQuery = ex.Message.ToString();             
+                strwr.Close();
+                System.IO.File.Delete(FilePathName);
+                ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Script generation failed');", true);
+                return;
             }
         }
 
@@ -443,7 +447,9 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
 
         System.IO.FileInfo fileInfo = new System.IO.FileInfo(hfRestoreFile.Value);
 
-        string script = fileInfo.OpenText().ReadToEnd();
+        string script;
+        using (StreamReader sr = fileInfo.OpenText())
+            script = sr.ReadToEnd();
         DCDC.ExecuteCommand(script);
         File.Delete(hfNewFileName.Value);
         GC.Collect();
