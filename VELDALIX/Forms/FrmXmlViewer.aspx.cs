@@ -101,7 +101,7 @@ public partial class Forms_FrmXmlViewer : System.Web.UI.Page
                 {
                     sTagName = nodeReader.LocalName;
 
-                    if (nodeReader.AttributeCount > 1)
+                    if (nodeReader.AttributeCount > 0)
                     {
 
                         for (int j = 1; j <= nodeReader.AttributeCount; j++)
