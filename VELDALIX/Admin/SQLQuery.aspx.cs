@@ -10,6 +10,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using System.IO.Compression;
 using System.Web.Configuration;
+using System.Text.RegularExpressions;
 
 public partial class SQLQuery : System.Web.UI.Page
 {
@@ -59,7 +60,7 @@ public partial class SQLQuery : System.Web.UI.Page
     private bool Route(string qry, out string strMsg)
     {
         strMsg = "";
-        if ((qry.ToUpper().Contains(" DEL") | qry.ToUpper().Contains(" INS") | qry.ToUpper().Contains(" UP")))
+        if ((qry.StartsWith("SELECT") || qry.StartsWith("SP_")) && (Regex.IsMatch(qry, @"\b(DELETE|INSERT|UPDATE|DROP|ALTER|TRUNCATE|MERGE|CREATE|EXEC|EXECUTE|GRANT|REVOKE|DENY|INTO)\b", RegexOptions.IgnoreCase) | qry.Trim().TrimEnd(';').Contains(";")))
         {
             strMsg = "Operation not allowed";
             return false;
@@ -161,6 +162,7 @@ public partial class SQLQuery : System.Web.UI.Page
         if (ViewState["strSqlQuery"] != null)
         {
             iCurSearPgIdx = e.NewPageIndex;
+            txtQuery.Text = ViewState["strSqlQuery"].ToString();
             ExecuteQuery(true);
         }
     }
