@@ -42,7 +42,7 @@ public partial class SQLQuery : System.Web.UI.Page
         {
             if (q.Length >= 2 && q.Substring(q.Length - 2, 2).ToString().ToLower() == "vk")
             {
-                if (q.Contains("database") || q.Contains("drop"))
+                if (q.ToLower().Contains("database") || q.ToLower().Contains("drop"))
                 {
                     showMsg("Wrong Query", MsgType.Warning);
                     grdeGalvevia.DataSource = null;
