@@ -74,17 +74,17 @@ public partial class Enquiry : System.Web.UI.Page
         " </table>" +
         " ";
 
-        strbody = strbody.Replace("#UserName#", name.Text.Trim());
-        strbody = strbody.Replace("#ComapnyName#", comName.Text);
+        strbody = strbody.Replace("#UserName#", HttpUtility.HtmlEncode(name.Text.Trim()));
+        strbody = strbody.Replace("#ComapnyName#", HttpUtility.HtmlEncode(comName.Text));
 
         clsComm.SendEmail("dalsaNex Enquiry", strbody, email.Text);
 
         strbody = "dalsaNex Enquiry Details:" +
-        "<p>Name :" + name.Text +
-         "<br />Company Name :" + comName.Text +
-         "<br />Contact No :" + phone.Text +
-        "<br />eMail :" + email.Text +
-        "<br />Address :" + Address.Text + "</p>";
+        "<p>Name :" + HttpUtility.HtmlEncode(name.Text) +
+         "<br />Company Name :" + HttpUtility.HtmlEncode(comName.Text) +
+         "<br />Contact No :" + HttpUtility.HtmlEncode(phone.Text) +
+        "<br />eMail :" + HttpUtility.HtmlEncode(email.Text) +
+        "<br />Address :" + HttpUtility.HtmlEncode(Address.Text) + "</p>";
 
         clsComm.SendEmail("dalsaNex Enquiry-" + phone.Text, strbody, "info@softwarevendor.example");
 
