@@ -221,12 +221,13 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
                 {
                     this.ltMessage.Text = "First Name not found in MCA records; Please fill it manually";
                 }             
+                continue;
             }
             this.txtFirstName.Text = singleNode["firstName"].InnerText;
             this.txtMiddleName.Text = singleNode["middleName"].InnerText;
             this.txtLastName.Text = singleNode["familyName"].InnerText;
             // Only the first ten characters of the returned date are kept, so any time part after
-            // the date is dropped before conversion; no date (no match) leaves the box empty.
+            // the date is dropped before conversion; an empty date leaves the box empty.
             string strDOb=singleNode["dateOfBirth"].InnerText;
             this.TextBox1.Text = strDOb == "" ? "" : Convert.ToDateTime(strDOb.Substring(0, 10)).ToString("dd/MMM/yyyy");
             this.txtPAN.Text = singleNode["pan"].InnerText;
