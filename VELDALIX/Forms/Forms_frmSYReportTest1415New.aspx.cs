@@ -228,10 +228,10 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
             }
 
             // In the first year, startDatePre stays at the current period's start, so I2010
-            // becomes the day before the current period. Otherwise it is replaced below by the
-            // previous period's start.
+            // becomes the day before the current period. Otherwise, when a previous-year row
+            // exists, it is replaced below by the previous period's start.
             startDatePre = ds.Tables[0].Rows[0]["DateOfStartofReportingPeriod"].ToString();
-            if (IsFirstYear != true)
+            if (IsFirstYear != true && ds.Tables[0].Rows.Count > 1)
             {
 
                 writer.WriteStartElement("xbrli:context");
@@ -244,8 +244,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
                 writer.WriteEndElement();
                 writer.WriteStartElement("xbrli:period");
 
-                // Row 1 is read without checking Rows.Count, so a year other than the first needs
-                // a stored previous-year row.
+                // Row 1 is the stored previous-year row; this block runs only when it exists.
                 writer.WriteElementString("xbrli:startDate", XmlDate(ds.Tables[0].Rows[1]["DateOfStartofReportingPeriod"].ToString()));
                 writer.WriteElementString("xbrli:endDate", XmlDate(ds.Tables[0].Rows[1]["DateOfEndofReportingPeriod"].ToString()));
                 writer.WriteEndElement();
