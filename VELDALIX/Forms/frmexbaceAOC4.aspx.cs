@@ -23,6 +23,7 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
             // A script opens the login page in the parent window, so when this page sits inside a
             // frame the whole frameset is replaced rather than just this frame.
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
         else if (Session["ClientId"] == null)
