@@ -26,7 +26,6 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
     {
         try
         {
-            if (!Page.IsPostBack) loadData();
             this.Title = "";
             if (Session["contactid"] == null)
             { if (Session["AuditManagerlogin"] == null) Response.Redirect("login.aspx"); }
@@ -39,6 +38,7 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
                     btnReset.Visible = false;
                 }
             }
+            if (!Page.IsPostBack) loadData();
 
         }
         catch (System.Threading.ThreadAbortException) { }
@@ -90,6 +90,16 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
             }
             else if (Request.QueryString["task"] == "new")
             {
+                if (Session["din"] != null)
+                {
+                    txtDIN.Text = Session["din"].ToString();
+                    txtFirstName.Text = Convert.ToString(Session["firstname"]);
+                    txtMiddleName.Text = Convert.ToString(Session["middlename"]);
+                    txtLastName.Text = Convert.ToString(Session["lastname"]);
+                    TextBox1.Text = Convert.ToString(Session["dob"]);
+                    txtPAN.Text = Convert.ToString(Session["pan"]);
+                    Session.Remove("din");
+                }
 
 
                 btnSave.Enabled = true;
@@ -227,10 +237,12 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
         {
             if (getValid())
             {
+                bool saved = true;
                 if (Request.QueryString["task"] == "new")
                 {
                     dmsDirector = new DMSDirectors();
-                    if (DirectorDetail())
+                    saved = DirectorDetail();
+                    if (saved)
                     {
                         StringBuilder strB = new StringBuilder();
                         strB.Append(br + "Created\n");
@@ -250,7 +262,8 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
                 if (Request.QueryString["task"] == "update")
                 {
                     dmsDirector = Functions.GetDirectorDetail(Convert.ToInt64(Request.QueryString["directorid"]), false);
-                    if (DirectorDetail())
+                    saved = DirectorDetail();
+                    if (saved)
                     {
                         StringBuilder strB = new StringBuilder();
                         strB.Append(br + "Updated\n");
@@ -268,7 +281,7 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
                     }
                 }
 
-                Server.Transfer("DirectorSearch.aspx");
+                if (saved) Server.Transfer("DirectorSearch.aspx");
             }
         }
         catch (System.Threading.ThreadAbortException) { }
