@@ -117,6 +117,7 @@ public class Forms_frmImportRocDirector : System.Web.UI.Page
     protected void btnImport_Click(object sender, EventArgs e)
     {
         bool isImported = false;
+        bool isMissing = false;
 
         foreach (RepeaterItem item in rptOscarNominees.Items)
         {
@@ -132,7 +133,11 @@ public class Forms_frmImportRocDirector : System.Web.UI.Page
                 string dob = ((Label)item.FindControl("lblDOB")).Text.ToString();
 
                 // Rows missing a required field, or whose DIN already exists for this financial
-                // year, are skipped without any message.
+                // year, are skipped.
+                if (qualification == "" || designation == "" || firstName == "" || din == "" || dob == "")
+                {
+                    isMissing = true;
+                }
                 if (qualification != "" && designation != "" && firstName != "" && din != "" && dob != "" && !BLLDM.CheckExist(din, Session["FinYear"].ToString()))
                 {
                     isImported = true;
@@ -167,8 +172,13 @@ public class Forms_frmImportRocDirector : System.Web.UI.Page
             Response.Redirect("DirectorMaster.aspx?Action=" + new Decode().QueryStringEncode("Import"), true);
             return;
         }
-        // This redirect is reached whenever nothing was inserted, even when rows were skipped for
-        // missing fields rather than an existing DIN.
+        if (isMissing)
+        {
+            trMessage.Visible = true;
+            ltMessage.Text = "Data Not Import ! Because Required Field Is Missing ";
+            return;
+        }
+        // This redirect is reached when nothing was inserted and no selected row lacked a field.
         Response.Redirect("frmImportRocDirector.aspx?Action=Exist", true);
     }
 
