@@ -20,8 +20,8 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
     {
 
         // With no company in session, a script is written that opens the login page in the parent
-        // frame, and then the method returns. The rest of the page lifecycle still runs, so click
-        // handlers that read Session can still be reached.
+        // frame, and then the response is ended, so no click handler that reads Session is
+        // reached.
         if (Session["CompID"] == null)
         {
 
@@ -29,7 +29,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
             Response.Write("window.open('../default.aspx?_action=_session_false','_parent')");
             Response.Write("</script>");
 
-
+            Response.End();
             return;
         }
 
@@ -89,6 +89,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
 
             ct.SetSimpleColumn(new Phrase(objRes[i].Value + "  ", fontType), 0f, 0f, 100, 8.5f, 6f, Element.ALIGN_LEFT);
             ct.SetLeading(8.0f, 0.0f);
+            ct.Go();
             // The font is reassigned inside the loop, so the first item uses 8pt and every later
             // item uses 6pt.
             fontType = new Font(Font.FontFamily.HELVETICA, 6);
@@ -97,6 +98,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
         }
 
         ct.SetSimpleColumn(new Phrase("1", fontType), 0f, 0f, 100, 11.7f, 10, Element.ALIGN_TOP);
+        ct.Go();
 
 
         //-------- FOR Financial Year-------
@@ -104,33 +106,52 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
         // Indexes 0 to 4 are read, so the year data must hold at least five entries or this throws
         // ArgumentOutOfRangeException.
         ct.SetSimpleColumn(new Phrase(objRes[0].Value + "  ", fontType), 0f, 0f, 100, 28f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[1].Value + "  ", fontType), 0f, 0f, 15, 33f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[2].Value + "  ", fontType), 0f, 0f, 30, 33f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[3].Value + "  ", fontType), 0f, 0f, 15, 38f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[4].Value + "  ", fontType), 0f, 0f, 30, 38f, 10, Element.ALIGN_LEFT);
+        ct.Go();
 
 
         //---------TO UPDATE FORM TYPE--------
         fontType = new Font(Font.FontFamily.HELVETICA, 10);
         ct.SetSimpleColumn(new Phrase("8", fontType), 50f, 0f, 100, 46.3f, 10, Element.ALIGN_TOP);
+        ct.Go();
 
 
         //-------Details of the Company--------
         objRes = ObjReport.GetCompanyData(0);
         // Indexes 0 to 13 are read, so the company data must hold at least fourteen entries.
         ct.SetSimpleColumn(new Phrase(objRes[0].Value + "  ", fontType), 0f, 0f, 100, 61f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[1].Value + "  ", fontType), 0f, 0f, 100, 66, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[2].Value + "  ", fontType), 0f, 0f, 12, 70.5f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[3].Value + "  ", fontType), 0f, 0f, 30, 70.5f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[4].Value + "  ", fontType), 0f, 0f, 12, 75, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[5].Value + "  ", fontType), 0f, 0f, 35, 75, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[6].Value + "  ", fontType), 0f, 0f, 12, 80.3f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[7].Value + "  ", fontType), 0f, 0f, 25, 80.3f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[8].Value + "  ", fontType), 0f, 0f, 100, 92.7f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[9].Value + "  ", fontType), 0f, 0f, 40, 92.7f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[10].Value + "  ", fontType), 0f, 0f, 15, 97.7f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[11].Value + "  ", fontType), 0f, 0f, 30, 97.7f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[12].Value + "  ", fontType), 0f, 0f, 12, 102.7f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[13].Value + "  ", fontType), 0f, 0f, 30, 102.7f, 10, Element.ALIGN_LEFT);
 
 
@@ -154,22 +175,28 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
         //--- DATE & ROLE OF PRESENT AUDITOR ----
         fontType = new Font(Font.FontFamily.HELVETICA, 10);
         ct.SetSimpleColumn(new Phrase(objRes[0].Value + "  ", fontType), 0f, 0f, 70, 114.5f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[1].Value + "  ", fontType), 0f, 0f, 10, 114.5f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[2].Value + "  ", fontType), 0f, 0f, 25, 114.5f, 10, Element.ALIGN_LEFT);
+        ct.Go();
 
         //--- DATE ON WHICH FINANCIAL STATAMENTS ARE APPROVED ---
         ct.SetSimpleColumn(new Phrase(objRes[3].Value + "  ", fontType), 0f, 0f, 50, 127.3f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         //------ DATE GIVEN BY OUR FIRM ---------
         ct.SetSimpleColumn(new Phrase(objRes[4].Value + "  ", fontType), 0f, 0f, 50, 156f, 10, Element.ALIGN_LEFT);
+        ct.Go();
 
 
 
 
         ct.SetSimpleColumn(new Phrase("2", fontType), 0f, 0f, 100, 132.8f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("3", fontType), 0f, 0f, 100, 141.6f, 10, Element.ALIGN_TOP);
+        ct.Go();
 
-        // Each item gets its own ColumnText over page 1, so these draws do not disturb the column
-        // pending on ct.
+        // Each item gets its own ColumnText over page 1, so these draws do not disturb ct.
         objRes = ObjReport.GetReportRawDataFor23AC_2and3and4();
         for (int i = 0; i < objRes.Count; i++)
         {
@@ -188,16 +215,24 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
         // objRes still holds the list loaded above, so indexes 0 to 3 come from it and it must
         // have at least four entries.
         ct.SetSimpleColumn(new Phrase(objRes[0].Value + "  ", fontType), 0f, 0f, 50, 182f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[1].Value + "  ", fontType), 0f, 0f, 30, 187.1f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[2].Value + "  ", fontType), 0f, 0f, 12, 192f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[3].Value + "  ", fontType), 0f, 0f, 22, 192f, 10, Element.ALIGN_LEFT);
+        ct.Go();
 
 
 
         ct.SetSimpleColumn(new Phrase("6", fontType), 0f, 0f, 100, 173.7f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("7", fontType), 0f, 0f, 100, 179.4f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("8", fontType), 0f, 0f, 100, 184.7f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("9", fontType), 0f, 0f, 100, 190f, 10, Element.ALIGN_TOP);
+        ct.Go();
 
 
         // Indexes 0 to 4 are read next, so five entries are required.
@@ -206,10 +241,15 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
         //---------- DETAILS OF AUDITOR -----------
         fontType = new Font(Font.FontFamily.HELVETICA, 10);
         ct.SetSimpleColumn(new Phrase(objRes[0].Value + "  ", fontType), 0f, 0f, 100, 197.5f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[1].Value + "  ", fontType), 0f, 0f, 100, 202.9f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[2].Value + "  ", fontType), 0f, 0f, 100, 208.5f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[3].Value + "  ", fontType), 0f, 0f, 100, 224.3f, 10, Element.ALIGN_LEFT);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase(objRes[4].Value + "  ", fontType), 0f, 0f, 100, 230.1f, 10, Element.ALIGN_LEFT);
+        ct.Go();
 
 
 
@@ -217,16 +257,26 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
 
         //------SOLVENCY CERTIFICATE ------
         ct.SetSimpleColumn(new Phrase("12", fontType), 0f, 0f, 100, 212.6f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("13", fontType), 0f, 0f, 100, 218.2f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("14", fontType), 0f, 0f, 100, 223.6f, 10, Element.ALIGN_TOP);
+        ct.Go();
         //--------ATTACHMENT WITH THIS FORM -------
         ct.SetSimpleColumn(new Phrase("15(i)", fontType), 0f, 0f, 100, 236f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("15(ii)", fontType), 0f, 0f, 100, 242, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("15(iii)", fontType), 0f, 0f, 100, 247, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("15(iv)", fontType), 0f, 0f, 100, 253.6f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("16(i)", fontType), 0f, 0f, 100, 262.2f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("16(ii)", fontType), 0f, 0f, 100, 267.2f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("16(iii)", fontType), 0f, 0f, 100, 272.3f, 10, Element.ALIGN_TOP);
+        ct.Go();
         ct.SetSimpleColumn(new Phrase("16(iv)", fontType), 0f, 0f, 100, 277.3f, 10, Element.ALIGN_TOP);
 
 
