@@ -303,7 +303,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
             TagPrint("usr:UserType", "", ref xW, true);
             xW.WriteEndElement();
             xW.WriteStartElement("sig:SignatureDetails");
-            xW.WriteAttributeString("xmlns:sig", "http://www.mit.gov.in/eGov/BackOffice/schema/SRNDetails");
+            xW.WriteAttributeString("xmlns:sig", "http://www.mit.gov.in/eGov/BackOffice/schema/SignatureDetails");
             TagPrint("sig:SerialNo", "", ref xW, true);
             TagPrint("sig:SourceCA", "", ref xW, true);
             xW.WriteEndElement();
@@ -473,7 +473,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
             TagPrint("srn:SRN", "", ref xW, true);
             TagPrint("srn:BusinessDate", "", ref xW, true);
             xW.WriteEndElement();
-            xW.WriteStartElement("usr:done");
+            xW.WriteStartElement("usr:UserDetails");
             xW.WriteAttributeString("xmlns:usr", "http://www.mit.gov.in/eGov/BackOffice/schema/UserDetails");
             TagPrint("usr:UserType", "", ref xW, true);
             xW.WriteEndElement();
