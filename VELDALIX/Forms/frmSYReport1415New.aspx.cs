@@ -70,7 +70,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             hst.Add("uCompID", Session["CompID"].ToString());
                             hst.Add("nClientId", Session["ClientId"].ToString());
                             hst.Add("sFinYear", dsData.Tables[0].Rows[0]["sFinYear"].ToString());
-                            hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
+                            hst.Add("nIsConsolidate", IsConsolidate);
                             hst.Add("FormId", FormName);
                             hst.Add("TagId", dsT.Tables[0].Rows[i]["nID"].ToString());
 
@@ -195,7 +195,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             hst.Add("uCompID", Session["CompID"].ToString());
                             hst.Add("nClientId", Session["ClientId"].ToString());
                             hst.Add("sFinYear", dsData.Tables[0].Rows[0]["sFinYear"].ToString());
-                            hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
+                            hst.Add("nIsConsolidate", IsConsolidate);
                             hst.Add("FormId", FormName);
                             hst.Add("TagId", dsT.Tables[0].Rows[i]["nID"].ToString());
 
@@ -221,7 +221,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             hst.Add("uCompID", Session["CompID"].ToString());
                             hst.Add("nClientId", Session["ClientId"].ToString());
                             hst.Add("sFinYear", dsData.Tables[0].Rows[1]["sFinYear"].ToString());
-                            hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
+                            hst.Add("nIsConsolidate", IsConsolidate);
                             hst.Add("FormId", FormName);
                             hst.Add("TagId", dsT.Tables[0].Rows[i]["nID"].ToString());
 
