@@ -205,6 +205,8 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            this.trError.Visible = true;
+            this.lblMessage.Text = "The report could not be generated. Please try again.";
         }
     }
 
@@ -326,6 +328,8 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            this.trError.Visible = true;
+            this.lblMessage.Text = "The form could not be saved. Please try again.";
         }
     }
 
@@ -386,9 +390,9 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
                 using (var streamReader = new StreamReader(httpResponseDIR.GetResponseStream()))
                 {
                     var DsDIR = dsdata("USP_GET_USER_DIR54", new string[] { "UserId," + Session["EncryptedUserName"].ToString() });
-                    string DobData = DsDIR.Tables[0].Rows[0]["DATE_OF_BIRTH"].ToString();
-                    string FirstName = DsDIR.Tables[0].Rows[0]["FIRST_NAME"].ToString();
-                    string LastName = DsDIR.Tables[0].Rows[0]["LAST_NAME"].ToString();
+                    string DobData = DsDIR.Tables[0].Rows.Count > 0 ? DsDIR.Tables[0].Rows[0]["DATE_OF_BIRTH"].ToString() : "";
+                    string FirstName = DsDIR.Tables[0].Rows.Count > 0 ? DsDIR.Tables[0].Rows[0]["FIRST_NAME"].ToString() : "";
+                    string LastName = DsDIR.Tables[0].Rows.Count > 0 ? DsDIR.Tables[0].Rows[0]["LAST_NAME"].ToString() : "";
                     Session["Dir54FirstName"]  = FirstName ;
                     Session["Dir54LastName"] = LastName;
                     Session["txtDit54DOB"] = DobData;
@@ -758,9 +762,11 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            this.trError.Visible = true;
+            this.lblMessage.Text = "The form could not be loaded completely. Please try again.";
         }
         // Editable text boxes by department and user level
-        if (Session["EncryptedUserName"].ToString() != null)
+        if (Session["EncryptedUserName"] != null)
         {
             string url = Convert.ToString(localhostIPaddress.LH) + "/api/test/GetDir12Api";
             var httpWebRequestDIR = (HttpWebRequest)WebRequest.Create(url);
