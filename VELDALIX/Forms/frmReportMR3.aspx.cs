@@ -126,18 +126,17 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         DataSet dsmgt9 = obj.GetDataSet("spMR3", CommandType.StoredProcedure, hst);
 
         String firm = "", auditor = "", sAdtr1 = "", sName = "", sfirmname = "";
-        // Table 6 holds the auditor details. Filling in both the firm name and the CS name selects
-        // plural wording, filling in only the CS name selects singular, and leaving both empty
-        // gives the "I/We" form.
+        // Table 6 holds the auditor details. Filling in the firm name selects plural wording,
+        // filling in only the CS name selects singular, and leaving both empty gives the "I/We"
+        // form.
         if (dsmgt9.Tables[6].Rows.Count > 0)
         {
             sName = dsmgt9.Tables[6].Rows[0]["Nameoffirm"].ToString();
             sfirmname = dsmgt9.Tables[6].Rows[0]["NameofCs"].ToString();
         }
 
-        // If only the firm name is filled in, no branch matches and the pronouns stay empty
-        // strings.
-        if (sName != "" && sfirmname != "")
+        // A filled-in firm name selects the plural pronouns, with or without a CS name.
+        if (sName != "")
         {
             firm = " us";
             auditor = " our";
