@@ -184,10 +184,10 @@ public partial class SDVerifyOTP : System.Web.UI.Page
                 new SqlParameter("@PinCode", dt.Rows[0]["PinCode"]),
                 new SqlParameter("@NationalityID", dt.Rows[0]["NationalityID"]),
                 new SqlParameter("@EmiratesTypeId", dt.Rows[0]["EmiratesTypeId"]),
-                new SqlParameter("@Email_Verification", '1'));
+                new SqlParameter("@Email_Verification", "1"));
             // A second update, with opcode 410, sets the same verification flag against the e-mail
             // id.
-            hstbl.getdata(new SqlParameter("@Opcode", 410), new SqlParameter("@EmailId", UserEmailId), new SqlParameter("@Email_Verification", '1'));
+            hstbl.getdata(new SqlParameter("@Opcode", 410), new SqlParameter("@EmailId", UserEmailId), new SqlParameter("@Email_Verification", "1"));
 
             SDGlobalClass.ExecuteScriptAlert("Your Mobile No has been Verified Successful!", HttpContext.Current.CurrentHandler);
 
@@ -237,15 +237,15 @@ public partial class SDVerifyOTP : System.Web.UI.Page
         byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(jsonData);
         req.ContentLength = byteArray.Length;
 
-        // Writing the request body happens outside the try, so a failure to connect is thrown to
-        // the caller instead of being returned as text.
-        using (System.IO.Stream postStream = req.GetRequestStream())
-        {
-            postStream.Write(byteArray, 0, byteArray.Length);
-        }
-
+        // Writing the request body happens inside the try, so a failure to connect is returned
+        // as text.
         try
         {
+            using (System.IO.Stream postStream = req.GetRequestStream())
+            {
+                postStream.Write(byteArray, 0, byteArray.Length);
+            }
+
             using (System.Net.WebResponse response = req.GetResponse())
             {
                 using (System.IO.Stream responseStream = response.GetResponseStream())
@@ -350,7 +350,7 @@ public partial class SDVerifyOTP : System.Web.UI.Page
         // mobile login.
         if (lblMobileNoOriginal.Text != "")
         {
-            SendOTPOnEmail(lblMobileNoOriginal.Text, txtOTPModified, msgOriginal);
+            SendOTPOnEmail(UserEmailId, txtOTPModified, msgOriginal);
         }
     }
 }
