@@ -12,14 +12,13 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
 {
     /// <summary>
     /// Page-level database helper used by checkapplyyear and ImportFromPreviousYear_2.
-    /// Button1_Click declares its own local objMain and does not assign this field.
+    /// Button1_Click assigns this field before any of them run.
     /// </summary>
     clsDBOperation objMain;
     clsGeneralInfo objGenInfo;
 
     /// <summary>
-    /// Fields shared between handlers. checkapplyyear reads sFormNumber, and Button1_Click passes
-    /// nClientId, nIsconsolidate and nUserID to the import. Button1_Click uses locals or arrays
+    /// Fields shared between handlers. checkapplyyear reads sFormNumber. Button1_Click uses locals or arrays
     /// with the same names, which hide these fields inside that method.
     /// </summary>
     string nClientId, nIsconsolidate, sFormNumber;
@@ -62,7 +61,7 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
         string uCompID, nUserId, nLoginType;
         string sFinYear, sTaxononmy, nIsconaolidate;
         string nClientId = "";
-        clsDBOperation objMain = new clsDBOperation();
+        objMain = new clsDBOperation();
          // Reading all session keys up front means a missing key fails the whole click before any
          // table is touched.
          uCompID = Session["CompID"].ToString();
@@ -75,15 +74,14 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
 
        // Only the two spellings listed here pass. Any other FinYear shows the "Not available"
        // alert, goes back to home.aspx and changes nothing.
-       if (Session["FinYear"].ToString() != "30183019" && Session["FinYear"].ToString() != "3018-3019")
+       if (Session["FinYear"].ToString() != "20182019" && Session["FinYear"].ToString() != "2018-2019")
         {
             Response.Write("<script> alert('Not available in this year'); document.location.href='./home.aspx' </script>");
             return;
         }
 
-       // The rewrite and import run only when FinYear matches this hyphenated form exactly. A
-       // session that passed the gate above in any other form falls through and does nothing.
-       if (Session["FinYear"].ToString() == "2018-2019")
+       // The rewrite and import run for either spelling of the year that passed the gate above.
+       if (Session["FinYear"].ToString() == "2018-2019" || Session["FinYear"].ToString() == "20182019")
        {
            // The compact form written into every table below. Rows stored as '2018-2019' become
            // '20182019', so running this again finds no matching rows and changes nothing.
@@ -99,7 +97,7 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
          // The indexes from Query[0] through Query[137] must stay in step with the loop bound in
          // the loop that runs them. Adding a table means adding its statement and raising that
          // bound together.
-         string[] Query = new string[10];
+         string[] Query = new string[138];
             // Every statement has the same shape: it filters by company, client and the old
             // hyphenated year, and changes only sFinYear. Rows of other clients or other years are
             // left alone.
@@ -381,10 +379,10 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
                 // would pass null form numbers to the stored procedure.
                 for (int i = 0; i <= 108; i++)
                 {
-                    // This passes the page fields for client, consolidation flag and user, not the
-                    // session values read at the top of this method. Query1 is overwritten inside
+                    // This passes the session values for client, consolidation flag and user read
+                    // at the top of this method. Query1 is overwritten inside
                     // PreviousYearImport_2, so the value passed in here is not used.
-                    PreviousYearImport_2(uCompID, this.nClientId, nIsconsolidate, nUserID, Query1, sFormNumber[i]);
+                    PreviousYearImport_2(uCompID, nClientId, nIsconaolidate, nUserId, Query1, sFormNumber[i]);
                 }
             }
        }
@@ -472,7 +470,7 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
              yearP = "20162017";
             year = "2016-2017";
         }
-        if (Session["FinYear"].ToString() == "20182019")
+        if (Session["FinYear"].ToString() == "20182019" || Session["FinYear"].ToString() == "2018-2019")
         {
              yearP = "2017-2018";
             year = "20172018";
