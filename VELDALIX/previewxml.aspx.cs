@@ -25,7 +25,8 @@ namespace ASP
 
                 using (XmlReader reader = XmlReader.Create(sPath))
                 {
-                    while (reader.Read())
+                    bool bSkipRead = false;
+                    while (bSkipRead || reader.Read())
                     {
                         if (reader.NodeType == XmlNodeType.Element)
                         {
@@ -39,23 +40,19 @@ namespace ASP
 
                             string sFullXML = "";
                             // ReadString reads the element's text content and moves the reader
-                            // forward, so the attribute check below runs on the reader's new
-                            // position, not on the start tag.
+                            // forward, so the name and ID are taken from the start tag first.
+                            string sName = reader.Name;
+                            string sID = reader.GetAttribute("ID");
+                            int iDepth = reader.Depth;
                             sFullXML = reader.ReadString().ToString() + "::";
+                            bSkipRead = reader.NodeType == XmlNodeType.Element && reader.Depth > iDepth;
 
-                            if (reader.AttributeCount > 0)
+                            if (sID != null)
                             {
-                                // This moves the reader onto the ID attribute. MoveToElement at
-                                // the end of the branch moves it back so that Read continues from
-                                // the element.
-                                reader.MoveToAttribute("ID");
-                                if (reader.GetAttribute("ID") != null)
-                                {
-                                    sFullXML = sFullXML + "Book ID: " + reader.GetAttribute("ID").ToString() + "<br />";
-                                }
+                                sFullXML = sFullXML + "Book ID: " + sID + "<br />";
                             }
 
-                            sSpace = sSpace + " " + reader.Name + " << " + sFullXML + ">>" + "<br />";
+                            sSpace = sSpace + " " + sName + " << " + sFullXML + ">>" + "<br />";
                             Label1.Text += sSpace;
                             reader.MoveToElement();
                         }
