@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public class HelpFileForNLP : System.Web.UI.Page
+public partial class HelpFileForNLP : System.Web.UI.Page
 {
     protected HtmlGenericControl divRegisterandactivatetheSoftwareOnline;
     protected HtmlGenericControl divRegisterandactivatethesoftwareonOfflineSystem;
