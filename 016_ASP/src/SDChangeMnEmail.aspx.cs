@@ -13,7 +13,7 @@ public partial class SDChangeMnEmail : System.Web.UI.Page
         {
             string buttonClicked = Session["buttonClicked"] as string;
 
-            if (buttonClicked == "Mobile")
+            if (buttonClicked == "MobileNo")
             {
                 pageTitle.InnerText = "Verify Your Mobile No."; // Change page title
                 lblOTPMessage.Text = "An OTP will be sent on the new Mobile No provided below:";
