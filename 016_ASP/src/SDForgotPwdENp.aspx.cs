@@ -13,6 +13,11 @@ public partial class SDForgotPwdENp : System.Web.UI.Page
 
     protected void btnUpdatePassword_Click(object sender, EventArgs e)
     {
+        if (Session["otp_verification_id"] == null || Session["tenant_user_id"] == null || Session["mobile_no"] == null)
+        {
+            Response.Redirect("login.aspx");
+            return;
+        }
         string otp_verification_id = Session["otp_verification_id"].ToString();
         string tenant_user_id = Session["tenant_user_id"].ToString();
         string userid = Session["mobile_no"].ToString();
@@ -34,6 +39,11 @@ public partial class SDForgotPwdENp : System.Web.UI.Page
             string script = "alert('" + HttpUtility.JavaScriptStringEncode(message) + "'); window.location='login.aspx';";
             ClientScript.RegisterStartupScript(this.GetType(), "SuccessPopup", script, true);
 
+        }
+        else
+        {
+            string script = "alert('" + HttpUtility.JavaScriptStringEncode(message) + "');";
+            ClientScript.RegisterStartupScript(this.GetType(), "ErrorPopup", script, true);
         }
     }
 }
