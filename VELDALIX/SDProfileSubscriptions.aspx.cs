@@ -331,6 +331,7 @@ public partial class SDProfileSubscriptions : System.Web.UI.Page
         }
         catch(Exception ex) 
         {
+            ims2sd.showPopupMessage(ex.Message, "");
         }
 
 
@@ -468,11 +469,16 @@ public partial class SDProfileSubscriptions : System.Web.UI.Page
 
     protected void mnVerificationStatus_Click(object sender, EventArgs e)
     {
-        // This sets "Email" even though it is the mobile-number link, and no redirect follows
-        // here.
-        Session["buttonClicked"] = "Email";
+        // The mobile-number link starts mobile verification on the change page.
+        Session["buttonClicked"] = "MobileNo";
 
         Session["toUpdateOrtoVerify"] = "Verify";
+
+        Session["MobileNoAlreadyMentioned"] = mobileNumber.Text.ToString().Trim();
+
+        Session["mobileNoVerificationStatus"] = mnVerificationStatus.Text.ToString().Trim();
+
+        ClientScript.RegisterStartupScript(this.GetType(), "Redirect", "window.location.href = 'SDChangeMnEmail.aspx';", true);
 
     }
 
