@@ -20,9 +20,9 @@ public partial class SDSetPassword : System.Web.UI.Page
         string newPwd = password.Text.Trim();
 
         Session["buttonClicked"] = "SetPassword";
-        Session["mobileNumber"] = "9000000000";
 
-        string mobileNo = Session["mobileNumber"].ToString();
+        // The number the user signed up with; a signed-in user's own number otherwise.
+        string mobileNo = (Session["mobile_no"] ?? Session["mobileNumber"]).ToString();
 
         string invalidInputMessage = "Please enter new password in required format.";
         string errMessageText = string.Empty;
