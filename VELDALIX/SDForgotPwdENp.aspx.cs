@@ -41,5 +41,11 @@ public class SDForgotPwdENp : System.Web.UI.Page
             string script = "alert('" + sMessage.Replace("'", "\\'") + "'); window.location='login.aspx';";
             ClientScript.RegisterStartupScript(this.GetType(), "SuccessPopup", script, true);
         }
+        else
+        {
+            // Show a popup with the message returned by the back end
+            string script = "alert('" + sMessage.Replace("'", "\\'") + "');";
+            ClientScript.RegisterStartupScript(this.GetType(), "ErrorPopup", script, true);
+        }
     }
 }
