@@ -120,7 +120,7 @@ public partial class Forms_FrmMailCompose : System.Web.UI.Page
                 DataRow dr;
                 dr = dt.NewRow();
                 FileName = System.IO.Path.GetFileName(ofdAttachment1.PostedFile.FileName);
-                virtualpath = "../attachments/" + DateTime.Now.ToString("ddMMyyyyhhmmssfff") + System.IO.Path.GetExtension(ofdAttachment1.PostedFile.FileName);
+                virtualpath = "../attachments/" + DateTime.Now.ToString("ddMMyyyyhhmmssfff");
                 try
                 {
 
