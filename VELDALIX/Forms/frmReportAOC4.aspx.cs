@@ -910,7 +910,7 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
 
     protected void btnGenerate_Click(object sender, EventArgs e)
     {
-        if (Request.QueryString["Id"] != null)
+        if (Request.QueryString["Id"] != null && Session["CompID"] != null)
         {
             bool blnn = false;
             bool blnn_filing_over = false;
