@@ -167,6 +167,7 @@ namespace ASP {
             this.txtPassword = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "txtPassword";
+            @__ctrl.TextMode = System.Web.UI.WebControls.TextBoxMode.Password;
             @__ctrl.ValidationGroup = "RFV";
             @__ctrl.CssClass = "formfields";
             return @__ctrl;
