@@ -63,15 +63,19 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
         txtAddressAuditor.Text = "";
     }
 
+    private bool saveSucceeded;
+
     private void Save()
     {
+        saveSucceeded = false;
+
         // Server-side validation guard; without it a client that skips script validation could
         // save blank or malformed fields.
         if (!(Page.IsValid))
             return;
 
-        // Only the membership number is checked, so a matching row blocks both inserts and edits,
-        // including an edit that keeps the record's own number.
+        // A row with the same membership number blocks the save unless it is the record being
+        // edited.
         string query = "select * from Auditor Where MembershipNo = @MembershipNo";
 
         using (SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["KYC_ConnectionString"].ConnectionString))
@@ -81,7 +85,13 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
             cmd.SelectCommand.Parameters.AddWithValue("@MembershipNo", this.txtMembershipNo.Text.Trim());
             DataSet dsExisting = new DataSet();
             cmd.Fill(dsExisting);
-            if (dsExisting.Tables[0].Rows.Count > 0)
+            int otherRows = 0;
+            foreach (DataRow existing in dsExisting.Tables[0].Rows)
+            {
+                if (Convert.ToString(existing["Code"]) != Convert.ToString(Session["Code"]))
+                    otherRows++;
+            }
+            if (otherRows > 0)
             {
                 this.DisplayMessage("Membership number already exists.", false);
                 return;
@@ -126,7 +136,7 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
         String message;
 
         // for update
-        if (Session["Code"] != "")
+        if (Convert.ToString(Session["Code"]) != "")
         {
             if (!(objPer.PerformEntry(ds, "Auditor", "Edit", out message)))
             {
@@ -139,6 +149,7 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
                 // Clearing the code after a successful edit makes the next save go down the insert
                 // path.
                 Session["Code"] = "";
+                saveSucceeded = true;
 
                 // set the view mode
                 rdActiveStatus.Enabled = true;
@@ -164,6 +175,7 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
 
             // set the view mode
             rdActiveStatus.Checked = true;
+            saveSucceeded = true;
         }
 
     }
@@ -172,7 +184,7 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
     {
         // With no code in session the form holds a new entry and is blanked; otherwise the stored
         // record is reloaded, dropping unsaved edits.
-        if (Session["Code"] == "")
+        if (Convert.ToString(Session["Code"]) == "")
         {
             txtMembershipNo.Text = "";
             txtAuditorName.Text = "";
@@ -230,10 +242,10 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        // Clear runs even when Save returns early on invalid input or a duplicate, so the user
-        // loses what they typed.
+        // Clear runs only after a successful save, so the user keeps what they typed otherwise.
         Save();
-        Clear();
+        if (saveSucceeded)
+            Clear();
     }
 
     protected void btnReset_Click(object sender, EventArgs e)
