@@ -58,14 +58,19 @@ public partial class Forms_frmMGT15 : System.Web.UI.Page
     protected void btnSave_Click(object sender, EventArgs e)
     {
         #region "txt time"
-        // Both times are expected as HH:MM:SS. A value with fewer than two colons throws an
-        // IndexOutOfRangeException at the index reads below, before any validation message is
-        // shown.
+        // Both times are expected as HH:MM:SS. A value with fewer than two colons is rejected
+        // with a message before its parts are read.
         string s1 = txtStartTime.Text;
         string s2 = txtEndTime.Text;
         string z2 = s2.ToString();
 
         string[] w2 = z2.Split(':');
+        if (w2.Length < 3)
+        {
+            lblMessage.Text = "Please enter End Time as HH:MM:SS";
+            trError.Visible = true;
+            return;
+        }
         string hh1 = w2[0];
         string mm1 = w2[1];
         string ss1 = w2[2];
@@ -74,6 +79,12 @@ public partial class Forms_frmMGT15 : System.Web.UI.Page
         string z1 = s1.ToString();
 
         string[] w1 = z1.Split(':');
+        if (w1.Length < 3)
+        {
+            lblMessage.Text = "Please enter Start Time as HH:MM:SS";
+            trError.Visible = true;
+            return;
+        }
         string hh = w1[0];
         string mm = w1[1];
         string ss = w1[2];
@@ -100,7 +111,7 @@ public partial class Forms_frmMGT15 : System.Web.UI.Page
             if (ValidateVenue())
             {
 
-                if (rdbYesChairmanAppointed.Checked == true)
+                if (rdbYesChairmanAppointed.Checked == true || rdbNoChairmanAppointed.Checked == true)
                 {
                     if (ValidateChairmanname())
                     {
@@ -588,7 +599,7 @@ public partial class Forms_frmMGT15 : System.Web.UI.Page
                 lblMessage.Text = "Please ensure that this input do not exceeds 107 characters.";
                 return false;
             }
-            else if (txtChairmanName.Text.Substring(0, 1) == " ")
+            else if (txtChairmanName.Text.StartsWith(" "))
             {
                 lblMessage.Text = "Chairman name should not start with space.";
                 return false;
