@@ -17,9 +17,9 @@ public partial class Forms_frmCAExcelImport : System.Web.UI.Page {
     protected void Page_Load(object sender, EventArgs e) {
         
         // Only the chartered-accountant taxonomy may use this page; any other session value is
-        // sent to the no-rights message page. If the session has no taxonomy, calling ToString on
-        // null throws instead.
-        if (Session["Taxonomy"].ToString() != "CA")  {
+        // sent to the no-rights message page. If the session has no taxonomy, the page is
+        // redirected the same way.
+        if (Convert.ToString(Session["Taxonomy"]) != "CA")  {
               Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
                return;
         }
