@@ -159,11 +159,14 @@ public partial class MasterPage : System.Web.UI.MasterPage
                 }
                 else if (Request.Cookies["salesid"] != null && Request.Cookies["salesid"].Value.Length > 0)
                 {
-                    ret = Request.Cookies["salesid"].Value.Trim();
-                    string UName = Request.Cookies["SalesMan"].Value.Trim();
-
-                    Session["salesid"] = ret;
-                    Session["SalesMan"] = UName;
+                    string salesId = UnprotectCookieValue(Request.Cookies["salesid"].Value.Trim());
+                    string UName = UnprotectCookieValue(Request.Cookies["SalesMan"].Value.Trim());
+                    if (salesId != null && UName != null)
+                    {
+                        ret = salesId;
+                        Session["salesid"] = ret;
+                        Session["SalesMan"] = UName;
+                    }
                 }
                 if (Session["Complaint_RootLocationSessionId"] == null)
                 {
