@@ -57,7 +57,7 @@ public partial class RegistrationCDKey : UserInfo
     protected void btnNext_Click(object sender, EventArgs e)
     {
         if (!(string.IsNullOrEmpty(txtCDKey.Text)) && !(string.IsNullOrEmpty(txtcname.Text)) && !(string.IsNullOrEmpty(txtuname.Text)) && !(string.IsNullOrEmpty(txtStdCode.Text)) && !(string.IsNullOrEmpty(txtcnumber.Text)) && !(string.IsNullOrEmpty(txtMobileNumber.Text))
-            && !(string.IsNullOrEmpty(txtEmail.Text)) && !(string.IsNullOrEmpty(txtLine1.Text)) && !(string.IsNullOrEmpty(txtArea.Text)) && ddlState.SelectedIndex != 0 && ddlCity.SelectedIndex != 0 && !(string.IsNullOrEmpty(txtPinCode.Text))
+            && !(string.IsNullOrEmpty(txtEmail.Text)) && !(string.IsNullOrEmpty(txtLine1.Text)) && !(string.IsNullOrEmpty(txtArea.Text)) && ddlState.SelectedIndex > 0 && ddlCity.SelectedIndex > 0 && !(string.IsNullOrEmpty(txtPinCode.Text))
             )
         {
             int id = Convert.ToInt32(Session["ClientId"]);
