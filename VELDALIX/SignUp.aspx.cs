@@ -53,6 +53,8 @@ public partial class SignUp : System.Web.UI.Page
     {
 
         url = new Uri(Request.Url, ".").OriginalString;
+        sFn = Convert.ToString(ViewState["sFn"]);
+        sdr = Convert.ToString(ViewState["sdr"]);
 
         if (!IsPostBack)
         {
@@ -86,6 +88,8 @@ public partial class SignUp : System.Web.UI.Page
                     }
                     sFn = Request.QueryString["fn"].ToString();
                     sdr = Request.QueryString["dr"].ToString();
+                    ViewState["sFn"] = sFn;
+                    ViewState["sdr"] = sdr;
                     string s1 = sFn + sdr;
                     string s2 = "";
                     foreach (char ch in s1.Reverse())
