@@ -27,6 +27,7 @@ public partial class Forms_401000_Detailsofamountandnatureofrelatedpartytransact
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
         if (!IsPostBack)
