@@ -88,6 +88,7 @@ public class Forms_frmCAImportpYearInterClient1415 : System.Web.UI.Page, System.
     {
         clsDBOperation objDbOpr = new clsDBOperation();
         Hashtable hsdtIn = new Hashtable();
+        bool allApplied = true;
 
         for (int i = 0; i < grdeGalvevia.Rows.Count; ++i)
         {
@@ -106,11 +107,16 @@ public class Forms_frmCAImportpYearInterClient1415 : System.Web.UI.Page, System.
                         hsdtIn.Add("InsertBy", Session["UserID"].ToString());
                         objDbOpr.ExecuteNonQuery("spCAPyearImport1415", CommandType.StoredProcedure, hsdtIn);
                     }
-                    catch {}
+                    catch { allApplied = false; }
                 }
             }
         }
 
+        if (!allApplied)
+        {
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) could not be applied to one or more selected companies !');", true);
+            return;
+        }
         ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');", true);
     }
 }
@@ -217,8 +223,8 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
         object signingDate = (DateOfSigningOfBalanceSheetByDirector.Text == "") ? (object)null : Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul);
         if (Request.QueryString["RecordId"] != null)
         {
-            strSQL = "UPDATE tblMCA640000_DetailsofDirectorsSigningBalanceSheet SET nMasterId={0},DateOfSigningOfBalanceSheetByDirector ={1} WHERE nId={2}";
-            DCDC.ExecuteCommand(strSQL, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"]);
+            strSQL = "UPDATE tblMCA640000_DetailsofDirectorsSigningBalanceSheet SET nMasterId={0},DateOfSigningOfBalanceSheetByDirector ={1} WHERE nId={2} AND uCompId={3} AND nClientId={4}";
+            DCDC.ExecuteCommand(strSQL, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -248,8 +254,8 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
     /* Delete Button Click */
     protected void btnDelete_Click(object sender, EventArgs e)
     {
-        string StrDelete = "Delete from tblMCA640000_DetailsofDirectorsSigningBalanceSheet where nId={0}";
-        DCDC.ExecuteCommand(StrDelete, Request.QueryString["RecordId"]);
+        string StrDelete = "Delete from tblMCA640000_DetailsofDirectorsSigningBalanceSheet where nId={0} AND uCompId={1} AND nClientId={2}";
+        DCDC.ExecuteCommand(StrDelete, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         Response.Redirect("frmexbace.aspx?frmId=640000");
     }
 
