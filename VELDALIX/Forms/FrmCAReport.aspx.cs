@@ -615,6 +615,11 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
         writer.WriteEndElement();
         startDate = ds.Tables[0].Rows[0]["DateOfStartofReportingPeriod"].ToString();
         endDate = ds.Tables[0].Rows[0]["DateOfEndofReportingPeriod"].ToString();
+        if (ds.Tables[0].Rows.Count > 1)
+        {
+            startDatePre = ds.Tables[0].Rows[1]["DateOfStartofReportingPeriod"].ToString();
+            endDatePre = ds.Tables[0].Rows[1]["DateOfEndofReportingPeriod"].ToString();
+        }
         this.CIN = CIN;
         if (isPre)
         {
@@ -1771,7 +1776,7 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
 
                              YIndicatorEnd = dsFormType.Tables[0].Rows[i]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + ds.Tables[0].Rows[j]["sFinYear"].ToString().Substring(0, 4);
                              dtAxis = objMain.GetDataTable("SELECT Name,NSPrefix,Label FROM tblcaFormDetail FD WHERE FD.FormNAmeID='" + FormName + "' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                             YIndicatorEnd = YIndicatorEnd + "_" + ProductCode + dtAxis.Rows[1][0].ToString() + GetDomain(dtAxis.Rows[1][0].ToString()) + (j + 1).ToString();
+                             YIndicatorEnd = YIndicatorEnd + "_" + System.Text.RegularExpressions.Regex.Replace(ProductCode.Replace(" ", ""), "[`~!@#$%^&*()\\-+\\\\=|\\]{[};:'\",<.>/?]", "") + dtAxis.Rows[1][0].ToString() + GetDomain(dtAxis.Rows[1][0].ToString()) + (j + 1).ToString();
                              YIndicatorEnd = YIndicatorEnd.Replace(":", "_");
                              if (AddRowDimension(YIndicatorEnd) == false)
                              {
