@@ -20,13 +20,13 @@ public partial class FrmOption : System.Web.UI.Page
     #endregion
 
     /// <summary>
-    /// Redirects to Home only when all four session values are missing. A missing client alone
+    /// Redirects to Home when any of the four session values is missing. A missing client alone
     /// redirects to client selection.
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
 
-        if (Session["CompID"] == null && Session["IsConsolidated"]==null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"]==null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
         }
