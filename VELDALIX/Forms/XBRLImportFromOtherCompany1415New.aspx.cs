@@ -939,11 +939,11 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                                 }
 
                             }
-                            else if (dr1[0]["EndDate"].ToString() != "")
+                            else if (dr1.Length > 0 && dr1[0]["EndDate"].ToString() != "")
                             {
                                 FinYear = dr1[0]["EndDate"].ToString().Split('-')[0];
                             }
-                            else
+                            else if (dr1.Length > 0)
                             {
                                 FinYear = dr1[0]["StartDate"].ToString().Split('-')[0];
                             }
@@ -2262,6 +2262,14 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                         return "Data Not Import !! ";
                     }
                 }
+                else
+                {
+                    return "Data Not Import !! ";
+                }
+            }
+            else
+            {
+                return "Data Not Import !! ";
             }
 
             #endregion
@@ -2294,7 +2302,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
             cYearClsPropGenInformation400101.sFinYear = Session["finyear"].ToString();
         }
 
-        cYearClsPropGenInformation400101.nIsConsolidate = 0;
+        cYearClsPropGenInformation400101.nIsConsolidate = nIsConsolidated;
         cYearClsPropGenInformation400101.uInsertBy = uInsertId;
 
         nId = obj400100.SaveGeneralInformation400101New(cYearClsPropGenInformation400101);
