@@ -56,6 +56,11 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
             }
             else
             {
+                // Edit needs the modify right; View, as on frmViewUsers, any of the three user rights.
+                int nUserId = Convert.ToInt32(Session["UserID"].ToString());
+                bool bNotRegistered = !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString());
+                if (Permission.UserRights(nUserId, "Modify User", bNotRegistered) != 1 && (objDecode.QueryStringDecode(Request.QueryString["Action"]) == "Edit" || (Permission.UserRights(nUserId, "Create User", bNotRegistered) != 1 && Permission.UserRights(nUserId, "Delete User", bNotRegistered) != 1)))
+                    Response.Redirect("~/forms/Mesage.aspx?MessageId=" + objDecode.QueryStringEncode("NoRights"));
                 fillForm();
                 fillControls();
                 if (objDecode.QueryStringDecode(Request.QueryString["Action"]) == "Edit")
@@ -75,6 +80,8 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
     // frmNewUser.Save (params)
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         if (objDecode.QueryStringDecode(Request.QueryString["ID"]) == null)
         {
             if (frmNewUser.CheckAvailability(txtUserId.Text, Session["CompID"].ToString()) == false)
@@ -258,7 +265,7 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
         Prop.sUserLastName = txtLastName.Text;
         if (clsVersion.IsSAAS())
         {
-            if (hdnpassword.Value == "1")
+            if (hdnpassword.Value == "1" || objDecode.QueryStringDecode(Request.QueryString["ID"]) == null)
                 Prop.sPassword = clsAdminUsers.PasswordEncrypt(txtPassword.Text);
             else
                 Prop.sPassword = hdpass.Value;
