@@ -109,7 +109,7 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
                             // The popup gets the header's fourth part, the cell text and the form
                             // id. The form id is taken from characters 8 to 10 of the selected
                             // value, so that value must be at least 11 characters long.
-                            gv.Rows[j].Cells[i].Attributes.Add("onclick", "return getValue('" + HttpUtility.JavaScriptStringEncode(gvHeaderField[3]) + "','" + HttpUtility.JavaScriptStringEncode(gv.Rows[j].Cells[i].Text) + "','2011-2012' ,'" + HttpUtility.JavaScriptStringEncode(ddlForm.SelectedValue.ToString().Substring(8, 3)) + "');");
+                            gv.Rows[j].Cells[i].Attributes.Add("onclick", "return getValue('" + HttpUtility.JavaScriptStringEncode(gvHeaderField[3]) + "','" + HttpUtility.JavaScriptStringEncode(gv.Rows[j].Cells[i].Text) + "','" + HttpUtility.JavaScriptStringEncode(Session["FinYear"].ToString()) + "' ,'" + HttpUtility.JavaScriptStringEncode(ddlForm.SelectedValue.ToString().Substring(8, 3)) + "');");
                             // The cell text is passed to the onclick handler first, and only then
                             // replaced by the link caption.
                             gv.Rows[j].Cells[i].Text = "Show Details";
