@@ -522,6 +522,13 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         }
         else
         {
+            int counter = 1;
+            foreach (DataRow dr in dt.Rows)
+            {
+                dr["SRNo"] = counter;
+                dt.AcceptChanges();
+                counter++;
+            }
             dts = dt;
         }
         BindGrid(dts);
