@@ -19,8 +19,8 @@ public partial class Forms_frmImportExcelNew : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         string fYear = "";
-        // Throws if the session has no FinYear, since ToString is called on null.
-        fYear = Session["FinYear"].ToString();
+        // An empty string is used if the session has no FinYear.
+        fYear = Convert.ToString(Session["FinYear"]);
         if (fYear == "2010-2011")
             {
                 Prvyear.Visible = true;
