@@ -49,10 +49,10 @@ namespace ASP {
             this.flt = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "flt";
-            // With FilterType Numbers, ValidChars only adds to the allowed set, so digits, the dot
+            // With FilterType Numbers plus Custom, ValidChars adds to the allowed set, so digits, the dot
             // and the minus sign pass and other keys are dropped in the browser. The filter does
             // not check placement, so a value like "1-2.3." can still be typed.
-            @__ctrl.FilterType = AjaxControlToolkit.FilterTypes.Numbers;
+            @__ctrl.FilterType = AjaxControlToolkit.FilterTypes.Numbers | AjaxControlToolkit.FilterTypes.Custom;
             @__ctrl.ValidChars = "1234567890.-";
             // The numeric filter, the required check and its callout all start disabled; a page
             // turns each one on by setting Enabled, so a plain field accepts any text and may be
