@@ -66,7 +66,7 @@ public class Controls_txtDate : System.Web.UI.UserControl
         {
             // Writes day, abbreviated month and four-digit year, e.g. 5 March 2024 becomes
             // "05/Mar/2024", which the getter can split and parse back.
-            TextBox1.Text = value.ToString("dd/MMM/yyyy");
+            TextBox1.Text = value.ToString("dd'/'MMM'/'yyyy");
         }
     }
 
