@@ -83,7 +83,7 @@ public class Controls_txtDateReq : System.Web.UI.UserControl
         {
             // The "dd/MMM/yyyy" form, e.g. "05/Mar/2024", always splits into three parts, so a
             // value set here reads back through the getter.
-            TextBox1.Text = value.ToString("dd/MMM/yyyy");
+            TextBox1.Text = value.ToString("dd'/'MMM'/'yyyy");
         }
     }
 
