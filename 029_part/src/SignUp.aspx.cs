@@ -37,6 +37,11 @@ public partial class SignUp : System.Web.UI.Page
     {
         url = new Uri(Request.Url, ".").OriginalString;
         string sURL = "http://" + Request.Url.Authority + Request.ApplicationPath;
+        if (IsPostBack)
+        {
+            sFn = Convert.ToString(ViewState["sFn"]);
+            sdr = Convert.ToString(ViewState["sdr"]);
+        }
         if (!IsPostBack)
         {
             lnkbtnVerifymobile.Attributes.Add("onclick", "return false;");
@@ -92,6 +97,8 @@ public partial class SignUp : System.Web.UI.Page
             }
 
 
+            ViewState["sFn"] = sFn;
+            ViewState["sdr"] = sdr;
             fillControls();
             DisplayMessage();
 
