@@ -68,7 +68,10 @@ public class SignupAdditionalInfo : System.Web.UI.Page, System.Web.SessionState.
         }
 
         sid = new Guid(Request.QueryString["nid"]);
-        fillfields();
+        if (!IsPostBack)
+        {
+            fillfields();
+        }
         
     }
 
@@ -116,7 +119,6 @@ public class SignupAdditionalInfo : System.Web.UI.Page, System.Web.SessionState.
     protected void btnAdd_Click(object sender, EventArgs e)
     {
         SaveRecord();
-        SaveSignUpHistory();
         Response.Redirect("~/Default.aspx");
        
     }
