@@ -231,7 +231,8 @@ public partial class NLPUpdateCustomerInformation : System.Web.UI.Page
     {
         Guid utrgid = Guid.NewGuid();
         string PIN = GenerateOtp();
-        ViewState["authcodeFinal"] = PIN;
+        Session["authcodeFinal"] = PIN;
+        Session["authcodeMobile"] = txtMobileNo.Text;
         string messsage = "Your One Time Password (OTP) is " + PIN + ". Use this Password to verify your Mobile No. -GALNELIO Software";
         messsage = "Your One Time Password (OTP) is " + PIN + " -GALNELIO Software";
         NLP.SendSMS(messsage, txtMobileNo.Text, "SMS_TEMPLATE_ID");
@@ -246,13 +247,13 @@ public partial class NLPUpdateCustomerInformation : System.Web.UI.Page
     {
         Guid utrgid = Guid.NewGuid();
         string PIN;
-        if (ViewState["authcodeFinal"] == null)
+        if (Session["authcodeFinal"] == null)
         {
             PIN = GenerateOtp();
         }
         else
         {
-            PIN = System.Convert.ToString(ViewState["authcodeFinal"]);
+            PIN = System.Convert.ToString(Session["authcodeFinal"]);
         }
 
         string messsage = "Your One Time Password (OTP) is " + PIN + ". Use this Password to verify your Mobile No. -GALNELIO Software";
@@ -304,13 +305,14 @@ public partial class NLPUpdateCustomerInformation : System.Web.UI.Page
     }
     protected void btnsubmit_Click(object sender, EventArgs e)
     {
-        if (ViewState["authcodeFinal"].ToString() == txtauthenticationcode.Text.Trim())
+        if (Session["authcodeFinal"].ToString() == txtauthenticationcode.Text.Trim() && Session["authcodeMobile"] != null && Session["authcodeMobile"].ToString() == txtMobileNo.Text)
         {
             NLP.UpdateMobileNo(Convert.ToInt64(Request.QueryString["keyid"].ToString()), txtMobileNo.Text);
             lnkmobileverification.Enabled = false;
             lnkmobileverification.Visible = false;
             imgMobile.Visible = true;
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
+            Session["authcodeMobile"] = null;
             ViewState["Mobile"] = txtMobileNo.Text.Trim();
             if (lnkEmailVerification.Enabled)
             {
