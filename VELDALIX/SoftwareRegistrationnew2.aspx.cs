@@ -514,6 +514,7 @@ partial class SoftwareRegistrationnew2 : System.Web.UI.Page, System.Web.SessionS
     
     public void UnZipPasswordFiles(string zipPathAndFile, string outputFolder, string password, bool deleteZipFile) {
                 ZipInputStream s = new ZipInputStream(File.OpenRead(zipPathAndFile));
+                s.Password = password;
         
                 ZipEntry theEntry = null; 
                 string tmpEntry = String.Empty;
@@ -532,6 +533,7 @@ partial class SoftwareRegistrationnew2 : System.Web.UI.Page, System.Web.SessionS
                         {
                             string fullPath = directoryName + "\\" + theEntry.Name;
                             fullPath = fullPath.Replace("\\ ", "\\");
+                            if (!Path.GetFullPath(fullPath).StartsWith(Path.GetFullPath(directoryName).TrimEnd('\\') + "\\", StringComparison.OrdinalIgnoreCase)) continue;
                             string fullDirPath = Path.GetDirectoryName(fullPath);
                             if (!Directory.Exists(fullDirPath)) Directory.CreateDirectory(fullDirPath);
         
