@@ -73,7 +73,7 @@ public partial class Forms_CustomUserMaster : System.Web.UI.Page
 
                             // The query matches both FormId and the old Status, so a row whose
                             // status changed since the grid was bound yields null and is skipped
-                            // by the empty catch.
+                            // by the catch, which discards any pending change and tells the user.
                             var result = (from p in objdata.Form80_Master_Tbls
                                           where p.FormId == FormId
                                           where p.Status == FormStatus
@@ -83,7 +83,10 @@ public partial class Forms_CustomUserMaster : System.Web.UI.Page
                             objdata.SubmitChanges();
                         }
                         catch (Exception)
-                        { }
+                        {
+                            objdata = new DataClassesDataContext();
+                            ClientScript.RegisterStartupScript(GetType(), "applyError", "alert('Some status changes could not be saved.');", true);
+                        }
                     }
                 }
 
