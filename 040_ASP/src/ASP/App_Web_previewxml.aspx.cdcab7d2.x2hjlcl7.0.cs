@@ -40,8 +40,10 @@ namespace ASP
             {
                 using (XmlReader reader = XmlReader.Create(path))
                 {
-                    while (reader.Read())
+                    bool advanced = false;
+                    while (advanced || reader.Read())
                     {
+                        advanced = false;
                         if (reader.NodeType == XmlNodeType.Element)
                         {
                             // In this method, after obtain the element name, 
@@ -51,17 +53,18 @@ namespace ASP
                             {
                                 s1 = (s1 + "---");
                             }
+                            string name = reader.Name;
+                            string id = reader.GetAttribute("ID");
+                            bool empty = reader.IsEmptyElement;
                             string s2 = (reader.ReadString().ToString() + "::");
-                            if ((reader.AttributeCount > 0))
+                            // the reader now rests on the node after the text, unless the element was empty
+                            advanced = !empty;
+                            if ((id != null))
                             {
-                                reader.MoveToAttribute("ID");
-                                if ((reader.GetAttribute("ID") != null))
-                                {
-                                    s2 = (s2 + ("Book ID: " + (reader.GetAttribute("ID").ToString() + "<br />")));
-                                }
+                                s2 = (s2 + ("Book ID: " + (id.ToString() + "<br />")));
                             }
                             System.String s3 = s1;
-                            s1 = (s3 + (" " + (reader.Name + ((" << " 
+                            s1 = (s3 + (" " + (name + ((" << " 
                                             + (s2 + ">>")) + "<br />"))));
                             Label1.Text = (Label1.Text + s1);
                             reader.MoveToElement();
