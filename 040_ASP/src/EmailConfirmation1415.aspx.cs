@@ -32,7 +32,7 @@ public class EmailConfirmation1415 : System.Web.UI.Page
         if (Request.QueryString["UID"] != null)
         {
             String UID = Request.QueryString["UID"].ToString();
-            String Email = Request.QueryString["EmailID"].ToString();
+            String Email = Request.QueryString["EmailID"];
             try
             {
               
@@ -53,7 +53,8 @@ public class EmailConfirmation1415 : System.Web.UI.Page
             }
             catch
             {
-
+                div1.Visible = false;
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert('Your email could not be confirmed. Please try again later.');", true);
             }
         }
         litEmailID.Text = HttpUtility.HtmlEncode(Request.QueryString["EmailID"]);
