@@ -54,8 +54,8 @@ public partial class frmForOnlineActivity : System.Web.UI.Page
                     string[] DirName = new string[] { };
                     DirName = (SubValues[1] + "  ").Split(' ');
                     objData.DirectorFirstName = DirName[0] == null ? "" : clsVersion.ToTitleCase(DirName[0].ToLower());
-                    objData.DirectorLastName = DirName[1] == null ? "" : clsVersion.ToTitleCase(DirName[1].ToLower());
-                    objData.DirectorMiddleName = DirName[2] == null ? "" : clsVersion.ToTitleCase(DirName[2].ToLower());
+                    objData.DirectorLastName = DirName[2] == "" ? clsVersion.ToTitleCase(DirName[1].ToLower()) : clsVersion.ToTitleCase(DirName[2].ToLower());
+                    objData.DirectorMiddleName = DirName[2] == "" ? "" : clsVersion.ToTitleCase(DirName[1].ToLower());
                     objData.Designation = clsVersion.ToTitleCase(SubValues[3].ToLower());
                     objData.sFinYear = txtFinYear.Text;
 
