@@ -238,6 +238,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
 
     protected void ddlReportTypeTo_SelectedIndexChanged(object sender, EventArgs e)
     {
+        // 2010-2011 keeps the list bound by BindCheckList, since its codes differ.
+        if (Session["FinYear"].ToString() == "2010-2011")
+        {
+            return;
+        }
         dt = new DataTable();
         dt.Columns.Add("Name", typeof(string));
         dt.Columns.Add("Value", typeof(string));
@@ -281,6 +286,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
     }
     protected void ddlReportTypeFrom_SelectedIndexChanged(object sender, EventArgs e)
     {
+        // 2010-2011 keeps the list bound by BindCheckList, since its codes differ.
+        if (Session["FinYear"].ToString() == "2010-2011")
+        {
+            return;
+        }
         dt = new DataTable();
         dt.Columns.Add("Name", typeof(string));
         dt.Columns.Add("Value", typeof(string));
