@@ -44,8 +44,13 @@ public partial class Forms_FrmMailConfigration : System.Web.UI.Page
         }
         else
         {
-            if (BelongsToCompany(ClsFrmmailConfig.GetmailConfigByNid(ClsCpMailConfig.nId), ClsCpMailConfig.uCompID))
+            BLayer.clsCpFrmMailConfig existing = ClsFrmmailConfig.GetmailConfigByNid(ClsCpMailConfig.nId);
+            if (BelongsToCompany(existing, ClsCpMailConfig.uCompID))
             {
+                if (ClsCpMailConfig.sPassword == "")
+                {
+                    ClsCpMailConfig.sPassword = existing.sPassword;
+                }
                 ClsFrmmailConfig.UpdateMailConfig(ClsCpMailConfig.nId, ClsCpMailConfig);
             }
             Response.Redirect("~/Forms/FrmMailConfigrationView.aspx?Action="+btnSave.Text);
@@ -104,7 +109,6 @@ public partial class Forms_FrmMailConfigration : System.Web.UI.Page
         txtEmailAddress.Text = ClsCpMailConfig.sEmailAddress;
         TxtIncomeMailServer.Text = ClsCpMailConfig.sMailServer;
         txtUserName.Text = ClsCpMailConfig.sUserName;
-        txtPassword.Attributes["value"] = ClsCpMailConfig.sPassword;
         if (ClsCpMailConfig.nSSLEnable == 1)
         {
             ChkUseSSL.Checked = true;
@@ -143,7 +147,17 @@ public partial class Forms_FrmMailConfigration : System.Web.UI.Page
            numPort = Convert.ToInt16(txtPort.Text);
         }
 
-        if (CLSDB.SendEmail("Test Mail", "This is a test Mail", txtEmailAddress.Text, txtEmailAddress.Text, "", "", TxtIncomeMailServer.Text, txtUserName.Text, txtPassword.Text, numPort, ChkUseSSL.Checked, txtDisplayname.Text)== false)
+        string sTestPassword = txtPassword.Text;
+        if (sTestPassword == "" && txtDisplayname.ToolTip != "")
+        {
+            BLayer.clsCpFrmMailConfig stored = ClsFrmmailConfig.GetmailConfigByNid(Convert.ToInt32(txtDisplayname.ToolTip));
+            if (BelongsToCompany(stored, new Guid(Session["CompID"].ToString())))
+            {
+                sTestPassword = stored.sPassword;
+            }
+        }
+
+        if (CLSDB.SendEmail("Test Mail", "This is a test Mail", txtEmailAddress.Text, txtEmailAddress.Text, "", "", TxtIncomeMailServer.Text, txtUserName.Text, sTestPassword, numPort, ChkUseSSL.Checked, txtDisplayname.Text)== false)
         {
             tblMessage.Visible = true;
             imgShowMessage.Src = "../Images/errors.png";
