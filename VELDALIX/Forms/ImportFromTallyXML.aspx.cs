@@ -320,10 +320,10 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                                         case "Crores":
                                             dr["TagValue"] = (Convert.ToDecimal(sAmount) / 10000000).ToString();
                                             break;
-                                        // Example: 250000000 at "Billions" is stored as 2.5,
-                                        // because the divisor here is 100000000.
+                                        // Example: 2500000000 at "Billions" is stored as 2.5,
+                                        // because the divisor here is 1000000000.
                                         case "Billions":
-                                            dr["TagValue"] = (Convert.ToDecimal(sAmount) / 100000000).ToString();
+                                            dr["TagValue"] = (Convert.ToDecimal(sAmount) / 1000000000).ToString();
                                             break;
 
                                     }
