@@ -34,7 +34,11 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     private BLayer.clsfrmGroupPermissions Permission;
     private clsImportPyear1415 objImportPYear;
     private bool IsImportPyearAuto = true;
-    protected static string m_strFileName = "";
+    protected static string m_strFileName
+    {
+        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
+        set { HttpContext.Current.Session["m_strFileName"] = value; }
+    }
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -1795,7 +1799,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         if (result == 1)
         {
             string Query = "";
-            Query = "DELETE FROM [" + hfinsertName.Value + "] WHERE [nId] = '" + checkvalue(hfcYearId.Value) + "' And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + ddlYear.SelectedItem.Value + "' ";
+            Query = "DELETE FROM [" + checkname(hfinsertName.Value) + "] WHERE [nId] = '" + checkvalue(hfcYearId.Value) + "' And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + ddlYear.SelectedItem.Value + "' ";
             Query = Query + " ; DELETE FROM [tblCAFootNote1415] WHERE [nPId] = '" + checkvalue(hfcYearId.Value) + "' And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + ddlYear.SelectedItem.Value + "' ";
             Query = Query + " ; DELETE FROM [tblCATextblock1415] WHERE [nPId] = '" + checkvalue(hfcYearId.Value) + "' And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + ddlYear.SelectedItem.Value + "' ";
 
@@ -2270,7 +2274,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 sData = sData + "," + ((fv.Value == null) ? "null" : "'" + checkvalue(fv.Value.ToString()) + "'");
             }
 
-            sSql = " INSERT INTO [" + tableName + "] (" + sCol + ") VALUES ( " + sData + "); SELECT SCOPE_IDENTITY() AS nID ";
+            sSql = " INSERT INTO [" + checkname(tableName) + "] (" + sCol + ") VALUES ( " + sData + "); SELECT SCOPE_IDENTITY() AS nID ";
             if (IsTuppleRecord == true)
             {
                 sSql = sSql + " ; UPDATE tblCATextblock1415 SET nPId = SCOPE_IDENTITY() , sFinYear = '" + sFinYear + "' WHERE nPId = -1 And uCompId = '" + Session["CompID"].ToString() + "'  And nClientId = '" + Session["ClientId"].ToString() + "' And sFinYear = '" + Session["FinYear"].ToString() + "' And nIsConsolidate = '" + nIsConsolidate + "'  And FormId  = '" + sFormNumber + "'";
@@ -2297,7 +2301,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
             if (Updatespl.Length > 0)
             {
                 Updatespl = Updatespl.Substring(0, Updatespl.Length - 1);
-                sSql = "UPDATE [" + tableName + "] SET " + Updatespl + " WHERE " + cond + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
+                sSql = "UPDATE [" + checkname(tableName) + "] SET " + Updatespl + " WHERE " + cond + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
             }
         }
 
@@ -2321,6 +2325,11 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     private string checkvalue(string p)
     {
         return p.Replace("'", "''");
+    }
+
+    private string checkname(string p)
+    {
+        return p.Replace("]", "]]");
     }
 
     private string getValue(DataSet dsTemp, TagDetail td, string Year, bool IsTupple)
@@ -2427,7 +2436,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 lblErrText.Text = "* Selected File is not Required Format";
                 return;
             }
-            m_strFileName = Server.MapPath("~") + "\\attachments\\" + FileName;
+            m_strFileName = Server.MapPath("~") + "\\attachments\\" + Guid.NewGuid().ToString("N") + "_" + FileName;
             txtfileValue.SaveAs(m_strFileName);
         }
         else
@@ -2526,7 +2535,9 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 }
                 else if (strTemp[1] == "HTML")
                 {
-                    Filepath = m_strFileName;
+                    Response.ContentType = "text/html";
+                    pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
+                    Filepath = "";
                 }
                 else if (strTemp[1] == "PDF")
                 {
