@@ -326,7 +326,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
                 hst.Add("FootNoteOverwrite", "1");
             }
 
-            ds = objOP.GetDataSet("spMergeData", CommandType.StoredProcedure, hst);
+            DataSet dsCurYear = objOP.GetDataSet("spMergeData", CommandType.StoredProcedure, hst);
 
             #region "For Previous Year Merging"
             hst.Clear();
@@ -345,9 +345,11 @@ partial class Forms_frmMergePg : System.Web.UI.Page
                 hst.Add("FootNoteOverwrite", "1");
             }
 
-            // This overwrites the selected-year result, so the success check below reads only the
-            // previous-year merge's result set.
+            // When the selected-year merge did not succeed, the success check below reads its
+            // result set; otherwise it reads the previous-year merge's result set.
             ds = objOP.GetDataSet("spMergeData", CommandType.StoredProcedure, hst);
+            if (!MergeSucceeded(dsCurYear))
+                ds = dsCurYear;
             #endregion
 
             if (ds.Tables.Count > 0)
@@ -556,6 +558,13 @@ partial class Forms_frmMergePg : System.Web.UI.Page
     private static string SqlText(string value)
     {
         return (value ?? "").Replace("'", "''");
+    }
+
+    private static bool MergeSucceeded(DataSet result)
+    {
+        return result != null && result.Tables.Count > 0 && result.Tables[0].Rows.Count > 0
+            && result.Tables[0].Columns.IndexOf("comp") != -1
+            && result.Tables[0].Rows[0]["comp"].ToString().ToLower() == "true";
     }
 
     /// <summary>
