@@ -115,8 +115,8 @@ public partial class Forms_frmSY400400_DirectorsSigningBoardReport : System.Web.
         object signingDate = (DateOfSigningBoardReport.Text == "" ? null : (object)Convert.ToDateTime(DateOfSigningBoardReport.Text, Cul).Date);
         if (Request.QueryString["RecordId"] != null)
         {
-            httpst = "UPDATE tblSY400403 SET nMasterId={0},DateOfSigningBoardReport ={1} WHERE nId={2}";
-            DCDC.ExecuteCommand(httpst, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"]);
+            httpst = "UPDATE tblSY400403 SET nMasterId={0},DateOfSigningBoardReport ={1} WHERE nId={2} AND nClientId={3} AND uCompId={4}";
+            DCDC.ExecuteCommand(httpst, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["ClientId"], Session["Compid"]);
         }
         else
         {
@@ -176,8 +176,8 @@ public partial class Forms_frmSY400400_DirectorsSigningBoardReport : System.Web.
             int retvalue = objGrpPermissions.CompanyRights(Convert.ToInt32(Session["USerID"].ToString()), "400403", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()), Session["finyear"].ToString());
             if (retvalue == 1)
             {
-                string str = "Delete from tblSY400403 where nId={0}";
-                DCDC.ExecuteCommand(str, Request.QueryString["RecordId"]);
+                string str = "Delete from tblSY400403 where nId={0} AND nClientId={1} AND uCompId={2}";
+                DCDC.ExecuteCommand(str, Request.QueryString["RecordId"], Session["ClientId"], Session["CompID"]);
                 Response.Redirect("frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
             }
             else
