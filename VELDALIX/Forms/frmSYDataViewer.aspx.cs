@@ -150,7 +150,7 @@ public partial class Forms_frmSYDataViewer : System.Web.UI.Page
                     {
                         for (int j = 0; j < gv.Rows.Count; j++)
                         {
-                            gv.Rows[j].Cells[i].Attributes.Add("onclick", "return getValue('" + headerRowStyle[3] + "','" + gv.Rows[j].Cells[i].Text + "','2011-2012');");
+                            gv.Rows[j].Cells[i].Attributes.Add("onclick", "return getValue('" + headerRowStyle[3] + "','" + gv.Rows[j].Cells[i].Text + "','" + Session["FinYear"].ToString() + "');");
                             gv.Rows[j].Cells[i].Text = "Show Details";
                             gv.Rows[j].Cells[i].Attributes.Add("Style", "cursor:pointer; color:blue");
                         }
