@@ -1248,7 +1248,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                             sValue = dsRecord.Tables[0].Rows[0][dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
                         }
                         // A field named after its tag plus "P" holds a previous-year figure stored
-                        // on the current row. It is passed with IsPre 1.
+                        // on the current row. It is passed with IsPre 2.
                         if (dtSYFormDetail.Tables[0].Rows[i]["Name"].ToString() + "P" == dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString())
                         {
                             sValue = dsRecord.Tables[0].Rows[0][dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
@@ -1264,9 +1264,9 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                     pValue = "0";
                                 }
                             }
-                            // year1 is computed but not passed on.
+                            // year1 names the previous year, so the value goes to that year's end context.
                             string year1 = Convert.ToInt16(dsRecord.Tables[0].Rows[0]["sFinYear"].ToString().Substring(0, 4)) - 1 + "-" + dsRecord.Tables[0].Rows[0]["sFinYear"].ToString().Substring(0, 4);
-                            incaPrint(dtSYFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dtSYFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref id, (dtSYFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dtSYFormDetail.Tables[0].Rows[i]["DataType"].ToString()), dtSYFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(), dsRecord.Tables[0].Rows[0]["sFinYear"].ToString(), sValue, ref writer, "0", 1, "", dtSYFormDetail.Tables[0].Rows[i]["nID"].ToString());
+                            incaPrint(dtSYFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dtSYFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref id, (dtSYFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dtSYFormDetail.Tables[0].Rows[i]["DataType"].ToString()), dtSYFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(), year1, sValue, ref writer, "0", 2, "", dtSYFormDetail.Tables[0].Rows[i]["nID"].ToString());
                         }
                         else if (sConsolidated == "1")
                         {
@@ -1296,6 +1296,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                     }
                     catch
                     {
+                        CloseOpenFact(writer);
                     }
                 }
                 return;
@@ -1664,6 +1665,15 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
     private static string SqlLiteral(string value)
     {
         return (value ?? "").Replace("'", "''");
+    }
+
+    private void CloseOpenFact(XmlTextWriter writer)
+    {
+        if (writer.WriteState == WriteState.Element)
+        {
+            writer.WriteEndElement();
+        }
+        ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Error!!! please contact your Vendor!');", true);
     }
 
     /// <summary>
@@ -2508,6 +2518,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                     }
                                     catch
                                     {
+                                        CloseOpenFact(writer);
                                     }
                                 }
                                 else
