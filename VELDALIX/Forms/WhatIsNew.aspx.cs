@@ -31,7 +31,7 @@ public partial class Forms_WhatIsNew : System.Web.UI.Page
         {
             DbLayer.tblWhatIsNew objWhatIsNew = new DbLayer.tblWhatIsNew();
             objWhatIsNew.uCompId = new Guid(Session["CompId"].ToString());
-            objWhatIsNew.nUserId = Convert.ToInt16(Session["UserId"].ToString());
+            objWhatIsNew.nUserId = Convert.ToInt32(Session["UserId"].ToString());
             objWhatIsNew.nStatus = 1;
             DCDC.tblWhatIsNews.InsertOnSubmit(objWhatIsNew);
             DCDC.SubmitChanges();
@@ -39,7 +39,7 @@ public partial class Forms_WhatIsNew : System.Web.UI.Page
         else
         {
             DbLayer.tblWhatIsNew objWhatIsNew = DCDC.tblWhatIsNews.First(e => e.uCompId == new Guid(Session["CompId"].ToString())
-                && e.nUserId == Convert.ToInt16(Session["UserId"].ToString()));
+                && e.nUserId == Convert.ToInt32(Session["UserId"].ToString()));
             objWhatIsNew.nStatus = 1;
             DCDC.SubmitChanges();
         }
