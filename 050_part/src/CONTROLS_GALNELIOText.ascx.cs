@@ -237,7 +237,8 @@ public partial class CONTROLS_GALNELIOText : System.Web.UI.UserControl
             GALNELIOText.Attributes.Add("onblur", "javascript:this.style.backgroundColor = '#FFFFFF'"
            + ",CheckValidNumberFormat('" + GALNELIOText.ClientID + "','14','0')" + _onblur);
             flt.ValidChars = "0123456789-";
-            GALNELIOText.Text = ConvertNumber(GALNELIOText.Text);
+            if (!GALNELIOText.Text.Contains("-"))
+                GALNELIOText.Text = ConvertNumber(GALNELIOText.Text);
         }
         else if (Type == GALNELIOValidationDataType.GALNELIONumeric || Type == GALNELIOValidationDataType.GALNELIONumericWithZero)
         {
