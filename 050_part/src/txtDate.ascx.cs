@@ -68,7 +68,7 @@ public partial class Controls_txtDate : System.Web.UI.UserControl
         {
                 // Writes the month as an abbreviated name, e.g. 05/Mar/2024, which the getter
                 // splits back into three parts.
-                this.TextBox1.Text = value.ToString("dd/MMM/yyyy");
+                this.TextBox1.Text = value.ToString("dd'/'MMM'/'yyyy");
           
         }
     }
