@@ -55,11 +55,13 @@ public partial class Controls_txtDateReq : System.Web.UI.UserControl
                 if (date.Length > 2)
                 {
                     string setdate = date[0] + "/" + date[1] + "/" + date[2];
-                    // DateTime.Parse follows the current culture and throws when the rejoined text
+                    // Parsing follows the current culture and gives MinValue when the rejoined text
                     // is not a date; the required validator does not stop this getter from being
                     // read.
-                    DateTime outDate = DateTime.Parse(setdate);
-                    return outDate;
+                    DateTime outDate;
+                    if (DateTime.TryParse(setdate, out outDate))
+                        return outDate;
+                    return DateTime.MinValue;
                 }
                 else
                     return DateTime.MinValue;
@@ -71,7 +73,7 @@ public partial class Controls_txtDateReq : System.Web.UI.UserControl
         {
             // The dd/MMM/yyyy form, e.g. 05/Mar/2024, keeps three slash-separated parts so the
             // getter can read it back.
-            this.TextBox1.Text = value.ToString("dd/MMM/yyyy");
+            this.TextBox1.Text = value.ToString("dd'/'MMM'/'yyyy");
 
         }
     }
