@@ -54,7 +54,19 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
         DataTable dt = new DataTable();
         try
         {
-            dt = objClsR2ExcelBLL.GetDirectoMechanismManager(true, 0, int.Parse(ddl.SelectedValue), "300701");
+            int year;
+            if (!int.TryParse(ddl.SelectedValue, out year))
+            {
+                // "Current Year" stands for the newest year, the one FillddlYear leaves out of the list
+                using (E_FilingProcessDataContext db = new E_FilingProcessDataContext())
+                {
+                    year = Convert.ToInt32((from t2 in db.tblDateYears
+                                            where t2.IsMasterData == "N"
+                                            orderby t2.Code descending
+                                            select t2.Code).First());
+                }
+            }
+            dt = objClsR2ExcelBLL.GetDirectoMechanismManager(true, 0, year, "300701");
 
             DataRow dr = dt.NewRow();
             dr[0] = 0;
