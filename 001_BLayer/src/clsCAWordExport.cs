@@ -419,7 +419,13 @@ public class clsCAWordExport
                             else if (dt.Rows[cr][cc + 4].ToString() != "")
                             {
                                 TextualInfoFC++;
-                                CreateParagraph(ref writer, "both", "23", "", "[Textual information (" + TextualInfoFC + ") [See below]", FontBold, "0", "1");
+                                if (dt.Rows[cr][cc + 2].ToString() != "")
+                                {
+                                    FootNotesFC++;
+                                    CreateParagraphSubSuper(ref writer, "both", "23", "", "[F-" + FootNotesFC + "] @ [Textual information (" + TextualInfoFC + ") [See below]", FontBold, "0", "1");
+                                }
+                                else
+                                    CreateParagraph(ref writer, "both", "23", "", "[Textual information (" + TextualInfoFC + ") [See below]", FontBold, "0", "1");
                             }
                             else if (dt.Rows[cr][cc + 2].ToString() != "")
                             {
@@ -577,7 +583,7 @@ public class clsCAWordExport
                     CreateParagraph(ref writer, "center", "23", "", dt.Rows[cr][0].ToString(), true, "0", "2");
                     WriteHTML(ref writer, dt.Rows[cr][5].ToString());
                 }
-                if (dt.Rows[cr][6].ToString() != "")
+                if (i == 2 && dt.Rows[cr][6].ToString() != "")
                 {
                     TextualInfoFC++;
                     CreateParagraph(ref writer, "center", "24", "", "Textual information (" + TextualInfoFC + ")", true, "2", "2");
