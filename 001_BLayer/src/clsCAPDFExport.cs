@@ -530,12 +530,13 @@ public class clsCAPDFExport
                 {
                     string isDatatype = table.Rows[i][table.Columns.Count - 2].ToString();
 
-                    // A text-block value takes priority over a footnote. The cell shows only a
-                    // reference, and the text is printed after the table.
+                    // A text-block value takes priority over the value. The cell shows a reference
+                    // (after its footnote mark, if any), and the text is printed after the table.
                     if (table.Rows[i][j + 4].ToString() != "")
                     {
                         textl = textl + 1;
-                        cel = new PdfPCell(FormatPhrase("[Textual information (" + textl + ") [See below]", isRowBold));
+                        if (table.Rows[i][j + 2].ToString() != "") FootNote = FootNote + 1;
+                        cel = new PdfPCell(FormatPhrase((table.Rows[i][j + 2].ToString() != "" ? "[F-" + FootNote + "] " : "") + "[Textual information (" + textl + ") [See below]", isRowBold));
                         cel.HorizontalAlignment = 0;
                     }
                     else if (table.Rows[i][j + 2].ToString() != "")
@@ -654,7 +655,7 @@ public class clsCAPDFExport
 
                     document.Add(FormatParagraph(FootNote + ". " + table.Rows[i][3].ToString(), false, 3, 8, 2));
                 }
-                if (table.Rows[i][4].ToString() != "")
+                if (clperiod == 2 && table.Rows[i][4].ToString() != "")
                 {
                     FootNote = FootNote + 1;
 
@@ -678,7 +679,7 @@ public class clsCAPDFExport
                     document.Add(FormatParagraph(table.Rows[i][0].ToString(), true, 1, 8, 2));
                     WriteHTML(document, table.Rows[i][5].ToString());
                 }
-                if (table.Rows[i][6].ToString() != "")
+                if (clperiod == 2 && table.Rows[i][6].ToString() != "")
                 {
                     textl = textl + 1;
 
