@@ -447,7 +447,8 @@ public class clsCAPDFExport1415
                     if (table.Rows[j][i + 4].ToString() != "")
                     {
                         TBNo = TBNo + 1;
-                        cell = new PdfPCell(FormatPhrase("[Textual information (" + TBNo + ") [See below]", isBold));
+                        if (table.Rows[j][i + 2].ToString() != "") FootNoteNo = FootNoteNo + 1;
+                        cell = new PdfPCell(FormatPhrase((table.Rows[j][i + 2].ToString() != "" ? "[F-" + FootNoteNo + "] " : "") + "[Textual information (" + TBNo + ") [See below]", isBold));
                         cell.HorizontalAlignment = Element.ALIGN_LEFT;
                     }
                     else if (table.Rows[j][i + 2].ToString() != "")
