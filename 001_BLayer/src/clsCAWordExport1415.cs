@@ -980,6 +980,10 @@ public class clsCAWordExport1415
                                 dtrotewtxt["TextBlockFieldName"] = dt.Rows[i]["Label"].ToString();
                                 TuppleTextBlocktbl.Rows.Add(dtrotewtxt);
                             }
+                            else
+                            {
+                                CreateParagraph(ref writer, "both", "23", "", "", RowHeaderFirstRow, "0", "1");
+                            }
                         }
                         else if (TextboxFoot != "")
                         {
