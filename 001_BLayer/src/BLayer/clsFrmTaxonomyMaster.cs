@@ -188,13 +188,19 @@ namespace BLayer
             var TM = (from e in DCDC.tblTaxonomyPlanDetailMasters
                       where e.nId == Convert.ToInt32(nId)
                       select e).SingleOrDefault();
+            if (TM == null)
+                return "Record not found.";
             try
             {
                 DCDC.tblTaxonomyPlanDetailMasters.DeleteOnSubmit(TM);
                 DCDC.SubmitChanges();
             }
-            catch
+            catch (Exception ex)
             {
+                DCDC.tblTaxonomyPlanDetailMasters.InsertOnSubmit(TM);
+                SqlException sqlEx = ex as SqlException;
+                if (sqlEx == null || sqlEx.Number != 547)
+                    throw;
                 return "Can not delete, because its use in other relation.";
             }
             return "Information Delete Successfully";
@@ -204,13 +210,19 @@ namespace BLayer
             var TM = (from e in DCDC.tblTaxonomyPlantoCompanies
                       where e.nId == Convert.ToInt32(nId)
                       select e).SingleOrDefault();
+            if (TM == null)
+                return "Record not found.";
             try
             {
                 DCDC.tblTaxonomyPlantoCompanies.DeleteOnSubmit(TM);
                 DCDC.SubmitChanges();
             }
-            catch
+            catch (Exception ex)
             {
+                DCDC.tblTaxonomyPlantoCompanies.InsertOnSubmit(TM);
+                SqlException sqlEx = ex as SqlException;
+                if (sqlEx == null || sqlEx.Number != 547)
+                    throw;
                 return "Can not delete, because its use in other relation.";
             }
             return "Information Delete Successfully";
