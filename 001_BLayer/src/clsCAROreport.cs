@@ -432,6 +432,7 @@ public class clsCAROreport
         contents=contents.Substring(1);
         flagbold = true;
         }
+        bool started = false;
         try
         {
             contents = contents.Replace("\r\n", "ÿ");
@@ -443,6 +444,7 @@ public class clsCAROreport
             List<IElement> parsedHtmlElements = HTMLWorker.ParseToList(new StringReader(contents), null);
             foreach (var htmlElement in parsedHtmlElements)
             {
+                started = true;
                 PdfPTable pdftable = htmlElement as PdfPTable;
                 if (pdftable != null)
                 {
@@ -480,6 +482,7 @@ public class clsCAROreport
         }
         catch
         {
+            if (started) throw;
             CreateParagraph(ref writer, "both", "22", "Arial", contents, false, "-1", "1");
         }
     }
