@@ -638,6 +638,7 @@ public class clsCAROReport1415
             flagbold = true;
         }
 
+        bool started = false;
         try
         {
             // Replace new line with special character
@@ -659,7 +660,7 @@ public class clsCAROReport1415
 
             foreach (IElement e in l)
             {
-
+                started = true;
                 PdfPTable nestedTable = e as PdfPTable;
 
                 if (nestedTable != null)
@@ -704,9 +705,10 @@ public class clsCAROReport1415
         }
         catch
         {
-
             // On a parse failure the whole string is written as one plain paragraph. Any "~/"
-            // placeholders become spaces again there, but "ÿ" markers stay in the text.
+            // placeholders become spaces again there, but "ÿ" markers stay in the text. A failure
+            // after writing has begun is passed on, as elements may be left open.
+            if (started) throw;
             CreateParagraph(ref writer, "both", "22", "Arial", contents, false, "-1", "1");
         }
     }
