@@ -183,6 +183,24 @@ public class T2ExportTests
     }
 
     [Fact]
+    public async Task J45_CostAudit1415_ATextBlockHoldingATableWithAMergedCell_ComesOutInWord()
+    {
+        var b = await Flow.LoggedIn();
+        await Select(b, "Export Cost Private Limited", "CA", "2015-2016", "2");
+        // the text block of the cost statement's notes, as its "Add Detail" link opens it
+        var form = await FromMenu(b, "Abridged Cost Statement");
+        var link = form.Doc.DocumentNode.Descendants().First(x => x.Id.EndsWith("lnkTb_NotesOnCostStatementExplanatory"));
+        var m = Regex.Match(WebUtility.HtmlDecode(link.GetAttributeValue("onclick", "")), @"opentextblock\('([^']*)', *'([^']*)', *'([^']*)', *'?([^',)]*)'?\)");
+        var tb = await Ok(b.Get($"Forms/frmCATextBlock1415.aspx?frmId=100400&tagid={m.Groups[1]}&year={m.Groups[2]}&title={Uri.EscapeDataString(m.Groups[3].Value)}&PTempID={m.Groups[4]}"));
+        await Ok(b.PostBack(tb, "btnSave", new() { ["txtBody"] = "<table><tr><td colspan=\"2\">Cost heads</td></tr><tr><td>Material</td><td>Labour</td></tr></table>" }));
+
+        var word = await Export(b, "Export Word (Cost Audit)");
+        string text = WordText(word.Data);
+        Assert.Contains("Textual information (1)", text);
+        Assert.Contains("Cost heads|Material|Labour", text);
+    }
+
+    [Fact]
     public async Task J45_Sy1415_Checks_AnIdNotOfLettersHasNoRights_AYearWithoutGeneralInformationGivesNoFile()
     {
         var b = await Flow.LoggedIn();
