@@ -105,6 +105,30 @@ public class Q2Mgt8Mr3Tests
     }
 
     [Fact]
+    public async Task J37_MGT8_ASuggestionHoldingATableWithAMergedCell_IsCertifiedAsATable()
+    {
+        var b = await Session();
+        var p = await FromMenu(b, "MGT-8 Certificate");
+        p = await Ok(b.PostBack(p, "btnSavereport", new()
+        {
+            [InRow(p, "grdeGalvevia1", 1, "txtSuggestions")] = "<table><tr><td colspan=\"2\">Meetings held</td></tr><tr><td>Board</td><td>Four</td></tr></table>",
+        }));
+        Assert.Contains("Report saved successfully", p.Html);
+        p = await Ok(b.PostBack(await Ok(b.PostBack(await FromMenu(b, "MGT-8 Certificate"), "btnReport")), "btnReport"));
+        string file = Value(p, p.Name("hfValue")).Split('*')[0];
+        using var zip = ZipFile.OpenRead(Path.Combine(Path.GetDirectoryName(Here()), "../../VELDALIX/attachments", file));
+        using var r = new StreamReader(zip.GetEntry("word/document.xml").Open());
+        var w = System.Xml.Linq.XNamespace.Get("http://schemas.openxmlformats.org/wordprocessingml/2006/main");
+        var xml = System.Xml.Linq.XDocument.Parse(r.ReadToEnd());
+        string Text(System.Xml.Linq.XElement e) => string.Concat(e.Descendants(w + "t").Select(t => t.Value));
+        var table = xml.Descendants(w + "tbl").Single(t => Text(t).Contains("Meetings held"));
+        Assert.Equal(new[] { "Meetings held", "BoardFour" }, table.Elements(w + "tr").Select(Text));
+        Assert.DoesNotContain("<td", Text(xml.Root));
+        Assert.Contains("For Kale & Associates", Text(xml.Root));
+        Assert.DoesNotContain("Kale & Associates", Text(table));
+    }
+
+    [Fact]
     public async Task J38_MR3_EnteredListsEventsAndSignatory_AreSavedAndReported()
     {
         var b = await Session();
