@@ -980,7 +980,7 @@ public class clsCAWordExport
         // FinYear comes in two shapes, "2015-2016" and "20142015", so only the first four
         // characters are read as the start year. From 2014-2015 onward the header row is read from
         // tblcanew100100 instead of tblca100100.
-        if (FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
+        if (FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
         {
             ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join tblcanew100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "' ORDER BY sFinYear desc ");
         }
@@ -1158,7 +1158,7 @@ public class clsCAWordExport
         {
             dsOut = objMain.GetDataSet("spcaDocExport", CommandType.StoredProcedure, htOut);
         }
-        else if (FinYear == "2011-2012" || FinYear == "20122013" || FinYear == "2013-2014" || FinYear == "20142015" || FinYear == "2015-2016" || (Convert.ToInt64(FinYear.Substring(0, 4))) > 2015)
+        else if (FinYear == "2011-2012" || FinYear == "2012-2013" || FinYear == "20122013" || FinYear == "2013-2014" || FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || (Convert.ToInt64(FinYear.Substring(0, 4))) > 2015)
         {
             dsOut = objMain.GetDataSet("spcaDocExport", CommandType.StoredProcedure, htOut);
         }
