@@ -1185,7 +1185,7 @@ public class wsExcelImport1415 : System.Web.Services.WebService
         {
             sFinyear = "2015-2016";
         }
-        if (CheckuserAuthication(Compid, Username, Psw, out uCompId) == true)
+        if (CheckuserAuthication(Compid, Username, Psw, out uCompId, out Uid) == true)
         {
             string nClientId = GetClientIdFromCIN(uCompId, sCIN);
             if (nClientId != "")
