@@ -61,10 +61,12 @@ public partial class Home : System.Web.UI.Page
 
             HttpWebRequest HttpWReq = (HttpWebRequest)WebRequest.Create(sUrl);
             HttpWReq.CookieContainer = cookieJar;
-            HttpWebResponse HttpWResp = (HttpWebResponse)HttpWReq.GetResponse();
-            StreamReader strmReader = new StreamReader(HttpWResp.GetResponseStream());
-            string strResult = strmReader.ReadToEnd();
-            divDesc.InnerHtml = strResult;
+            using (HttpWebResponse HttpWResp = (HttpWebResponse)HttpWReq.GetResponse())
+            using (StreamReader strmReader = new StreamReader(HttpWResp.GetResponseStream()))
+            {
+                string strResult = strmReader.ReadToEnd();
+                divDesc.InnerHtml = strResult;
+            }
         }
         catch
         {

@@ -102,14 +102,14 @@ public class Home : System.Web.UI.Page
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
             httpWebRequest.CookieContainer = cookieContainer;
 
-            HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+            using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+            using (StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream()))
+            {
+                string strn = sr.ReadToEnd();
 
-            StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream());
 
-            string strn = sr.ReadToEnd();
-
-
-            divDesc.InnerHtml = strn;
+                divDesc.InnerHtml = strn;
+            }
 
  
         }
