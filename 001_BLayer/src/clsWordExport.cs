@@ -1758,8 +1758,7 @@ public class clsWordExport
     }
 
     /// <summary>
-    /// Same flow for the tblMCA forms. The company row is not filtered by year, so the latest year
-    /// on record supplies the heading details.
+    /// Same flow for the tblMCA forms. The company row is the one of the requested year.
     /// </summary>
     public string CreateDocx(string CompID, string ClientId, string FinYear, string IsConsolidated, string RepType)
     {
@@ -1770,7 +1769,7 @@ public class clsWordExport
         if (!IsSafeRequest(CompID, ClientId, FinYear, IsConsolidated))
         { return ""; }
 
-        System.Data.DataSet dt_comp = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompID + "' ORDER BY sFinYear desc ");
+        System.Data.DataSet dt_comp = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
         if (dt_comp.Tables[0].Rows.Count == 0)
         { return ""; }
 
