@@ -1353,7 +1353,7 @@ public class clsPDFExport
         DataSet dt = new DataSet();
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
         }
         else
         {
@@ -1428,7 +1428,7 @@ public class clsPDFExport
 
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
         }
         else
         {

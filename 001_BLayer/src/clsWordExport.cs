@@ -2732,7 +2732,7 @@ public class clsWordExport
         DataSet dtFormStracture = new DataSet();
         if (FinYear == "2010-2011")
         {
-            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + sWhereParentChildList + " order by nID");
+            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + sWhereParentChildList + " order by nID");
         }
         else
         {
@@ -2802,7 +2802,7 @@ public class clsWordExport
 
         if (FinYear == "2010-2011")
         {
-            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + sWhereParentChildList + " order by nID");
+            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + sWhereParentChildList + " order by nID");
         }
         else
         {
@@ -2883,7 +2883,7 @@ public class clsWordExport
         DataSet dtFormStracture = new DataSet();
         if (FinYear == "2010-2011")
         {
-            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + sWhereParentChildList + " order by nID");
+            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + sWhereParentChildList + " order by nID");
         }
         else
         {
@@ -2952,7 +2952,7 @@ public class clsWordExport
 
         if (FinYear == "2010-2011")
         {
-            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + sWhereParentChildList + " order by nID");
+            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + sWhereParentChildList + " order by nID");
         }
         else
         {
