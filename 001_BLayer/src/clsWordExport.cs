@@ -589,7 +589,7 @@ public class clsWordExport
             // loop, or the numbers under Footnotes will not match the superscripts.
             for (int k = (SkipFirstRowinTable == true ? 1 : 0); k < dt.Rows.Count; k++)
             {
-                if (dt.Rows[k][3].ToString() != "")
+                if (dt.Rows[k][3].ToString() != "" && dt.Rows[k][5].ToString() == "")
                 {
                     RecTest += 1;
 
@@ -598,7 +598,7 @@ public class clsWordExport
                     // by WriteHTML.
                     WriteHTML(ref writer, dt.Rows[k][3].ToString());
                 }
-                if (dt.Rows[k][4].ToString() != "")
+                if (dt.Rows[k][4].ToString() != "" && dt.Rows[k][6].ToString() == "")
                 {
                     RecTest += 1;
 
@@ -877,7 +877,7 @@ public class clsWordExport
 
             for (int k = (SkipFirstRowinTable == true ? 1 : 0); k < dt.Rows.Count; k++)
             {
-                if (dt.Rows[k][3].ToString() != "")
+                if (dt.Rows[k][3].ToString() != "" && dt.Rows[k][5].ToString() == "")
                 {
                     RecTest += 1;
 
