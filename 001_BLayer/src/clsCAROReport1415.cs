@@ -776,16 +776,24 @@ public class clsCAROReport1415
             //Computing column cells
             PdfPCell[] cells = table.GetRow(k).GetCells();
 
-            // Cells are read by column index, so every row must have NumberOfColumns cells. A
-            // short row throws when cells[i] is read.
+            // Cells are read by column index. A position covered by a spanning cell holds null
+            // and gets no w:tc of its own.
             for (i = 0; i < table.NumberOfColumns; i++)
             {
+                if (cells[i] == null)
+                    continue;
                 writer.WriteStartElement("w:tc");
                 writer.WriteStartElement("w:tcPr");
                 writer.WriteStartElement("w:tcW");
                 writer.WriteAttributeString("w:w", (9076 / table.NumberOfColumns).ToString());
                 writer.WriteAttributeString("w:type", "dxa");
                 writer.WriteEndElement();//End cell width
+                if (cells[i].Colspan > 1)
+                {
+                    writer.WriteStartElement("w:gridSpan");
+                    writer.WriteAttributeString("w:val", cells[i].Colspan.ToString());
+                    writer.WriteEndElement();
+                }
                 writer.WriteEndElement();//End cell properties
 
                 //If there is no data

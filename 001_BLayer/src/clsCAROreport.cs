@@ -525,12 +525,20 @@ public class clsCAROreport
             PdfPCell[] cells = table.GetRow(k).GetCells();
             for (int j = 0; j < table.NumberOfColumns; j++)
             {
+                if (cells[j] == null)
+                    continue;
                 writer.WriteStartElement("w:tc");
                 writer.WriteStartElement("w:tcPr");
                 writer.WriteStartElement("w:tcW");
                 writer.WriteAttributeString("w:w", (9076 / table.NumberOfColumns).ToString());
                 writer.WriteAttributeString("w:type", "dxa");
                 writer.WriteEndElement();
+                if (cells[j].Colspan > 1)
+                {
+                    writer.WriteStartElement("w:gridSpan");
+                    writer.WriteAttributeString("w:val", cells[j].Colspan.ToString());
+                    writer.WriteEndElement();
+                }
                 writer.WriteEndElement();
                 if (cells[j].CompositeElements == null)
                 {
