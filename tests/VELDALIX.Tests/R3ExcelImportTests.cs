@@ -144,6 +144,22 @@ public class R3ExcelImportTests
         Assert.Contains("<PreviousYear><RevenueFromOperations>3900</RevenueFromOperations><OtherIncome>250</OtherIncome>", back);
     }
 
+    [Fact]
+    public async Task J26_AddInSavesEveryFormOfOneUpload_TheYearIsAddedOnceBesideTheStoredYearBefore()
+    {
+        string firm = await Soap("wsExcelImport1415.asmx", "GetCompanyId");
+        var login = new[] { ("Compid", firm), ("Username", Flow.User), ("Psw", Flow.Password), ("sCIN", Cin), ("sFinyear", "2016-2017"), ("sIsConsolidate", "0") };
+        // two forms in one upload; 2015-2016, the year before, has its profit and loss from the case above
+        string xml = "<Forms><s100200><CurrentYear><RevenueFromOperations>5100</RevenueFromOperations></CurrentYear>"
+            + "<PreviousYear><RevenueFromOperations>4200</RevenueFromOperations></PreviousYear></s100200>"
+            + "<s100100><CurrentYear><ShareCapital>700</ShareCapital></CurrentYear></s100100></Forms>";
+        await Soap("wsExcelImport1415.asmx", "SaveRecord", login.Append(("sXMLData", xml)).ToArray());
+        string Of(string column, string table) => $"SELECT t.{column} FROM dbo.{table} t JOIN dbo.vwClientMaster c ON c.nClientId = t.nClientId "
+            + $"WHERE c.sCin = '{Cin}' AND t.sFinYear = '2016-2017'";
+        Assert.Equal(new[] { "5100" }, await Rows(Of("RevenueFromOperations", "tblSYnew100200")));
+        Assert.Equal(new[] { "700" }, await Rows(Of("ShareCapital", "tblSYnew100100")));
+    }
+
     /// <summary>A workbook of the given sheets (each row's cells: text or numbers), as plain as a workbook goes.</summary>
     static byte[] Workbook(params (string Sheet, object[][] Rows)[] sheets)
     {
