@@ -163,6 +163,11 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
                         tableNames += "tblSY" + chkImportList.Items[j].Value.ToString() + ",";
                     }
                 }
+                if (tableNames == "")
+                {
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
+                    return;
+                }
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);
                 hstParameters.Add("FromConsolidated", ddlReportTypeFrom.SelectedItem.Value);
