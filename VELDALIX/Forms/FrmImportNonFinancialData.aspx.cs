@@ -112,7 +112,7 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
     protected void BtnProceed_Click(object sender, EventArgs e)
     {
         int i = Permission.UserRights(Convert.ToInt32(Session["UserID"].ToString()), "Data Import from other Company", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()));
-        if (i == -1)
+        if (i == -1 || i == 0)
         {
             Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
             return;
