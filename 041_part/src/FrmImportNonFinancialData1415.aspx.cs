@@ -144,9 +144,8 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
     {
         int nGroupID = Convert.ToInt32(Session["UserID"].ToString());
         int ret = Permission.UserRights(nGroupID, "Data Import from other Company", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()));
-        // Page_Load denies access when UserRights returns 0, while this check redirects only on
-        // -1. Page_Load has already run on the postback before this handler.
-        if (ret == -1)
+        // Like Page_Load, a result of 0 denies access here, as does -1.
+        if (ret == -1 || ret == 0)
         {
             Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
             return;
