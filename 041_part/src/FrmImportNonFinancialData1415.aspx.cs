@@ -166,6 +166,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                         strTableNames = strTableNames + "tblMCA" + chkImportList.Items[i].Value.ToString() + ",";
                     }
                 }
+                if (strTableNames == "")
+                {
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
+                    return;
+                }
 
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);
@@ -174,9 +179,7 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                 hstParameters.Add("ToConsolidated", ddlReportTypeTo.SelectedItem.Value);
                 hstParameters.Add("CYear", Session["Finyear"].ToString());
                 hstParameters.Add("InsertBy", Session["UserId"].ToString());
-                // This drops the trailing comma. If no box is ticked, strTableNames is empty and
-                // Substring(0, -1) throws. The page validators are the only thing ahead of this
-                // that can stop an empty selection.
+                // This drops the trailing comma; with no box ticked the method has already returned.
                 hstParameters.Add("TableName", strTableNames.Substring(0, strTableNames.Length - 1));
 
 
@@ -205,6 +208,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                         // "tblsynew400200". It pairs with the value list used for those years.
                         strTableNames = strTableNames + "tblsynew" + chkImportList.Items[i].Value.ToString() + ",";
                     }
+                }
+                if (strTableNames == "")
+                {
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
+                    return;
                 }
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);
