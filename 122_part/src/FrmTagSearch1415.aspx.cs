@@ -122,6 +122,7 @@ public partial class Forms_FrmTagSearch1415 : System.Web.UI.Page
         }
         else
         {
+            ds.Tables[0].Clear();
             if (ds.Tables[0].Rows.Count <= 0)
             {
                 ds.Tables[0].Rows.Add(ds.Tables[0].NewRow());
