@@ -135,7 +135,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
             PreviousDate = (Convert.ToInt64(ds.Tables[0].Rows[1]["sFinYear"].ToString().Substring(0, 4)) + 1).ToString();
         }
 
-        if (IsFirstTime == false)
+        if (IsFirstTime == false && ds.Tables[0].Rows.Count > 1)
         {
             writer.WriteStartElement("xbrli:context");
             writer.WriteAttributeString("id", "D" + PreviousDate);
