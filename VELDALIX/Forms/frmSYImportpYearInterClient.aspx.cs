@@ -72,6 +72,7 @@ public class Forms_frmSYImportpYearInterClient : System.Web.UI.Page, System.Web.
     {
         clsDBOperation objclsDBOperation = new clsDBOperation();
         Hashtable htIn = new Hashtable();
+        bool bFailed = false;
         // Reuses one Hashtable for every row; Clear must run before each set of Add calls, or Add
         // throws on the repeated key.
         for (int i = 0; i < this.grdeGalvevia.Rows.Count; i++)
@@ -92,12 +93,14 @@ public class Forms_frmSYImportpYearInterClient : System.Web.UI.Page, System.Web.
                     htIn.Add("InsertBy", Session["UserID"].ToString());
                     objclsDBOperation.ExecuteNonQuery("spSYPyearImport", CommandType.StoredProcedure, htIn);
                     }
-                    catch { }
+                    catch { bFailed = true; }
                 }
             }
         }
-        // The success alert is shown even when some or all stored procedure calls failed or
-        // nothing was ticked.
-        ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');", true);
+        // The success alert is shown even when nothing was ticked.
+        if (bFailed)
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) could not be applied to one or more selected companies !');", true);
+        else
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');", true);
     }
 }
