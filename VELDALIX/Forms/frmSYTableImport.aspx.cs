@@ -38,6 +38,9 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
             hst.Add("sCYear", Session["FinYear"].ToString());
             hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
             objOp.FillDropDownList(ddlForm, "spSYTableImport", System.Data.CommandType.StoredProcedure, hst, "DisplayNameNew", "InsertTableName");
+            clsGeneralInfo ClsInfo = new clsGeneralInfo();
+            ClsInfo.FillYearDDL(DDLDestYr, "b");
+            ClsInfo.FillYearDDL(DDLYear, "b");
             if (Request.QueryString["frmId"] != null)
             {
                 sXml = Request.QueryString["frmId"].ToString();              
@@ -48,9 +51,6 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
             {
                 sXml2 = Request.QueryString["PfrmId"].ToString();
             }
-            clsGeneralInfo ClsInfo = new clsGeneralInfo();
-            ClsInfo.FillYearDDL(DDLDestYr, "b");
-            ClsInfo.FillYearDDL(DDLYear, "b");
         }
     }
     protected void ddlForm_SelectedIndexChanged(object sender, EventArgs e)
