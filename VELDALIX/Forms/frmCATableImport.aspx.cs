@@ -42,6 +42,9 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
             hst.Add("sCYear", Session["FinYear"].ToString());
             hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString()); 
             objOp.FillDropDownList(ddlForm, "spCATableImport", CommandType.StoredProcedure, hst, "DisplayNameNew", "InsertTableName");
+         clsGeneralInfo ob=new clsGeneralInfo();
+         ob.FillYearDDL(DDLDestYr,"b");
+         ob.FillYearDDL(DDLYear,"b");
             
             if (Request.QueryString["frmId"] != null)
             {
@@ -53,9 +56,6 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
             {
                 sXml2 = Request.QueryString["PfrmId"].ToString();
             }
-         clsGeneralInfo ob=new clsGeneralInfo();
-         ob.FillYearDDL(DDLDestYr,"b");
-         ob.FillYearDDL(DDLYear,"b");
         }
     }
     protected void ddlForm_SelectedIndexChanged(object sender, EventArgs e)
