@@ -182,7 +182,7 @@ public partial class Forms_frmSY400300_DirectorSigningBalanceSheet : System.Web.
     protected void btnSave_Click(object sender, EventArgs e)
     {
         if (DateOfSigningOfBalanceSheetByDirector.Text != "" &&
-            Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text) > DateTime.Now)
+            Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul) > DateTime.Now)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel),
                     "Stop", "alert('Date of signing board report should not be greater than system date !');", true);
