@@ -129,7 +129,7 @@ public partial class Forms_frmSY400400_DirectorsSigningBoardReport : System.Web.
     {
         if (DateOfSigningBoardReport.Text != "")
         {
-            if (Convert.ToDateTime(DateOfSigningBoardReport.Text) > DateTime.Now)
+            if (Convert.ToDateTime(DateOfSigningBoardReport.Text, Cul) > DateTime.Now)
             {
                 ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing board report should not be greater than system date !');", true);
                 return;
