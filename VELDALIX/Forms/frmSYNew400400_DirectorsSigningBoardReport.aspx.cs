@@ -172,7 +172,7 @@ public partial class Forms_frmSYNew400400_DirectorsSigningBoardReport : System.W
     protected void btnSave_Click(object sender, EventArgs e)
     {
 
-        if (DateOfSigningBoardReport.Text != "" && Convert.ToDateTime(DateOfSigningBoardReport.Text) > DateTime.Now)
+        if (DateOfSigningBoardReport.Text != "" && Convert.ToDateTime(DateOfSigningBoardReport.Text, Cul) > DateTime.Now)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing board report should not be greater than system date !');", true);
             return;
