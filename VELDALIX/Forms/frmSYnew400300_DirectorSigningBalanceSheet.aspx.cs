@@ -126,7 +126,7 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
     {
         if (DateOfSigningOfBalanceSheetByDirector.Text != "")
         {
-            if (Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text) > System.DateTime.Now)
+            if (Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul) > System.DateTime.Now)
             {
                 ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing board report should not be greater than system date !');", true);
                 return;
