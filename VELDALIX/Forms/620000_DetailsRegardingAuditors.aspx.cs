@@ -152,15 +152,14 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        // These checks parse with the server's current culture, while Save parses with ru-RU, so a
-        // date typed in another order can pass one and be read differently by the other.
-        if (DateOfSigningAuditReportByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text) > DateTime.Now)
+        // These checks parse with Cul, as Save does.
+        if (DateOfSigningAuditReportByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul) > DateTime.Now)
         {
             ScriptManager.RegisterStartupScript((Page)this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should not be greater than system date !');", true);
             return;
         }
 
-        if (DateOfSigningOfBalanceSheetByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text) > DateTime.Now)
+        if (DateOfSigningOfBalanceSheetByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul) > DateTime.Now)
         {
             ScriptManager.RegisterStartupScript((Page)this, typeof(UpdatePanel), "Stop", "alert('Date of signing of balance sheet by auditors should not be greater than system date !');", true);
             return;
@@ -168,7 +167,7 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
 
         // Equal dates are allowed; only an audit report date earlier than the balance sheet date
         // is rejected.
-        if (DateOfSigningAuditReportByAuditors.Text != "" && DateOfSigningOfBalanceSheetByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text) < System.Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text))
+        if (DateOfSigningAuditReportByAuditors.Text != "" && DateOfSigningOfBalanceSheetByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul) < System.Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul))
         {
             ScriptManager.RegisterStartupScript((Page)this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should be greater than or equlas to Date of signing of balance sheet by auditors !');", true);
             return;
