@@ -193,12 +193,12 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
     protected void btnSave_Click(object sender, EventArgs e)
     {
         // The checks run in order and stop at the first failure, so only one alert is shown and
-        // nothing is saved. These dates are parsed with the current culture, not with Cul.
-        if(DateOfSigningAuditReportByAuditors.Text != "" && Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text) > DateTime.Now){
+        // nothing is saved. These dates are parsed with Cul, as the save does.
+        if(DateOfSigningAuditReportByAuditors.Text != "" && Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul) > DateTime.Now){
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should not be greater than system date !');", true);
-        }else if(DateOfSigningOfBalanceSheetByAuditors.Text != "" && Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text) > DateTime.Now){
+        }else if(DateOfSigningOfBalanceSheetByAuditors.Text != "" && Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul) > DateTime.Now){
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing of balance sheet by auditors should not be greater than system date !');", true);
-        }else if(DateOfSigningAuditReportByAuditors.Text != "" && DateOfSigningOfBalanceSheetByAuditors.Text != "" && Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text) < Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text)){
+        }else if(DateOfSigningAuditReportByAuditors.Text != "" && DateOfSigningOfBalanceSheetByAuditors.Text != "" && Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul) < Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul)){
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should be greater than or equlas to Date of signing of balance sheet by auditors !');", true);
         }else{
             BLayer.clsfrmGroupPermissions objfrmGroupPermissions = new BLayer.clsfrmGroupPermissions();
