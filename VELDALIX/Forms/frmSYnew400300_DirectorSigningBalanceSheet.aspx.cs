@@ -109,8 +109,8 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
             s = "UPDATE tblSYnew400301 SET " +
                 "nMasterId={0}" +
                 ",DateOfSigningOfFinancialStatementsByDirector ={1}" +
-                " WHERE nId={2}";
-            DCDC.ExecuteCommand(s, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"]);
+                " WHERE nId={2} AND uCompId={3} AND nClientId={4}";
+            DCDC.ExecuteCommand(s, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -209,9 +209,9 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
         if (i == 1)
         {
 
-            string s = "Delete from tblSYnew400301 where nId={0}";
+            string s = "Delete from tblSYnew400301 where nId={0} AND uCompId={1} AND nClientId={2}";
 
-            DCDC.ExecuteCommand(s, Request.QueryString["RecordId"]);
+            DCDC.ExecuteCommand(s, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
             Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
         }
         else
