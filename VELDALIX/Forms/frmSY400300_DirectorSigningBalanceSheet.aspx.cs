@@ -143,8 +143,8 @@ public partial class Forms_frmSY400300_DirectorSigningBalanceSheet : System.Web.
                 "null" : "'" +Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text 
                 ,Cul).ToString("MM/dd/yyyy") + "'");
             strUpdt[4] = " WHERE nId=";
-            strUpdt[5] = "{1}";
-            qryParams = new object[] { DirectorIdentificationNumberOfDirector.SelectedValue, Request.QueryString["RecordId"] };
+            strUpdt[5] = "{1} AND uCompId={2} AND nClientId={3}";
+            qryParams = new object[] { DirectorIdentificationNumberOfDirector.SelectedValue, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"] };
 
             
             qry = string.Concat(strUpdt); 
@@ -240,8 +240,8 @@ public partial class Forms_frmSY400300_DirectorSigningBalanceSheet : System.Web.
         int Update = objForms.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "400301", Convert.ToInt32(Session["ClientID"].ToString()), (!clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString())), Session["finyear"].ToString());
         if (Update == 1)
         {
-            string qry = "Delete from tblSY400301 where nId={0}";
-            DCDC.ExecuteCommand(qry, Request.QueryString["RecordId"]);
+            string qry = "Delete from tblSY400301 where nId={0} AND uCompId={1} AND nClientId={2}";
+            DCDC.ExecuteCommand(qry, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
             Response.Redirect("frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
         }
         else
