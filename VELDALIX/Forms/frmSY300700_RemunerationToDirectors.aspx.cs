@@ -265,7 +265,7 @@ public partial class Forms_frmSY300700_RemunerationToDirectors : System.Web.UI.P
                 ",PostRetirementBenefitsDirector ={9}" +
                 ",OtherCompensationDirector ={10}" +
                 ",DirectorRemuneration ={11}" +
-                " WHERE nId={12}";
+                " WHERE nId={12} AND uCompId={13} AND nClientId={14}";
             DCDC.ExecuteCommand(sqlStr,
                 DirectorIdentificationNumberOfDirector.SelectedValue,
                 (SharesHeldByDirector.Text == "" ? null : SharesHeldByDirector.Text),
@@ -279,7 +279,7 @@ public partial class Forms_frmSY300700_RemunerationToDirectors : System.Web.UI.P
                 (PostRetirementBenefitsDirector.Text == "" ? null : PostRetirementBenefitsDirector.Text),
                 (OtherCompensationDirector.Text == "" ? null : OtherCompensationDirector.Text),
                 (DirectorRemuneration.Text == "" ? null : DirectorRemuneration.Text),
-                Request.QueryString["RecordId"]);
+                Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -340,8 +340,8 @@ public partial class Forms_frmSY300700_RemunerationToDirectors : System.Web.UI.P
         if (result == 1)
         {
             string sqlStr;
-            sqlStr = "Delete from tblSY300701 where nId={0}";
-            DCDC.ExecuteCommand(sqlStr, Request.QueryString["RecordId"]);
+            sqlStr = "Delete from tblSY300701 where nId={0} AND uCompId={1} AND nClientId={2}";
+            DCDC.ExecuteCommand(sqlStr, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
 
             Response.Redirect("frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
 
