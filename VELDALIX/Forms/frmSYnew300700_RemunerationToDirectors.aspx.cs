@@ -233,7 +233,7 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
         string strSQL = "";
         if (Request.QueryString["RecordId"] != null)
         {
-            strSQL = "UPDATE tblSYnew300701 SET nMasterId={0},SharesHeldByKeyManagerialPersonnelOrDirector ={1},GrosssalaryToKeyManagerialPersonnelOrDirector ={2},SalaryKeyManagerialPersonnelOrDirector ={3},PerquisitesKeyManagerialPersonnelOrDirector ={4},ProfitsInLieuOfSalaryKeyManagerialPersonnelOrDirector={5},CommissionAsPercentageOfProfitKeyManagerialPersonnelOrDirector ={6},SittingFeesKeyManagerialPersonnelOrDirector ={7},StockOptionKeyManagerialPersonnelOrDirector ={8},OtherCompensationKeyManagerialPersonnelOrDirector={9},OtherCommissionKeyManagerialPersonnelOrDirector={10},SweatEquityKeyManagerialPersonnelOrDirector ={11},CeilingAsPerActKeyManagerialPersonnelOrDirectorRemuneration={12},KeyManagerialPersonnelOrDirectorRemuneration ={13} WHERE nId={14}";
+            strSQL = "UPDATE tblSYnew300701 SET nMasterId={0},SharesHeldByKeyManagerialPersonnelOrDirector ={1},GrosssalaryToKeyManagerialPersonnelOrDirector ={2},SalaryKeyManagerialPersonnelOrDirector ={3},PerquisitesKeyManagerialPersonnelOrDirector ={4},ProfitsInLieuOfSalaryKeyManagerialPersonnelOrDirector={5},CommissionAsPercentageOfProfitKeyManagerialPersonnelOrDirector ={6},SittingFeesKeyManagerialPersonnelOrDirector ={7},StockOptionKeyManagerialPersonnelOrDirector ={8},OtherCompensationKeyManagerialPersonnelOrDirector={9},OtherCommissionKeyManagerialPersonnelOrDirector={10},SweatEquityKeyManagerialPersonnelOrDirector ={11},CeilingAsPerActKeyManagerialPersonnelOrDirectorRemuneration={12},KeyManagerialPersonnelOrDirectorRemuneration ={13} WHERE nId={14} AND uCompId={15} AND nClientId={16}";
             this.DCDC.ExecuteCommand(strSQL,
                 Convert.ToInt32(DirectorIdentificationNumberOfDirector.SelectedValue),
                 GetNumberOrNull(SharesHeldByKeyManagerialPersonnelOrDirector),
@@ -249,7 +249,7 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
                 GetNumberOrNull(SweatEquityKeyManagerialPersonnelOrDirector),
                 GetNumberOrNull(CeilingAsPerActKeyManagerialPersonnelOrDirectorRemuneration),
                 GetNumberOrNull(KeyManagerialPersonnelOrDirectorRemuneration),
-                Request.QueryString["RecordId"]);
+                Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -314,8 +314,8 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
         ivalue = objCheckRights.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "300701", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()), Session["finyear"].ToString());
         if (ivalue == 1)
         {
-            string strSQL = "Delete from tblSYnew300701 where nId={0}";
-            this.DCDC.ExecuteCommand(strSQL, Request.QueryString["RecordId"]);
+            string strSQL = "Delete from tblSYnew300701 where nId={0} AND uCompId={1} AND nClientId={2}";
+            this.DCDC.ExecuteCommand(strSQL, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
             Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
         }
         else
