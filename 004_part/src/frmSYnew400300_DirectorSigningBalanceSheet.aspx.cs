@@ -124,10 +124,10 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
         string Ins = "";
         if (Request.QueryString["RecordId"] != null)
         {
-            Ins = "UPDATE tblSYnew400301 SET nMasterId={0},DateOfSigningOfFinancialStatementsByDirector ={1} WHERE nId={2}";
+            Ins = "UPDATE tblSYnew400301 SET nMasterId={0},DateOfSigningOfFinancialStatementsByDirector ={1} WHERE nId={2} AND uCompId={3} AND nClientId={4}";
 
 
-            DCDC.ExecuteCommand(Ins, DirectorIdentificationNumberOfDirector.SelectedValue, (DateOfSigningOfBalanceSheetByDirector.Text == "" ? null : Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul).ToString("MM/dd/yyyy")), Request.QueryString["RecordId"]);
+            DCDC.ExecuteCommand(Ins, DirectorIdentificationNumberOfDirector.SelectedValue, (DateOfSigningOfBalanceSheetByDirector.Text == "" ? null : Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul).ToString("MM/dd/yyyy")), Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -198,8 +198,8 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
         int res = Per.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "400301", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()), Session["finyear"].ToString());
         if (res == 1)
         {
-            string s = "Delete from tblSYnew400301 where nId={0}";
-            DCDC.ExecuteCommand(s, Request.QueryString["RecordId"]);
+            string s = "Delete from tblSYnew400301 where nId={0} AND uCompId={1} AND nClientId={2}";
+            DCDC.ExecuteCommand(s, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
             Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
         }
         else
