@@ -123,8 +123,8 @@ public partial class Forms_frmSYNew400400_DirectorsSigningBoardReport : System.W
         if (Request.QueryString["RecordId"] != null)
         {
            
-            str = "UPDATE tblSYNew400417 SET nMasterId={0},DateOfSigningBoardReport ={1} WHERE nId={2}";
-            DCDC.ExecuteCommand(str, DirectorIdentificationNumberOfDirector.SelectedValue, (DateOfSigningBoardReport.Text != "" ? (object)Convert.ToDateTime(DateOfSigningBoardReport.Text, Cul) : null), Request.QueryString["RecordId"]);
+            str = "UPDATE tblSYNew400417 SET nMasterId={0},DateOfSigningBoardReport ={1} WHERE nId={2} AND uCompId={3} AND nClientId={4}";
+            DCDC.ExecuteCommand(str, DirectorIdentificationNumberOfDirector.SelectedValue, (DateOfSigningBoardReport.Text != "" ? (object)Convert.ToDateTime(DateOfSigningBoardReport.Text, Cul) : null), Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -192,8 +192,8 @@ public partial class Forms_frmSYNew400400_DirectorsSigningBoardReport : System.W
             int retupd = cf.CompanyRights(Convert.ToInt32(Session["UserID"].ToString()), "400417", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()), Session["finyear"].ToString());
             if (retupd == 1)
             {
-                string s = "Delete from tblSYNew400417 where nId={0}";
-                DCDC.ExecuteCommand(s, Request.QueryString["RecordId"]);
+                string s = "Delete from tblSYNew400417 where nId={0} AND uCompId={1} AND nClientId={2}";
+                DCDC.ExecuteCommand(s, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
 
                 Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
             }
