@@ -106,6 +106,21 @@ public class R4TallyTableImportTests
     }
 
     [Fact]
+    public async Task J27_OldTableImport_ImportWithNoRecordTicked_SaysNothingImported()
+    {
+        var b = await Flow.LoggedIn();
+        await Flow.CompanyAndYear(b, "R4OLD", "Old Tuple Import Private Limited", "U74999MH2010PTC600053", "CI", "2010-2011", "1");
+        // an old (2010-11) tuple form's Add Record, then its Import link (frmImportTupple)
+        var p = await FromMenu(b, "Amounts Due to MSMEs");
+        string add = p.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Add Record").GetAttributeValue("href", "");
+        p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = Regex.Match(add, "__doPostBack\\(&#39;([^&]*)&#39;").Groups[1].Value }));
+        p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = Regex.Match(p.Html, "__doPostBack\\(&#39;([^&]*\\$lnkGoto)&#39;").Groups[1].Value }));
+        Assert.EndsWith("/frmImportTupple.aspx", p.Url.AbsolutePath, StringComparison.OrdinalIgnoreCase);
+        p = await Ok(b.PostBack(p, "BtnImportFrm", new() { ["DDLDestYr"] = "2009-2010" }));
+        Assert.Contains("Data not Import !", p.Text);
+    }
+
+    [Fact]
     public async Task J28_TallyExport_LedgersMappedToLabels_TheirTotalsLandInTheForm()
     {
         var b = await Open();
