@@ -196,4 +196,22 @@ public class F1MastersTests
         Assert.Equal("Pune", p.Fields()[p.Name("txtPlace")]);
         Assert.Equal(auditor, p.Fields()[p.Name("ddlCharteredAccounts")]);
     }
+
+    [Fact]
+    public async Task J20_AuditInformation_TheAuditorRowAddedIsDeleted_TheFirstRowKeepsItsChangedStatus()
+    {
+        var b = await WithCompany(8);
+        await SaveAuditor(b, await NewAuditor(b), "445588", "Mira Sen");
+        var p = await Ok(b.Get("Forms/frmAuditInformation.aspx"));
+        static string Cell(int row, string id) => $"ctl00$ContentPlaceHolder1$gridEvents$ctl{row + 1:00}${id}";
+        string auditor = p.Doc.DocumentNode.Descendants("option").First(o => o.InnerText.Contains("445588 [Mira Sen]")).GetAttributeValue("value", "");
+        p = await Ok(b.PostBack(p, eventTarget: Cell(1, "ddlCharteredAccounts"), set: new() { [Cell(1, "ddlCharteredAccounts")] = auditor }));
+        p = await Ok(b.PostBack(p, "btnAddEvents"));
+        Assert.Contains(Cell(2, "ddlStatus"), p.Html);
+        // the first row's status changed to Partner, then the row just added deleted with its delete button
+        p = await Ok(b.PostBack(p, Cell(2, "ctl00"), new() { [Cell(1, "ddlStatus")] = "2" }));
+        Assert.DoesNotContain(Cell(2, "ddlStatus"), p.Html);
+        Assert.Equal(auditor, p.Fields()[Cell(1, "ddlCharteredAccounts")]);
+        Assert.Equal("2", p.Fields()[Cell(1, "ddlStatus")]);
+    }
 }
