@@ -589,8 +589,8 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
                             " and nClientId='" + Session["ClientId"].ToString().Replace("'", "''") + "' AND uCompID='" + Session["CompID"].ToString().Replace("'", "''") + "'" +
                             " AND  (sFinYear='" + Year.Replace("'", "''") + "')  and ClassesOfShareCapitalAxis not in('EquitySharesMember','PreferenceSharesMember','ShareCapitalMember') group by sFinYear order by sFinYear desc");
 
-                        double a = Convert.ToDouble(dt.Tables[0].Rows[0][0]);
-                        double b = Convert.ToDouble(dt.Tables[0].Rows[0][1]) / startOfTag2Value;
+                        double a = dt.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dt.Tables[0].Rows[0][0]) : 0;
+                        double b = dt.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dt.Tables[0].Rows[0][1]) / startOfTag2Value : 0;
                         if (a != b)
                         {
                             switch (LevelOfRounding)
