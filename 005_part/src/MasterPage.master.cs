@@ -198,7 +198,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
     {
         try
         {
-            if (Session["XBRLStatus"] == "HL")
+            if (Convert.ToString(Session["XBRLStatus"]) == "HL")
             {
                 if ((Session["XBRLLoginID"].ToString() == Session["LoginID"].ToString()) || Session["RoleId"].ToString() == "1")
                 {
@@ -212,7 +212,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
                     Context.ApplicationInstance.CompleteRequest();
                 }
             }
-            else if (Session["XBRLStatus"] == "HU")
+            else if (Convert.ToString(Session["XBRLStatus"]) == "HU")
             {
                 lblMessageLock1.Text = "";
                 lblMessageLock.Text = "";
@@ -233,7 +233,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
     {
         try
         {
-            if (Session["XBRLStatus"] == "HU")
+            if (Convert.ToString(Session["XBRLStatus"]) == "HU")
             {
                 if ((Session["XBRLLoginID"].ToString() == Convert.ToString(Session["LoginID"])) || Session["RoleId"].ToString() == "1")
                 {
@@ -247,7 +247,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
                 if (Session["XBRLLoginID"].ToString() == "")
                 { WL.Visible = false; WL1.Visible = true; }
             }
-            else if (Session["XBRLStatus"] == "HL")
+            else if (Convert.ToString(Session["XBRLStatus"]) == "HL")
             {
 
                 lblMessageLock1.Text = "";
