@@ -519,7 +519,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
                 }
                 else
                 {
-                    str = "UPDATE [tblCAROAnnexure7b] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [AuthorityWhereCasePending]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [DisputedAmount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' ";
+                    str = "UPDATE [tblCAROAnnexure7b] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [AuthorityWhereCasePending]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [DisputedAmount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' AND ucompid='" + checkstring(uCompID) + "' AND nclientid='" + checkstring(nClientId) + "' AND sfinyear='" + checkstring(sFinYear) + "' AND nisconsolidate='" + checkstring(nIsconsolidate) + "' ";
 
                 }
                 hst = new Hashtable();
