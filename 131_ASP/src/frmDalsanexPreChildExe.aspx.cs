@@ -80,7 +80,7 @@ public class Forms_frmDalsanexPreChildExe : System.Web.UI.Page, System.Web.Sessi
             if (treeview1.Nodes[i].Checked == true)
             {
                 // A ticked node contributes only its own Id, and its children are not examined.
-                // Only three levels are scanned, so deeper nodes are never saved.
+                // Levels below the third are read by GetTopCheckedValues.
                 sbAddRec = sbAddRec + treeview1.Nodes[i].Value.Trim() + "@";
             }
             else
@@ -98,6 +98,10 @@ public class Forms_frmDalsanexPreChildExe : System.Web.UI.Page, System.Web.Sessi
                             if (treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Checked == true)
                             {
                                 sbAddRec = sbAddRec + treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Value.Trim() + "@";
+                            }
+                            else
+                            {
+                                sbAddRec = sbAddRec + GetTopCheckedValues(treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].ChildNodes);
                             }
                         }
                     }
@@ -130,6 +134,18 @@ public class Forms_frmDalsanexPreChildExe : System.Web.UI.Page, System.Web.Sessi
 
     
 
+    private string GetTopCheckedValues(TreeNodeCollection nodes)
+    {
+        string result = string.Empty;
+        foreach (TreeNode node in nodes)
+        {
+            if (node.Checked)
+                result += node.Value.Trim() + "@";
+            else
+                result += GetTopCheckedValues(node.ChildNodes);
+        }
+        return result;
+    }
     private void BindTree()
     {
         DataSet dsPrevList = new DataSet();

@@ -89,6 +89,10 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
                             {
                                 Ids += treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Value.Trim() + "@";
                             }
+                            else
+                            {
+                                Ids += GetTopCheckedValues(treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].ChildNodes);
+                            }
                         }
                     }
 
@@ -107,6 +111,18 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
 
         }
 
+    }
+    private string GetTopCheckedValues(TreeNodeCollection nodes)
+    {
+        string result = string.Empty;
+        foreach (TreeNode node in nodes)
+        {
+            if (node.Checked)
+                result += node.Value.Trim() + "@";
+            else
+                result += GetTopCheckedValues(node.ChildNodes);
+        }
+        return result;
     }
     private void BindTree()
     {
