@@ -74,6 +74,17 @@ public class H2AdminTests
     }
 
     [Fact]
+    public async Task J56_CompanyDetails_TheUsersStoredPasswordIsNotSentToTheBrowser()
+    {
+        await Flow.LoggedIn();
+        var b = await AsAdmin();
+        var found = await Click(b, await Get(b, "Admin/GetCompanyDetails.aspx"), "btnSearch", new() { ["txtCompName"] = "asha" });
+        var details = await b.PostBack(found, "imgEdit");
+        Assert.Equal(Flow.Firm, Value(details, "txtCompany"));
+        Assert.Equal("", Value(details, "hfv"));
+    }
+
+    [Fact]
     public async Task J56_ResetPassword_TheNewPasswordIsTextedToTheFirmsMobileAndLogsIn()
     {
         await Flow.LoggedIn();

@@ -87,6 +87,14 @@ public class R6XbrlImportTests
     }
 
     [Fact]
+    public async Task J31_XbrlViewer_AFactWithOnlyItsContextShowsThatContextAsItsYear()
+    {
+        var b = await Company();
+        var viewer = await Upload(b, await FromMenu(b, "XBRL Viewer"), "r6-financial-statements.xml", Instance(), "ofdAttachment1", "BtnView");
+        Assert.Contains("D2016 NameOfCompany Xbrl Import Private Limited", Grid(viewer, "Datagrid1"));
+    }
+
+    [Fact]
     public async Task J31_FileThatIsNotAnInstanceRefused()
     {
         var b = await Company();
