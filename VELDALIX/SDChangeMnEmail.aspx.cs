@@ -31,7 +31,7 @@ public class SDChangeMnEmail : System.Web.UI.Page, System.Web.SessionState.IRequ
             // session value matching neither case keeps the mobile wording from the markup.
             string buttonClicked = Session["buttonClicked"] as string;
 
-            if (buttonClicked == "Mobile")
+            if (buttonClicked == "MobileNo")
             {
                 pageTitle.InnerText = "Verify Your Mobile No.";
                 lblOTPMessage.Text = "An OTP will be sent on the new Mobile No provided below:";
