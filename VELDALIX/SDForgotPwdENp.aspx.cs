@@ -18,8 +18,13 @@ public class SDForgotPwdENp : System.Web.UI.Page
 
     protected void btnUpdatePassword_Click(object sender, EventArgs e)
     {
-        // Each of these session values must already be set by an earlier step; if one is missing,
-        // ToString throws.
+        // Each of these session values is set by an earlier step; if one is missing (the session
+        // expired or the page was opened directly), the user goes back to the login.
+        if (Session["otp_verification_id"] == null || Session["tenant_user_id"] == null || Session["mobile_no"] == null)
+        {
+            Response.Redirect("login.aspx");
+            return;
+        }
         string sOTPVerificationID = Session["otp_verification_id"].ToString();
         string sTenantUserID = Session["tenant_user_id"].ToString();
         string sMobileNo = Session["mobile_no"].ToString();
