@@ -31,6 +31,7 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
         if (Session["ClientId"] == null)
