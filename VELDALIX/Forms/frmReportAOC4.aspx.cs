@@ -855,7 +855,7 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
 
 
 
-            writer.WriteStartElement("usr:done");
+            writer.WriteStartElement("usr:UserDetails");
             writer.WriteAttributeString("xmlns:usr", "http://www.mit.gov.in/eGov/BackOffice/schema/UserDetails");
             TagPrint("usr:UserType", "", ref writer, true);
             writer.WriteEndElement();
