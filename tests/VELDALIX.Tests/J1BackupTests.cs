@@ -168,6 +168,17 @@ public class J1BackupTests
     }
 
     [Fact]
+    public async Task J53_ReimportMovesTheCurrentYearRowsToTheYearTheFormsRead()
+    {
+        var b = await WithCompany("J1REIM", "U74999MH2016PTC910056", "20182019");
+        await Scalar("INSERT INTO dbo.tblSYnew100100 (uCompID, nClientId, sFinYear) SELECT uCompID, nClientId, '2018-2019' FROM dbo.tblClientMaster WHERE sClientCode = 'J1REIM'");
+        var p = await b.PostBack(await b.Get("Forms/frmClinetInfo.aspx"), "Button1");
+        Assert.False(Browser.IsError(p), p.Html);
+        Assert.DoesNotContain("Not available in this year", p.Html);
+        Assert.Equal("20182019", await Scalar("SELECT string_agg(sFinYear, ',') FROM dbo.tblSYnew100100 WHERE nClientId = (SELECT nClientId FROM dbo.tblClientMaster WHERE sClientCode = 'J1REIM')"));
+    }
+
+    [Fact]
     public async Task J53_RepairAndReimportAreNotAvailableInOtherYears()
     {
         var b = await WithCompany("J1YEAR", "U74999MH2016PTC910054");
