@@ -118,6 +118,21 @@ public class Q4Form23Aoc4Tests
         Assert.Equal("F4411", (await Ok(b.Get("Forms/frmexbace23AC.aspx"))).Fields().First(kv => kv.Key.EndsWith("$txtMembershipNo")).Value);
     }
 
+    /// <summary>The XML of both e-forms has the user and signature blocks under the names and namespaces of the MCA's schema.</summary>
+    [Fact]
+    public async Task J41_D_TheXmlOfForms23ACAnd23ACA_NamesItsUserAndSignatureBlocks()
+    {
+        var b = await Open("20142015", "1");
+        foreach (var button in new[] { "btnReport23AC", "btnReport23ACA" })
+        {
+            var p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmexbace23AC.aspx")), button));
+            p = await Press(b, p, "btnGenerate", "chkprefill");
+            string xml = (await Press(b, p, "tbnDownloadXML")).Html;
+            Assert.Contains("<usr:UserDetails xmlns:usr=\"http://www.mit.gov.in/eGov/BackOffice/schema/UserDetails\">", xml);
+            Assert.Contains("<sig:SignatureDetails xmlns:sig=\"http://www.mit.gov.in/eGov/BackOffice/schema/SignatureDetails\">", xml);
+        }
+    }
+
     static readonly Dictionary<string, string> FormAoc4 = new()
     {
         ["ddlNatureOfFS"] = "OAFS", ["ddlWhetherProvisionalFnStFlElr"] = "NO", ["ddlWhetherAdoptedAdrndAGM"] = "NO",
