@@ -215,6 +215,8 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            this.trError.Visible = true;
+            this.lblMessage.Text = "The report could not be generated. Please try again.";
         }
     }
 
@@ -257,6 +259,8 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            this.trError.Visible = true;
+            this.lblMessage.Text = "The form could not be saved. Please try again.";
         }
     }
 
@@ -446,6 +450,8 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            this.trError.Visible = true;
+            this.lblMessage.Text = "The form could not be loaded completely. Please try again.";
         }
     }
 
