@@ -30,7 +30,7 @@
                     </tr>
                     <tr>
                         <td align="right">Password</td>
-                        <td align="left"><asp:TextBox ID="txtPassword" runat="server" ValidationGroup="RFV" CssClass="formfields" /></td>
+                        <td align="left"><asp:TextBox ID="txtPassword" runat="server" TextMode="Password" ValidationGroup="RFV" CssClass="formfields" /></td>
                     </tr>
                     <tr>
                         <td align="right">Port</td>
