@@ -14,7 +14,7 @@ public partial class Forms_frmCAExcelImport : System.Web.UI.Page
     {
         // Only users whose session taxonomy is "CA" may see this page; anyone else is redirected
         // to the no-rights message before the year sections are shown.
-        if (Session["Taxonomy"].ToString() != "CA")
+        if (Convert.ToString(Session["Taxonomy"]) != "CA")
         {
             Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");
             return;

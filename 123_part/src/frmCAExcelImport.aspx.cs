@@ -10,9 +10,9 @@ public partial class Forms_frmCAExcelImport : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Only users whose session taxonomy is "CA" may stay; a missing Session entry throws here
-        // instead of redirecting.
-        if(Session["Taxonomy"].ToString() != "CA")
+        // Only users whose session taxonomy is "CA" may stay; a missing Session entry is
+        // redirected as well.
+        if(Convert.ToString(Session["Taxonomy"]) != "CA")
         {
             // Redirect goes to the no-rights message page.
             Response.Redirect("~/forms/Mesage.aspx?MessageId=NoRights");

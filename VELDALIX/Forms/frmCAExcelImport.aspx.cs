@@ -4,8 +4,8 @@ public partial class Forms_frmCAExcelImport : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Any taxonomy other than CA is refused; a missing Taxonomy value throws here instead.
-        if (Session["Taxonomy"].ToString()!="CA")
+        // Any taxonomy other than CA is refused, and so is a session without a Taxonomy value.
+        if (Convert.ToString(Session["Taxonomy"])!="CA")
             Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("NoRights"));
         
         else
