@@ -18,10 +18,9 @@ public partial class FrmOption : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // The home redirect happens only when all four keys are missing, so a session holding some
-        // of them still reaches the page.
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null
-            && Session["UserId"] == null && Session["FinYear"] == null)
+        // The home redirect happens when any of the four keys is missing.
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null
+            || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
