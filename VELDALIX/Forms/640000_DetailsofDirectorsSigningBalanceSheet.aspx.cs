@@ -103,8 +103,8 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
         object signingDate = (DateOfSigningOfBalanceSheetByDirector.Text == "") ? (object)null : Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul);
         if (Request.QueryString["RecordId"] != null)
         {
-            strSQL = "UPDATE tblMCA640000_DetailsofDirectorsSigningBalanceSheet SET nMasterId={0},DateOfSigningOfBalanceSheetByDirector ={1} WHERE nId={2}";
-            DCDC.ExecuteCommand(strSQL, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"]);
+            strSQL = "UPDATE tblMCA640000_DetailsofDirectorsSigningBalanceSheet SET nMasterId={0},DateOfSigningOfBalanceSheetByDirector ={1} WHERE nId={2} AND uCompId={3} AND nClientId={4}";
+            DCDC.ExecuteCommand(strSQL, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
@@ -134,8 +134,8 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
     /* Delete Button Click */
     protected void btnDelete_Click(object sender, EventArgs e)
     {
-        string StrDelete = "Delete from tblMCA640000_DetailsofDirectorsSigningBalanceSheet where nId={0}";
-        DCDC.ExecuteCommand(StrDelete, Request.QueryString["RecordId"]);
+        string StrDelete = "Delete from tblMCA640000_DetailsofDirectorsSigningBalanceSheet where nId={0} AND uCompId={1} AND nClientId={2}";
+        DCDC.ExecuteCommand(StrDelete, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         Response.Redirect("frmexbace.aspx?frmId=640000");
     }
 
