@@ -56,6 +56,7 @@ public partial class Forms_frmCAImportpYearInterClient1415 : System.Web.UI.Page
     {
         clsDBOperation objclsDBOperation = new clsDBOperation();
         Hashtable htForValues = new Hashtable();
+        bool bFailed = false;
 
         for (int i = 0; i < grdeGalvevia.Rows.Count; i++)
         {
@@ -77,10 +78,14 @@ public partial class Forms_frmCAImportpYearInterClient1415 : System.Web.UI.Page
                     }
                     catch
                     {
+                        bFailed = true;
                     }
                 }
             }
         }
-        ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');", true);
+        if (bFailed)
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) could not be applied to one or more selected companies !');", true);
+        else
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Current Setting(s) Apply to all selected companies successfully !');", true);
     }
 }
