@@ -1211,6 +1211,14 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                         return  " Data Not Import !! " ;
                     }
                 }
+                else
+                {
+                    return  " Data Not Import !! " ;
+                }
+            }
+            else
+            {
+                return  " Data Not Import !! " ;
             }
         }
         else
