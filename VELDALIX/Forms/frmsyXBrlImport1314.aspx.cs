@@ -1554,7 +1554,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                     {
                         objGI400101.sFinYear = Session["finyear"].ToString();
                     }
-                    objGI400101.nIsConsolidate = 0;
+                    objGI400101.nIsConsolidate = nIsConsolidated;
                     objGI400101.uInsertBy = uInsertId;
                     cmgrowid = obj400100.SaveGeneralInformation400101New(objGI400101);
 
@@ -1686,6 +1686,14 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                             return "Data Not Import !! ";
                         }
                     }
+                    else
+                    {
+                        return "Data Not Import !! ";
+                    }
+                }
+                else
+                {
+                    return "Data Not Import !! ";
                 }
             }
             else
