@@ -25,6 +25,7 @@ public partial class Forms_402300_DetailsOfDirectors : System.Web.UI.Page
             // Without a company in session, the script sends the parent window to the login page.
             // The return skips the rest of the load.
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
         if (!IsPostBack)
