@@ -25,6 +25,7 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
         if (!IsPostBack)
