@@ -45,7 +45,7 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
     {
 
         if (Session["CompID"] == null)
-        { Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>"); return; }
+        { Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>"); Response.End(); return; }
 
         if (!IsPostBack)
         {
