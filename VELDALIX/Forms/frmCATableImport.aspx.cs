@@ -23,7 +23,7 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
     #region Event
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
@@ -73,7 +73,7 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
     private void FillGrid()
     {
         string sYear = DDLYear.SelectedValue.ToString();
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
