@@ -21,9 +21,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
     {
        
 
-        // The user is sent Home only when all four session values are missing together. If only
-        // some are missing, the checks below still run.
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        // The user is sent Home when any of the four session values is missing.
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {   
             Response.Redirect("Home.aspx");
             return;
