@@ -30,9 +30,8 @@ public class Forms_frmSYImportpYearInterClient : System.Web.UI.Page, System.Web.
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // The login redirect fires only when all four session keys are missing; a partly filled
-        // session passes this check.
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        // The login redirect fires when any of the four session keys is missing.
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
             return;
