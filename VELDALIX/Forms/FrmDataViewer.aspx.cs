@@ -61,7 +61,7 @@ public class Forms_FrmDataViewer : System.Web.UI.Page, System.Web.SessionState.I
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
@@ -95,7 +95,7 @@ public class Forms_FrmDataViewer : System.Web.UI.Page, System.Web.SessionState.I
 
     protected void ddlForm_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
@@ -312,7 +312,7 @@ public class Forms_FrmDataViewer : System.Web.UI.Page, System.Web.SessionState.I
     }
     protected void grdeGalvevia_RowCommand(object sender, GridViewCommandEventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "window.open('../default.aspx?_action=_session_false','_parent');", true);
             return;
