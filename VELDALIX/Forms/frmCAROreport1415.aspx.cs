@@ -547,6 +547,13 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         }
         else
         {
+            int counter = 1;
+            foreach (DataRow dr in dt.Rows)
+            {
+                dr["SRNo"] = counter;
+                dt.AcceptChanges();
+                counter++;
+            }
             dts = dt;
         }
         BindGridtwo(dts);
@@ -835,6 +842,13 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         }
         else
         {
+            int counter = 1;
+            foreach (DataRow dr in dt1c.Rows)
+            {
+                dr["SRNo"] = counter;
+                dt1c.AcceptChanges();
+                counter++;
+            }
             dts1c = dt1c;
         }
         BindGrid1c(dts1c);
@@ -976,6 +990,13 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         }
         else
         {
+            int counter = 1;
+            foreach (DataRow dr in dt4.Rows)
+            {
+                dr["SRNo"] = counter;
+                dt4.AcceptChanges();
+                counter++;
+            }
             dts4 = dt4;
         }
         BindGrid4(dts4);
@@ -1121,6 +1142,13 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         }
         else
         {
+            int counter = 1;
+            foreach (DataRow dr in dt8.Rows)
+            {
+                dr["SRNo"] = counter;
+                dt8.AcceptChanges();
+                counter++;
+            }
             dts8 = dt8;
         }
         BindGrid8(dts8);
@@ -1266,6 +1294,13 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         }
         else
         {
+            int counter = 1;
+            foreach (DataRow dr in dt10.Rows)
+            {
+                dr["SRNo"] = counter;
+                dt10.AcceptChanges();
+                counter++;
+            }
             dts10 = dt10;
         }
         BindGrid10(dts10);
