@@ -12,9 +12,8 @@ public partial class Forms_frmImportExcelNew : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         string strPreFinYear = "";  
-        // Session["FinYear"] must be set before this page loads; if it is missing, ToString throws
-        // a NullReferenceException.
-        strPreFinYear = Session["FinYear"].ToString();
+        // An empty string is used if Session["FinYear"] is missing.
+        strPreFinYear = Convert.ToString(Session["FinYear"]);
         // Only the exact string "2010-2011" shows the earlier-year section; every other year shows
         // the current-year section.
         if (strPreFinYear == "2010-2011")

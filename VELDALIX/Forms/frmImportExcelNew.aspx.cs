@@ -16,8 +16,8 @@ public partial class Forms_frmImportExcelNew : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         string finyear = "";
-        // Throws if the FinYear session entry is missing.
-        finyear = Session["FinYear"].ToString();
+        // An empty string is used if the FinYear session entry is missing.
+        finyear = Convert.ToString(Session["FinYear"]);
         // Any year other than exactly "2010-2011" shows the current year section.
         if (finyear == "2010-2011")
         {
