@@ -12,8 +12,8 @@ public partial class Forms_frmImportExcelNew1415 : System.Web.UI.Page
     {
         string FinYear = "";
 
-        // Requires FinYear in session; a missing entry throws here.
-        FinYear = Session["FinYear"].ToString();
+        // A missing FinYear in session gives an empty string.
+        FinYear = Convert.ToString(Session["FinYear"]);
         // Only the exact text "2010-2011" shows Prvyear; any other year or format shows Curryear.
         if (FinYear == "2010-2011")
             Prvyear.Visible = true;

@@ -15,9 +15,8 @@ public partial class Forms_frmImportExcelNew1415 : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
         string finyear = "";
-        // Session["FinYear"] must already be set; if it is missing, ToString on null throws before
-        // either section is shown.
-        finyear = Session["FinYear"].ToString();
+        // An empty string is used if Session["FinYear"] is missing.
+        finyear = Convert.ToString(Session["FinYear"]);
         // Only the exact string "2010-2011" shows the earlier-year section; every other year,
         // including an empty one, shows the current-year section.
         if (finyear == "2010-2011")

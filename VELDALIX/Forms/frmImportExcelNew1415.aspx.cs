@@ -24,8 +24,8 @@ public class Forms_frmImportExcelNew1415 : System.Web.UI.Page, System.Web.Sessio
     protected void Page_Load(object sender, EventArgs e)
     {
         string year = "";
-        // Throws if the FinYear session value is missing, since no null check precedes ToString.
-        year = Session["FinYear"].ToString();
+        // An empty string is used if the FinYear session value is missing.
+        year = Convert.ToString(Session["FinYear"]);
         // Only the exact string "2010-2011" selects the previous-year row; every other year shows
         // the current-year row.
         if (year == "2010-2011")
