@@ -5,7 +5,7 @@
         <tr>
             <td style="margin: 0px; padding: 0px">
                 <asp:TextBox ID="GALNELIOText" runat="server" onkeydown="checkEnterkey(event);"></asp:TextBox>
-                <cc1:FilteredTextBoxExtender ID="flt" runat="server" FilterType="Numbers" ValidChars="1234567890.-" Enabled="false" TargetControlID="GALNELIOText" />
+                <cc1:FilteredTextBoxExtender ID="flt" runat="server" FilterType="Custom, Numbers" ValidChars="1234567890.-" Enabled="false" TargetControlID="GALNELIOText" />
                 <asp:RequiredFieldValidator ID="ReqValue" runat="server" ControlToValidate="GALNELIOText" Enabled="false" ErrorMessage="Please Enter Value!" SetFocusOnError="true" Display="None" />
                 <cc1:ValidatorCalloutExtender ID="Validatorcalloutextender1" runat="server" TargetControlID="ReqValue" Enabled="false" />
             </td>
