@@ -71,10 +71,12 @@ public class Controls_txtDateReq : System.Web.UI.UserControl
             if (d.Length > 2)
             {
                 string txtDate = d[0] + "/" + d[1] + "/" + d[2];
-                // Parsing follows the current culture and throws FormatException when the three
-                // parts do not form a valid date.
-                DateTime DtEntered = DateTime.Parse(txtDate);
-                return DtEntered;
+                // Parsing follows the current culture and gives MinValue when the three parts do
+                // not form a valid date.
+                DateTime DtEntered;
+                if (DateTime.TryParse(txtDate, out DtEntered))
+                    return DtEntered;
+                return DateTime.MinValue;
             }
             else
                 return DateTime.MinValue;
