@@ -53,10 +53,12 @@ public partial class Controls_txtDate : System.Web.UI.UserControl
                 {
                     string setdate = date[0] + "/" + date[1] + "/" + date[2];
                     // Only the first three slash-separated parts are rejoined, so anything after a
-                    // third slash is dropped; DateTime.Parse uses the current culture and throws
+                    // third slash is dropped; parsing uses the current culture and gives MinValue
                     // on text it cannot read.
-                    DateTime outDate = DateTime.Parse(setdate);
-                    return outDate;
+                    DateTime outDate;
+                    if (DateTime.TryParse(setdate, out outDate))
+                        return outDate;
+                    return DateTime.MinValue;
                 }
                 else
                     return DateTime.MinValue;

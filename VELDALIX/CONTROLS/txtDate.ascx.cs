@@ -54,10 +54,11 @@ public class Controls_txtDate : System.Web.UI.UserControl
             if (d.Length > 2)
             {
                 string txtDate = d[0] + "/" + d[1] + "/" + d[2];
-                // DateTime.Parse uses the current culture and throws FormatException on text such
-                // as "aa/bb/cc".
-                DateTime DtEntered = DateTime.Parse(txtDate);
-                return DtEntered;
+                // Parsing uses the current culture; text such as "aa/bb/cc" gives MinValue.
+                DateTime DtEntered;
+                if (DateTime.TryParse(txtDate, out DtEntered))
+                    return DtEntered;
+                return DateTime.MinValue;
             }
             else
                 return DateTime.MinValue;
