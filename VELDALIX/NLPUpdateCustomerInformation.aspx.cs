@@ -157,7 +157,8 @@ public partial class NLPUpdateCustomerInformation : System.Web.UI.Page
         string str;
         int rand_num = NextSecureNumber(100, 9999);
         str = rand_num.ToString();
-        ViewState["authcodeFinal"] = str;
+        Session["authcodeFinal"] = str;
+        Session["authcodeMobile"] = txtMobileNo.Text;
 
 
         string strBodyBody;
@@ -182,14 +183,14 @@ public partial class NLPUpdateCustomerInformation : System.Web.UI.Page
         UID = System.Guid.NewGuid();
 
         string str;
-        if (ViewState["authcodeFinal"] == null)
+        if (Session["authcodeFinal"] == null)
         {
             int rand_num = NextSecureNumber(100, 9999);
             str = rand_num.ToString();
         }
         else
         {
-            str = Convert.ToString(ViewState["authcodeFinal"]);
+            str = Convert.ToString(Session["authcodeFinal"]);
         }
 
         string strBodyBody;
@@ -351,7 +352,7 @@ public partial class NLPUpdateCustomerInformation : System.Web.UI.Page
 
     protected void btnsubmit_Click(object sender, EventArgs e)
     {
-        if (ViewState["authcodeFinal"].ToString() == txtauthenticationcode.Text.Trim())
+        if (Session["authcodeFinal"].ToString() == txtauthenticationcode.Text.Trim() && Session["authcodeMobile"] != null && Session["authcodeMobile"].ToString() == txtMobileNo.Text)
         {
             NLP.UpdateMobileNo(Convert.ToInt64(Request.QueryString["keyid"].ToString()), txtMobileNo.Text);
 
@@ -359,7 +360,8 @@ public partial class NLPUpdateCustomerInformation : System.Web.UI.Page
             lnkmobileverification.Visible = false;
             imgMobile.Visible = true;
 
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
+            Session["authcodeMobile"] = null;
             ViewState["Mobile"] = txtMobileNo.Text.Trim();
             if (lnkEmailVerification.Enabled == true)
             {
