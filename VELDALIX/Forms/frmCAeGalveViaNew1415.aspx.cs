@@ -2412,12 +2412,19 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     }
         
     #region KillExcel
-    public static void KillExcelProcess()
+    // the Excel process of this page's conversion; 0 where it cannot be known (no user32, as under Mono, where the call throws a TypeLoadException): then none is killed
+    private int m_nExcelPid;
+
+    [DllImport("user32.dll")]
+    private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
+    public void KillExcelProcess()
     {
         Process[] AllProcesses = Process.GetProcessesByName("Excel");
         foreach (Process ExcelProcess in AllProcesses)
         {
-            ExcelProcess.Kill();
+            if (ExcelProcess.Id == m_nExcelPid)
+                ExcelProcess.Kill();
         }
     }
     #endregion KillExcel
@@ -2640,6 +2647,8 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     {
         Excel.ApplicationClass excelDocument = new Excel.ApplicationClass();
         excelDocument.DisplayAlerts = false;
+        try { GetWindowThreadProcessId(new IntPtr(excelDocument.Hwnd), out m_nExcelPid); }
+        catch (TypeLoadException) { }
         
         Excel.Workbook aWorkbook = null;
 
