@@ -1945,11 +1945,18 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
     {
         Response.Redirect(Request.Url.AbsoluteUri, true);
     }
-    public static void KillExcelProcess()
+    // the Excel process of this page's conversion; 0 where it cannot be known (no user32, as under Mono, where the call throws a TypeLoadException): then none is killed
+    private int m_nExcelPid;
+
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
+    private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
+    public void KillExcelProcess()
     {
         foreach (Process p in Process.GetProcessesByName("Excel"))
         {
-            p.Kill();
+            if (p.Id == m_nExcelPid)
+                p.Kill();
         }
     }
 
@@ -2149,6 +2156,8 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
     {
         Excel.ApplicationClass oExcel = new Excel.ApplicationClass();
         oExcel.DisplayAlerts = false;
+        try { GetWindowThreadProcessId(new IntPtr(oExcel.Hwnd), out m_nExcelPid); }
+        catch (TypeLoadException) { }
         Excel.Workbook oExcelBook = null;
         String sPath = System.IO.Path.GetDirectoryName(strFileName) + "\\" + strSheetRChartName + ".htm";
         Excel.XlSourceType iXLSourceType = Excel.XlSourceType.xlSourceSheet;
