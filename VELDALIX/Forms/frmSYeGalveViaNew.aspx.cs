@@ -2114,11 +2114,18 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         Response.Redirect(Request.Url.AbsoluteUri, true);
     }
 
-    public static void KillExcelProcess()
+    // the Excel process of this page's conversion; 0 where it cannot be known (no user32, as under Mono, where the call throws a TypeLoadException): then none is killed
+    private int m_nExcelPid;
+
+    [DllImport("user32.dll")]
+    private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
+    public void KillExcelProcess()
     {
         foreach (Process process in Process.GetProcessesByName("Excel"))
         {
-            process.Kill();
+            if (process.Id == m_nExcelPid)
+                process.Kill();
         }
     }
 
@@ -2327,6 +2334,8 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
     {
         Excel.ApplicationClass excel = new Excel.ApplicationClass();
         excel.DisplayAlerts = false;
+        try { GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out m_nExcelPid); }
+        catch (TypeLoadException) { }
         Microsoft.Office.Interop.Excel.Workbook wb = null;
         string htmlPath = Path.GetDirectoryName(strFileName) + "\\" + strSheetRChartName + ".htm";
         Excel.XlSourceType enumSourceType = Excel.XlSourceType.xlSourceSheet;
