@@ -3262,13 +3262,20 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
 
     protected static string m_strFileName = "";
 
-    public static void KillExcelProcess()
+    // the Excel process of this page's conversion; 0 where it cannot be known (no user32, as under Mono, where the call throws a TypeLoadException): then none is killed
+    private int m_nExcelPid;
+
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
+    private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
+    public void KillExcelProcess()
     {
         System.Diagnostics.Process[] PROC;
         PROC = System.Diagnostics.Process.GetProcessesByName("Excel");
         foreach (System.Diagnostics.Process PK in PROC)
         {
-            PK.Kill();
+            if (PK.Id == m_nExcelPid)
+                PK.Kill();
         }
     }
     protected void btnAvailableShtAndChrt_Click(object sender, EventArgs e)
@@ -3450,6 +3457,8 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
     {
         Excel.ApplicationClass app = new Excel.ApplicationClass();
         app.DisplayAlerts = false;
+        try { GetWindowThreadProcessId(new IntPtr(app.Hwnd), out m_nExcelPid); }
+        catch (TypeLoadException) { }
         Excel.Workbook xlWorkBookOpenSave = null;
 
         string ConvFile = System.IO.Path.GetDirectoryName(strFileName) + @"\" + strSheetRChartName + ".htm";
