@@ -2971,7 +2971,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
                 return;
             }
 
-            m_strFileName = Server.MapPath("~") + "\\attachments\\" + txtfileValue.FileName;
+            m_strFileName = Server.MapPath("~") + "\\attachments\\" + Guid.NewGuid().ToString("N") + "_" + txtfileValue.FileName;
             txtfileValue.SaveAs(m_strFileName);  // Save to attachment Folder
         }
         else
@@ -3072,7 +3072,9 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
             }
             else if (arrString[1] == "HTML")
             {
-                strHTMLFileName = m_strFileName;
+                Response.ContentType = "text/html";
+                pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(File.ReadAllText(m_strFileName)) + "\"></iframe>";
+                strHTMLFileName = "";
             }
             else if (arrString[1] == "PDF")
             {
