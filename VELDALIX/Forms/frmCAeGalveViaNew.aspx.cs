@@ -39,7 +39,11 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
     bool IsImportPyearAuto = true;
     clsfrmGroupPermissions Permission;
     clsImportPyear objImportPYear;
-    protected static string m_strFileName = "";
+    protected static string m_strFileName
+    {
+        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
+        set { HttpContext.Current.Session["m_strFileName"] = value; }
+    }
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -1978,7 +1982,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
                 lblErrText.Text = "* Selected File is not Required Format";
                 return;
             }
-            m_strFileName = Server.MapPath("~") + "\\attachments\\" + sUploadName;
+            m_strFileName = Server.MapPath("~") + "\\attachments\\" + Guid.NewGuid().ToString("N") + "_" + sUploadName;
             txtfileValue.SaveAs(m_strFileName);
         }
         else
@@ -2066,8 +2070,9 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
             }
             else if (strTemp[1] == "HTML")
             {
-                sActualFilePath = m_strFileName;
-
+                Response.ContentType = "text/html";
+                pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
+                sActualFilePath = "";
             }
             else if (strTemp[1] == "PDF")
             {
