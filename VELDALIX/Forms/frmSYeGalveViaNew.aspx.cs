@@ -2129,7 +2129,11 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         }
     }
 
-    protected static string m_strFileName = "";
+    protected static string m_strFileName
+    {
+        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
+        set { HttpContext.Current.Session["m_strFileName"] = value; }
+    }
     protected void btnAvailableShtAndChrt_Click(object sender, EventArgs e)
     {
         ScriptManager.RegisterStartupScript(this, this.GetType(), "34312", "SetHeight('show');", true);
@@ -2146,7 +2150,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
                 tr2.Visible = false;
                 return;
             }
-            m_strFileName = Server.MapPath(@"~") + "\\attachments\\" + sUploadName;
+            m_strFileName = Server.MapPath(@"~") + "\\attachments\\" + Guid.NewGuid().ToString("N") + "_" + sUploadName;
             txtfileValue.SaveAs(m_strFileName);
         }
         else
@@ -2252,8 +2256,9 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
             }
             else if (SheetChartName[1] == "HTML")
             {
-                //Display HTm Directly
-                m_strHTMLpath = m_strFileName;
+                Response.ContentType = "text/html";
+                pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(File.ReadAllText(m_strFileName)) + "\"></iframe>";
+                m_strHTMLpath = "";
             }
             else if (SheetChartName[1] == "PDF")
             {
