@@ -3260,7 +3260,11 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
 
     #region Excel To Html
 
-    protected static string m_strFileName = "";
+    protected static string m_strFileName
+    {
+        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
+        set { HttpContext.Current.Session["m_strFileName"] = value; }
+    }
 
     // the Excel process of this page's conversion; 0 where it cannot be known (no user32, as under Mono, where the call throws a TypeLoadException): then none is killed
     private int m_nExcelPid;
@@ -3371,8 +3375,9 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
             }
             else if (arrString[1] == "HTML")
             {
-                m_strCnvrtFileName = m_strFileName;
-
+                Response.ContentType = "text/html";
+                pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
+                m_strCnvrtFileName = "";
             }
             else if (arrString[1] == "PDF")
             {
