@@ -31,7 +31,7 @@ public partial class EmailConfirmation1415 : System.Web.UI.Page
         if (Request.QueryString["UID"] != null)
         {
             string UID = Request.QueryString["UID"].ToString();
-            string Email = Request.QueryString["EmailID"].ToString();
+            string Email = Request.QueryString["EmailID"];
             try
             {
                 string safeUID = UID.Replace("'", "''");
@@ -55,10 +55,12 @@ public partial class EmailConfirmation1415 : System.Web.UI.Page
             }
             catch
             {
+                div1.Visible = false;
+                ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert('Your email could not be confirmed. Please try again later.');", true);
             }
         }
 
-        litEmailID.Text = HttpUtility.HtmlEncode(Request.QueryString["EmailID"].ToString());
+        litEmailID.Text = HttpUtility.HtmlEncode(Request.QueryString["EmailID"]);
 
 
 
