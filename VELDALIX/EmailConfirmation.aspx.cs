@@ -41,7 +41,7 @@ public partial class EmailConfirmation : System.Web.UI.Page
             }
         }
 
-        litEmailID.Text = HttpUtility.HtmlEncode(Request.QueryString["EmailID"].ToString());
+        litEmailID.Text = HttpUtility.HtmlEncode(Request.QueryString["EmailID"]);
 
 
 
