@@ -70,8 +70,8 @@ public partial class frmForOnlineActivity : System.Web.UI.Page
                     dtl = new string[0];
                     dtl = (dat2[1] + "  ").Split(' ');
                     objDir.DirectorFirstName = dtl[0] == null ? "" : clsVersion.ToTitleCase(dtl[0].ToLower());
-                    objDir.DirectorLastName = dtl[1] == null ? "" : clsVersion.ToTitleCase(dtl[1].ToLower());
-                    objDir.DirectorMiddleName = dtl[2] == null ? "" : clsVersion.ToTitleCase(dtl[2].ToLower()); 
+                    objDir.DirectorLastName = dtl[2] == "" ? clsVersion.ToTitleCase(dtl[1].ToLower()) : clsVersion.ToTitleCase(dtl[2].ToLower());
+                    objDir.DirectorMiddleName = dtl[2] == "" ? "" : clsVersion.ToTitleCase(dtl[1].ToLower()); 
                     objDir.Designation = clsVersion.ToTitleCase(dat2[3].ToLower());
                     objDir.sFinYear = txtFinYear.Text;                   
                     DCDC.tblDirectorMasters.InsertOnSubmit(objDir);
