@@ -22,7 +22,7 @@ public class Forms_FrmMailConfigrationView : System.Web.UI.Page, System.Web.Sess
         if ((Session["CompID"] == null))
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
-            return;
+            Response.End();
         }
         if (!IsPostBack)
         {
