@@ -426,7 +426,7 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                                         drData["TagValue"] = (Convert.ToDecimal(lgrDr["`$ClosingBalance`"]) / 10000000).ToString();
                                         break;
                                     case "Billions":
-                                        drData["TagValue"] = (Convert.ToDecimal(lgrDr["`$ClosingBalance`"]) / 100000000).ToString();
+                                        drData["TagValue"] = (Convert.ToDecimal(lgrDr["`$ClosingBalance`"]) / 1000000000).ToString();
                                         break;
 
                                 }
@@ -479,7 +479,7 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                                         drData["TagValue"] = (Convert.ToDecimal(grpDr["`$ClosingBalance`"]) / 10000000).ToString();
                                         break;
                                     case "Billions":
-                                        drData["TagValue"] = (Convert.ToDecimal(grpDr["`$ClosingBalance`"]) / 100000000).ToString();
+                                        drData["TagValue"] = (Convert.ToDecimal(grpDr["`$ClosingBalance`"]) / 1000000000).ToString();
                                         break;
 
                                 }
