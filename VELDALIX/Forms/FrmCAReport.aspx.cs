@@ -1189,24 +1189,24 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
                      writer.WriteAttributeString("decimals", "2");
                      break;
                  case "Thousands":
-                     Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "0";
+                     Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000m);
                      writer.WriteAttributeString("decimals", "-1");
                      break;
 
                  case "Lakhs":
-                     Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "000";
+                     Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 100000m);
                      writer.WriteAttributeString("decimals", "-3");
                      break;
                  case "Millions":
-                     Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "0000";
+                     Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000m);
                      writer.WriteAttributeString("decimals", "-4");
                      break;
                  case "Crores":
-                     Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "00000";
+                     Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 10000000m);
                      writer.WriteAttributeString("decimals", "-5");
                      break;
                  case "Billions":
-                     Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "0000000";
+                     Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000000m);
                      writer.WriteAttributeString("decimals", "-7");
                      break;
 
