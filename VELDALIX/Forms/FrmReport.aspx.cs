@@ -1298,23 +1298,23 @@ public partial class Forms_FrmReport : System.Web.UI.Page
                             writer.WriteAttributeString("decimals", "2");
                             break;
                         case "Thousands":
-                            Value = (Convert.ToDouble(Value) * 100).ToString() + "0";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000m);
                             writer.WriteAttributeString("decimals", "-1");
                             break;
                         case "Lakhs":
-                            Value = (Convert.ToDouble(Value) * 100).ToString() + "000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 100000m);
                             writer.WriteAttributeString("decimals", "-3");
                             break;
                         case "Millions":
-                            Value = (Convert.ToDouble(Value) * 100).ToString() + "0000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000m);
                             writer.WriteAttributeString("decimals", "-4");
                             break;
                         case "Crores":
-                            Value = (Convert.ToDouble(Value) * 100).ToString() + "00000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 10000000m);
                             writer.WriteAttributeString("decimals", "-5");
                             break;
                         case "Billions":
-                            Value = (Convert.ToDouble(Value) * 100).ToString() + "0000000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000000m);
                             writer.WriteAttributeString("decimals", "-7");
                             break;
                     }
