@@ -2880,30 +2880,28 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                 writer.WriteAttributeString("decimals", "2");
                                 break;
                             case "Thousands":
-                                // With Thousands the stored value is multiplied by 100 and a "0"
-                                // is appended, which equals multiplying by 1000 for whole or
-                                // two-place inputs. For example, 12.5 becomes "1250" and then
-                                // "12500" rupees.
-                                Value = Convert.ToString(Convert.ToDouble(Value) * 100.00) + "0";
+                                // With Thousands the stored value is multiplied by 1000. For
+                                // example, 12.5 becomes 12500 rupees.
+                                Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000m);
                                 writer.WriteAttributeString("decimals", "-1");
                                 break;
                             case "Lakhs":
-                                // With Lakhs, 1.5 becomes "150" followed by "000", giving 150000
-                                // rupees. Each later case appends enough zeros to reach its power
-                                // of ten: Millions 10^6, Crores 10^7, Billions 10^9.
-                                Value = Convert.ToString(Convert.ToDouble(Value) * 100.00) + "000";
+                                // With Lakhs, 1.5 becomes 150000 rupees. Each later case
+                                // multiplies by its power of ten: Millions 10^6, Crores 10^7,
+                                // Billions 10^9.
+                                Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 100000m);
                                 writer.WriteAttributeString("decimals", "-3");
                                 break;
                             case "Millions":
-                                Value = Convert.ToString(Convert.ToDouble(Value) * 100.00) + "0000";
+                                Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000m);
                                 writer.WriteAttributeString("decimals", "-4");
                                 break;
                             case "Crores":
-                                Value = Convert.ToString(Convert.ToDouble(Value) * 100.00) + "00000";
+                                Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 10000000m);
                                 writer.WriteAttributeString("decimals", "-5");
                                 break;
                             case "Billions":
-                                Value = Convert.ToString(Convert.ToDouble(Value) * 100.00) + "0000000";
+                                Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000000m);
                                 writer.WriteAttributeString("decimals", "-7");
                                 break;
 
