@@ -2495,6 +2495,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                     }
                                     catch
                                     {
+                                        CloseOpenFact(writer);
                                     }
                                     RefID = -1;
 
@@ -2534,6 +2535,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                     }
                                     catch
                                     {
+                                        CloseOpenFact(writer);
                                     }
                                 }
                                 RefID = -1;
