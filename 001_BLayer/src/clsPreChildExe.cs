@@ -27,7 +27,7 @@ public class clsPreChildExe
     }
 
     /// <summary>Saves one row per element id, with the given checked state and user.</summary>
-    public void SavePreChildDetail(Guid uCompID, short nClientId, string sFinYear, short nIsConsolidate, string[] arrId, int nIsChecked, short nUserId)
+    public void SavePreChildDetail(Guid uCompID, short nClientId, string sFinYear, short nIsConsolidate, string[] arrId, int nIsChecked, int nUserId)
     {
         foreach (string sId in arrId)
         {

@@ -106,7 +106,7 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
         {
             Ids = Ids.Substring(0, Ids.Length - 1);
             s = Ids.Split('@');
-            objclsPrechild.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), s, 1, Convert.ToInt16(Session["Userid"].ToString()));
+            objclsPrechild.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), s, 1, Convert.ToInt32(Session["Userid"].ToString()));
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Parent-child Exempted Detail Save successfully !');", true);
 
         }
