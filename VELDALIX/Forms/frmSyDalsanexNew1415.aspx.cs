@@ -3161,7 +3161,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
         catch (TypeLoadException) { }
         Excel.Workbook xlWorkbook = null;
 
-        string filename = Path.GetDirectoryName(strFileName) + "\\" + strSheetRChartName + ".htm";
+        string filename = Path.GetDirectoryName(strFileName) + "\\" + Path.GetFileNameWithoutExtension(strFileName) + "_" + strSheetRChartName + ".htm";
 
         Excel.XlSourceType mySourceType = Excel.XlSourceType.xlSourceSheet;
 
