@@ -2652,7 +2652,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         
         Excel.Workbook aWorkbook = null;
 
-        string filePath = System.IO.Path.GetDirectoryName(strFileName) + "\\" + strSheetRChartName + ".htm";
+        string filePath = System.IO.Path.GetDirectoryName(strFileName) + "\\" + System.IO.Path.GetFileNameWithoutExtension(strFileName) + "_" + strSheetRChartName + ".htm";
         Excel.XlSourceType aSource = Excel.XlSourceType.xlSourceSheet;
         if (bIsChart == true)
         {
