@@ -2164,7 +2164,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         try { GetWindowThreadProcessId(new IntPtr(oExcel.Hwnd), out m_nExcelPid); }
         catch (TypeLoadException) { }
         Excel.Workbook oExcelBook = null;
-        String sPath = System.IO.Path.GetDirectoryName(strFileName) + "\\" + strSheetRChartName + ".htm";
+        String sPath = System.IO.Path.GetDirectoryName(strFileName) + "\\" + System.IO.Path.GetFileNameWithoutExtension(strFileName) + "_" + strSheetRChartName + ".htm";
         Excel.XlSourceType iXLSourceType = Excel.XlSourceType.xlSourceSheet;
         if (bIsChart == true)
         {
