@@ -2342,7 +2342,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         try { GetWindowThreadProcessId(new IntPtr(excel.Hwnd), out m_nExcelPid); }
         catch (TypeLoadException) { }
         Microsoft.Office.Interop.Excel.Workbook wb = null;
-        string htmlPath = Path.GetDirectoryName(strFileName) + "\\" + strSheetRChartName + ".htm";
+        string htmlPath = Path.GetDirectoryName(strFileName) + "\\" + Path.GetFileNameWithoutExtension(strFileName) + "_" + strSheetRChartName + ".htm";
         Excel.XlSourceType enumSourceType = Excel.XlSourceType.xlSourceSheet;
         if (bIsChart)
         {
