@@ -3466,7 +3466,7 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
         catch (TypeLoadException) { }
         Excel.Workbook xlWorkBookOpenSave = null;
 
-        string ConvFile = System.IO.Path.GetDirectoryName(strFileName) + @"\" + strSheetRChartName + ".htm";
+        string ConvFile = System.IO.Path.GetDirectoryName(strFileName) + @"\" + System.IO.Path.GetFileNameWithoutExtension(strFileName) + "_" + strSheetRChartName + ".htm";
 
         Excel_Shared setSave = Excel_Shared.xlSourceSheet;
         if (bIsChart == true)
