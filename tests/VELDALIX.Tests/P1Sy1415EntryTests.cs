@@ -165,4 +165,36 @@ public class P1Sy1415EntryTests
         Assert.Equal(new[] { "schedule*WorkSheet" }, sheets);
         Assert.Contains("Reserves and surplus", bs.Doc.DocumentNode.Descendants("div").First(d => d.Id.EndsWith("pnlBottPane")).InnerText);
     }
+
+    /// <summary>The Balance Sheet with its tag data pane open and the workbook sent up with "List..", as the user does.</summary>
+    static async Task<Page> Listed(Browser b, string file)
+    {
+        var bs = await FromMenu(b, "Balance Sheet");
+        bs = await b.PostBack(bs, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$LinkButton1" }); // Tag Data Show
+        var form = new MultipartFormDataContent();
+        foreach (var f in bs.Fields()) form.Add(new StringContent(f.Value), f.Key);
+        form.Add(new StringContent("List.."), bs.Name("btnAvailableShtAndChrt"));
+        form.Add(new ByteArrayContent(File.ReadAllBytes(Data(file))), bs.Name("txtfileValue"), file);
+        var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 Chrome/120.0 Safari/537.36");
+        var r = await http.PostAsync(bs.Url, form);
+        return await Flow.Ok(Task.FromResult(new Page(r.RequestMessage.RequestUri, r.StatusCode, await r.Content.ReadAsStringAsync())));
+    }
+
+    static string Pane(Page p) => p.Doc.DocumentNode.Descendants("div").First(d => d.Id.EndsWith("pnlBottPane")).InnerText;
+
+    [Fact]
+    public async Task J21_TagDataPane_TwoSessionsAtOnce_EachShowsTheSheetsOfItsOwnWorkbook()
+    {
+        var b = await Company();
+        var mine = await Listed(b, "p1-two-sheets.xlsx");
+        Assert.Equal(new[] { "schedule*WorkSheet", "notes*WorkSheet" },
+            mine.Doc.DocumentNode.Descendants("select").First(s => s.Id.EndsWith("drpShtAndChrt")).Descendants("option").Select(o => o.InnerText));
+        Assert.Contains("Reserves and surplus", Pane(mine));
+        // meanwhile another session sends up a workbook of its own
+        Assert.Contains("old-notes", (await Listed(await Company(), "old-notes.xlsx")).Html);
+        // the first user picks the second sheet of the workbook it sent
+        var shown = await Flow.Ok(b.PostBack(mine, eventTarget: "drpShtAndChrt", set: new() { ["drpShtAndChrt"] = "notes*WorkSheet" }));
+        Assert.Contains("Trade payables", Pane(shown));
+    }
 }
