@@ -74,6 +74,26 @@ public class G1MailTests
     }
 
     [Fact]
+    public async Task J46_EditMailAccount_ItsPasswordIsNotSentToTheBrowser_SavingWithoutRetypingKeepsIt()
+    {
+        var b = await Flow.LoggedIn();
+        var form = await b.PostBack(await b.Get("Forms/FrmMailConfigrationView.aspx"), "btnAddUser");
+        var list = await b.PostBack(form, "btnSave", Account("Asha Billing", "billing@asha.example", SmtpPort));
+        Assert.Contains("Record Saved Successfully !", list.Text);
+
+        var edit = await b.PostBack(list, Target(list, "billing@asha.example", "imgEdit"));
+        Assert.False(Browser.IsError(edit), edit.Html);
+        Assert.Equal("billing@asha.example", edit.Fields()[edit.Name("txtUserName")]);
+        Assert.DoesNotContain("mailpass", edit.Html);
+        list = await b.PostBack(edit, "btnSave", new() { ["txtDisplayname"] = "Asha Bills" });
+        Assert.Contains("Record Updated Successfully !", list.Text);
+        Assert.Equal("mailpass", await Flow.Scalar("SELECT sPassword FROM dbo.tblMailConfig WHERE sEmailAddress = 'billing@asha.example'"));
+
+        list = await b.PostBack(list, Target(list, "billing@asha.example", "imgDelete"));
+        Assert.Contains("Record Deleted Successfully !", list.Text);
+    }
+
+    [Fact]
     public async Task J47_ComposeMail_UnregisteredProductIsSentToRegistration()
     {
         var b = await Flow.LoggedIn();
