@@ -1320,6 +1320,10 @@ public class clsWordExport
                                 drTuple["TextBlockFieldName"] = dt.Rows[k]["Label"].ToString();
                                 TuppleTextBlocktbl.Rows.Add(drTuple);
                             }
+                            else
+                            {
+                                CreateParagraph(ref writer, "both", "23", "", "", isbold, "0", "1");
+                            }
                         }
                         else
                         {
