@@ -927,6 +927,7 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
     }
     protected void WriteHTML(ref XmlTextWriter writer, string contents)
     {
+        bool started = false;
         try
         {
             // Line breaks become the marker 'ÿ' so they survive HTMLWorker parsing and can be
@@ -954,6 +955,7 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
 
             foreach (var item in parsed)
             {
+                started = true;
                 PdfPTable itm = item as PdfPTable;
                 if (itm != null)
                 {
@@ -1027,6 +1029,7 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         }
         catch (Exception)
         {
+            if (started) throw;
         }
     }
     protected void HtmlTable(ref XmlTextWriter writer, PdfPTable table)
