@@ -1081,6 +1081,8 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
             PdfPCell[] cells = table.GetRow(j).GetCells();
             for (int k = 0; k < table.NumberOfColumns; k++)
             {
+                if (cells[k] == null)
+                    continue;
                 writer.WriteStartElement("w:tc");
 
                 writer.WriteStartElement("w:tcPr");
@@ -1088,6 +1090,12 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
                 writer.WriteAttributeString("w:w", (9076 / table.NumberOfColumns).ToString());
                 writer.WriteAttributeString("w:type", "dxa");
                 writer.WriteEndElement();
+                if (cells[k].Colspan > 1)
+                {
+                    writer.WriteStartElement("w:gridSpan");
+                    writer.WriteAttributeString("w:val", cells[k].Colspan.ToString());
+                    writer.WriteEndElement();
+                }
                 writer.WriteEndElement();
 
                 // A cell with no content still gets an empty paragraph, because a Word table cell
