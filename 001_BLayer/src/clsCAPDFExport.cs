@@ -46,15 +46,17 @@ public class clsCAPDFExport
         myReptType = RepType;
 
         DataSet ds = new DataSet();
+        Hashtable htYear = new Hashtable();
+        htYear.Add("FinYear", FinYear);
 
         // FinYear must start with four digits, or the conversion throws.
         if (FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
         {
-            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblCAnew100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "'   ORDER BY sFinYear desc ");
+            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblCAnew100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "' AND GM.sFinYear=@FinYear ORDER BY sFinYear desc ", CommandType.Text, htYear);
         }
         else
         {
-            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblCA100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "'   ORDER BY sFinYear desc ");
+            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblCA100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "' AND GM.sFinYear=@FinYear ORDER BY sFinYear desc ", CommandType.Text, htYear);
         }
 
         if (ds.Tables[0].Rows.Count == 0)

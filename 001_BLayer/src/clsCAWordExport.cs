@@ -977,16 +977,18 @@ public class clsCAWordExport
         string FileNameOnly = "";
 
         DataSet ds = new DataSet();
+        Hashtable htYear = new Hashtable();
+        htYear.Add("FinYear", FinYear);
         // FinYear comes in two shapes, "2015-2016" and "20142015", so only the first four
         // characters are read as the start year. From 2014-2015 onward the header row is read from
         // tblcanew100100 instead of tblca100100.
         if (FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
         {
-            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join tblcanew100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "' ORDER BY sFinYear desc ");
+            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join tblcanew100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "' AND GM.sFinYear=@FinYear ORDER BY sFinYear desc ", CommandType.Text, htYear);
         }
         else
         {
-            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join tblca100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "'   ORDER BY sFinYear desc ");
+            ds = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join tblca100100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId='" + SqlText(ClientId) + "' AND CM.uCompID='" + SqlText(CompID) + "' AND GM.sFinYear=@FinYear ORDER BY sFinYear desc ", CommandType.Text, htYear);
         }
 
         if (ds.Tables[0].Rows.Count == 0)
