@@ -670,10 +670,8 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
                 else
                 {
                     // Other monetary values are scaled from the rounding unit to whole rupees by
-                    // multiplying by 100 and appending zeros. For example, "12.5" in Thousands
-                    // gives "1250" plus "0", which is 12500. In Lakhs it gives "1250" plus "000",
-                    // which is 1250000. This holds only when value×100 is a whole number, so
-                    // inputs need at most two decimals. Non-numeric values throw.
+                    // multiplying by the unit's power of ten. For example, "12.5" in Thousands
+                    // gives 12500, and in Lakhs 1250000. Non-numeric values throw.
                     switch (LevelOfRounding)
                     {
                         case "Actual":
@@ -681,23 +679,23 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
                             writer.WriteAttributeString("decimals", "2");
                             break;
                         case "Thousands":
-                            Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "0";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000m);
                             writer.WriteAttributeString("decimals", "-1");
                             break;
                         case "Lakhs":
-                            Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 100000m);
                             writer.WriteAttributeString("decimals", "-3");
                             break;
                         case "Millions":
-                            Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "0000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000m);
                             writer.WriteAttributeString("decimals", "-4");
                             break;
                         case "Crores":
-                            Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "00000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 10000000m);
                             writer.WriteAttributeString("decimals", "-5");
                             break;
                         case "Billions":
-                            Value = Convert.ToString(Convert.ToDouble(Value) * 100) + "0000000";
+                            Value = Convert.ToString(Convert.ToDecimal(Convert.ToDouble(Value)) * 1000000000m);
                             writer.WriteAttributeString("decimals", "-7");
                             break;
                     }
