@@ -175,6 +175,30 @@ public class Q2Mgt8Mr3Tests
     }
 
     [Fact]
+    public async Task J38_MR3_AnObservationHoldingATableWithAMergedCell_IsReportedAsATable()
+    {
+        var b = await Session();
+        var p = await FromMenu(b, "MR-3 Secretarial Audit Report");
+        p = await Ok(b.PostBack(p, "btnSaveMain", new()
+        {
+            ["txtObservation"] = "<table><tr><td colspan=\"2\">Forms filed late</td></tr><tr><td>MGT-14</td><td>Ten days</td></tr></table>",
+            ["txtNameofFirm"] = "Joshi & Co",
+        }));
+        Assert.Contains("Record Update Successfully !", p.Html);
+        p = await Ok(b.PostBack(await Ok(b.PostBack(await FromMenu(b, "MR-3 Secretarial Audit Report"), "btnReport")), "btnGenerate"));
+        string file = Value(p, p.Name("hfValue")).Split('*')[0];
+        using var zip = ZipFile.OpenRead(Path.Combine(Path.GetDirectoryName(Here()), "../../VELDALIX/attachments", file));
+        using var r = new StreamReader(zip.GetEntry("word/document.xml").Open());
+        var w = System.Xml.Linq.XNamespace.Get("http://schemas.openxmlformats.org/wordprocessingml/2006/main");
+        var xml = System.Xml.Linq.XDocument.Parse(r.ReadToEnd());
+        string Text(System.Xml.Linq.XElement e) => string.Concat(e.Descendants(w + "t").Select(t => t.Value));
+        var table = xml.Descendants(w + "tbl").Single(t => Text(t).Contains("Forms filed late"));
+        Assert.Equal(new[] { "Forms filed late", "MGT-14Ten days" }, table.Elements(w + "tr").Select(Text));
+        Assert.Contains("Joshi & Co", Text(xml.Root));
+        Assert.DoesNotContain("Joshi & Co", Text(table));
+    }
+
+    [Fact]
     public async Task J38_TheFormsStandardRowsStay_AddedRowsCanBeRemoved()
     {
         var b = await Session();
