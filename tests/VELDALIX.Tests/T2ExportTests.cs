@@ -201,6 +201,21 @@ public class T2ExportTests
     }
 
     [Fact]
+    public async Task J45_CostAudit1415_TheComplianceReportOfAnEarlierYear_HasThatYearsPeriod()
+    {
+        var b = await Flow.LoggedIn();
+        await Select(b, "Export Cost Private Limited", "CA", "20162017", "2");
+        await Ok(b.PostBack(await FromMenu(b, "General Information"), "btnOK", Boxes("GALNELIO_DateOfStartOfReportingPeriod", "01/Apr/2016",
+            "GALNELIO_DateOfEndOfReportingPeriod", "31/Mar/2017", "ddl_LevelOfRoundingUsedInCostStatements", "Lakhs")));
+        await Select(b, "Export Cost Private Limited", "CA", "2015-2016", "2");
+
+        string text = PdfText((await Export(b, "Export PDF (Compliance)")).Data);
+        Assert.Matches(@"compliance for period 01\W04\W2015 to 31\W03\W2016", text);
+        text = WordText((await Export(b, "Export Word (Compliance)")).Data);
+        Assert.Matches(@"^Export Cost Private Limited\|U74999MH2016PTC600083\| compliance for period 01\W04\W2015 to 31\W03\W2016\|", text);
+    }
+
+    [Fact]
     public async Task J45_Sy1415_Checks_AnIdNotOfLettersHasNoRights_AYearWithoutGeneralInformationGivesNoFile()
     {
         var b = await Flow.LoggedIn();
