@@ -438,6 +438,13 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
         }
         else
         {
+            int ncount = 1;
+            foreach (DataRow dr in dtb.Rows)
+            {
+                dr["SRNo"] = ncount;
+                dtb.AcceptChanges();
+                ncount++;
+            }
             dts = dtb;
         }
         BindGrid(dts);
@@ -455,6 +462,13 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
         }
         else
         {
+            int ncount = 1;
+            foreach (DataRow dr in dtb.Rows)
+            {
+                dr["SRNo"] = ncount;
+                dtb.AcceptChanges();
+                ncount++;
+            }
             dts = dtb;
         }
         BindGridtwo(dts);
