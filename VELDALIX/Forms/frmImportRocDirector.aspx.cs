@@ -33,6 +33,7 @@ public class Forms_frmImportRocDirector : System.Web.UI.Page
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
 
