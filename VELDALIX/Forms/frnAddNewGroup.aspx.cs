@@ -47,6 +47,15 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
             }
             else
             {
+                // Edit needs the modify right; View, as on frmViewAllGroups, any of the three group rights.
+                int nUserId = Convert.ToInt32(Session["UserID"].ToString());
+                bool bNotRegistered = !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString());
+                if (frmGroup.UserRights(nUserId, "Modify Group", bNotRegistered) != 1 && (objDecode.QueryStringDecode(Request.QueryString["Action"]) == "Edit" || (frmGroup.UserRights(nUserId, "Create Group", bNotRegistered) != 1 && frmGroup.UserRights(nUserId, "Delete Group", bNotRegistered) != 1)))
+                {
+                    Response.Redirect("~/forms/Mesage.aspx?MessageId=" + objDecode.QueryStringEncode("NoRights") + "");
+                    return;
+                }
+
                 //Check Registration
                 if (!clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()))
                 {
