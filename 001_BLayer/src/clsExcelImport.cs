@@ -103,7 +103,7 @@ public class clsExcelImport
             ds.Tables[0].Columns.Add("uCompID", typeof(Guid), "'" + new Guid(System.Web.HttpContext.Current.Session["CompID"].ToString()) + "'");
             ds.Tables[0].Columns.Add("nClientId", typeof(int), "'" + Convert.ToInt16(System.Web.HttpContext.Current.Session["ClientId"].ToString()) + "'");
             ds.Tables[0].Columns.Add("nIsConsolidate", typeof(int), "'" + Convert.ToInt16(System.Web.HttpContext.Current.Session["IsConsolidated"].ToString()) + "'");
-            ds.Tables[0].Columns.Add("uInsertBy", typeof(int), "'" + Convert.ToInt16(System.Web.HttpContext.Current.Session["UserId"].ToString()) + "'");
+            ds.Tables[0].Columns.Add("uInsertBy", typeof(int), "'" + Convert.ToInt32(System.Web.HttpContext.Current.Session["UserId"].ToString()) + "'");
             ds.Tables[0].AcceptChanges();
 
 
