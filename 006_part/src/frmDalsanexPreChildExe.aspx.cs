@@ -106,8 +106,8 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
             // becomes ["12","15"].
             strValue = strValue.Substring(0, strValue.Length - 1);
             Value = strValue.Split('@');
-            // Int16 conversions throw for client or user ids above 32767.
-            ObjClsPre.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), Value, 1, Convert.ToInt16(Session["Userid"].ToString()));
+            // Int16 conversions throw for client ids above 32767.
+            ObjClsPre.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), Value, 1, Convert.ToInt32(Session["Userid"].ToString()));
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Parent-child Exempted Detail Save successfully !');", true);
         }
     }
