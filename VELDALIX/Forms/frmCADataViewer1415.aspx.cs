@@ -14,8 +14,8 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null
-            && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null
+            || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
@@ -131,10 +131,9 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
     {
         DataSet ds = new DataSet();
         DataSet ds1 = new DataSet();
-        // The session is sent home only if all four keys are missing at once; a partial session
-        // still reaches the ToString calls below.
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null
-           && Session["UserId"] == null && Session["FinYear"] == null)
+        // The session is sent home when any of the four keys is missing.
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null
+           || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
