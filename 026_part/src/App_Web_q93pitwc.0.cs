@@ -236,7 +236,7 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
     /*Save Button Click*/
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        if (DateOfSigningOfBalanceSheetByDirector.Text != "" && Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text) > DateTime.Now)
+        if (DateOfSigningOfBalanceSheetByDirector.Text != "" && Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul) > DateTime.Now)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing board report should not be greater than system date !');", true);
             return;
