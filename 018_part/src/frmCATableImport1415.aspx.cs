@@ -53,7 +53,6 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
            {
                sXml = Request.QueryString["frmId"].ToString();              
                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
-               FillGrid();
            }
            if (Request.QueryString["PfrmId"] != null)
            {
@@ -63,6 +62,10 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
              clsGeneralInfo obg = new clsGeneralInfo();
             obg.FillYearDDL(DDLDestYr, "b");
             obg.FillYearDDL(DDLYear, "b");
+            if (Request.QueryString["frmId"] != null)
+            {
+                FillGrid();
+            }
             
         }
     }
