@@ -46,7 +46,6 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
             {
                 sXml = Request.QueryString["frmId"].ToString();
                 ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
-                FillGrid();
             }
             if ((Request.QueryString["PfrmId"] != null))
             {
@@ -55,6 +54,10 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
             clsGeneralInfo objGen = new clsGeneralInfo();
             objGen.FillYearDDL(DDLDestYr, "b");
             objGen.FillYearDDL(DDLYear, "b");
+            if ((Request.QueryString["frmId"] != null))
+            {
+                FillGrid();
+            }
         }
     }
 
