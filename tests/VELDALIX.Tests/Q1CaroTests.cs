@@ -163,4 +163,37 @@ public class Q1CaroTests
         p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmCAROreport1415.aspx")), set: new() { ["__EVENTTARGET"] = annexure }));
         Assert.DoesNotContain(Rows(p), r => r.related == "Customs Duty" || r.related == "Excise Duty");
     }
+
+    /// <summary>Annexure 7(a) of the 2011-2013 page: after Reset, the row the user removes is the one removed (Reset
+    /// numbered the rows by their record ids, which the removal, counting the rows 1..n, did not find).</summary>
+    [Fact]
+    public async Task J36_EarlierYearAnnexure7a_AfterResetTheRowRemovedIsTheOneClicked()
+    {
+        var b = await InYear("2013-2014", "1");
+        var p = await FromMenu(b, "frmCAROreport.aspx");
+        string annexure = Target(p.Html, "grdeGalvevia1$ctl09$lnkAnnexure");
+        List<(string row, string related)> Rows(Page x) => x.Fields().Where(f => f.Key.EndsWith("$txtRelatedTo7a"))
+            .Select(f => (f.Key[..^"txtRelatedTo7a".Length], f.Value)).ToList();
+        p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = annexure }));
+        p = await Ok(b.PostBack(p, "btnAddRow7a"));
+        var rows = Rows(p);
+        var set = new Dictionary<string, string>();
+        foreach (var (row, related) in new[] { (rows[^2].row, "Customs Duty"), (rows[^1].row, "Excise Duty") })
+        {
+            set[row + "txtRelatedTo7a"] = related; set[row + "txtAuthority7a"] = "Commissioner (Appeals)";
+            set[row + "ddlFinYear7a"] = "2014-2015"; set[row + "txtAmount7a"] = "1200";
+        }
+        Assert.Contains("alert('Record saved successfully')", (await Ok(b.PostBack(p, "btnsave7a", set))).Html);
+
+        // opened again, the customs row is removed; then Reset, and the excise row is removed
+        p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = annexure }));
+        p = await Ok(b.PostBack(p, Rows(p).Single(r => r.related == "Customs Duty").row + "imgAction"));
+        Assert.DoesNotContain(Rows(p), r => r.related == "Customs Duty");
+        p = await Ok(b.PostBack(p, "btnreset7a"));
+        p = await Ok(b.PostBack(p, Rows(p).Single(r => r.related == "Excise Duty").row + "imgAction"));
+        Assert.DoesNotContain(Rows(p), r => r.related == "Excise Duty");
+
+        p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmCAROreport.aspx")), set: new() { ["__EVENTTARGET"] = annexure }));
+        Assert.DoesNotContain(Rows(p), r => r.related == "Customs Duty" || r.related == "Excise Duty");
+    }
 }
