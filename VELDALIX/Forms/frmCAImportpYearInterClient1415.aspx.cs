@@ -18,7 +18,7 @@ public partial class Forms_frmCAImportpYearInterClient1415 : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
      
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
             return;
