@@ -33,9 +33,8 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
     #region Page_Load :-
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Sends the user home only when all four session values are missing; if just one is
-        // missing this branch is skipped and a later ToString on it throws.
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        // Sends the user home when any of the four session values is missing.
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
         }
@@ -117,7 +116,7 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
     {
         string stryear = DDLYear.SelectedValue.ToString();
 
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
         }
