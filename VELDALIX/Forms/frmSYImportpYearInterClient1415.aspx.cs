@@ -16,8 +16,8 @@ public partial class Forms_frmSYImportpYearInterClient1415 : System.Web.UI.Page
     #region Page events
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null
-            && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null
+            || Session["FinYear"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
             return;
