@@ -19,7 +19,7 @@ public partial class Forms_frmImportExcel : System.Web.UI.Page
      clsExcelImport clsExcel = new clsExcelImport();
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
         }
