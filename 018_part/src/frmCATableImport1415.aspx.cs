@@ -25,7 +25,7 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
     string sXml = "";
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
@@ -82,7 +82,7 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
     private void FillGrid()
     {
         string sCondVal = DDLYear.SelectedValue.ToString();
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Redirect("Home.aspx");
             return;
