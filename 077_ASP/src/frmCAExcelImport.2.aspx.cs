@@ -16,9 +16,9 @@ public partial class Forms_frmCAExcelImport : System.Web.UI.Page, System.Web.Ses
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Same session guard as the company list page: it redirects only when all four keys are
+        // Same session guard as the company list page: it redirects when any of the four keys is
         // absent.
-        if (Session["CompID"] == null && Session["IsConsolidated"] == null && Session["UserId"] == null && Session["FinYear"] == null)
+        if (Session["CompID"] == null || Session["IsConsolidated"] == null || Session["UserId"] == null || Session["FinYear"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
             return;
