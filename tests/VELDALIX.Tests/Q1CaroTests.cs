@@ -132,17 +132,26 @@ public class Q1CaroTests
     /// <summary>Annexure 7(a): after Reset, the row the user removes is the one removed (Reset numbered the rows by their
     /// record ids, which the removal, counting the rows 1..n, did not find).</summary>
     [Fact]
-    public async Task J36_Annexure7a_AfterResetTheRowRemovedIsTheOneClicked()
+    public Task J36_Annexure7a_AfterResetTheRowRemovedIsTheOneClicked() =>
+        Annexure7aResetThenRemove("2015-2016", "2", "frmCAROreport1415.aspx", "grdeGalvevia1$ctl10$lnkAnnexure", 2);
+
+    /// <summary>The same on the 2011-2013 page.</summary>
+    [Fact]
+    public Task J36_EarlierYearAnnexure7a_AfterResetTheRowRemovedIsTheOneClicked() =>
+        Annexure7aResetThenRemove("2013-2014", "1", "frmCAROreport.aspx", "grdeGalvevia1$ctl09$lnkAnnexure", 1);
+
+    /// <summary>Saves a customs and an excise row in annexure 7(a) (adding rows first), removes the customs row, presses
+    /// Reset, removes the excise row, and checks neither is back when the annexure is opened again.</summary>
+    static async Task Annexure7aResetThenRemove(string year, string type, string page, string link, int rowsToAdd)
     {
-        var b = await InYear("2015-2016", "2");
-        var p = await FromMenu(b, "frmCAROreport1415.aspx");
-        string annexure = Target(p.Html, "grdeGalvevia1$ctl10$lnkAnnexure");
+        var b = await InYear(year, type);
+        var p = await FromMenu(b, page);
+        string annexure = Target(p.Html, link);
         // the grid's rows, each as the name prefix of its controls, with the Related To it shows
         List<(string row, string related)> Rows(Page x) => x.Fields().Where(f => f.Key.EndsWith("$txtRelatedTo7a"))
             .Select(f => (f.Key[..^"txtRelatedTo7a".Length], f.Value)).ToList();
         p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = annexure }));
-        p = await Ok(b.PostBack(p, "btnAddRow7a"));
-        p = await Ok(b.PostBack(p, "btnAddRow7a"));
+        for (int i = 0; i < rowsToAdd; i++) p = await Ok(b.PostBack(p, "btnAddRow7a"));
         var rows = Rows(p);
         var set = new Dictionary<string, string>();
         foreach (var (row, related) in new[] { (rows[^2].row, "Customs Duty"), (rows[^1].row, "Excise Duty") })
@@ -160,40 +169,7 @@ public class Q1CaroTests
         p = await Ok(b.PostBack(p, Rows(p).Single(r => r.related == "Excise Duty").row + "imgAction"));
         Assert.DoesNotContain(Rows(p), r => r.related == "Excise Duty");
 
-        p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmCAROreport1415.aspx")), set: new() { ["__EVENTTARGET"] = annexure }));
-        Assert.DoesNotContain(Rows(p), r => r.related == "Customs Duty" || r.related == "Excise Duty");
-    }
-
-    /// <summary>Annexure 7(a) of the 2011-2013 page: after Reset, the row the user removes is the one removed (Reset
-    /// numbered the rows by their record ids, which the removal, counting the rows 1..n, did not find).</summary>
-    [Fact]
-    public async Task J36_EarlierYearAnnexure7a_AfterResetTheRowRemovedIsTheOneClicked()
-    {
-        var b = await InYear("2013-2014", "1");
-        var p = await FromMenu(b, "frmCAROreport.aspx");
-        string annexure = Target(p.Html, "grdeGalvevia1$ctl09$lnkAnnexure");
-        List<(string row, string related)> Rows(Page x) => x.Fields().Where(f => f.Key.EndsWith("$txtRelatedTo7a"))
-            .Select(f => (f.Key[..^"txtRelatedTo7a".Length], f.Value)).ToList();
-        p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = annexure }));
-        p = await Ok(b.PostBack(p, "btnAddRow7a"));
-        var rows = Rows(p);
-        var set = new Dictionary<string, string>();
-        foreach (var (row, related) in new[] { (rows[^2].row, "Customs Duty"), (rows[^1].row, "Excise Duty") })
-        {
-            set[row + "txtRelatedTo7a"] = related; set[row + "txtAuthority7a"] = "Commissioner (Appeals)";
-            set[row + "ddlFinYear7a"] = "2014-2015"; set[row + "txtAmount7a"] = "1200";
-        }
-        Assert.Contains("alert('Record saved successfully')", (await Ok(b.PostBack(p, "btnsave7a", set))).Html);
-
-        // opened again, the customs row is removed; then Reset, and the excise row is removed
-        p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = annexure }));
-        p = await Ok(b.PostBack(p, Rows(p).Single(r => r.related == "Customs Duty").row + "imgAction"));
-        Assert.DoesNotContain(Rows(p), r => r.related == "Customs Duty");
-        p = await Ok(b.PostBack(p, "btnreset7a"));
-        p = await Ok(b.PostBack(p, Rows(p).Single(r => r.related == "Excise Duty").row + "imgAction"));
-        Assert.DoesNotContain(Rows(p), r => r.related == "Excise Duty");
-
-        p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmCAROreport.aspx")), set: new() { ["__EVENTTARGET"] = annexure }));
+        p = await Ok(b.PostBack(await Ok(b.Get("Forms/" + page)), set: new() { ["__EVENTTARGET"] = annexure }));
         Assert.DoesNotContain(Rows(p), r => r.related == "Customs Duty" || r.related == "Excise Duty");
     }
 }

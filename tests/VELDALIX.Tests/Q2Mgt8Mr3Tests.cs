@@ -45,6 +45,20 @@ public class Q2Mgt8Mr3Tests
 
     static string Here([System.Runtime.CompilerServices.CallerFilePath] string path = "") => path;
 
+    /// <summary>The Word report's table that holds the text given: the text of each of its rows, then the text of the
+    /// whole document and of the table.</summary>
+    static (string[] rows, string whole, string table) WordTable(Page p, string holds)
+    {
+        string file = Value(p, p.Name("hfValue")).Split('*')[0];
+        using var zip = ZipFile.OpenRead(Path.Combine(Path.GetDirectoryName(Here()), "../../VELDALIX/attachments", file));
+        using var r = new StreamReader(zip.GetEntry("word/document.xml").Open());
+        var w = System.Xml.Linq.XNamespace.Get("http://schemas.openxmlformats.org/wordprocessingml/2006/main");
+        var xml = System.Xml.Linq.XDocument.Parse(r.ReadToEnd());
+        string Text(System.Xml.Linq.XElement e) => string.Concat(e.Descendants(w + "t").Select(t => t.Value));
+        var table = xml.Descendants(w + "tbl").Single(t => Text(t).Contains(holds));
+        return (table.Elements(w + "tr").Select(Text).ToArray(), Text(xml.Root), Text(table));
+    }
+
     [Fact]
     public async Task J37_MGT8_HeadingsAndSignatory_AreSavedAndCertified()
     {
@@ -115,17 +129,11 @@ public class Q2Mgt8Mr3Tests
         }));
         Assert.Contains("Report saved successfully", p.Html);
         p = await Ok(b.PostBack(await Ok(b.PostBack(await FromMenu(b, "MGT-8 Certificate"), "btnReport")), "btnReport"));
-        string file = Value(p, p.Name("hfValue")).Split('*')[0];
-        using var zip = ZipFile.OpenRead(Path.Combine(Path.GetDirectoryName(Here()), "../../VELDALIX/attachments", file));
-        using var r = new StreamReader(zip.GetEntry("word/document.xml").Open());
-        var w = System.Xml.Linq.XNamespace.Get("http://schemas.openxmlformats.org/wordprocessingml/2006/main");
-        var xml = System.Xml.Linq.XDocument.Parse(r.ReadToEnd());
-        string Text(System.Xml.Linq.XElement e) => string.Concat(e.Descendants(w + "t").Select(t => t.Value));
-        var table = xml.Descendants(w + "tbl").Single(t => Text(t).Contains("Meetings held"));
-        Assert.Equal(new[] { "Meetings held", "BoardFour" }, table.Elements(w + "tr").Select(Text));
-        Assert.DoesNotContain("<td", Text(xml.Root));
-        Assert.Contains("For Kale & Associates", Text(xml.Root));
-        Assert.DoesNotContain("Kale & Associates", Text(table));
+        var (rows, whole, table) = WordTable(p, "Meetings held");
+        Assert.Equal(new[] { "Meetings held", "BoardFour" }, rows);
+        Assert.DoesNotContain("<td", whole);
+        Assert.Contains("For Kale & Associates", whole);
+        Assert.DoesNotContain("Kale & Associates", table);
     }
 
     [Fact]
@@ -186,16 +194,10 @@ public class Q2Mgt8Mr3Tests
         }));
         Assert.Contains("Record Update Successfully !", p.Html);
         p = await Ok(b.PostBack(await Ok(b.PostBack(await FromMenu(b, "MR-3 Secretarial Audit Report"), "btnReport")), "btnGenerate"));
-        string file = Value(p, p.Name("hfValue")).Split('*')[0];
-        using var zip = ZipFile.OpenRead(Path.Combine(Path.GetDirectoryName(Here()), "../../VELDALIX/attachments", file));
-        using var r = new StreamReader(zip.GetEntry("word/document.xml").Open());
-        var w = System.Xml.Linq.XNamespace.Get("http://schemas.openxmlformats.org/wordprocessingml/2006/main");
-        var xml = System.Xml.Linq.XDocument.Parse(r.ReadToEnd());
-        string Text(System.Xml.Linq.XElement e) => string.Concat(e.Descendants(w + "t").Select(t => t.Value));
-        var table = xml.Descendants(w + "tbl").Single(t => Text(t).Contains("Forms filed late"));
-        Assert.Equal(new[] { "Forms filed late", "MGT-14Ten days" }, table.Elements(w + "tr").Select(Text));
-        Assert.Contains("Joshi & Co", Text(xml.Root));
-        Assert.DoesNotContain("Joshi & Co", Text(table));
+        var (rows, whole, table) = WordTable(p, "Forms filed late");
+        Assert.Equal(new[] { "Forms filed late", "MGT-14Ten days" }, rows);
+        Assert.Contains("Joshi & Co", whole);
+        Assert.DoesNotContain("Joshi & Co", table);
     }
 
     [Fact]
