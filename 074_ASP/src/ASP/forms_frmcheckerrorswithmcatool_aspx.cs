@@ -764,7 +764,13 @@ namespace ASP {
             // RowDataBound runs for every row type, including header and footer. Per-row work such
             // as filling lblRowNumber has to check the row type first.
             @__ctrl.RowDataBound += new global::System.Web.UI.WebControls.GridViewRowEventHandler(this.rptOscarNominees_RowDataBound);
+            @__ctrl.RowDeleting += new global::System.Web.UI.WebControls.GridViewDeleteEventHandler(this.@__rptOscarNominees_RowDeleting);
             return @__ctrl;
+        }
+
+        private void @__rptOscarNominees_RowDeleting(object sender, global::System.Web.UI.WebControls.GridViewDeleteEventArgs e) {
+            // The row is removed by imgDelete_Click, so the grid's own delete is not run.
+            e.Cancel = true;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
