@@ -57,11 +57,19 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
     Guid uCompId;
 
     /// <summary>
-    /// These are static, so the values belong to the page type rather than to a page instance. They
+    /// These are kept in view state, so the values belong to the page as one user sees it. They
     /// carry over from one postback to the next.
     /// </summary>
-    static int currentPage;
-    static int pageCount;
+    int currentPage
+    {
+        get { return ViewState["currentPage"] == null ? 0 : (int)ViewState["currentPage"]; }
+        set { ViewState["currentPage"] = value; }
+    }
+    int pageCount
+    {
+        get { return ViewState["pageCount"] == null ? 0 : (int)ViewState["pageCount"]; }
+        set { ViewState["pageCount"] = value; }
+    }
 
     protected FileUpload fvu1;
     protected Button btnsave;
@@ -154,7 +162,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                     // example, "'Revenue'" becomes "Revenue". Only the first
                                     // quoted name on the line is used.
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sElement = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sElement = Link[0].Groups[0].Value;
                                     sElement = sElement.Replace("'", "");
                                 }
                                 else
