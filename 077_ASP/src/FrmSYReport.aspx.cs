@@ -143,9 +143,9 @@ public partial class Forms_FrmSYReport : SYBBasePage
         if (SYTxt1 != null)
         {
             string selectedText = SYTxt1.Data.ToString();
-            // The download name is the report text itself plus ".txt", so a long or multi-line
-            // report gives a long or multi-line file name.
-            string FileName = selectedText + ".txt";
+            // The download name is a generated unique name plus ".txt", so the report text never
+            // becomes part of the file name.
+            string FileName = Guid.NewGuid().ToString("N") + ".txt";
             string path = Server.MapPath("~/SRE/");
 
             if (FileName != null || FileName != "")
@@ -167,12 +167,13 @@ public partial class Forms_FrmSYReport : SYBBasePage
 
                     Response.ContentType = "text/text";
                     Response.AppendHeader("Content-Disposition", "attachment;filename=" + FileName);
-                    // TransmitFile sends the file only when the response is flushed; Response.End
-                    // then ends the request by throwing, so the delete below is reached only if
-                    // End returns.
+                    // TransmitFile sends the file only when the response is flushed; after the
+                    // flush the file is deleted and the request is completed without throwing.
                     Response.TransmitFile(path);
-                    Response.End();
+                    Response.Flush();
                     System.IO.File.Delete(path);
+                    Response.SuppressContent = true;
+                    HttpContext.Current.ApplicationInstance.CompleteRequest();
                 }
             }
         }
