@@ -19,6 +19,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
     DataTable _commonDataTable2;
     protected void Page_Load(object sender, EventArgs e)
     {
+        modeDB = Convert.ToString(ViewState["modeDB"]);
         if (Session["roleid"] != null)
         {
             roleid = Convert.ToInt32(Session["roleid"]);
@@ -115,6 +116,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         if (string.IsNullOrEmpty(lblMGT8ID.Text))
         {
             mode = 'N';
+            modeDB = "N";
             headingId = Convert.ToUInt32(this.AssignHeadingIdInDB());
         }
         else
@@ -217,7 +219,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         SqlParameter[] sqlParameter;
         if (mode == "N")
         {
-            sqlParameter = new SqlParameter[7];
+            sqlParameter = new SqlParameter[6];
             sqlParameter[0] = new SqlParameter("@mode", mode);
             sqlParameter[4] = new SqlParameter("@flag", isForAll);
         }
@@ -225,6 +227,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         {
             sqlParameter = new SqlParameter[6];
             sqlParameter[0] = new SqlParameter("@mode", "M");
+            sqlParameter[4] = new SqlParameter("@flag", isForAll);
         }
         sqlParameter[1] = new SqlParameter("@heading", heading);
         sqlParameter[2] = new SqlParameter("@roleflag", roleId);
@@ -259,6 +262,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
     protected void btnNew_Click(object sender, EventArgs e)
     {
         modeDB = "N";
+        ViewState["modeDB"] = modeDB;
         CleartextBox();
         ScriptManager.RegisterStartupScript(this, Page.GetType(), "mpesuggestions", "$find('mpesuggestions').show();", true);
     }
@@ -289,11 +293,11 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
     {
        
         ControlId = ((ImageButton)sender).CommandArgument;
-        GetSuggestionGridData();
 
         DataTable sUGGESTIONTEXTDataTable = GetHeadingForField(Convert.ToInt32(ControlId));
         lblHeadingId.Text = Convert.ToString(sUGGESTIONTEXTDataTable.Rows[0]["HeadingId"]);
         lblQuestionId.Text = Convert.ToString(sUGGESTIONTEXTDataTable.Rows[0]["HeadingId"]);
+        GetSuggestionGridData();
         lblSuggestionTitle.Text = Convert.ToString(sUGGESTIONTEXTDataTable.Rows[0]["HeadingLable"]);
         lnkHeading.Text = Convert.ToString(sUGGESTIONTEXTDataTable.Rows[0]["HeadingLable"]);
         
@@ -313,6 +317,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         if (GrdSuggestions.Rows.Count <= 0)
         {
             modeDB = "N";
+            ViewState["modeDB"] = modeDB;
             btnsave.Visible = true;
             btnCancelSuggestion.Visible = true;
             DisplayMessage(CommonMessage.NonSuggestions);
@@ -339,6 +344,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         }
 
         modeDB = "M";
+        ViewState["modeDB"] = modeDB;
         btnsave.Visible = true;
         btnCancelSuggestion.Visible = true;
         ScriptManager.RegisterStartupScript(this, Page.GetType(), "mpesuggestions", "$find('mpesuggestions').show();", true);
@@ -549,6 +555,14 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         lblheadCsName.Text = txtCSname.Text;
 
         bText = streamReader.ReadToEnd();
+        bText = bText.Replace("##NAME##", HttpUtility.HtmlEncode(lblNameText.Text));
+        bText = bText.Replace("##CPNO##", HttpUtility.HtmlEncode(lblCPNo.Text));
+        bText = bText.Replace("##COMPANYNAME##", HttpUtility.HtmlEncode(lblCompanyName.Text));
+        bText = bText.Replace("##CIN##", HttpUtility.HtmlEncode(_userMasterPresenter.CurrentCompanyCIN));
+        bText = bText.Replace("##FIRMNAME##", HttpUtility.HtmlEncode(lblFirmName.Text));
+        bText = bText.Replace("##STATUS##", HttpUtility.HtmlEncode(lblStatus.Text));
+        bText = bText.Replace("##PLACE##", HttpUtility.HtmlEncode(lblPlace.Text));
+        bText = bText.Replace("##DATE##", HttpUtility.HtmlEncode(lblDate.Text));
         StringReader reader = new StringReader(bText);
 
         XmlTextReader xmlReader = new XmlTextReader(reader);
