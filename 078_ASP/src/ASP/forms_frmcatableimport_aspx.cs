@@ -1205,8 +1205,8 @@ namespace ASP {
             
             #line 239 "..\..\Forms\frmCATableImport.aspx"
             // When CheckValidation returns false, the click is cancelled in the browser. Otherwise
-            // its return value decides whether the postback happens.
-            @__ctrl.OnClientClick = "return CheckValidation(); confirm(\'Are you sure to overwrite data\');";
+            // the answer to the confirmation decides whether the postback happens.
+            @__ctrl.OnClientClick = "return CheckValidation() && confirm(\'Are you sure to overwrite data\');";
             
             #line default
             #line hidden
