@@ -36,7 +36,7 @@ public partial class CONTROLS_GALNELIOText : System.Web.UI.UserControl {
     /// postbacks.
     /// </summary>
     private void SetProperty() {
-        TxtGALNELIO.Text = Text;
+        if (!IsPostBack) { TxtGALNELIO.Text = Text; }
         // With a null Length, the box keeps its existing MaxLength.
         if (Length != null) { TxtGALNELIO.MaxLength = Length.Value; }
 
