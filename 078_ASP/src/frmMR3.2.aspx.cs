@@ -137,6 +137,22 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         gridEvents.DataSource = dt;
         gridEvents.DataBind();
     }
+    private DataTable GetGridTable(GridView grid, string textBoxID, string column)
+    {
+        DataTable dt = new DataTable();
+        dt.Columns.Add(new DataColumn(column, typeof(string)));
+        foreach (GridViewRow row in grid.Rows)
+        {
+            TextBox txt = (TextBox)row.FindControl(textBoxID);
+            if (txt != null && txt.Text.Trim() != string.Empty)
+            {
+                DataRow dr = dt.NewRow();
+                dr[column] = txt.Text.Trim();
+                dt.Rows.Add(dr);
+            }
+        }
+        return dt;
+    }
 
     #endregion
 
@@ -204,7 +220,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         }
         else
         {
-            CreateTables();
+            dr = dt.NewRow();
+            dr["Others"] = "";
+            dt.Rows.Add(dr);
+            gridOthers.DataSource = dt;
+            Session["Data"] = dt;
+            gridOthers.DataBind();
         }
     }
     protected void btnAddRegulations_Click(object sender, EventArgs e)
@@ -242,7 +263,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         }
         else
         {
-            CreateTables();
+            dr = dt.NewRow();
+            dr["Reg"] = "";
+            dt.Rows.Add(dr);
+            gridRegulations.DataSource = dt;
+            Session["Data"] = dt;
+            gridRegulations.DataBind();
         }
 
     }
@@ -281,7 +307,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         }
         else
         {
-            CreateTables();
+            dr = dt.NewRow();
+            dr["Act"] = "";
+            dt.Rows.Add(dr);
+            gridActs.DataSource = dt;
+            Session["Data"] = dt;
+            gridActs.DataBind();
         }
 
     }
@@ -320,7 +351,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         }
         else
         {
-            CreateTables();
+            dr = dt.NewRow();
+            dr["Events"] = "";
+            dt.Rows.Add(dr);
+            gridEvents.DataSource = dt;
+            Session["Data"] = dt;
+            gridEvents.DataBind();
         }
 
     }
@@ -485,7 +521,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 if (key > 0)
                 {
                     DataTable dtRegulations = new DataTable();
-                    dtRegulations = (DataTable)Session["Data"];
+                    dtRegulations = GetGridTable(gridRegulations, "txtRegulations", "Reg");
 
                     for (int i = 0; i < dtRegulations.Rows.Count; i++)
                     {
@@ -502,7 +538,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                     }
 
                     DataTable dtActs = new DataTable();
-                    dtActs = (DataTable)Session["Data"];
+                    dtActs = GetGridTable(gridActs, "txtAct", "Act");
 
                     for (int i = 0; i < dtActs.Rows.Count; i++)
                     {
@@ -528,7 +564,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                          }
                     }
                     DataTable dtOthers = new DataTable();
-                    dtOthers = (DataTable)Session["Data"];
+                    dtOthers = GetGridTable(gridOthers, "txtOthers", "Others");
 
                     for (int i = 0; i < dtOthers.Rows.Count; i++)
                     {
@@ -546,7 +582,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
 
                     }
                     DataTable dtEvents = new DataTable();
-                    dtEvents = (DataTable)Session["Data"];
+                    dtEvents = GetGridTable(gridEvents, "txtEvents", "Events");
 
                     for (int i = 0; i < dtEvents.Rows.Count; i++)
                     {
@@ -600,6 +636,8 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             string strRptPath;
             rptDoc = new ReportDocument();
             strRptPath = Server.MapPath("rptMR3.rpt");
+            try
+            {
 
 
             rptDoc.Load(strRptPath);
@@ -631,6 +669,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 rptDoc.ExportToHttpResponse(ExportFormatType.PortableDocFormat, Response, true, "Report");
                 Response.Flush();
                 Response.Close();
+            }
+            }
+            finally
+            {
+                rptDoc.Close();
+                rptDoc.Dispose();
             }
         }
     }
