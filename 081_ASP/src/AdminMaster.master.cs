@@ -77,8 +77,8 @@ public partial class Admin_AdminMaster : System.Web.UI.MasterPage
                 string CompanyCIN = UserData[0];
                 string LogTypeResetFailedLogin = UserData[3];
                 string LogTypeChangePassword = "ChangePassword";
-                string LogTypeResetFailedLoginFlag = "ResetFailedLogin";
-                string LogTypeChangePasswordFlag = "ChangePassword";
+                string LogTypeResetFailedLoginFlag = LogTypeResetFailedLogin.Contains("ResetFailedLogin") ? "ResetFailedLogin" : "";
+                string LogTypeChangePasswordFlag = LogTypeResetFailedLogin.Contains(LogTypeChangePassword) ? "ChangePassword" : "";
                 if ((LogTypeResetFailedLoginFlag == "ResetFailedLogin") || (LogTypeChangePasswordFlag == "ChangePassword"))
                 {
                     // X01=Report; X11=CIN; X12=Before Modify; X13=After Modify;X21=Company Name;
