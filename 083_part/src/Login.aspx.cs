@@ -317,13 +317,13 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
         string sLogDataSource = ((DataClasses1DataContext)DCDC).Connection.DataSource;
 
         // Takes the password from the application's own connection string so the same password can
-        // be used for sa on master; a value that itself contains '=' is cut at the first '='.
+        // be used for sa on master; only the first '=' separates the key from the value.
         string[] sConnection = ((DataClasses1DataContext)DCDC).Connection.ConnectionString.Split(';');
         string sLogPassword = "";
         foreach (string sConn in sConnection)
         {
-            string[] sSplit = sConn.ToString().Split('=');
-            if (sSplit[0].ToString().ToUpper() == "PASSWORD")
+            string[] sSplit = sConn.ToString().Split(new char[] { '=' }, 2);
+            if (sSplit[0].ToString().Trim().ToUpper() == "PASSWORD" || sSplit[0].ToString().Trim().ToUpper() == "PWD")
             {
                 sLogPassword = (sSplit[1].ToString());
                 break;
@@ -438,9 +438,8 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
                     #region Version1415
                     //---------
                     string sFinal1 = clsVersion.GetVersionName();
-                    // Only versions above 595 run the 1415 scripts; lower versions clear the flag
-                    // in the else branch. When the flag is not reset on the upper path, a flag
-                    // still at 1 makes later requests wait in the loop below.
+                    // Only versions above 595 run the 1415 scripts; both paths then clear the flag,
+                    // since a flag still at 1 makes later requests wait in the loop below.
                     if (Convert.ToInt32(sFinal1.Replace(".", "")) > 595)
                     {
                         sFullPath = HttpContext.Current.Server.MapPath("~/dalsanex1415.sql");
@@ -476,6 +475,14 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
                             do
                             {
                             } while (!p.HasExited);
+                        }
+
+                        try
+                        {
+                            DCDC.ExecuteCommand("UPDATE tblVersion SET Flag = 0 ");
+                        }
+                        catch
+                        {
                         }
 
                       
@@ -613,7 +620,7 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
     /// <summary>
     /// Arguments come as action├loginId├password; anything that does not split into exactly three
     /// parts is refused. passValue is moved through stages ("login", "login1", …), so after an
-    /// exception the client receives the last stage reached.
+    /// exception the client receives the last stage reached, or "Unknown" if session creation failed.
     /// </summary>
     public void RaiseCallbackEvent(string eventArgument)
     {
@@ -685,6 +692,8 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
         }
         catch 
         {
+            if (passValue == "true")
+                passValue = "Unknown";
         }
 
     }
