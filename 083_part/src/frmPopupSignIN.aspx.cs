@@ -73,7 +73,7 @@ public partial class UserInfo : System.Web.UI.Page, System.Web.SessionState.IReq
         }
         catch (Exception ex)
         {
-            ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('" + ex.Message + " !');", true);
+            ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('" + HttpUtility.JavaScriptStringEncode(ex.Message) + " !');", true);
         }
     }
     #endregion
