@@ -145,6 +145,11 @@ public partial class Forms_frmSY1415PYearImport : System.Web.UI.Page
     #region "Image Button Event"
     protected void imgAction_Click(object sender, ImageClickEventArgs e)
     {
+        if (Session["CompID"] == null)
+        {
+            Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            return;
+        }
         // The argument is lower-cased before being sent as the tag id.
         string cYearTagId = ((ImageButton)sender).CommandArgument.ToString().ToLower();
         if (((ImageButton)sender).CommandName.ToString().ToLower() == "reset")
