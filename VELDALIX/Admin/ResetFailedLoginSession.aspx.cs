@@ -89,12 +89,13 @@ public class Admin_ResetFailedLoginSession : System.Web.UI.Page, System.Web.Sess
                   "LH.[LogoutTillTime] IS NOT NULL");
         this.rptOscarNominees.DataSource = dt;
         this.rptOscarNominees.DataBind();
+        this.Session["dv"] = dt.DefaultView;
     }
 
     protected void rptOscarNominees_PageIndexChanging(object sender, System.Web.UI.WebControls.GridViewPageEventArgs e) {
         this.rptOscarNominees.PageIndex = e.NewPageIndex;
-        // Paging reads the view saved by the last search from the session. The pages then follow
-        // the filtered and sorted results, not the default list from BindGrid.
+        // Paging reads the view saved by the last search or list load from the session. The pages
+        // then follow the rows last bound, with any filter and sort applied.
         this.rptOscarNominees.DataSource = ((System.Data.DataView)(this.Session["dv"]));
         this.rptOscarNominees.DataBind();
     }
@@ -191,8 +192,7 @@ public class Admin_ResetFailedLoginSession : System.Web.UI.Page, System.Web.Sess
             dv = dt.DefaultView;
             this.rptOscarNominees.DataSource = dt;
             this.rptOscarNominees.DataBind();
-            // The DataView is stored for the paging and sorting handlers, which fail if no search
-            // has run in this session.
+            // The DataView is stored for the paging and sorting handlers.
             this.Session["dv"] = dv;
         }
         catch (System.Exception) {
