@@ -77,7 +77,7 @@ public partial class Admin_ChangePassword : System.Web.UI.Page, IRequiresSession
         }
         else
         {
-            hst.Add("sPassword", txtCurrentPwd.Text.Trim());
+            hst.Add("sPassword", Convert.ToString(Session["RetrievedUserPwd"]));
         }
 
         System.Data.DataSet ds1 = objMain.GetDataSet("spAdminLogin", System.Data.CommandType.StoredProcedure, hst);
@@ -190,7 +190,8 @@ public partial class Admin_ChangePassword : System.Web.UI.Page, IRequiresSession
                 if (ds1.Tables[0].Rows.Count > 0)
                 {
 
-                    this.txtCurrentPwd.Attributes.Add("value", ds1.Tables[0].Rows[0]["sPassword"].ToString());
+                    Session["RetrievedUserPwd"] = ds1.Tables[0].Rows[0]["sPassword"].ToString();
+                    this.txtCurrentPwd.Attributes.Add("value", "********");
                     hfgetpassword.Value = "1";
 
                 }
