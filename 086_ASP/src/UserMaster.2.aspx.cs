@@ -122,7 +122,7 @@ public partial class Admin_UserMaster : System.Web.UI.Page
             ImageButton imgbtn = (ImageButton)sender;
             int nArgumentId;
             int.TryParse(imgbtn.CommandArgument, out nArgumentId);
-            if (objMain.Execute_Scalar("Select nUserId From tblAdminUser WHERE nUserRoleId=" + nArgumentId, CommandType.Text) != "")
+            if (objMain.Execute_Scalar("Select nUserRoleId From tblAdminUser WHERE nUserId=" + nArgumentId, CommandType.Text) != "")
             {
                 showMsg("User is associated with a user role. Please unassign the user role and try Again.", MsgType.ERROR);
                 return;
