@@ -39,13 +39,25 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
     /// the name step rather than to the list. It is set back to 0 when the page first loads, when
     /// the name step is left, and when a template is opened for editing.
     /// </summary>
-    static Int32 flag = 0;
+    Int32 flag
+    {
+        get { return ViewState["flag"] == null ? 0 : (Int32)ViewState["flag"]; }
+        set { ViewState["flag"] = value; }
+    }
     /// <summary>
     /// One-based page number used by Databind and by the row numbering in grdtemplate_RowDataBound.
     /// FillGrid resets it to 1.
     /// </summary>
-    static int currentPage;
-    static int pageCount;
+    int currentPage
+    {
+        get { return ViewState["currentPage"] == null ? 0 : (int)ViewState["currentPage"]; }
+        set { ViewState["currentPage"] = value; }
+    }
+    int pageCount
+    {
+        get { return ViewState["pageCount"] == null ? 0 : (int)ViewState["pageCount"]; }
+        set { ViewState["pageCount"] = value; }
+    }
     /// <summary>
     /// Session checks run in this order. Missing login data leads to the default page. A missing
     /// client leads to client selection. A missing year or consolidation flag leads to year
@@ -75,7 +87,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
         // their items and selections through view state.
         if (!IsPostBack)
         {
-            // Clears the shared flag so a new visit does not start in the name step.
+            // Clears the flag so a new visit does not start in the name step.
             flag = 0;
             FillFontName();
             FillInsertField();
@@ -1333,7 +1345,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
         }
     }
     /// <summary>
-    /// Rebinds the grid at currentPage using the shared pageCount, for the image paging buttons.
+    /// Rebinds the grid at currentPage using the stored pageCount, for the image paging buttons.
     /// The page index is currentPage - 1, so currentPage must stay between 1 and the page count.
     /// </summary>
     private void Databind()
@@ -1480,7 +1492,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
     }
 
     /// <summary>
-    /// Uses the grid's own paging event. FillGrid then resets the shared page counter to 1.
+    /// Uses the grid's own paging event. FillGrid then resets the page counter to 1.
     /// </summary>
     protected void grdtemplate_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
