@@ -114,6 +114,8 @@ public partial class Forms_frmCATextBlock : System.Web.UI.Page
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["ClientID"] == null || Session["IsConsolidated"] == null || Session["finyear"] == null)
+            return;
         string sStoreVal = txtBody.Text;
         hst.Clear();
         hst.Add("Action", "SaveCATextBlockDetail");
