@@ -132,10 +132,12 @@ public partial class Forms_frmTagErrorList : System.Web.UI.Page
                                     // The name is saved before moving on, because the loop has to
                                     // find the end tag that has the same name.
                                     string strName = textReader.Name.ToUpper();
-                                    textReader.Read();
+                                    bool blnIsEmpty = textReader.IsEmptyElement;
+                                    if (!blnIsEmpty)
+                                        textReader.Read();
                                     // Every text node up to the matching end tag is joined
                                     // together, so text from nested children is added as well.
-                                    while (!(textReader.Name.ToUpper() == strName && textReader.NodeType == XmlNodeType.EndElement))
+                                    while (!blnIsEmpty && !(textReader.Name.ToUpper() == strName && textReader.NodeType == XmlNodeType.EndElement))
                                     {
                                         if (textReader.NodeType == XmlNodeType.Text)
                                         {
@@ -150,11 +152,13 @@ public partial class Forms_frmTagErrorList : System.Web.UI.Page
                                     strResult += " Tuple Start ";
 
                                     string strName = textReader.Name.ToUpper();
-                                    textReader.Read();
+                                    bool blnIsEmpty = textReader.IsEmptyElement;
+                                    if (!blnIsEmpty)
+                                        textReader.Read();
 
                                     // Covers one level of tuple members; any member without an id
                                     // is handled as a nested tuple.
-                                    while (!(textReader.Name.ToUpper() == strName && textReader.NodeType == XmlNodeType.EndElement))
+                                    while (!blnIsEmpty && !(textReader.Name.ToUpper() == strName && textReader.NodeType == XmlNodeType.EndElement))
                                     {
                                         switch (textReader.NodeType)
                                         {
