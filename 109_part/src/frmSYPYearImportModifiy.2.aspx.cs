@@ -54,6 +54,7 @@ public partial class Forms_frmSYPYearImportModifiy : System.Web.UI.Page
                 {
                     if (litm.Selected)
                     {
+                        if (cmd.Parameters.Contains("@nYear")) cmd.Parameters.RemoveAt("@nYear");
                         cmd.Parameters.Add("@nYear", SqlDbType.Int).Value = litm.Value;
                         cmd.Connection = con;
                         cmd.ExecuteNonQuery();
