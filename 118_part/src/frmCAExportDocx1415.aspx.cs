@@ -25,6 +25,7 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
 
         }
         else
@@ -71,6 +72,7 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 string filepath = CAWordExport.CreateDocxCAW(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
                 hfValue.Value = filepath;
+                Session["ExportFilePath"] = filepath;
             }
             else if (isclickedShow == "WCOM")
             {
@@ -79,6 +81,7 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 string filepath = CAWordExport.CreateDocxCAW(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
                 hfValue.Value = filepath;
+                Session["ExportFilePath"] = filepath;
             }
             else if (isclickedShow == "PCOST")
             {
@@ -87,6 +90,7 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 string filepath = CAPDFExport.CreatePDFCA(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
                 hfValue.Value = filepath;
+                Session["ExportFilePath"] = filepath;
             }
             else if (isclickedShow == "PCOM")
             {
@@ -95,13 +99,14 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 string filepath = CAPDFExport.CreatePDFCA(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
                 hfValue.Value = filepath;
+                Session["ExportFilePath"] = filepath;
             }
         }
     }
     protected void btnButton1_Click(object sender, EventArgs e)
     {
         clsDBOperation DBOperation = new clsDBOperation();
-        string FilePath = hfValue.Value;
+        string FilePath = Convert.ToString(Session["ExportFilePath"]);
         string[] filePathnew = FilePath.Split('*');
         if (filePathnew.Count() == 2)
         {
