@@ -100,7 +100,7 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
 
                         string mailbody = "Dear User ,";
                         mailbody += "</br></br>Your user id and password are as below</br></br> <b>Username : </b>" + txtUserId.Text.Trim() + "<br /><br />"
-                            + "<b>Password : </b>" + pcryp.encrypt(txtPassword.Text) + "<br /><br />";
+                            + "<b>Password : </b>" + txtPassword.Text + "<br /><br />";
                         mailbody += "</br></br>Regards";
                         mailbody += "</br></br>";
                         message.Subject = "Lekoto User Id and Password Details";
@@ -310,8 +310,14 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
 
                 try
                 {
+                    if (Dt == null || Dt.Rows.Count == 0)
+                    {
+                        lblMessage.ForeColor = System.Drawing.Color.Black;
+                        lblMessage.Text = "Reset password failed";
+                        return;
+                    }
                     DataRow dr = Dt.Rows[0];
-                    string DealerEmail = "developer@vendor.example,portal@mail.example";
+                    string DealerEmail = dr["EmailId"].ToString();
 
                     User UserObj = new User();
 
