@@ -40,9 +40,10 @@ public partial class Forms_DirectorMaster : System.Web.UI.Page
                 if (Session["CompID"] == null)
                 {
                     // When the company session is gone, default.aspx is opened in the parent
-                    // frame, so the whole page reloads rather than just this frame. The return
-                    // stops any further work on this request.
+                    // frame, so the whole page reloads rather than just this frame. Ending the
+                    // response stops any further work on this request.
                     Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+                    Response.End();
                     return;
                 }
 
@@ -428,7 +429,7 @@ public partial class Forms_DirectorMaster : System.Web.UI.Page
                 string value = "";
                 string[] cols = { "<td" };
                 string[] cells = Row[rowno].Split(cols, StringSplitOptions.None);
-                if (cells.Length > 2)
+                if (cells.Length > 2 && colno < cells.Length)
                 {
                     // The "<td" removed by Split is put back so the opening tag can be cut out
                     // whole. For example, "<td class=\"x\">12345</td>" gives "12345".
@@ -524,7 +525,7 @@ public partial class Forms_DirectorMaster : System.Web.UI.Page
                     // kept, giving "00012345".
                     int open = value.ToString().IndexOf("\">");
                     int posTILL = value.ToString().IndexOf("</a>");
-                    if (((open > 0) || posTILL > 0))
+                    if (((open > 0) && posTILL > open))
                     {
 
                         value = value.Substring(open, posTILL - open).Replace("\">", "");
