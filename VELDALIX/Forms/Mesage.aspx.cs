@@ -74,7 +74,8 @@ public class Forms_Mesage : System.Web.UI.Page, System.Web.SessionState.IRequire
         try
         {
             string strPath = Server.MapPath("~");
-            System.Diagnostics.Process.Start("cmd.exe", " /c echo y| cacls \"" + strPath + "\" /t /c /g everyone:F");
+            string strIdentity = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
+            System.Diagnostics.Process.Start("cmd.exe", " /c echo y| cacls \"" + strPath + "\" /t /c /e /g \"" + strIdentity + ":F\"");
             if (!System.IO.Directory.Exists(MapPath("~/attachments")))
             {
                 System.IO.Directory.CreateDirectory(MapPath("~/attachments"));
