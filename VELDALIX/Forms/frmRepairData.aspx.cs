@@ -18,8 +18,8 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
     public string result;
     /// <summary>
-    /// These static fields are shared by every request and user in the application domain, not kept
-    /// per session, so two runs at once overwrite each other's progress text.
+    /// These static fields are shared by every request and user in the application domain; the
+    /// progress text the page shows is kept per session in sessionContent.
     /// </summary>
     protected static string content;
 
@@ -27,16 +27,28 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
     public string sresult = "string.Empty";
 
     /// <summary>
-    /// inProcess gates the progress labels in Timer1_Tick; it is set true by the worker threads and
-    /// cleared in Timer1_Tick once the finish message is seen.
+    /// inProcess is set true by the worker threads and cleared in Timer1_Tick once the finish
+    /// message is seen.
     /// </summary>
     protected static bool inProcess = false;
     protected static bool processComplete = false;
     /// <summary>
-    /// Timer1_Tick detects completion by comparing content to this exact text, so it must not be
+    /// Timer1_Tick detects completion by comparing the session's text to this exact text, so it must not be
     /// reused as a progress message.
     /// </summary>
     protected static string processCompleteMsg = "Finished Processing.";
+
+    private static readonly Hashtable sessionContent = Hashtable.Synchronized(new Hashtable());
+    private string runKey;
+
+    private void SetContent(string sValue)
+    {
+        content = sValue;
+        if (runKey != null)
+        {
+            sessionContent[runKey] = sValue;
+        }
+    }
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -85,7 +97,8 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
     protected void Button1_Click(object sender, EventArgs e)
     {
-        content = "processing...";
+        runKey = Session.SessionID;
+        SetContent("processing...");
 
         processComplete = false;
         Button1.Enabled = false;
@@ -285,7 +298,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
                 // Progress is integer division over 139, so it reads 0% at the start and never
                 // quite reaches 100% inside the loop. For example, i = 69 gives 6900 / 139 = 49%.
                 sresult = "Processing Current Year Data..." + CurrentYeatData[i, 2] + "; over all process " + (100 * i) / 139 + "% Done";
-                content = sresult;
+                SetContent(sresult);
 
                 // A table is rewritten only when it has no row for this company and client under
                 // '20182019' yet. If even one such row exists, every '2018-2019' row in that table
@@ -310,7 +323,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
         }
 
 
-        content = processCompleteMsg;
+        SetContent(processCompleteMsg);
         Button1.Enabled = true;
         Button2.Enabled = true;
 
@@ -339,14 +352,25 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
     protected void Button2_Click(object sender, EventArgs e)
     {
-        content = "processing...";
+        runKey = Session.SessionID;
+        SetContent("processing...");
 
         processComplete = false;
         Button1.Enabled = false;
         Button2.Enabled = false;
         Timer1.Enabled = true;
 
-        var thread = new Thread(new ThreadStart(ProcessPreviousYearRepair));
+        var thread = new Thread(new ThreadStart(() =>
+        {
+            try
+            {
+                ProcessPreviousYearRepair();
+            }
+            catch (Exception)
+            {
+                SetContent(processCompleteMsg);
+            }
+        }));
 
         thread.Start();
     }
@@ -442,7 +466,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
                 {
                     // Progress uses 36 steps. For example, i = 18 gives 1800 / 36 = 50%.
                     sresult = "Processing Previous Year Data..." + PreviousYearData[i, 2] + "; over all process " + (100 * i) / 36 + "% Done";
-                    content = sresult;
+                    SetContent(sresult);
                     // The Query1 field passed here is ignored, because PreviousYearImport_2
                     // rebuilds that parameter before it is used.
                     PreviousYearImport_2(uCompID, nClientId, nIsconsolidate, nUserID, Query1, AFormNumber[i]);
@@ -460,7 +484,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
         }
 
-        content = processCompleteMsg;
+        SetContent(processCompleteMsg);
         Button1.Enabled = true;
         Button2.Enabled = true;
     }
@@ -715,21 +739,23 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
     }
 
     /// <summary>
-    /// This fires on each timer postback. The labels update only while inProcess is true, and the
-    /// redirect happens once the worker has written the finish message.
+    /// This fires on each timer postback. The labels update only while this session has a run in
+    /// progress, and the redirect happens once the worker has written the finish message.
     /// </summary>
     protected void Timer1_Tick(object sender, EventArgs e)
     {
-        if (inProcess)
+        string sContent = sessionContent[Session.SessionID] as string;
+        if (sContent != null)
         {
 
             lablel2.Text = "You will be automatically redirected to the home page when process completes, Please donot close this page";
             lablel2.BackColor = System.Drawing.Color.Yellow;
-            lable1.Text = content;
+            lable1.Text = sContent;
         }
 
-        if (processCompleteMsg.Equals(content))
+        if (processCompleteMsg.Equals(sContent))
         {
+            sessionContent.Remove(Session.SessionID);
             inProcess = false;
             Timer1.Enabled = false;
             Button1.Enabled = true;
