@@ -17,6 +17,7 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
     string nIsconsolidate;
     string uCompID;
     string sFinYear;
+    bool bSessionExpired = false;
 
     clsDBOperation obj = new clsDBOperation();
 
@@ -27,6 +28,7 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
         if (Session["CompID"] == null || Session["UserID"] == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
+            bSessionExpired = true;
             return;
         }
 
@@ -65,6 +67,8 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
     /// </summary>
     protected void btnReport_Click(object sender, EventArgs e)
     {
+        if (bSessionExpired)
+            return;
         clsCAROreport objreport = new clsCAROreport();
         DataTable dtrecord = new DataTable();
         dtrecord = obj.GetDataTable("SELECT * from tblCAROAnswersReport  where ucompid='" + SqlText(uCompID) + "' and nclientid='" + SqlText(nClientId) + "' and sfinyear='" + SqlText(sFinYear) + "' and nisconsolidate='" + SqlText(nIsconsolidate) + "'");
@@ -102,6 +106,8 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
     }
     protected void btnButton1_Click(object sender, EventArgs e)
     {
+        if (bSessionExpired)
+            return;
         bool isRegistered = false;
 
         // In the SD workflow the plan status decides registration, compared without regard to
