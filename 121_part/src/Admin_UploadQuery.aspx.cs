@@ -108,13 +108,21 @@ public partial class Admin_UploadQuery : System.Web.UI.Page
             if (System.IO.File.Exists(uploadFileInfo.FullName))
             {
                 string serverName = DCDC.Connection.DataSource;
-                string strCommand = " -S " + serverName + " -U sa -P " + sPassword + " -d MASTER -I -i " + (char)34 + uploadFileInfo.FullName + (char)34;
+                string strCommand = " -S " + serverName + " -U sa -d MASTER -I -i " + (char)34 + uploadFileInfo.FullName + (char)34;
 
                 System.Diagnostics.Process prc = new System.Diagnostics.Process();
                 prc.StartInfo.FileName = "SQLCMD.exe";
                 prc.StartInfo.Arguments = strCommand;
+                prc.StartInfo.UseShellExecute = false;
+                prc.StartInfo.EnvironmentVariables["SQLCMDPASSWORD"] = sPassword;
                 prc.Start();
                 do { } while (!prc.HasExited);
+
+                if (prc.ExitCode != 0)
+                {
+                    showMsg("The script file could not be executed", MsgType.Err);
+                    return false;
+                }
 
                 showMsg("The script file has been executed successfully", MsgType.Ok);
             }
