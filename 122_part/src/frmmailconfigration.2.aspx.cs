@@ -70,6 +70,10 @@ public partial class Forms_FrmMailConfigration :System.Web.UI.Page
         DataSet dsControlsNames = objcontrol.chekUserRight_Mstr(companyID);
         int i = 0;
         DataRowView drv;
+        if (dsControlsNames.Tables[0].DefaultView.Count == 0)
+        {
+            return;
+        }
 
         do
         {
@@ -92,7 +96,7 @@ public partial class Forms_FrmMailConfigration :System.Web.UI.Page
             }
             i++;
         }
-        while (drv["FORM_NAME"].ToString() != "FrmMailConfigration");
+        while (drv["FORM_NAME"].ToString() != "FrmMailConfigration" && i < dsControlsNames.Tables[0].DefaultView.Count);
 
     }
     private string EnteredOrStoredPassword()
