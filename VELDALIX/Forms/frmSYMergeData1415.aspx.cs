@@ -206,6 +206,7 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
                 }
                
                 ds = this.objOP.GetDataSet("spSYMergeData1415", CommandType.StoredProcedure, hst);
+                DataSet dsCurrentYear = ds;
 
                 //Update Capital For Current Year
                 if (nClientId == ClientFrom)
@@ -258,8 +259,12 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
                     }
                 }
 
-                // ds now holds only the previous-year call's result, so the message reflects that
-                // call, not the current-year one.
+                // If the current-year call failed, its result is reported; otherwise the
+                // previous-year call's result is.
+                if (!IsMergeSuccess(dsCurrentYear))
+                {
+                    ds = dsCurrentYear;
+                }
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
@@ -316,6 +321,11 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
     private static string SqlText(string value)
     {
         return (value ?? "").Replace("'", "''");
+    }
+
+    private static bool IsMergeSuccess(DataSet result)
+    {
+        return result != null && result.Tables.Count > 0 && result.Tables[0].Rows.Count > 0 && result.Tables[0].Columns.IndexOf("comp") != -1 && result.Tables[0].Rows[0]["comp"].ToString().ToLower() == "true";
     }
 
     protected void btnReset_Click(object sender, EventArgs e)
@@ -462,14 +472,19 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
                 dts.Rows.Add(dr);
 
             }
-            // Only the first matching row is removed. The remaining rows keep their old SRNo until
-            // the next rebuild renumbers them.
+            // Only the first matching row is removed. The remaining rows are then renumbered by
+            // position.
             DataRow[] dtrow = dts.Select("SRNo='" + srNo.ToString() + "'");
             if (dtrow.Length > 0)
             {
                 dts.Rows.Remove(dtrow[0]);
                 // AcceptChanges commits the removal so that the stored table holds no
                 // deleted-state rows when rebound.
+                dts.AcceptChanges();
+                for (int i = 0; i < dts.Rows.Count; i++)
+                {
+                    dts.Rows[i]["SRNo"] = (i + 1);
+                }
                 dts.AcceptChanges();
 
             }
