@@ -155,13 +155,15 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
     }
     protected void btnOK_Click(object sender, EventArgs e)
     {
-        if (hfPL.Value != "")
+        string sPLFile = Convert.ToString(Session["ImportXmlPL"]);
+        string sBSFile = Convert.ToString(Session["ImportXmlBS"]);
+        if (sPLFile != "")
         {
-            sErrorMsg = sErrorMsg + ImportTransactionData(hfPL.Value, hfPLLevelOfRounding.Value, "PL")+"<br/>";
+            sErrorMsg = sErrorMsg + ImportTransactionData(sPLFile, Convert.ToString(Session["ImportXmlPLRounding"]), "PL")+"<br/>";
         }
-        if (hfBS.Value != "")
+        if (sBSFile != "")
         {
-            sErrorMsg = sErrorMsg + ImportTransactionData(hfBS.Value, hfBSLevelOfRounding.Value, "BS") + "<br/>";
+            sErrorMsg = sErrorMsg + ImportTransactionData(sBSFile, Convert.ToString(Session["ImportXmlBSRounding"]), "BS") + "<br/>";
         }
         lblerror.Visible = true;
         lblerror.Text = sErrorMsg;
@@ -173,6 +175,10 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
         sLeaveOfRoundingBS = "";
         hfPL.Value = "";
         hfBS.Value = "";
+        Session.Remove("ImportXmlPL");
+        Session.Remove("ImportXmlBS");
+        Session.Remove("ImportXmlPLRounding");
+        Session.Remove("ImportXmlBSRounding");
         if (Session["CompID"] == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
@@ -262,6 +268,10 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                             hfPL.Value = sXmlFileName11;
                             hfPLLevelOfRounding.Value = sLeaveOfRoundingPL;
                             hfBSLevelOfRounding.Value = sLeaveOfRoundingBS;
+                            Session["ImportXmlPL"] = sXmlFileName11;
+                            Session["ImportXmlBS"] = sXmlFileName21;
+                            Session["ImportXmlPLRounding"] = sLeaveOfRoundingPL;
+                            Session["ImportXmlBSRounding"] = sLeaveOfRoundingBS;
                             mpdaddSlab.Show();
                         }
                     }
@@ -484,6 +494,10 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                                         continue;
                                     }
                                     sIsIdColumn = xmlNode2.Name.Split(':')[1].ToString().Trim();
+                                    if (xmlNode2.FirstChild == null || xmlNode2.FirstChild.Value == null)
+                                    {
+                                        continue;
+                                    }
                                     sTagValue = xmlNode2.FirstChild.Value.Trim();
                                     if (sTagValue == "")
                                     {
@@ -534,6 +548,10 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                                     }
                                     sIsIdColumn = xmlNode2.Name.Split(':')[1].ToString().Trim();
 
+                                    if (xmlNode2.FirstChild == null || xmlNode2.FirstChild.Value == null)
+                                    {
+                                        continue;
+                                    }
                                     sTagValue = xmlNode2.FirstChild.Value.Trim();
                                     if (sTagValue == "")
                                     {
@@ -1131,6 +1149,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                 }
             }
         }
+        bool bImported = false;
         #region Save Data In Database
         if (dt1.Rows.Count > 0)
         {
@@ -1199,6 +1218,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                                 hstParameters.Add("ReportType", FileType);
                                 hstParameters.Add("uInsertBy", uInsertId);
                                 ds2 = obj.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
+                                bImported = true;
                             }
                             else
                             {
@@ -1226,6 +1246,8 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
             return " Data Not Import !";
         }
         #endregion
+        if (!bImported)
+            return " Data Not Import !";
         if (FileType.ToLower() == "pl")
             return "Profit and Loss Statement XBRL Data Import successfully <br/>";
         else
