@@ -294,7 +294,7 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                     if (lst[i].Length == 4000)
                     {
                         lst[i] = "";
-                        for (int j = 0; j <= 39; j++)
+                        for (int j = 0; j <= 3999; j++)
                         {
                             lst[i] += str[index];
                             index += 1;
@@ -563,9 +563,8 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                         }
                         else
                         {
-                            lblMsg.ForeColor = System.Drawing.Color.Green;
-                            lblMsg.Text = "Data Import Successful...";
-                            Response.Redirect("AccountHierarchy.aspx");
+                            lblMsg.ForeColor = System.Drawing.Color.Red;
+                            lblMsg.Text = strHtmlValue + " ";
                         }
                         lblMsg.Visible = true;
                     }
@@ -631,6 +630,7 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
             catch (Exception ex)
             {
                 status = "false";
+                throw;
             }
         }
     }
@@ -650,7 +650,7 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                 }
                 else
                 {
-                    Session["DbName"] += "RALRONIA.." + ddlSelectCompany.SelectedItem.Text;
+                    Session["DbName"] = "RALRONIA.." + ddlSelectCompany.SelectedItem.Text;
                 }
                 clsChangeDB.ChageDataBase(Session["DbName"].ToString(), out objDBUtil);
                 if (ddlImportType.SelectedIndex == 3)
@@ -879,9 +879,8 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                         }
                         else
                         {
-                            lblMsg.ForeColor = System.Drawing.Color.Green;
-                            lblMsg.Text = "Data Import Successful...";
-                            Response.Redirect("AccountHierarchy.aspx");
+                            lblMsg.ForeColor = System.Drawing.Color.Red;
+                            lblMsg.Text = strHtmlValue + " ";
                         }
                         lblMsg.Visible = true;
                     }
@@ -893,6 +892,9 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
         catch (Exception ex)
         {
             status = "false";
+            lblMsg.Visible = true;
+            lblMsg.ForeColor = System.Drawing.Color.Red;
+            lblMsg.Text = "Error in Upload : <br/>" + ex.Message.ToString();
         }
     }
 
