@@ -159,6 +159,7 @@ public partial class Forms_frmCA1415PYearImport : System.Web.UI.Page
     #region imgAction
     protected void imgAction_Click(object sender, EventArgs e)
     {
+        string sSelectedCompany = ddlFormName.SelectedValue;
         ddlFormName.DataBind();
         ImageButton imgbtnEdit = new ImageButton();
         imgbtnEdit.CommandArgument = hfId.Value;
@@ -168,6 +169,8 @@ public partial class Forms_frmCA1415PYearImport : System.Web.UI.Page
                     CommonStoreProcedures.AddVarcharParamater("@sType", "formname") 
                 };
         CommonStoreProcedures.Fill_DropDown("sp_Get_SourceCompanyGrid", sqlParams, "sLabel", "nID", ddlFormName);
+        if (ddlFormName.Items.FindByValue(sSelectedCompany) != null)
+            ddlFormName.SelectedValue = sSelectedCompany;
 
         sqlParams = new SqlParameter[0];
         try
@@ -324,7 +327,7 @@ public partial class Forms_frmCA1415PYearImport : System.Web.UI.Page
 
     protected void ddlFormName_OnSelectedIndexChanged(object sender, EventArgs e)
     {
-        if (ddlFormName.SelectedIndex != 0)
+        if (ddlFormName.SelectedIndex != 0 && GrdSourceCompanies.Rows.Count > 0)
         {
             SqlParameter[] sqlParams = new SqlParameter[] 
             { 
