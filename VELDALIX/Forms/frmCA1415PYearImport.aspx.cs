@@ -119,6 +119,11 @@ public partial class Forms_frmCA1415PYearImport : System.Web.UI.Page
     }
     protected void imgAction_Click(object sender, ImageClickEventArgs e)
     {
+        if (Session["CompID"] == null)   //user is not logged in or timed out
+        {
+            Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            return;
+        }
         // The argument is lower-cased before being passed on, so ids are sent in lower case both
         // to the reset call and the edit page link.
         string cYearTagId = ((ImageButton)sender).CommandArgument.ToString().ToLower();//cYearTagId
