@@ -45,6 +45,8 @@ public partial class Forms_frmCAExportDocx1415 : System.Web.UI.Page
     }
     protected void btnWordExport_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         if (Request.QueryString["Id"] != null)
         {
 
