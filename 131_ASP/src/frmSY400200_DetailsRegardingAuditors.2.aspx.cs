@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.OleDb;
+using System.Globalization;
 
 public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.Page
 {
@@ -104,9 +105,9 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
                     + "NameOfAuditorSigningReport='" + SqlText(NameOfAuditorSigningReport.Text) + "',AddressOfAuditors='" + SqlText(AddressOfAuditors.Text) + "'," 
                     + "PermanentAccountNumberOfAuditorOrAuditorsFirm='" + SqlText(PermanentAccountNumberOfAuditorOrAuditorsFirm.Text.ToUpper()) 
                     + "',AuditFirmNo='" + SqlText(txtAuditFirmNo.Text.ToUpper()) + "',SRNOfForm23B='" + SqlText(SRNOfForm23B.Text.ToUpper()) + "',DateOfSigningAuditReportByAuditors='" 
-                    + Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text_Date).ToShortDateString() + "',DateOfSigningOfBalanceSheetByAuditors='" 
-                    + Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text_Date).ToShortDateString() 
-                    + "',ModifiedBy=" + SqlNumber(Session["UserId"]) + ",ModifiedDate='" + DateTime.Now.ToString() + "',rStatus=2 WHERE DetRgdAdth_MasterRecordId ="
+                    + Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text_Date).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "',DateOfSigningOfBalanceSheetByAuditors='" 
+                    + Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text_Date).ToString("yyyyMMdd", CultureInfo.InvariantCulture) 
+                    + "',ModifiedBy=" + SqlNumber(Session["UserId"]) + ",ModifiedDate='" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "',rStatus=2 WHERE DetRgdAdth_MasterRecordId ="
                     + SqlNumber(hfMasterInfo.Value));
             }
             else
@@ -153,10 +154,10 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
            
 
             int result = objLibrary.ExecuteNonQueryStatements(audit);
-            int result1 = objLibrary.ExecuteNonQueryStatements("INSERT INTO SY000500_DetailsRegardingAuditors(progressRecordId,CategoryOfAuditor," 
+            int result1 = objLibrary.ExecuteNonQueryStatements("INSERT INTO SY000500_DetailsRegardingAuditors(RecordId,progressRecordId,CategoryOfAuditor," 
                 + "MembershipNumberOfAuditor,NameOfAuditFirm,NameOfAuditorSigningReport,AddressOfAuditors,PermanentAccountNumberOfAuditorOrAuditorsFirm," 
                 + "AuditFirmNo,SRNOfForm23B,DateOfSigningAuditReportByAuditors,DateOfSigningOfBalanceSheetByAuditors,CreatedBy,CreatedDate,rStatus)" 
-                + "SELECT '" + count + "',CategoryOfAuditor,MembershipNumberOfAuditor,NameOfAuditFirm,NameOfAuditorSigningReport,AddressOfAuditors,"
+                + "SELECT RecordId,'" + count + "',CategoryOfAuditor,MembershipNumberOfAuditor,NameOfAuditFirm,NameOfAuditorSigningReport,AddressOfAuditors,"
                 + "PermanentAccountNumberOfAuditorOrAuditorsFirm,AuditFirmNo,SRNOfForm23B,DateOfSigningAuditReportByAuditors,"
                 + "DateOfSigningOfBalanceSheetByAuditors,ModifiedBy,ModifiedDate,4 FROM SY000500_DetailsRegardingAuditors " 
                 + "WHERE RecordId=" + SqlNumber(Request.QueryString["RecordId"]) + " AND progressRecordID=" + SqlNumber(dt2.Rows[0]["progressRecordId"]));
@@ -208,10 +209,10 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
             string audit = objLibrary.PrepareInserUpdateQuery(objEntityBase,"AuditLog", dt3.Rows[0]);
 
             int result = objLibrary.ExecuteNonQueryStatements(audit);
-            int result1 = objLibrary.ExecuteNonQueryStatements("INSERT INTO SY000500_DetailsRegardingAuditors(progressRecordId,CategoryOfAuditor,"
+            int result1 = objLibrary.ExecuteNonQueryStatements("INSERT INTO SY000500_DetailsRegardingAuditors(RecordId,progressRecordId,CategoryOfAuditor,"
                 + "MembershipNumberOfAuditor,NameOfAuditFirm,NameOfAuditorSigningReport,AddressOfAuditors,PermanentAccountNumberOfAuditorOrAuditorsFirm,"
                 + "AuditFirmNo,SRNOfForm23B,DateOfSigningAuditReportByAuditors,DateOfSigningOfBalanceSheetByAuditors,CreatedBy,CreatedDate,rStatus)" 
-                + "SELECT '" + count + "',CategoryOfAuditor,MembershipNumberOfAuditor,NameOfAuditFirm,NameOfAuditorSigningReport,AddressOfAuditors,"
+                + "SELECT RecordId,'" + count + "',CategoryOfAuditor,MembershipNumberOfAuditor,NameOfAuditFirm,NameOfAuditorSigningReport,AddressOfAuditors,"
                 + "PermanentAccountNumberOfAuditorOrAuditorsFirm,AuditFirmNo,SRNOfForm23B,DateOfSigningAuditReportByAuditors,"
                 + "DateOfSigningOfBalanceSheetByAuditors,ModifiedBy,ModifiedDate,4 FROM SY000500_DetailsRegardingAuditors WHERE RecordId=" 
                 + SqlNumber(Request.QueryString["RecordId"]) + " AND progressRecordID=" + SqlNumber(dt2.Rows[0]["progressRecordId"]));
