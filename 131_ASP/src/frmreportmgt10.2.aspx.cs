@@ -85,9 +85,11 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
             }
             else
             {
-                // Page_Load runs before any click handler. So on every postback, handlers find
-                // "mgt10" null unless btnGenerate_Click sets it again in the same request.
-                Session["mgt10"] = null;
+                // Page_Load runs before any click handler. Until Generate has stored the form and
+                // been disabled, a postback clears "mgt10", so handlers find it null unless
+                // btnGenerate_Click sets it again in the same request.
+                if (btnGenerate.Enabled)
+                    Session["mgt10"] = null;
                 Label lblTitle = (Label)Master.FindControl("ltTitle");
                 lblTitle.Text = "Form MGT10 (Web Version " + System.Configuration.ConfigurationManager.AppSettings["ApplicationVersion"] + ")";
             }
@@ -296,10 +298,9 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
                 Directory.CreateDirectory(_pdfTempPath);
             }
 
-            // The file key is the local time in ddMMyyyyhhmmss. For example, 5 March 2024 at
-            // 15:07:09 gives "05032024030709", because hh is a 12-hour clock. Two requests in the
-            // same second share a file name.
-            string _key = DateTime.Now.ToString("ddMMyyyyhhmmss");
+            // The file key is the local time in ddMMyyyyHHmmss followed by a unique suffix, so
+            // requests in the same second get separate file names.
+            string _key = DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N");
             final a = new final();
             if (Session["mgt10Detail"] != null)
             {
@@ -399,7 +400,7 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
                 Directory.CreateDirectory(_xmlTempPath);
             }
 
-            string _key = DateTime.Now.ToString("ddMMyyyyhhmmss");
+            string _key = DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N");
 
             if (Session["mgt10Detail"] != null)
             {
@@ -657,7 +658,7 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
             _mgt10.Category = ((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "Category")).Text.Trim();
             _mgt10.EffectiveShares = Convert.ToInt32(((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "EffectiveShares")).Text.Trim());
             // CATEGORYMD12 must be an integer string. Any category other than 1, 2 or 3 falls to
-            // default, where every path adds the row.
+            // default, where a row is added unless it matches the incomplete-row test.
             switch (Convert.ToInt32(_mgt10.CATEGORYMD12))
             {
                 case 0:
@@ -669,10 +670,13 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
                     }
                     else if ((((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD11")).Text.Trim() == "" || (TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD13a") == null || ((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD13a")).Text.Trim() == "" || _mgt10.OTName == ""
                      || _mgt10.SubCategory != "O"))
-                        _mgt10list.list.Add(_mgt10);
+                    {
+                    }
                     else
+                    {
                         _mgt10list.list.Add(_mgt10);
-                    I++;
+                        I++;
+                    }
                     break;
                 // Category 2 is kept only when both the DIN and the title are filled.
                 case 2:
@@ -733,9 +737,9 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
         // fields.
         Boolean m = true;
 
-        // The list is checked only once a generate has stored "mgt10Detail". Otherwise the header
-        // object's name fields are checked instead.
-        if (Session["mgt10Detail"] != null)
+        // The list loaded above is checked. The header object's name fields are checked only
+        // when no list was loaded.
+        if (_mgt10list != null)
         {
 
             foreach (var a in _mgt10list.list)
