@@ -19,8 +19,8 @@ public partial class controls_txtdatereq : System.Web.UI.UserControl
 		}
 		set
 		{
-            if (txtttext.Text != "")
 			mobjTextText= value;
+			txtttext.Text = value;
 		}
 	}
     protected void Page_Load(object sender, EventArgs e)
