@@ -117,7 +117,7 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
         {
             DataTable dt = new DataTable();
             dt = Cls.GetDataTable("SELECT uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,dInsertDate,nMasterId, SharesHeldByKeyManagerialPersonnelOrDirector,SalarykeyManagerialPersonnelOrDirector,GrossSalaryToKeyManagerialPersonnelOrDirector,ProfitsInLieuOfSalaryKeyManagerialPersonnelOrDirector,PerquisitesKeyManagerialPersonnelOrDirector,StockOptionKeyManagerialPersonnelOrDirector,SittingFeesKeyManagerialPersonnelOrDirector,SweatEquityKeyManagerialPersonnelOrDirector,CommissionAsPercentageOfProfitKeyManagerialPersonnelOrDirector,OtherCommissionKeyManagerialPersonnelOrDirector,OtherCompensationKeyManagerialPersonnelOrDirector,KeyManagerialPersonnelOrDirectorRemuneration,CeilingAsPerActKeyManagerialPersonnelOrDirectorRemuneration FROM tblSYnew300701 where nId=" + HttpContext.Current.Request.QueryString["RecordId"]);
-            if (dt.Rows.Count > 0)
+            if (dt.Rows.Count > 0 && new Guid(dt.Rows[0]["uCompID"].ToString()) == new Guid(Session["CompID"].ToString()) && dt.Rows[0]["nClientId"].ToString() == Session["ClientId"].ToString())
             {
                 tblDirectorMaster D = BLLDirector.SelectMaster(int.Parse(dt.Rows[0][6].ToString()));
                 DirectorIdentificationNumberOfDirector.SelectedValue = dt.Rows[0][6].ToString();
