@@ -139,7 +139,7 @@ public partial class Forms_frmSY300700_RemunerationToDirectors : System.Web.UI.P
             dt = Cls.GetDataTable("SELECT uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,dInsertDate,nMasterId,SharesHeldByDirector,TotalSalarytoDirector,BasicPayDirector,AllowancesDirector,PerquisitesDirector,CommissionDirector,SittingFeesDirector,StockCompensationDirector,PostRetirementBenefitsDirector,OtherCompensationDirector,DirectorRemuneration" +
                                 " FROM tblSY300701 where nId=" + System.Web.HttpContext.Current.Request.QueryString["RecordId"]);
 
-            if (dt.Rows.Count > 0)
+            if (dt.Rows.Count > 0 && new Guid(dt.Rows[0]["uCompID"].ToString()) == new Guid(Session["CompID"].ToString()) && dt.Rows[0]["nClientId"].ToString() == Session["ClientId"].ToString())
             {
                 DbLayer.tblDirectorMaster Tbl_Dir = BLLDirector.SelectMaster(int.Parse(dt.Rows[0][6].ToString()));
                 DirectorIdentificationNumberOfDirector.SelectedValue = dt.Rows[0][6].ToString();
