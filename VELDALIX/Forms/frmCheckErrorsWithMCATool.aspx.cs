@@ -218,7 +218,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sElement = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sElement = Link[0].Groups[0].Value;
                                     sElement = sElement.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sElement + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -253,7 +254,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -287,7 +289,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -320,7 +323,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "'  AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -350,7 +354,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -379,7 +384,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                 }
 
@@ -441,7 +447,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -480,7 +487,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -513,7 +521,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -554,7 +563,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -630,7 +640,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                         if (Host != "")
                                         {
                                             MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                            sTagname = Link[0].Groups[0].Value;
+                                            if (Link.Count > 0)
+                                                sTagname = Link[0].Groups[0].Value;
                                         }
 
                                         sTag = sTagname;
@@ -660,7 +671,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                         if (Host != "")
                                         {
                                             MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                            sTagname = Link[0].Groups[0].Value;
+                                            if (Link.Count > 0)
+                                                sTagname = Link[0].Groups[0].Value;
                                         }
 
                                         sTag = sTagname;
@@ -745,7 +757,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
@@ -859,7 +872,8 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 if (nText >= 0)
                                 {
                                     MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    sTagName = Link[0].Groups[0].Value;
+                                    if (Link.Count > 0)
+                                        sTagName = Link[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
