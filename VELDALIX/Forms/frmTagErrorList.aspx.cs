@@ -193,11 +193,13 @@ public partial class Forms_frmTagErrorList : System.Web.UI.Page
                                                     strResult += "\n";
                                                     strResult += " Nested Tuple Start ";
                                                     string strName1 = textReader.Name.ToUpper();
-                                                    textReader.Read();
+                                                    bool blnIsEmpty1 = textReader.IsEmptyElement;
+                                                    if (!blnIsEmpty1)
+                                                        textReader.Read();
                                                     // A third level is not searched further: child
                                                     // elements only add their local names here, and
                                                     // their text is written without a separator.
-                                                    while (!(textReader.Name.ToUpper() == strName1 && textReader.NodeType == XmlNodeType.EndElement))
+                                                    while (!blnIsEmpty1 && !(textReader.Name.ToUpper() == strName1 && textReader.NodeType == XmlNodeType.EndElement))
                                                     {
                                                         switch (textReader.NodeType)
                                                         {
