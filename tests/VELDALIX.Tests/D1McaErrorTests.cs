@@ -62,7 +62,8 @@ public class D1McaErrorTests
         var (b, p) = await Open();
         p = await Read(await Post(b, p, "btnsave", "mca-errors.txt"));
         Assert.False(Browser.IsError(p), p.Html);
-        // calculated (3) and unknown (4) elements are left out; a tag on two forms (5) has no form id
+        // calculated (3) and unknown (4) elements are left out; a tag on two forms (5) has no form id; an apostrophe with no
+        // closing quote (7) names no tag
         Assert.Equal(new[]
         {
             "1 100100 Share capital Element 'ShareCapital' : value is mandatory for context I2015 , please check.",
