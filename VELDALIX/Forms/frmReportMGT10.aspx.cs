@@ -320,7 +320,7 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
                 Directory.CreateDirectory(FullPath + "/attachments");
 
             }
-            string FileName = sFinYear + lcCIN + System.DateTime.Now.ToString("ddMMyyyyhhmmss");
+            string FileName = sFinYear + lcCIN + System.DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N");
             bool tf = false;
 
 
