@@ -358,10 +358,9 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
             {
                 System.IO.Directory.CreateDirectory(path + "/attachments");
             }
-            // The name is the session year, then the CIN, then a timestamp, for example
-            // "2014-2015" + CIN + "05032015093015". hh is the 12-hour clock, so the same time in
-            // the morning and the evening gives the same stamp.
-            string _FileName = _financialyear + _icin + System.DateTime.Now.ToString("ddMMyyyyhhmmss");
+            // The name is the session year, then the CIN, then a timestamp and a unique suffix, for
+            // example "2014-2015" + CIN + "05032015213015_" + 32 hex digits.
+            string _FileName = _financialyear + _icin + System.DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N");
             bool r = false;
             if (FormType == "MGT10")
             {
