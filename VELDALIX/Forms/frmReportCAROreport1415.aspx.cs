@@ -26,6 +26,7 @@ public class Forms_frmReportCAROreport1415 : System.Web.UI.Page, System.Web.Sess
                     string nIsconsolidate;
                     string uCompID;
                     string sFinYear;
+    bool bSessionExpired = false;
 
     protected System.Web.Profile.DefaultProfile Profile
     {
@@ -50,6 +51,7 @@ public class Forms_frmReportCAROreport1415 : System.Web.UI.Page, System.Web.Sess
         if (Session["CompID"] == null || Session["UserID"] == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
+            bSessionExpired = true;
             return;
         }
 
@@ -77,6 +79,8 @@ public class Forms_frmReportCAROreport1415 : System.Web.UI.Page, System.Web.Sess
     }
     protected void btnReport_Click(object sender, EventArgs e)
     {
+        if (bSessionExpired)
+            return;
         clsCAROReport1415 obj1415 = new clsCAROReport1415();
         DataTable dtrecord = new DataTable();
         // Quotes are doubled in each value before it goes into the SQL text, and null values
@@ -114,6 +118,8 @@ public class Forms_frmReportCAROreport1415 : System.Web.UI.Page, System.Web.Sess
     }
     protected void btnButton1_Click(object sender, EventArgs e)
     {
+        if (bSessionExpired)
+            return;
         bool flag = false;
         // Active-plan users may download when the plan status is "ACTIVE", compared
         // case-insensitively. Other users may download unless their registration check returns
