@@ -15,6 +15,7 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
     private string nIsconsolidate;
     private string uCompID;
     private string sFinYear;
+    private bool bSessionExpired = false;
 
     #region PageLoad Event
     string uInsertBy = "";
@@ -27,6 +28,7 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "dd",
              "window.open('../default.aspx?_action=_session_false','_parent');", true);
+            bSessionExpired = true;
             return;
         }
         if (Session["ClientId"] == null)
@@ -49,6 +51,8 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
 
     protected void btnReport_Click(object sender, EventArgs e)
     {
+        if (bSessionExpired)
+            return;
         clsCAROreport obj12 = new clsCAROreport();
         DataTable dtrecord = new DataTable();
         dtrecord = obj.GetDataTable("SELECT * from tblCAROAnswersReport  where ucompid='" + SqlText(uCompID) + "' and nclientid='" + SqlText(nClientId) + "' and sfinyear='" + SqlText(sFinYear) + "' and nisconsolidate='" + SqlText(nIsconsolidate) + "'");
@@ -89,6 +93,8 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
 
     protected void btnButton1_Click(object sender, EventArgs e)
     {
+        if (bSessionExpired)
+            return;
         bool IsValidRegistration = false;
 
         //Check Valid Registration
