@@ -41,6 +41,8 @@ public partial class Forms_frmCAExportDocx : System.Web.UI.Page
 
     protected void btnWordExport_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         if (Request.QueryString["Id"] != null)
         {
             string param = Request.QueryString["Id"].ToString();
