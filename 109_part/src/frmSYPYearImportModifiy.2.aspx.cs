@@ -14,6 +14,7 @@ public partial class Forms_frmSYPYearImportModifiy : System.Web.UI.Page
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            return;
         }
         if (Session["ClientId"] == null)
         {
