@@ -200,6 +200,10 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
         sLeaveOfRoundingBS = "";
         hfPL.Value = "";
         hfBS.Value = "";
+        Session.Remove("XbrlImport1314PL");
+        Session.Remove("XbrlImport1314BS");
+        Session.Remove("XbrlImport1314PLRounding");
+        Session.Remove("XbrlImport1314BSRounding");
 
         if (Session["CompID"] == null)
         {
@@ -296,6 +300,10 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                         this.hfPL.Value = Newpath;
                         this.hfPLLevelOfRounding.Value = sLeaveOfRoundingPL;
                         this.hfBSLevelOfRounding.Value = sLeaveOfRoundingBS;
+                        Session["XbrlImport1314PL"] = Newpath;
+                        Session["XbrlImport1314BS"] = BSpath;
+                        Session["XbrlImport1314PLRounding"] = sLeaveOfRoundingPL;
+                        Session["XbrlImport1314BSRounding"] = sLeaveOfRoundingBS;
                         this.mpdaddSlab.Show();
                     }
                     
@@ -326,15 +334,17 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
         ht.Add("query", sQuery.ToString());
         obj = new clsDBOperation();
         obj.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, ht);
-        if (this.hfPL.Value != "")
+        string sPLFile = Convert.ToString(Session["XbrlImport1314PL"]);
+        string sBSFile = Convert.ToString(Session["XbrlImport1314BS"]);
+        if (sPLFile != "")
         {
-            sErrorMsg = sErrorMsg + ImportTransactionData(this.hfPL.Value, this.hfPLLevelOfRounding.Value,"PL") + "<br/>";
+            sErrorMsg = sErrorMsg + ImportTransactionData(sPLFile, Convert.ToString(Session["XbrlImport1314PLRounding"]),"PL") + "<br/>";
             
         }
 
-        if (this.hfBS.Value != "")
+        if (sBSFile != "")
         {
-            sErrorMsg = sErrorMsg +ImportTransactionData(this.hfBS.Value, this.hfBSLevelOfRounding.Value,"BS")+"<br/>";
+            sErrorMsg = sErrorMsg +ImportTransactionData(sBSFile, Convert.ToString(Session["XbrlImport1314BSRounding"]),"BS")+"<br/>";
         }
         lblerror.Visible = true;
         lblerror.Text = sErrorMsg;
