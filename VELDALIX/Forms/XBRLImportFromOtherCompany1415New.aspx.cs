@@ -160,6 +160,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
     {
 
         sLeaveOfRoundingPL = ""; sLeaveOfRoundingBS = ""; hfPL.Value = ""; hfBS.Value = "";
+        Session.Remove("XbrlImport1415PL"); Session.Remove("XbrlImport1415BS"); Session.Remove("XbrlImport1415PLRounding"); Session.Remove("XbrlImport1415BSRounding");
 
         if (Session["CompID"] == null)
         {
@@ -247,6 +248,10 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
 
                         hfPLLevelOfRounding.Value = sLeaveOfRoundingPL;
                         hfBSLevelOfRounding.Value = sLeaveOfRoundingBS;
+                        Session["XbrlImport1415PL"] = FilePath;
+                        Session["XbrlImport1415BS"] = FilePath1;
+                        Session["XbrlImport1415PLRounding"] = sLeaveOfRoundingPL;
+                        Session["XbrlImport1415BSRounding"] = sLeaveOfRoundingBS;
 
                         mpdaddSlab.Show();
                     }
@@ -306,11 +311,12 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
         obj = new clsDBOperation();
         obj.ExecuteNonQuery("spRunQuery1415", CommandType.StoredProcedure, hstSave);
 
-        if (hfPL.Value != "")  //PL            
-            sErrorMsg += ImportTransactionData(hfPL.Value, hfPLLevelOfRounding.Value, "PL") + "<br/>";
+        string sPLFile = Convert.ToString(Session["XbrlImport1415PL"]), sBSFile = Convert.ToString(Session["XbrlImport1415BS"]);
+        if (sPLFile != "")  //PL            
+            sErrorMsg += ImportTransactionData(sPLFile, Convert.ToString(Session["XbrlImport1415PLRounding"]), "PL") + "<br/>";
 
-        if (hfBS.Value != "")  //BS            
-            sErrorMsg += ImportTransactionData(hfBS.Value, hfBSLevelOfRounding.Value, "BS") + "<br/>";
+        if (sBSFile != "")  //BS            
+            sErrorMsg += ImportTransactionData(sBSFile, Convert.ToString(Session["XbrlImport1415BSRounding"]), "BS") + "<br/>";
 
         lblerror.Visible = true;
         lblerror.Text = sErrorMsg;
