@@ -170,6 +170,11 @@ public class R6XbrlImportTests
         bs = await FromMenu(b, "Balance Sheet");
         string Old(string id) => WebUtility.HtmlDecode(bs.Doc.DocumentNode.Descendants().First(x => x.GetAttributeValue("name", "") == bs.Name(id)).GetAttributeValue("value", ""));
         Assert.Equal(("150.00", "120.00"), (Old("txt_ShareCapital"), Old("txt_P_ShareCapital")));
+        // a director's details with an element left empty
+        p = await Upload(b, await FromMenu(b, "XBRL Import"), "balance-sheet.xml", EarlierInstance("U74999MH2011PTC600093", 2011, "in-gca",
+            "<{p}:DetailsOfDirectors><{p}:NameOfDirector contextRef=\"D{y}\">Asha Rao</{p}:NameOfDirector><{p}:DesignationOfDirector contextRef=\"D{y}\"/></{p}:DetailsOfDirectors>"
+            + "<{p}:ShareCapital contextRef=\"I{y}\" unitRef=\"INR\" decimals=\"-3\">150000</{p}:ShareCapital>"));
+        Assert.Contains("Balance sheet XBRL Data Import successfully", Message(await b.PostBack(p, "btnOK")));
     }
 
     [Fact]
