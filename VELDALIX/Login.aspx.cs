@@ -345,9 +345,9 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
         string[] arrValue;
         foreach (string s in strArr)
         {
-            arrValue = s.ToString().Split(new char[] { '=' });
+            arrValue = s.ToString().Split(new char[] { '=' }, 2);
 
-            if (arrValue[0].ToString().ToUpper() == "PASSWORD")
+            if (arrValue[0].ToString().Trim().ToUpper() == "PASSWORD" || arrValue[0].ToString().Trim().ToUpper() == "PWD")
             {
                 sPassword = arrValue[1].ToString();
                 break;
