@@ -114,17 +114,24 @@ public class Admin_UploadQuery : System.Web.UI.Page
             if (System.IO.File.Exists(FlInfo.FullName))
             {
                 string Server = DCDC.Connection.DataSource;
-                string strCmd = " -S " + Server + " -U sa -P " + strPwd + " -d MASTER -I -i " + Convert.ToChar(34) + FlInfo.FullName + Convert.ToChar(34);
+                string strCmd = " -S " + Server + " -U sa -d MASTER -I -i " + Convert.ToChar(34) + FlInfo.FullName + Convert.ToChar(34);
 
                 Process p = new Process();
                 p.StartInfo.FileName = "SQLCMD.exe";
                 p.StartInfo.Arguments = strCmd;
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.EnvironmentVariables["SQLCMDPASSWORD"] = strPwd;
                 p.Start();
 
                 do
                 {
                 }
                 while (!(p.HasExited));
+                if (p.ExitCode != 0)
+                {
+                    showMsg("The script file could not be executed", MsgType.error);
+                    return false;
+                }
                 showMsg("The script file has been executed successfully", MsgType.success);
             }
             bRet = true;
