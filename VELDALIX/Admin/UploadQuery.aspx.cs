@@ -74,8 +74,8 @@ public class Admin_UploadQuery : System.Web.UI.Page
         foreach (string strConItem in astrCon)
         {
             string str = strConItem.ToString();
-            string[] strTest = str.Split('=');
-            if (strTest[0].ToString().ToUpper() == "PASSWORD")
+            string[] strTest = str.Split(new char[] { '=' }, 2);
+            if (strTest[0].ToString().Trim().ToUpper() == "PASSWORD" || strTest[0].ToString().Trim().ToUpper() == "PWD")
             {
                 strPwd = strTest[1].ToString();
                 break;
