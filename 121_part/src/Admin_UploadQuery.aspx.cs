@@ -67,9 +67,9 @@ public partial class Admin_UploadQuery : System.Web.UI.Page
 
         foreach (string str in conStr)
         {
-            string[] sTemp = str.ToString().Split('=');
+            string[] sTemp = str.ToString().Split(new char[] { '=' }, 2);
 
-            if (sTemp[0].ToString().ToUpper() == "PASSWORD")
+            if (sTemp[0].ToString().Trim().ToUpper() == "PASSWORD" || sTemp[0].ToString().Trim().ToUpper() == "PWD")
             {
                 sPassword = sTemp[1].ToString();
                 break;
