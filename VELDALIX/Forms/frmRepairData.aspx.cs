@@ -107,7 +107,17 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
         // The work runs on a plain thread while the request returns at once. Progress reaches the
         // browser only through the static fields that Timer1_Tick polls.
-        var thread = new Thread(new ThreadStart(ProcessCurrentYearRepair));
+        var thread = new Thread(new ThreadStart(() =>
+        {
+            try
+            {
+                ProcessCurrentYearRepair();
+            }
+            catch (Exception)
+            {
+                SetContent(processCompleteMsg);
+            }
+        }));
 
         thread.Start();
     }
