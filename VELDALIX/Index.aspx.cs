@@ -323,6 +323,8 @@ public partial class Index : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
         }
         catch
         {
+            if (passValue == "true")
+                passValue = "Unknown";
         }
 
     }
