@@ -1005,8 +1005,8 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
 
                                         ValidatorCalloutExtender CUC11Pre = new ValidatorCalloutExtender();
 
-                                        vld11Pre.ID = "rfv" + dr1["Id"].ToString();
-                                        vld11Pre.ControlToValidate = ddlCaption.ID;
+                                        vld11Pre.ID = "rfv_P_" + dr1["Id"].ToString();
+                                        vld11Pre.ControlToValidate = ddlCaptionPre.ID;
                                         vld11Pre.ErrorMessage = "Please Fill Required Fields";
                                         vld11Pre.Display = ValidatorDisplay.Dynamic;
                                         vld11Pre.SetFocusOnError = true;
