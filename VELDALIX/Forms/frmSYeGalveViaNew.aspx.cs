@@ -39,6 +39,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
     string searchTagId = "";
     protected void Page_Load(object sender, EventArgs e)
     {
+        hfinsertName.Value = "";
 
         if (Session["CompID"] == null || Session["UserID"] == null)
         {
@@ -1718,11 +1719,15 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
     private string getValueFromDatabase(string sFormula, string Year)
     {
         string ReturnValue = "";
+        decimal dTotal = 0;
+        bool bSummed = false;
+        int nPos = 0;
         #region Split Method To Get Columns
         char[] splitchar = { '+', '-' };
         string[] arrTrim = sFormula.Split(splitchar);
         for (int i = 0; i < arrTrim.Count<string>(); i++)
         {
+            ReturnValue = "";
             #region Sorting theA Query Output
             //Split And Get Table Name
             string[] RetValues = arrTrim[i].Split('.');
@@ -1743,8 +1748,19 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
                 ReturnValue = getValueFromDatabase(RetValues[0].ToString(), RetValues[1].ToString(), RetValues[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
             }
             #endregion
+            decimal dTerm;
+            if (arrTrim.Length > 1 && decimal.TryParse(ReturnValue, out dTerm))
+            {
+                dTotal += (nPos > 0 && sFormula[nPos - 1] == '-') ? -dTerm : dTerm;
+                bSummed = true;
+            }
+            nPos += arrTrim[i].Length + 1;
         }
         #endregion
+        if (bSummed)
+        {
+            ReturnValue = dTotal.ToString();
+        }
         return ReturnValue;
     }
 
