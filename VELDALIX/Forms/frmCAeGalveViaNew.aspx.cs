@@ -47,6 +47,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        hfinsertName.Value = "";
         if (Session["CompID"] == null || Session["UserID"] == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
@@ -1672,6 +1673,9 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
     private string getValueFromDatabase(string sFormula, string Year)
     {
         string sValue = "";
+        decimal dTotal = 0;
+        bool bSummed = false;
+        int nPos = 0;
 
         char[] sInOperator = { '+', '-' };
         string[] strTemp;
@@ -1680,6 +1684,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         for (int j = 0; j < strTemp.Count(); j++)
         {
             string vstrTemp = strTemp[j];
+            sValue = "";
             char[] splitor = { '.' };
             string[] strTemp1 = vstrTemp.Split(splitor);
             if (strTemp1.Length == 2)
@@ -1698,6 +1703,17 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
             {
                 sValue = getValueFromDatabase(strTemp1[0].ToString(), strTemp1[1].ToString(), strTemp1[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
             }
+            decimal dTerm;
+            if (strTemp.Length > 1 && decimal.TryParse(sValue, out dTerm))
+            {
+                dTotal += (nPos > 0 && sFormula[nPos - 1] == '-') ? -dTerm : dTerm;
+                bSummed = true;
+            }
+            nPos += strTemp[j].Length + 1;
+        }
+        if (bSummed)
+        {
+            sValue = dTotal.ToString();
         }
         return sValue; ;
     }
