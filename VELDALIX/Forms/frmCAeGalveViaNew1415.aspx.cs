@@ -42,6 +42,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        hfinsertName.Value = "";
         if (Session["CompID"] == null || Session["UserID"] == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
@@ -2107,6 +2108,9 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     private string getValueFromDatabase(string sFormula, string Year)
     {
         string senddata = "";
+        decimal dTotal = 0;
+        bool bSummed = false;
+        int nPos = 0;
         
         char[] delimiters = new char[] { '+', '-' };
         string[] strTemp = sFormula.Split(delimiters);
@@ -2115,6 +2119,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         
         for (int i = 0; i < strTemp.Count(); i++)
         {
+            senddata = "";
             split = strTemp[i].Split('.');
 
             if (split.Length == 2)
@@ -2133,6 +2138,17 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
             {
                 senddata = getValueFromDatabase(split[0].ToString(), split[1].ToString(), split[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
             }
+            decimal dTerm;
+            if (strTemp.Length > 1 && decimal.TryParse(senddata, out dTerm))
+            {
+                dTotal += (nPos > 0 && sFormula[nPos - 1] == '-') ? -dTerm : dTerm;
+                bSummed = true;
+            }
+            nPos += strTemp[i].Length + 1;
+        }
+        if (bSummed)
+        {
+            senddata = dTotal.ToString();
         }
         return senddata;
     }
