@@ -51,6 +51,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
     clsImportPyear1415 objImportPYear;
     protected void Page_Load(object sender, EventArgs e)
     {
+        hfinsertName.Value = "";
         if (Session["CompID"] == null || Session["UserID"] == null)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "dd", "window.open('../default.aspx?_action=_session_false','_parent');", true);
@@ -2493,6 +2494,9 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
     private string getValueFromDatabase(string sFormula, string Year)
     {
         string fValue = "";
+        decimal dTotal = 0;
+        bool bSummed = false;
+        int nPos = 0;
 
         char[] charSeparators = new char[] { '+', '-' };
 
@@ -2504,6 +2508,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
 
         for (int i = 0; i < splitCount; i++)
         {
+            fValue = "";
             string[] splitvalue = symbol[i].Split('.');
 
             if (splitvalue.Length == 2)
@@ -2524,7 +2529,17 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
             {
                 fValue = getValueFromDatabase(splitvalue[0].ToString(), splitvalue[1].ToString(), splitvalue[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
             }
-
+            decimal dTerm;
+            if (splitCount > 1 && decimal.TryParse(fValue, out dTerm))
+            {
+                dTotal += (nPos > 0 && sFormula[nPos - 1] == '-') ? -dTerm : dTerm;
+                bSummed = true;
+            }
+            nPos += symbol[i].Length + 1;
+        }
+        if (bSummed)
+        {
+            fValue = dTotal.ToString();
         }
         return fValue;
     }
