@@ -158,6 +158,10 @@ public partial class Forms_FrmReport : System.Web.UI.Page
             irs = objMain.GetDataSet("select * from  dbo.tblMCA610000 WHERE nClientId=" + ClientId + " AND uCompID='" + uCompID + "' and " + YearShow);
             irs = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + uCompID + "' AND "
                             + YearShow + " ORDER BY sFinYear desc ");
+            if (irs.Tables[0].Rows.Count < 2)
+            {
+                bIsFirstYear = true;
+            }
         }
         //Below function is to get all the details from database for footnote 
         GetFootNoteDetailFromDatabase(uCompID, ClientId);
@@ -503,6 +507,10 @@ public partial class Forms_FrmReport : System.Web.UI.Page
             irs = objMain.GetDataSet("select * from  dbo.tblMCA610000 WHERE nClientId=" + ClientId + " AND uCompID='" + uCompID + "' and " + YearShow);
             irs = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + uCompID + "'  and "
                             + YearShow + " ORDER BY sFinYear desc ");
+            if (irs.Tables[0].Rows.Count < 2)
+            {
+                bIsFirstYear = true;
+            }
         }
         GetFootNoteDetailFromDatabase(uCompID, ClientId);
         LevelOfRounding = irs.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
