@@ -145,6 +145,8 @@ public partial class Forms_frmCATextBlock1415 : System.Web.UI.Page
     /// </summary>
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["ClientID"] == null || Session["IsConsolidated"] == null || Session["finyear"] == null)
+            return;
         string sValue = txtBody.Text;       
         hst.Clear();
         hst.Add("Action", "SaveCATextBlockDetail");
