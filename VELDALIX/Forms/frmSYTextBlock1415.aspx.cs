@@ -152,6 +152,8 @@ public partial class Forms_frmSYTextBlock1415 : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["ClientID"] == null || Session["IsConsolidated"] == null || Session["finyear"] == null)
+            return;
         // Read before the lookup below, which only touches hfId and not the text box.
         string sValue = txtBody.Text;
 
