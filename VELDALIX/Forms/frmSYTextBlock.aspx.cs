@@ -161,6 +161,8 @@ public partial class Forms_frmSYTextBlock : System.Web.UI.Page
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["ClientID"] == null || Session["IsConsolidated"] == null || Session["finyear"] == null)
+            return;
         string tagValue = txtBody.Text;
         hst.Clear();
         hst.Add("Action", "SaveSYTextBlockDetail");
