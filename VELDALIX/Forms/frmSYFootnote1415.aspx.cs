@@ -202,6 +202,8 @@ public class Forms_frmSYFootnote1415 : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         // Skips the call only when the text is empty and no row exists yet (hfId "0"). Clearing an
         // existing footnote is still sent, as an update.
         if (!(txtFootNote.Text == "") || !(hfId.Value == "0"))
