@@ -173,6 +173,8 @@ public class Forms_frmCAFootnote1415 : System.Web.UI.Page, System.Web.SessionSta
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         // The call is skipped only when the text is empty and no record exists. An empty text with
         // an existing id is still sent, so the procedure decides what happens to the cleared
         // footnote.
