@@ -221,6 +221,8 @@ public partial class Forms_frmSYFootnote : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         // An empty footnote with no existing row is not sent. An empty footnote on an existing row
         // is still sent with that row's nId.
         if (txtFootNote.Text != "" || hfId.Value != "0")
