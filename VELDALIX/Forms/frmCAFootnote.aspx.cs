@@ -135,6 +135,8 @@ public partial class Forms_frmCAFootnote : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         // The id comes from a fresh lookup, so a save against an existing footnote updates it
         // rather than inserting a duplicate.
         hfId.Value = "0";
