@@ -94,6 +94,8 @@ public partial class Forms_frmFootnote : System.Web.UI.Page
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["ClientID"] == null || Session["IsConsolidated"] == null)
+            return;
         // An empty footnote with no existing record skips the database call entirely; an existing
         // record is still saved even when cleared to "".
         if (txtFootNote.Text != "" || hfId.Value != "0")
