@@ -112,6 +112,8 @@ public partial class Forms_popup : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         // Reloading here lets a save after another window's insert update that row instead of
         // adding a second one.
         hfId.Value = "0";
