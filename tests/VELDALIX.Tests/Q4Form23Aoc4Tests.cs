@@ -133,6 +133,16 @@ public class Q4Form23Aoc4Tests
         }
     }
 
+    [Fact]
+    public async Task J41_E_SavedThenSavedAgainFromTheSamePage_UpdatesTheSavedForm()
+    {
+        var b = await Open("2015-2016", "2");
+        var p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmexbace23AC.aspx")), "btnSave", Form23));
+        Assert.Contains("Record Save Successfully !", p.Text);
+        Assert.Contains("Record Update Successfully !", (await Ok(b.PostBack(p, "btnSave", new() { ["txtMembershipNo"] = "F4413" }))).Text);
+        Assert.Equal("F4413", (await Ok(b.Get("Forms/frmexbace23AC.aspx"))).Fields().First(kv => kv.Key.EndsWith("$txtMembershipNo")).Value);
+    }
+
     static readonly Dictionary<string, string> FormAoc4 = new()
     {
         ["ddlNatureOfFS"] = "OAFS", ["ddlWhetherProvisionalFnStFlElr"] = "NO", ["ddlWhetherAdoptedAdrndAGM"] = "NO",
