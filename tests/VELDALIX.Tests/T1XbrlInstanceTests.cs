@@ -138,6 +138,8 @@ public class T1XbrlInstanceTests
         }));
         p = await FromMenu(b, "XBRL Balance Sheet");
         Assert.Equal(new[] { "610000 2009-2010 General information Previous year's general information not filled" }, Errors(p));
+        // Generate, pressed before last year's general information is there: the year's own periods
+        Assert.Equal(new[] { "I2011", "D2011" }, XDocument.Parse((await b.PostBack(p, "btnGenReport")).Html).Root!.Elements(X + "context").Select(c => c.Attribute("id")!.Value));
         var master = await CompanyMaster(b, OldName);
         await Ok(b.PostBack(master, "btnSave", new() { ["DateofIncorporation$TextBox1"] = "01/Apr/2010" }));
         p = await FromMenu(b, "XBRL Balance Sheet");
