@@ -558,7 +558,7 @@ public partial class Forms_DirectorMaster : System.Web.UI.Page
                     cells = Row[rowno].Split(cols2, StringSplitOptions.None);
                 }
                 
-                if (cells.Length > 2)
+                if (cells.Length > 2 && colno < cells.Length)
                 {
                     value = "<td" + cells[colno].ToString();
                     value = value.Replace("\n", "");
