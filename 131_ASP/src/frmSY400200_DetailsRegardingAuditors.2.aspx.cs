@@ -119,9 +119,9 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
                     + ",'" + SqlText(ddlCategoryOfAuditor.SelectedValue) + "','" + SqlText(MembershipNumberOfAuditor.SelectedValue) + "','" + SqlText(NameOfAuditFirm.Text) + "'," 
                     + "'" + SqlText(NameOfAuditorSigningReport.Text) + "','" + SqlText(AddressOfAuditors.Text) + "',"
                     + "'" + SqlText(PermanentAccountNumberOfAuditorOrAuditorsFirm.Text.ToUpper()) + "','" + SqlText(txtAuditFirmNo.Text.ToUpper()) + "','" + SqlText(SRNOfForm23B.Text.ToUpper()) + "'," 
-                    + "'" + Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text_Date).ToShortDateString() + "','"
-                    + Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text_Date).ToShortDateString() + "'," + SqlNumber(Session["UserId"]) + ",'"
-                    + DateTime.Now.ToString() + "',0,GETDATE(),2)";
+                    + "'" + Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text_Date).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','"
+                    + Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text_Date).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "'," + SqlNumber(Session["UserId"]) + ",'"
+                    + DateTime.Now.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "',0,GETDATE(),2)";
                 string qry1 = "SELECT " + SqlNumber(hffrmId.Value) + " AS frmId,RecordId,CreatedBy,CreatedDate,'" + SqlText(Request.ServerVariables["REMOTE_ADDR"]) 
                     + "' as MachineName1,'New Record Added' As PerformedAction from SY000500_DetailsRegardingAuditors WHERE " 
                     + "DetRgdAdth_MasterRecordId=" + SqlNumber(hfMasterInfo.Value);
@@ -178,10 +178,10 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
                 + "NameOfAuditFirm='" + SqlText(NameOfAuditFirm.Text) + "',NameOfAuditorSigningReport='" + SqlText(NameOfAuditorSigningReport.Text) + "',"
                 + "AddressOfAuditors='" + SqlText(AddressOfAuditors.Text) + "',PermanentAccountNumberOfAuditorOrAuditorsFirm='" 
                 + SqlText(PermanentAccountNumberOfAuditorOrAuditorsFirm.Text.ToUpper()) + "',AuditFirmNo='" + SqlText(txtAuditFirmNo.Text.ToUpper()) + "'," 
-                + "SRNOfForm23B='" + SqlText(SRNOfForm23B.Text.ToUpper()) + "',DateOfSigningAuditReportByAuditors='" + Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text_Date).ToShortDateString() 
-                + "',DateOfSigningOfBalanceSheetByAuditors='" + Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text_Date).ToShortDateString() 
+                + "SRNOfForm23B='" + SqlText(SRNOfForm23B.Text.ToUpper()) + "',DateOfSigningAuditReportByAuditors='" + Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text_Date).ToString("yyyyMMdd", CultureInfo.InvariantCulture) 
+                + "',DateOfSigningOfBalanceSheetByAuditors='" + Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text_Date).ToString("yyyyMMdd", CultureInfo.InvariantCulture) 
                 + "',ModifiedBy=" + SqlNumber(Session["UserId"]) 
-                + ",ModifiedDate='" + DateTime.Now.ToString() + "',rStatus=2 WHERE RecordId="
+                + ",ModifiedDate='" + DateTime.Now.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture) + "',rStatus=2 WHERE RecordId="
                 + SqlNumber(Request.QueryString["RecordId"]));
 
             Session["alertMessage"] = "Updated successfully.";
