@@ -85,6 +85,13 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
         return long.TryParse(value, out number) ? number.ToString() : "NULL";
     }
 
+    private static bool MergeSucceeded(DataSet result)
+    {
+        return result != null && result.Tables.Count > 0 && result.Tables[0].Rows.Count > 0
+            && result.Tables[0].Columns.IndexOf("comp") != -1
+            && result.Tables[0].Rows[0]["comp"].ToString().ToLower() == "true";
+    }
+
     protected void BtnMerging_Click(object sender, EventArgs e)
     {
         string reporttype=  DstCompanyRptType.SelectedItem.Value;
@@ -193,7 +200,7 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
             {
                 hst.Add("FootNoteOverwrite", "1");
             }
-            ds = objOP.GetDataSet("spSYMergeData", CommandType.StoredProcedure, hst);
+            DataSet dsCurYear = objOP.GetDataSet("spSYMergeData", CommandType.StoredProcedure, hst);
             // When the target is one of its own sources, ShareCapital is set again after the
             // merge.
             if (clientid == nClientIDFrom)
@@ -241,8 +248,10 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
                 }
             }
 
-            // ds holds only the second call's result, so the message reflects the previous-year
-            // merge. If the result has rows but no "comp" column, msg stays empty.
+            // When the selected-year merge did not succeed, its result is reported; otherwise the
+            // previous-year merge's is. If the result has rows but no "comp" column, msg stays empty.
+            if (!MergeSucceeded(dsCurYear))
+                ds = dsCurYear;
             if (ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
@@ -425,6 +434,11 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
             if (delrow.Length > 0)
             {
                 dts.Rows.Remove(delrow[0]);
+                dts.AcceptChanges();
+                for (int j = 0; j < dts.Rows.Count; j++)
+                {
+                    dts.Rows[j]["SRNo"] = j + 1;
+                }
                 dts.AcceptChanges();
             }
         }
