@@ -465,12 +465,17 @@ partial class Forms_frmMergePg : System.Web.UI.Page
 
             }
 
-            // Deleting removes the row whose SRNo matches the clicked button's argument. Any rows
-            // after it keep their old numbers until the next rebuild.
+            // Deleting removes the row whose SRNo matches the clicked button's argument. The rows
+            // after it are then renumbered by position.
             DataRow[] drColl = dts.Select("SRNo='" + strDelete.ToString() + "'");
             if (drColl.Length > 0)
             {
                 dts.Rows.Remove(drColl[0]);
+                dts.AcceptChanges();
+                for (int i = 0; i < dts.Rows.Count; i++)
+                {
+                    dts.Rows[i]["SRNo"] = i + 1;
+                }
                 dts.AcceptChanges();
             }
         }
