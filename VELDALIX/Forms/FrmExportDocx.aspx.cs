@@ -40,6 +40,8 @@ public partial class Forms_FrmExportDocx : System.Web.UI.Page
     }
     protected void btnWordExport_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         if (Request.QueryString["Id"] != null)
         {
             string sId = Request.QueryString["Id"].ToString();
