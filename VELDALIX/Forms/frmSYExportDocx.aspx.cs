@@ -43,6 +43,8 @@ public partial class Forms_frmSYExportDocx : System.Web.UI.Page
 
     protected void btnWordExport_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         if (Request.QueryString["Id"] != null)
         {
             Regex _IsOnlyChars = new Regex("^[a-zA-Z]*$");
