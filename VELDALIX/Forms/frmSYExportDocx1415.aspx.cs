@@ -58,6 +58,8 @@ public partial class Forms_frmSYExportDocx1415 : System.Web.UI.Page
     /// </summary>
     protected void btnWordExport_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null)
+            return;
         if (Request.QueryString["Id"] != null)
         {
             // Only ids made of letters get this far; anything else goes to the no-rights message
