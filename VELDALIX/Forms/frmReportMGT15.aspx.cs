@@ -330,9 +330,9 @@ public partial class Forms_frmReportMGT15 : System.Web.UI.Page
             {
                 Directory.CreateDirectory(MapPathTmp1 + "/attachments");
             }
-            // The name joins FinYear, CIN and the current time. hh is the 12-hour clock, so the
-            // time part alone does not tell morning from afternoon.
-            string FileName = FinYear + CIN + DateTime.Now.ToString("ddMMyyyyhhmmss");
+            // The name joins FinYear, CIN, the current time on the 24-hour clock and a unique
+            // suffix, so reports made in the same second get files of their own.
+            string FileName = FinYear + CIN + DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N");
             bool IsGenerateXML = false;
 
             if (this.FormType == "MGT15")
