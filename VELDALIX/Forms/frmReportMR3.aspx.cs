@@ -167,9 +167,9 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         }
 
         // MyFileName goes only into the return value. The file actually written comes from
-        // FilePath, and its timestamp keeps repeat runs from overwriting each other.
+        // FilePath, and its timestamp and unique suffix keep runs from overwriting each other.
         string MyFileName = "MR3" + "" + CYear + "" + "_" + CINNo + "_" + Session.SessionID + ".docx";
-        string FilePath = repfilename + "\\" + "MR3_" + CYear + "_" + CINNo + "_" + System.DateTime.Now.ToString("ddMMyyyyhhmmss") + ".xml";
+        string FilePath = repfilename + "\\" + "MR3_" + CYear + "_" + CINNo + "_" + System.DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xml";
         // If the primary table 0 has no row, the header data comes from table 7 instead. The first
         // 10 characters of the date value are parsed and printed in dd/MMM/yyyy form.
         if (dsmgt9.Tables[0].Rows.Count > 0)
