@@ -104,39 +104,6 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             }
         }
     }
-    void CreateTables()
-    {
-        DataTable dt = new DataTable();
-        DataColumn dc = new DataColumn();
-
-        dc = new DataColumn("Act", typeof(String));
-        dt.Columns.Add(dc);
-
-        Session["Data"] = dt;
-        gridActs.DataSource = dt;
-        gridActs.DataBind();
-
-        dc = new DataColumn("Reg", typeof(String));
-        dt.Columns.Add(dc);
-
-        Session["Data"] = dt;
-        gridRegulations.DataSource = dt;
-        gridRegulations.DataBind();
-
-        dc = new DataColumn("Others", typeof(String));
-        dt.Columns.Add(dc);
-
-        Session["Data"] = dt;
-        gridOthers.DataSource = dt;
-        gridOthers.DataBind();
-
-        dc = new DataColumn("Events", typeof(String));
-        dt.Columns.Add(dc);
-
-        Session["Data"] = dt;
-        gridEvents.DataSource = dt;
-        gridEvents.DataBind();
-    }
     private DataTable GetGridTable(GridView grid, string textBoxID, string column)
     {
         DataTable dt = new DataTable();
@@ -205,28 +172,16 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
 
             }
         }
-        if (dt.Rows.Count > 0)
-        {
-            dr = dt.NewRow();
-            dr["Reg"] = "";
-            dr["Act"] = "";
-            dr["Events"] = "";
-            dr["Others"] = "";
-            dt.Rows.Add(dr);
+        dr = dt.NewRow();
+        dr["Reg"] = "";
+        dr["Act"] = "";
+        dr["Events"] = "";
+        dr["Others"] = "";
+        dt.Rows.Add(dr);
 
-            gridOthers.DataSource = dt;
-            Session["Data"] = dt;
-            gridOthers.DataBind();
-        }
-        else
-        {
-            dr = dt.NewRow();
-            dr["Others"] = "";
-            dt.Rows.Add(dr);
-            gridOthers.DataSource = dt;
-            Session["Data"] = dt;
-            gridOthers.DataBind();
-        }
+        gridOthers.DataSource = dt;
+        Session["Data"] = dt;
+        gridOthers.DataBind();
     }
     protected void btnAddRegulations_Click(object sender, EventArgs e)
     {
@@ -252,24 +207,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
 
             }
         }
-        if (dt.Rows.Count > 0)
-        {
-            dr = dt.NewRow();
-            dr["Reg"] = "";
-            dt.Rows.Add(dr);
-            gridRegulations.DataSource = dt;
-            Session["Data"] = dt;
-            gridRegulations.DataBind();
-        }
-        else
-        {
-            dr = dt.NewRow();
-            dr["Reg"] = "";
-            dt.Rows.Add(dr);
-            gridRegulations.DataSource = dt;
-            Session["Data"] = dt;
-            gridRegulations.DataBind();
-        }
+        dr = dt.NewRow();
+        dr["Reg"] = "";
+        dt.Rows.Add(dr);
+        gridRegulations.DataSource = dt;
+        Session["Data"] = dt;
+        gridRegulations.DataBind();
 
     }
     protected void btnActAddMore_Click(object sender, EventArgs e)
@@ -296,24 +239,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
 
             }
         }
-        if (dt.Rows.Count > 0)
-        {
-            dr = dt.NewRow();
-            dr["Act"] = "";
-            dt.Rows.Add(dr);
-            gridActs.DataSource = dt;
-            Session["Data"] = dt;
-            gridActs.DataBind();
-        }
-        else
-        {
-            dr = dt.NewRow();
-            dr["Act"] = "";
-            dt.Rows.Add(dr);
-            gridActs.DataSource = dt;
-            Session["Data"] = dt;
-            gridActs.DataBind();
-        }
+        dr = dt.NewRow();
+        dr["Act"] = "";
+        dt.Rows.Add(dr);
+        gridActs.DataSource = dt;
+        Session["Data"] = dt;
+        gridActs.DataBind();
 
     }
     protected void btnAddEvents_Click(object sender, EventArgs e)
@@ -340,24 +271,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
 
             }
         }
-        if (dt.Rows.Count > 0)
-        {
-            dr = dt.NewRow();
-            dr["Events"] = "";
-            dt.Rows.Add(dr);
-            gridEvents.DataSource = dt;
-            Session["Data"] = dt;
-            gridEvents.DataBind();
-        }
-        else
-        {
-            dr = dt.NewRow();
-            dr["Events"] = "";
-            dt.Rows.Add(dr);
-            gridEvents.DataSource = dt;
-            Session["Data"] = dt;
-            gridEvents.DataBind();
-        }
+        dr = dt.NewRow();
+        dr["Events"] = "";
+        dt.Rows.Add(dr);
+        gridEvents.DataSource = dt;
+        Session["Data"] = dt;
+        gridEvents.DataBind();
 
     }
 
