@@ -259,7 +259,7 @@ public partial class Forms_frmexbace23AC : System.Web.UI.Page, IRequiresSessionS
         hst.Add("DirectorDIn", txtDin.Text);
         hst.Add("Subcategory", ddlSubcategory.SelectedItem.Value);
         // hfRecordId is "0" until FillForm finds a row or an insert succeeds, and it decides
-        // between SAVE and UPDATE. After a first SAVE it is read back from the stored record, so a
+        // between SAVE and UPDATE. After a first SAVE FillForm reads it back from the stored record, so a
         // second click on the same page sends UPDATE.
         if (hfRecordId.Value == "0")
         {
@@ -274,16 +274,7 @@ public partial class Forms_frmexbace23AC : System.Web.UI.Page, IRequiresSessionS
                 trError.Visible = true;
                 lblMessage.Text = "Record Save Successfully !";
                 btnSave.Text = "Update";
-                hst.Clear();
-                hst.Add("Action", "GetRecrod");
-                hst.Add("uCompID", Session["CompID"].ToString());
-                hst.Add("nClientId", Session["ClientId"].ToString());
-                hst.Add("sFinYear", Session["FinYear"].ToString());
-                DataSet ds = Cls.GetDataSet("spForm23", CommandType.StoredProcedure, hst);
-                if (ds.Tables[0].Rows.Count > 0)
-                {
-                    hfRecordId.Value = ds.Tables[0].Rows[0]["nId"].ToString();
-                }
+                FillForm();
             }
       }
         else

@@ -317,23 +317,14 @@ public class Forms_frmexbace23AC : System.Web.UI.Page, System.Web.SessionState.I
             hst.Add("Action", "SAVE");
             nRowAffect = Cls.ExecuteNonQuery("spForm23", CommandType.StoredProcedure, hst);
             // The success message and the switch to "Update" show only when the insert reports
-            // exactly one affected row. hfRecordId is then read back from the new row, so saving
+            // exactly one affected row. FillForm then reads the new row back into hfRecordId, so saving
             // again from this same page updates it.
             if (nRowAffect == 1)
             {
                 trError.Visible = true;
                 lblMessage.Text = "Record Save Successfully !";
                 btnSave.Text = "Update";
-                hst.Clear();
-                hst.Add("Action", "GetRecrod");
-                hst.Add("uCompID", Session["CompID"].ToString());
-                hst.Add("nClientId", Session["ClientId"].ToString());
-                hst.Add("sFinYear", Session["FinYear"].ToString());
-                DataSet ds = Cls.GetDataSet("spForm23", CommandType.StoredProcedure, hst);
-                if (ds.Tables[0].Rows.Count > 0)
-                {
-                    hfRecordId.Value = ds.Tables[0].Rows[0]["nId"].ToString();
-                }
+                FillForm();
             }
         }
         else
