@@ -323,8 +323,6 @@ public partial class Index : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
         }
         catch
         {
-            if (passValue == "true")
-                passValue = "Unknown";
         }
 
     }
