@@ -469,16 +469,11 @@ public partial class SDProfileSubscriptions : System.Web.UI.Page
 
     protected void mnVerificationStatus_Click(object sender, EventArgs e)
     {
-        // The mobile-number link starts mobile verification on the change page.
-        Session["buttonClicked"] = "MobileNo";
+        // The mobile-number link starts mobile verification on the change page: the change
+        // button's session keys and redirect, with Verify in place of Update.
+        btnChangeMobileNo_Click(sender, e);
 
         Session["toUpdateOrtoVerify"] = "Verify";
-
-        Session["MobileNoAlreadyMentioned"] = mobileNumber.Text.ToString().Trim();
-
-        Session["mobileNoVerificationStatus"] = mnVerificationStatus.Text.ToString().Trim();
-
-        ClientScript.RegisterStartupScript(this.GetType(), "Redirect", "window.location.href = 'SDChangeMnEmail.aspx';", true);
 
     }
 
