@@ -62,14 +62,10 @@ public class SignupAdditionalInfo : System.Web.UI.Page, System.Web.SessionState.
    
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!IsPostBack)
-        {
-            filldropdown();
-        }
-
         sid = new Guid(Request.QueryString["nid"]);
         if (!IsPostBack)
         {
+            filldropdown();
             fillfields();
         }
         
