@@ -57,7 +57,7 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
                 }
 
                 //Check Registration
-                if (!clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()))
+                if (bNotRegistered)
                 {
                     Response.Redirect("~/forms/Mesage.aspx?MessageId=" + objDecode.QueryStringEncode("Registration") + "");
                     return;
