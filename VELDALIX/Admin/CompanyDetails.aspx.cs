@@ -102,7 +102,6 @@ public partial class Admin_CompanyDetails : System.Web.UI.Page
                     txtSeqQues.Text = ds.Tables[0].Rows[0]["sScrQuestion"].ToString();
                     txtStatus.Text = ds.Tables[0].Rows[0]["Display"].ToString();
                     txtUser.Text = ds.Tables[0].Rows[0]["sLoginId"].ToString();
-                    hfv.Value = string.Empty;
                 }
                 else { showMsg("No data found for this User Id", MsgType.Alert); }
             }
