@@ -309,9 +309,8 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
 
 
             }
-            catch (Exception ex)
+            catch
             {
-                InserQuery = ex.Message.ToString();             
                 strwr.Close();
                 System.IO.File.Delete(FilePathName);
                 ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Script generation failed');", true);
