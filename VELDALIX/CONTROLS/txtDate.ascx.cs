@@ -56,9 +56,8 @@ public class Controls_txtDate : System.Web.UI.UserControl
                 string txtDate = d[0] + "/" + d[1] + "/" + d[2];
                 // Parsing uses the current culture; text such as "aa/bb/cc" gives MinValue.
                 DateTime DtEntered;
-                if (DateTime.TryParse(txtDate, out DtEntered))
-                    return DtEntered;
-                return DateTime.MinValue;
+                DateTime.TryParse(txtDate, out DtEntered);
+                return DtEntered;
             }
             else
                 return DateTime.MinValue;

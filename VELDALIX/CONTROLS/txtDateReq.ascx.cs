@@ -74,9 +74,8 @@ public class Controls_txtDateReq : System.Web.UI.UserControl
                 // Parsing follows the current culture and gives MinValue when the three parts do
                 // not form a valid date.
                 DateTime DtEntered;
-                if (DateTime.TryParse(txtDate, out DtEntered))
-                    return DtEntered;
-                return DateTime.MinValue;
+                DateTime.TryParse(txtDate, out DtEntered);
+                return DtEntered;
             }
             else
                 return DateTime.MinValue;
