@@ -86,17 +86,10 @@ public partial class Forms_CustomUserMaster : System.Web.UI.Page
             DropDownList ddlStatus = (DropDownList)grdeGalvevia.Rows[i].FindControl("ddlStatus");
             Status = Status + ddlStatus.SelectedValue + "@";
         }
-        // Drops the trailing '@'; with no grid rows the arrays are left empty.
-        bool hasRows = grdeGalvevia.Rows.Count > 0;
-        if (hasRows)
-        {
-            Status = Status.Substring(0, Status.Length - 1);
-            FormId = FormId.Substring(0, FormId.Length - 1);
-            FormName = FormName.Substring(0, FormName.Length - 1);
-        }
-        string[] arrStatus = hasRows ? Status.Split('@') : new string[0];
-        string[] arrFormId = hasRows ? FormId.Split('@') : new string[0];
-        string[] arrFormName = hasRows ? FormName.Split('@') : new string[0];
+        // Drops the trailing '@'; with no grid rows the strings are empty and so are the arrays.
+        string[] arrStatus = Status == "" ? new string[0] : Status.Substring(0, Status.Length - 1).Split('@');
+        string[] arrFormId = FormId == "" ? new string[0] : FormId.Substring(0, FormId.Length - 1).Split('@');
+        string[] arrFormName = FormName == "" ? new string[0] : FormName.Substring(0, FormName.Length - 1).Split('@');
 
         // Clears this company, client, year and consolidation's saved rows first, so the insert
         // below never duplicates them.
