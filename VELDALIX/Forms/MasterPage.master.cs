@@ -139,13 +139,14 @@ public class MasterPage : System.Web.UI.MasterPage
             {
                 strTaxonomyType = Session["TaxonomyType"].ToString();
             }
+            string strFinYear = Session["finYear"] == null ? clsVersion.GetDefaultFinYear() : Session["finYear"].ToString();
             // For "CA", either the "New" type or a year of 2014 or later picks the 1415 menu. For
             // "CI" both must hold. "finYear" must have at least four leading digits, for example
             // "2014-15" gives 2014. A shorter value throws; a missing one uses the default year.
             if (Session["Taxonomy"].ToString() == "CA")
             {
                 if ((strTaxonomyType.ToString() == "New") || 
-                    (Convert.ToInt32((Session["finYear"] == null ? clsVersion.GetDefaultFinYear() : Session["finYear"].ToString()).Substring(0,4))>= 2014))
+                    (Convert.ToInt32(strFinYear.Substring(0,4))>= 2014))
                     {
                     // The key is read as "finYear" in the check above and as "FinYear" here.
                     // Session keys are case-insensitive by default, so both name the same value.
@@ -160,7 +161,7 @@ public class MasterPage : System.Web.UI.MasterPage
             if (Session["Taxonomy"].ToString() == "CI")
             {
                 if ((strTaxonomyType.ToString() == "New") &&
-                (Convert.ToInt32((Session["finYear"] == null ? clsVersion.GetDefaultFinYear() : Session["finYear"].ToString()).Substring(0, 4)) >= 2014))
+                (Convert.ToInt32(strFinYear.Substring(0, 4)) >= 2014))
                 {
                     oMenu.fillmenu1415(MenueGalveVia, rptFavorites, Session["ClientId"] == null ? "-1" : Session["ClientId"].ToString(), Session["CompId"].ToString(),Session["UserId"].ToString(), Session["IsConsolidated"] == null ? "-1" : Session["IsConsolidated"].ToString(), Session["FinYear"] == null ?clsVersion.GetDefaultFinYear() : Session["FinYear"].ToString(),Session["Taxonomy"] == null ? "CI" : Session["Taxonomy"].ToString());
                 }else
