@@ -14,9 +14,8 @@ using System.Collections.Generic;
 public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
 {
     /// <summary>
-    /// Static fields are shared by every request and every user of the application, not kept per
-    /// page instance or per session. Back-button navigation and paging read these values on later
-    /// postbacks.
+    /// flag, currentPage and pageCount below are kept in view state, so each page in each browser
+    /// has its own. Back-button navigation and paging read these values on later postbacks.
     /// </summary>
     clsDBOperation objMain = new clsDBOperation();
     ClsLaterHeadMaster laterhead = new ClsLaterHeadMaster();
