@@ -18,11 +18,10 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
     clsGeneralInfo objGenInfo;
 
     /// <summary>
-    /// Fields shared between handlers. checkapplyyear reads sFormNumber. Button1_Click uses locals or arrays
-    /// with the same names, which hide these fields inside that method.
+    /// checkapplyyear reads sFormNumber. Button1_Click uses a local array with the same name, which
+    /// hides this field inside that method.
     /// </summary>
-    string nClientId, nIsconsolidate, sFormNumber;
-    string nUserID;
+    string sFormNumber;
     /// <summary>
     /// Previous-year values set by PreviousYearImport_2. Because they are fields, a FinYear that
     /// matches none of its cases keeps whatever the last call stored, or the initial empty strings.
@@ -80,9 +79,6 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
             return;
         }
 
-       // The rewrite and import run for either spelling of the year that passed the gate above.
-       if (Session["FinYear"].ToString() == "2018-2019" || Session["FinYear"].ToString() == "20182019")
-       {
            // The compact form written into every table below. Rows stored as '2018-2019' become
            // '20182019', so running this again finds no matching rows and changes nothing.
            sFinYear = "20182019";
@@ -385,7 +381,6 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
                     PreviousYearImport_2(uCompID, nClientId, nIsconaolidate, nUserId, Query1, sFormNumber[i]);
                 }
             }
-       }
     }
 
     /// <summary>
