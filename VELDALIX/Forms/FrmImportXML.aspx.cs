@@ -47,8 +47,6 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
         {
             sLeaveOfRoundingPL = "";
             sLeaveOfRoundingBS = "";
-            hfPL.Value="";
-            hfBS.Value = "";
             obj = new clsDBOperation();
             hstParameters = new Hashtable();
             hstParameters.Clear();
@@ -173,8 +171,6 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
     {
         sLeaveOfRoundingPL = "";
         sLeaveOfRoundingBS = "";
-        hfPL.Value = "";
-        hfBS.Value = "";
         Session.Remove("ImportXmlPL");
         Session.Remove("ImportXmlBS");
         Session.Remove("ImportXmlPLRounding");
@@ -264,10 +260,6 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                         }
                         else
                         {
-                            hfBS.Value = sXmlFileName21;
-                            hfPL.Value = sXmlFileName11;
-                            hfPLLevelOfRounding.Value = sLeaveOfRoundingPL;
-                            hfBSLevelOfRounding.Value = sLeaveOfRoundingBS;
                             Session["ImportXmlPL"] = sXmlFileName11;
                             Session["ImportXmlBS"] = sXmlFileName21;
                             Session["ImportXmlPLRounding"] = sLeaveOfRoundingPL;

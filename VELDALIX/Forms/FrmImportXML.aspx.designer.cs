@@ -13,10 +13,6 @@ public partial class Forms_FrmImportXML
     protected global::System.Web.UI.WebControls.FileUpload fuBalanceSheet;
     protected global::System.Web.UI.WebControls.Button btnImport;
     protected global::System.Web.UI.WebControls.Button btnCancel;
-    protected global::System.Web.UI.WebControls.HiddenField hfPL;
-    protected global::System.Web.UI.WebControls.HiddenField hfBS;
-    protected global::System.Web.UI.WebControls.HiddenField hfPLLevelOfRounding;
-    protected global::System.Web.UI.WebControls.HiddenField hfBSLevelOfRounding;
     protected global::System.Web.UI.WebControls.Button btnOK;
     protected global::System.Web.UI.WebControls.Button btnClose;
     protected global::System.Web.UI.UpdatePanel updinsert;
