@@ -59,7 +59,6 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
         if (!IsPostBack)
         {
             sLeaveOfRoundingPL = ""; sLeaveOfRoundingBS = "";
-            hfPL.Value = ""; hfBS.Value = "";
 
             obj = new clsDBOperation();
             hstParameters = new Hashtable();
@@ -159,7 +158,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
     protected void btnImport_Click(object sender, EventArgs e)
     {
 
-        sLeaveOfRoundingPL = ""; sLeaveOfRoundingBS = ""; hfPL.Value = ""; hfBS.Value = "";
+        sLeaveOfRoundingPL = ""; sLeaveOfRoundingBS = "";
         Session.Remove("XbrlImport1415PL"); Session.Remove("XbrlImport1415BS"); Session.Remove("XbrlImport1415PLRounding"); Session.Remove("XbrlImport1415BSRounding");
 
         if (Session["CompID"] == null)
@@ -243,11 +242,6 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                     }
                     else
                     {
-                        hfBS.Value = FilePath1;
-                        hfPL.Value = FilePath;
-
-                        hfPLLevelOfRounding.Value = sLeaveOfRoundingPL;
-                        hfBSLevelOfRounding.Value = sLeaveOfRoundingBS;
                         Session["XbrlImport1415PL"] = FilePath;
                         Session["XbrlImport1415BS"] = FilePath1;
                         Session["XbrlImport1415PLRounding"] = sLeaveOfRoundingPL;

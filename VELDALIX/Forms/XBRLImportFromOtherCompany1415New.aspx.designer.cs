@@ -14,10 +14,6 @@ public partial class Forms_XBRLImportFromOtherCompany1415New
     protected global::System.Web.UI.WebControls.Button btnImport;
     protected global::System.Web.UI.WebControls.Button btnReset;
     protected global::System.Web.UI.WebControls.Button btnCancel;
-    protected global::System.Web.UI.WebControls.HiddenField hfPL;
-    protected global::System.Web.UI.WebControls.HiddenField hfBS;
-    protected global::System.Web.UI.WebControls.HiddenField hfPLLevelOfRounding;
-    protected global::System.Web.UI.WebControls.HiddenField hfBSLevelOfRounding;
     protected global::System.Web.UI.WebControls.Button btnOK;
     protected global::System.Web.UI.WebControls.Button btnClose;
     protected global::System.Web.UI.UpdatePanel updinsert;
