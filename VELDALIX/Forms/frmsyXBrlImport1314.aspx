@@ -60,10 +60,6 @@
                     <asp:Button ID="btnImport" runat="server" Text="Import" ValidationGroup="RFV" OnClick="btnImport_Click" />
                     <asp:Button ID="btnReset" runat="server" Text="Reset" OnClick="btnReset_Click1" />
                     <asp:Button ID="btnCancel" runat="server" Text="Cancel" OnClick="btnCancel_Click" />
-                    <asp:HiddenField ID="hfPL" runat="server" />
-                    <asp:HiddenField ID="hfBS" runat="server" />
-                    <asp:HiddenField ID="hfPLLevelOfRounding" runat="server" />
-                    <asp:HiddenField ID="hfBSLevelOfRounding" runat="server" />
                     <div id="divInsertslabprice" style="display: none">
                         <table width="100%">
                             <tr>

@@ -30,10 +30,6 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
     protected Button btnImport;
     protected Button btnReset;
     protected Button btnCancel;
-    protected HiddenField hfPL;
-    protected HiddenField hfBS;
-    protected HiddenField hfPLLevelOfRounding;
-    protected HiddenField hfBSLevelOfRounding;
     protected Button btnOK;
     protected Button btnClose;
     protected UpdatePanel updinsert;
@@ -88,8 +84,6 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
 
             sLeaveOfRoundingPL = "";
             sLeaveOfRoundingBS = "";
-            hfPL.Value = "";
-            hfBS.Value = "";
 
             obj = new clsDBOperation();
             hstParameters = new Hashtable();
@@ -198,8 +192,6 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
 
         sLeaveOfRoundingPL = "";
         sLeaveOfRoundingBS = "";
-        hfPL.Value = "";
-        hfBS.Value = "";
         Session.Remove("XbrlImport1314PL");
         Session.Remove("XbrlImport1314BS");
         Session.Remove("XbrlImport1314PLRounding");
@@ -296,10 +288,6 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                     }
                     else
                     {
-                        this.hfBS.Value = BSpath;
-                        this.hfPL.Value = Newpath;
-                        this.hfPLLevelOfRounding.Value = sLeaveOfRoundingPL;
-                        this.hfBSLevelOfRounding.Value = sLeaveOfRoundingBS;
                         Session["XbrlImport1314PL"] = Newpath;
                         Session["XbrlImport1314BS"] = BSpath;
                         Session["XbrlImport1314PLRounding"] = sLeaveOfRoundingPL;
