@@ -1141,7 +1141,6 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                 }
             }
         }
-        bool bImported = false;
         #region Save Data In Database
         if (dt1.Rows.Count > 0)
         {
@@ -1210,12 +1209,15 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                                 hstParameters.Add("ReportType", FileType);
                                 hstParameters.Add("uInsertBy", uInsertId);
                                 ds2 = obj.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
-                                bImported = true;
                             }
                             else
                             {
                                 return  " Data Not Import !!! " ;
                             }
+                        }
+                        else
+                        {
+                            return " Data Not Import !";
                         }
                     }
                     else
@@ -1238,8 +1240,6 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
             return " Data Not Import !";
         }
         #endregion
-        if (!bImported)
-            return " Data Not Import !";
         if (FileType.ToLower() == "pl")
             return "Profit and Loss Statement XBRL Data Import successfully <br/>";
         else
