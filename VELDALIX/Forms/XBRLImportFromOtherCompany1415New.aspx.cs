@@ -939,14 +939,6 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                                 }
 
                             }
-                            else if (dr1.Length > 0 && dr1[0]["EndDate"].ToString() != "")
-                            {
-                                FinYear = dr1[0]["EndDate"].ToString().Split('-')[0];
-                            }
-                            else if (dr1.Length > 0)
-                            {
-                                FinYear = dr1[0]["StartDate"].ToString().Split('-')[0];
-                            }
 
                             try
                             {
