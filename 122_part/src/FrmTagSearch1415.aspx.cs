@@ -123,10 +123,7 @@ public partial class Forms_FrmTagSearch1415 : System.Web.UI.Page
         else
         {
             ds.Tables[0].Clear();
-            if (ds.Tables[0].Rows.Count <= 0)
-            {
-                ds.Tables[0].Rows.Add(ds.Tables[0].NewRow());
-            }
+            ds.Tables[0].Rows.Add(ds.Tables[0].NewRow());
             GrdFormSelection.DataSource = ds.Tables[0];
             GrdFormSelection.DataBind();
             GrdFormSelection.Rows[0].Visible = false;
