@@ -54,7 +54,6 @@ namespace ASP
 
                             sSpace = sSpace + " " + sName + " << " + sFullXML + ">>" + "<br />";
                             Label1.Text += sSpace;
-                            reader.MoveToElement();
                         }
                     }
 

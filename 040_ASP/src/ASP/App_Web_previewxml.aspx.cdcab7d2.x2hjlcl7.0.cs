@@ -61,13 +61,12 @@ namespace ASP
                             advanced = !empty;
                             if ((id != null))
                             {
-                                s2 = (s2 + ("Book ID: " + (id.ToString() + "<br />")));
+                                s2 = (s2 + ("Book ID: " + (id + "<br />")));
                             }
                             System.String s3 = s1;
                             s1 = (s3 + (" " + (name + ((" << " 
                                             + (s2 + ">>")) + "<br />"))));
                             Label1.Text = (Label1.Text + s1);
-                            reader.MoveToElement();
                         }
                     }
                 }
