@@ -17,20 +17,10 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
     String sFormNumber, nClientId, nIsconsolidate, uCompID, sFinYear, sPFinYear, nUserID, sFinYearPC, Query1, yearP, year;
 
     public string result;
-    /// <summary>
-    /// These static fields are shared by every request and user in the application domain; the
-    /// progress text the page shows is kept per session in sessionContent.
-    /// </summary>
-    protected static string content;
 
     string searchTagId = "";
     public string sresult = "string.Empty";
 
-    /// <summary>
-    /// inProcess is set true by the worker threads and cleared in Timer1_Tick once the finish
-    /// message is seen.
-    /// </summary>
-    protected static bool inProcess = false;
     protected static bool processComplete = false;
     /// <summary>
     /// Timer1_Tick detects completion by comparing the session's text to this exact text, so it must not be
@@ -43,11 +33,22 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
     private void SetContent(string sValue)
     {
-        content = sValue;
-        if (runKey != null)
+        sessionContent[runKey] = sValue;
+    }
+
+    private Thread GuardedThread(ThreadStart work)
+    {
+        return new Thread(new ThreadStart(() =>
         {
-            sessionContent[runKey] = sValue;
-        }
+            try
+            {
+                work();
+            }
+            catch (Exception)
+            {
+                SetContent(processCompleteMsg);
+            }
+        }));
     }
 
     protected void Page_Load(object sender, EventArgs e)
@@ -106,18 +107,8 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
         Timer1.Enabled = true;
 
         // The work runs on a plain thread while the request returns at once. Progress reaches the
-        // browser only through the static fields that Timer1_Tick polls.
-        var thread = new Thread(new ThreadStart(() =>
-        {
-            try
-            {
-                ProcessCurrentYearRepair();
-            }
-            catch (Exception)
-            {
-                SetContent(processCompleteMsg);
-            }
-        }));
+        // browser only through sessionContent, which Timer1_Tick polls.
+        var thread = GuardedThread(ProcessCurrentYearRepair);
 
         thread.Start();
     }
@@ -296,7 +287,6 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
             Query[137] = " update tblSYnewSY202403 set sFinYear ='20182019' Where  uCompID='" + uCompID + "' and nClientId = " + nClientId + " and  sFinYear ='2018-2019'";
             Query[138] = " update tblSYnewTextBlock set sFinYear ='20182019' Where  uCompID='" + uCompID + "' and nClientId = " + nClientId + " and  sFinYear ='2018-2019'";
 
-            inProcess = true;
             objMain = new clsDBOperation();
             string[,] CurrentYeatData = GetCurrentYearDataArray();
 
@@ -317,7 +307,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
                 {
                     objMain.ExecuteNonQuery(Query[i]);
                     // This recomputes the figure after the update, but only sresult changes; the
-                    // page shows content, which still holds the value from before the step.
+                    // page shows the text last passed to SetContent, from before the step.
                     sresult = "Processing Current Year Data..." + CurrentYeatData[i, 2] + "; over all process " + (100 * (i + 1)) / 139 + "% Done";
                 }
             }
@@ -370,17 +360,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
         Button2.Enabled = false;
         Timer1.Enabled = true;
 
-        var thread = new Thread(new ThreadStart(() =>
-        {
-            try
-            {
-                ProcessPreviousYearRepair();
-            }
-            catch (Exception)
-            {
-                SetContent(processCompleteMsg);
-            }
-        }));
+        var thread = GuardedThread(ProcessPreviousYearRepair);
 
         thread.Start();
     }
@@ -462,7 +442,6 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
             uCompID = SqlText(Session["CompID"].ToString());
             nUserID = Session["UserID"].ToString();
 
-            inProcess = true;
             string[,] PreviousYearData = GetPreviousYearData();
 
             // AFormNumber and PreviousYearData share indexes 0–35, so the label shown matches the
@@ -725,25 +704,17 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
     /// </summary>
     protected void ProcessRecords()
     {
-        inProcess = true;
         for (int i = 0; i <= GridView1.Rows.Count - 1; i++)
         {
             GridViewRow gvr = GridView1.Rows[i];
             CheckBox cb = (gvr.Cells[0].FindControl("chkCtrl") as CheckBox);
             if (cb.Checked)
             {
-                content = gvr.Cells[4].Text;
                 Thread.Sleep(1000);
-            }
-            else
-            {
-                content = "searhing..";
             }
 
         }
         processComplete = true;
-        content = processCompleteMsg;
-        inProcess = false;
         Timer1.Enabled = false;
         Button1.Enabled = true;
     }
@@ -766,7 +737,6 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
         if (processCompleteMsg.Equals(sContent))
         {
             sessionContent.Remove(Session.SessionID);
-            inProcess = false;
             Timer1.Enabled = false;
             Button1.Enabled = true;
             Button2.Enabled = true;
