@@ -205,8 +205,7 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
                     hst.Add("FootNoteOverwrite", "1");
                 }
                
-                ds = this.objOP.GetDataSet("spSYMergeData1415", CommandType.StoredProcedure, hst);
-                DataSet dsCurrentYear = ds;
+                DataSet dsCurrentYear = this.objOP.GetDataSet("spSYMergeData1415", CommandType.StoredProcedure, hst);
 
                 //Update Capital For Current Year
                 if (nClientId == ClientFrom)
@@ -478,13 +477,12 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
             if (dtrow.Length > 0)
             {
                 dts.Rows.Remove(dtrow[0]);
-                // AcceptChanges commits the removal so that the stored table holds no
-                // deleted-state rows when rebound.
-                dts.AcceptChanges();
                 for (int i = 0; i < dts.Rows.Count; i++)
                 {
                     dts.Rows[i]["SRNo"] = (i + 1);
                 }
+                // AcceptChanges commits the removal so that the stored table holds no
+                // deleted-state rows when rebound.
                 dts.AcceptChanges();
 
             }
