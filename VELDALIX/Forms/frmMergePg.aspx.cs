@@ -471,7 +471,6 @@ partial class Forms_frmMergePg : System.Web.UI.Page
             if (drColl.Length > 0)
             {
                 dts.Rows.Remove(drColl[0]);
-                dts.AcceptChanges();
                 for (int i = 0; i < dts.Rows.Count; i++)
                 {
                     dts.Rows[i]["SRNo"] = i + 1;

@@ -434,7 +434,6 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
             if (delrow.Length > 0)
             {
                 dts.Rows.Remove(delrow[0]);
-                dts.AcceptChanges();
                 for (int j = 0; j < dts.Rows.Count; j++)
                 {
                     dts.Rows[j]["SRNo"] = j + 1;
