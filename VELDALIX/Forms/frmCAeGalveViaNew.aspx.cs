@@ -39,10 +39,10 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
     bool IsImportPyearAuto = true;
     clsfrmGroupPermissions Permission;
     clsImportPyear objImportPYear;
-    protected static string m_strFileName
+    protected string m_strFileName
     {
-        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
-        set { HttpContext.Current.Session["m_strFileName"] = value; }
+        get { return Convert.ToString(Session["m_strFileName"]); }
+        set { Session["m_strFileName"] = value; }
     }
 
     protected void Page_Load(object sender, EventArgs e)
@@ -2164,8 +2164,6 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
                     oWord = null;
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    KillExcelProcess();
-
                 }
                 oWordDoc = null;
             }

@@ -34,10 +34,10 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     private BLayer.clsfrmGroupPermissions Permission;
     private clsImportPyear1415 objImportPYear;
     private bool IsImportPyearAuto = true;
-    protected static string m_strFileName
+    protected string m_strFileName
     {
-        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
-        set { HttpContext.Current.Session["m_strFileName"] = value; }
+        get { return Convert.ToString(Session["m_strFileName"]); }
+        set { Session["m_strFileName"] = value; }
     }
 
     protected void Page_Load(object sender, EventArgs e)
@@ -2646,7 +2646,6 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
 
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    KillExcelProcess();
                 }
 
                 wordDocument = null;
