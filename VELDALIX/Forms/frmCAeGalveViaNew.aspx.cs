@@ -2088,7 +2088,6 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
             {
                 Response.ContentType = "text/html";
                 pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
-                sActualFilePath = "";
             }
             else if (strTemp[1] == "PDF")
             {

@@ -2560,7 +2560,6 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 {
                     Response.ContentType = "text/html";
                     pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
-                    Filepath = "";
                 }
                 else if (strTemp[1] == "PDF")
                 {

@@ -2274,7 +2274,6 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
             {
                 Response.ContentType = "text/html";
                 pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(File.ReadAllText(m_strFileName)) + "\"></iframe>";
-                m_strHTMLpath = "";
             }
             else if (SheetChartName[1] == "PDF")
             {

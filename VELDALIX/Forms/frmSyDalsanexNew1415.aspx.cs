@@ -3089,7 +3089,6 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
             {
                 Response.ContentType = "text/html";
                 pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(File.ReadAllText(m_strFileName)) + "\"></iframe>";
-                strHTMLFileName = "";
             }
             else if (arrString[1] == "PDF")
             {

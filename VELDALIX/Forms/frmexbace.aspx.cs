@@ -3377,7 +3377,6 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
             {
                 Response.ContentType = "text/html";
                 pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
-                m_strCnvrtFileName = "";
             }
             else if (arrString[1] == "PDF")
             {
