@@ -139,7 +139,7 @@ public class Forms_frmImportRocDirector : System.Web.UI.Page
                 {
                     isMissing = true;
                 }
-                if (qualification != "" && designation != "" && firstName != "" && din != "" && dob != "" && !BLLDM.CheckExist(din, Session["FinYear"].ToString()))
+                else if (!BLLDM.CheckExist(din, Session["FinYear"].ToString()))
                 {
                     isImported = true;
                     DbLayer.tblDirectorMaster director = new DbLayer.tblDirectorMaster();
