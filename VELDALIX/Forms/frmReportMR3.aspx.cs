@@ -142,13 +142,13 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
             auditor = " our";
             sAdtr1 = "We ";
         }
-        else if (sfirmname != "" && sName == "")
+        else if (sfirmname != "")
         {
             firm = " me";
             auditor = " my";
             sAdtr1 = "I ";
         }
-        else if (sName == "" && sfirmname == "")
+        else
         {
             firm = " me/us";
             auditor = " my/our";
