@@ -42,21 +42,18 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
             hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
 
             objOp.FillDropDownList(ddlForm, "spCATableImport1415", CommandType.StoredProcedure, hst, "DisplayNameNew", "InsertTableName");
-            if ((Request.QueryString["frmId"] != null))
-            {
-                sXml = Request.QueryString["frmId"].ToString();
-                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
-            }
-            if ((Request.QueryString["PfrmId"] != null))
-            {
-                sXml2 = Request.QueryString["PfrmId"].ToString();
-            }
             clsGeneralInfo objGen = new clsGeneralInfo();
             objGen.FillYearDDL(DDLDestYr, "b");
             objGen.FillYearDDL(DDLYear, "b");
             if ((Request.QueryString["frmId"] != null))
             {
+                sXml = Request.QueryString["frmId"].ToString();
+                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
                 FillGrid();
+            }
+            if ((Request.QueryString["PfrmId"] != null))
+            {
+                sXml2 = Request.QueryString["PfrmId"].ToString();
             }
         }
     }

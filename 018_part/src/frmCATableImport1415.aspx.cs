@@ -49,23 +49,19 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
 
            objOp.FillDropDownList(ddlForm, "spCATableImport1415", CommandType.StoredProcedure, hst, "DisplayNameNew", "InsertTableName");
 
+             clsGeneralInfo obg = new clsGeneralInfo();
+            obg.FillYearDDL(DDLDestYr, "b");
+            obg.FillYearDDL(DDLYear, "b");
            if (Request.QueryString["frmId"] != null)
            {
                sXml = Request.QueryString["frmId"].ToString();              
                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
+               FillGrid();
            }
            if (Request.QueryString["PfrmId"] != null)
            {
                sXml2 = Request.QueryString["PfrmId"].ToString();
            }
-
-             clsGeneralInfo obg = new clsGeneralInfo();
-            obg.FillYearDDL(DDLDestYr, "b");
-            obg.FillYearDDL(DDLYear, "b");
-            if (Request.QueryString["frmId"] != null)
-            {
-                FillGrid();
-            }
             
         }
     }

@@ -43,6 +43,12 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
             hst.Add("sCYear", Session["FinYear"].ToString());
             hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
             objOp.FillDropDownList(ddlForm, "spCATableImport1415", CommandType.StoredProcedure, hst, "DisplayNameNew", "InsertTableName");
+            //To fill the from & to period dropdownlist...
+            clsGeneralInfo objGen = new clsGeneralInfo();
+            // Both year lists are filled only on the first request and then rely on view state, so
+            // the import handler reads the same items after a postback.
+            objGen.FillYearDDL(DDLDestYr, "b");
+            objGen.FillYearDDL(DDLYear, "b");
             //set the particular form name when come form Importbutton on edit.aspx
             if (Request.QueryString["frmId"] != null)
             {
@@ -51,20 +57,11 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
                 // dropdown values. If no item matches, IndexOf returns -1 and the list is left
                 // with nothing selected.
                 ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
+                FillGrid();
             }
             if (Request.QueryString["PfrmId"] != null)
             {
                 sXml2 = Request.QueryString["PfrmId"].ToString();
-            }
-            //To fill the from & to period dropdownlist...
-            clsGeneralInfo objGen = new clsGeneralInfo();
-            // Both year lists are filled only on the first request and then rely on view state, so
-            // the import handler reads the same items after a postback.
-            objGen.FillYearDDL(DDLDestYr, "b");
-            objGen.FillYearDDL(DDLYear, "b");
-            if (Request.QueryString["frmId"] != null)
-            {
-                FillGrid();
             }
         }
     }
