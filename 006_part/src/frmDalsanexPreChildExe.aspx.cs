@@ -59,42 +59,9 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
         }
 
         string[] Value;
-        string strValue = string.Empty;
-        int p; int p1; int p2;
         // Only the topmost checked node on each path is collected: a checked node's descendants
-        // are skipped, and levels below the third are read by GetTopCheckedValues.
-        for (p = 0; p < treeview1.Nodes.Count; p++)
-        {
-            if (treeview1.Nodes[p].Checked == true)
-            {
-                // Ids are joined with '@' as the separator, e.g. "12@15@".
-                strValue += treeview1.Nodes[p].Value.Trim() + "@";
-            }
-            else
-            {
-                for (p1 = 0; p1 < treeview1.Nodes[p].ChildNodes.Count; p1++)
-                {
-                    if (treeview1.Nodes[p].ChildNodes[p1].Checked == true)
-                    {
-                        strValue += treeview1.Nodes[p].ChildNodes[p1].Value.Trim() + "@";
-                    }
-                    else
-                    {
-                        for (p2 = 0; p2 < treeview1.Nodes[p].ChildNodes[p1].ChildNodes.Count; p2++)
-                        {
-                            if (treeview1.Nodes[p].ChildNodes[p1].ChildNodes[p2].Checked == true)
-                            {
-                                strValue += treeview1.Nodes[p].ChildNodes[p1].ChildNodes[p2].Value.Trim() + "@";
-                            }
-                            else
-                            {
-                                strValue += GetTopCheckedValues(treeview1.Nodes[p].ChildNodes[p1].ChildNodes[p2].ChildNodes);
-                            }
-                        }
-                    }
-                }
-            }
-        }
+        // are skipped. Ids are joined with '@' as the separator, e.g. "12@15@".
+        string strValue = GetTopCheckedValues(treeview1.Nodes);
         clsPreChildExe ObjClsPre = new clsPreChildExe();
         // Existing rows for this company, client, year and consolidation flag are removed first,
         // so the save replaces the whole selection and unticking everything clears it.

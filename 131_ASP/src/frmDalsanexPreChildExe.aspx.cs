@@ -73,42 +73,8 @@ public class Forms_frmDalsanexPreChildExe : System.Web.UI.Page, System.Web.Sessi
         }
 
         string[] spPreChild;
-        string sbAddRec = string.Empty;
-        int i, j, k;
-        for (i = 0; i < treeview1.Nodes.Count; i++)
-        {
-            if (treeview1.Nodes[i].Checked == true)
-            {
-                // A ticked node contributes only its own Id, and its children are not examined.
-                // Levels below the third are read by GetTopCheckedValues.
-                sbAddRec = sbAddRec + treeview1.Nodes[i].Value.Trim() + "@";
-            }
-            else
-            {
-                for (j = 0; j < treeview1.Nodes[i].ChildNodes.Count; j++)
-                {
-                    if (treeview1.Nodes[i].ChildNodes[j].Checked == true)
-                    {
-                        sbAddRec = sbAddRec + treeview1.Nodes[i].ChildNodes[j].Value.Trim() + "@";
-                    }
-                    else
-                    {
-                        for (k = 0; k < treeview1.Nodes[i].ChildNodes[j].ChildNodes.Count; k++)
-                        {
-                            if (treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Checked == true)
-                            {
-                                sbAddRec = sbAddRec + treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Value.Trim() + "@";
-                            }
-                            else
-                            {
-                                sbAddRec = sbAddRec + GetTopCheckedValues(treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].ChildNodes);
-                            }
-                        }
-                    }
-                }
-            }
-
-        }
+        // A ticked node contributes only its own Id, and its children are not examined.
+        string sbAddRec = GetTopCheckedValues(treeview1.Nodes);
 
 
         clsPreChildExe objPrechildExe = new clsPreChildExe();

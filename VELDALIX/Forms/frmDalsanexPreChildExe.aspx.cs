@@ -65,41 +65,7 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
 
 
         string[] s;
-        string Ids = string.Empty;
-        for (int i = 0; i < treeview1.Nodes.Count; i++)
-        {
-            if (treeview1.Nodes[i].Checked == true)
-            {
-                Ids += treeview1.Nodes[i].Value.Trim() + "@";
-            }
-
-            else
-            {
-                for (int j = 0; j < treeview1.Nodes[i].ChildNodes.Count; j++)
-                {
-                    if (treeview1.Nodes[i].ChildNodes[j].Checked == true)
-                    {
-                        Ids += treeview1.Nodes[i].ChildNodes[j].Value.Trim() + "@";
-                    }
-                    else
-                    {
-                        for (int k = 0; k < treeview1.Nodes[i].ChildNodes[j].ChildNodes.Count; k++)
-                        {
-                            if (treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Checked == true)
-                            {
-                                Ids += treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].Value.Trim() + "@";
-                            }
-                            else
-                            {
-                                Ids += GetTopCheckedValues(treeview1.Nodes[i].ChildNodes[j].ChildNodes[k].ChildNodes);
-                            }
-                        }
-                    }
-
-                }
-            }
-
-        }
+        string Ids = GetTopCheckedValues(treeview1.Nodes);
         clsPreChildExe objclsPrechild = new clsPreChildExe();
         objclsPrechild.DeletePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()));
         if (Ids.Length > 0)
