@@ -91,7 +91,7 @@ public class Forms_frmDalsanexPreChildExe : System.Web.UI.Page, System.Web.Sessi
             // {"12","15"}. An Id that itself contains "@" would be split apart.
             sbAddRec = sbAddRec.Substring(0, sbAddRec.Length - 1);
             spPreChild = sbAddRec.Split('@');
-            objPrechildExe.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), spPreChild, 1, Convert.ToInt16(Session["Userid"].ToString()));
+            objPrechildExe.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), spPreChild, 1, Convert.ToInt32(Session["Userid"].ToString()));
 
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Parent-child Exempted Detail Save successfully !');", true);
         }
