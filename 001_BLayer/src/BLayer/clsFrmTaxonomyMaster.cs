@@ -119,107 +119,53 @@ namespace BLayer
             var TM = (from e in DCDC.tblTaxonomyMasters
                       where e.nTaxonomyID == Convert.ToInt32(nTaxonomyID)
                       select e).SingleOrDefault();
-            // TM is null when no row matches the id, and the caller then gets a not-found result.
-            if (TM == null)
-                return "Record not found.";
-            try
-            {
-                DCDC.tblTaxonomyMasters.DeleteOnSubmit(TM);
-                DCDC.SubmitChanges();
-            }
-            catch (Exception ex)
-            {
-                // The pending delete is taken back out of DCDC. Only a constraint conflict is
-                // reported to the caller as "in use elsewhere"; any other failure is rethrown.
-                DCDC.tblTaxonomyMasters.InsertOnSubmit(TM);
-                SqlException sqlEx = ex as SqlException;
-                if (sqlEx == null || sqlEx.Number != 547)
-                    throw;
-                return "Can not delete, because its use in other relation.";
-            }
-            return "Information Delete Successfully";
+            return DeleteRow(DCDC.tblTaxonomyMasters, TM);
         }
         public string DeleteTaxonomyFeature(int nFeaturesID, ClsCpFrmFeatureMst CPTM)
         {
             var TM = (from e in DCDC.tblTaxonomyFeatureMasters
                       where e.nFeaturesID == Convert.ToInt32(nFeaturesID)
                       select e).SingleOrDefault();
-            if (TM == null)
-                return "Record not found.";
-            try
-            {
-                DCDC.tblTaxonomyFeatureMasters.DeleteOnSubmit(TM);
-                DCDC.SubmitChanges();
-            }
-            catch (Exception ex)
-            {
-                DCDC.tblTaxonomyFeatureMasters.InsertOnSubmit(TM);
-                SqlException sqlEx = ex as SqlException;
-                if (sqlEx == null || sqlEx.Number != 547)
-                    throw;
-                return "Can not delete, because its use in other relation.";
-            }
-            return "Information Delete Successfully";
+            return DeleteRow(DCDC.tblTaxonomyFeatureMasters, TM);
         }
         public string DeleteTaxonomyPlan(int nPlanID, ClsCpFrmPlanMst CPTM)
         {
             var TM = (from e in DCDC.tblTaxonomyPlanMasters
                       where e.nPlanID == Convert.ToInt32(nPlanID)
                       select e).SingleOrDefault();
-            if (TM == null)
-                return "Record not found.";
-            try
-            {
-                DCDC.tblTaxonomyPlanMasters.DeleteOnSubmit(TM);
-                DCDC.SubmitChanges();
-            }
-            catch (Exception ex)
-            {
-                DCDC.tblTaxonomyPlanMasters.InsertOnSubmit(TM);
-                SqlException sqlEx = ex as SqlException;
-                if (sqlEx == null || sqlEx.Number != 547)
-                    throw;
-                return "Can not delete, because its use in other relation.";
-            }
-            return "Information Delete Successfully";
+            return DeleteRow(DCDC.tblTaxonomyPlanMasters, TM);
         }
         public string DeleteTaxonomyAssignFeature(int nId, ClsCpFrmAssignFeature CPTM)
         {
             var TM = (from e in DCDC.tblTaxonomyPlanDetailMasters
                       where e.nId == Convert.ToInt32(nId)
                       select e).SingleOrDefault();
-            if (TM == null)
-                return "Record not found.";
-            try
-            {
-                DCDC.tblTaxonomyPlanDetailMasters.DeleteOnSubmit(TM);
-                DCDC.SubmitChanges();
-            }
-            catch (Exception ex)
-            {
-                DCDC.tblTaxonomyPlanDetailMasters.InsertOnSubmit(TM);
-                SqlException sqlEx = ex as SqlException;
-                if (sqlEx == null || sqlEx.Number != 547)
-                    throw;
-                return "Can not delete, because its use in other relation.";
-            }
-            return "Information Delete Successfully";
+            return DeleteRow(DCDC.tblTaxonomyPlanDetailMasters, TM);
         }
         public string DeleteTaxonomyAssignCompany(int nId, ClsCpFrmAssignCompany CPTM)
         {
             var TM = (from e in DCDC.tblTaxonomyPlantoCompanies
                       where e.nId == Convert.ToInt32(nId)
                       select e).SingleOrDefault();
+            return DeleteRow(DCDC.tblTaxonomyPlantoCompanies, TM);
+        }
+        /// <summary>
+        /// TM is deleted from table. A null TM (no row matched the id) gives a not-found result.
+        /// </summary>
+        private string DeleteRow<T>(System.Data.Linq.Table<T> table, T TM) where T : class
+        {
             if (TM == null)
                 return "Record not found.";
             try
             {
-                DCDC.tblTaxonomyPlantoCompanies.DeleteOnSubmit(TM);
+                table.DeleteOnSubmit(TM);
                 DCDC.SubmitChanges();
             }
             catch (Exception ex)
             {
-                DCDC.tblTaxonomyPlantoCompanies.InsertOnSubmit(TM);
+                // The pending delete is taken back out of DCDC. Only a constraint conflict is
+                // reported to the caller as "in use elsewhere"; any other failure is rethrown.
+                table.InsertOnSubmit(TM);
                 SqlException sqlEx = ex as SqlException;
                 if (sqlEx == null || sqlEx.Number != 547)
                     throw;
