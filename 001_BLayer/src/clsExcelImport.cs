@@ -145,7 +145,7 @@ public class clsExcelImport
         {
             if (objCon != null)
             {
-                objCon.Dispose();
+                objCon.Close();
             }
         }
     }

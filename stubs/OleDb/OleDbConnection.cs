@@ -43,11 +43,6 @@ namespace System.Data.OleDb
             workbook = null;
         }
 
-        public void Dispose()
-        {
-            Close();
-        }
-
         public DataTable GetSchema(string collectionName)
         {
             if (workbook == null) throw new InvalidOperationException("Invalid operation. The connection is closed.");
