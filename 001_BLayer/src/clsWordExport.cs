@@ -3132,11 +3132,10 @@ public class clsWordExport
             writer.WriteAttributeString("w:rsidTr", "009E3448");
 
             // Cells are read by column index. Each parsed row holds NumberOfColumns entries, with
-            // null at positions covered by a spanning cell.
+            // null at positions covered by a spanning cell; those get no w:tc of their own.
             PdfPCell[] tableCell = table.GetRow(j).GetCells();
             for (int i = 0; i < table.NumberOfColumns; i++)
             {
-                // Positions covered by a spanning cell hold null and get no w:tc of their own.
                 if (tableCell[i] == null)
                 {
                     continue;
