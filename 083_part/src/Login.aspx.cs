@@ -477,31 +477,20 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
                             } while (!p.HasExited);
                         }
 
-                        try
-                        {
-                            DCDC.ExecuteCommand("UPDATE tblVersion SET Flag = 0 ");
-                        }
-                        catch
-                        {
-                        }
-
                       
                     }
-                    else
+                    //--------Check whether the process for updating the company database completed or not start
+
+                    try
                     {
-                        //--------Check whether the process for updating the company database completed or not start
-
-                        try
-                        {
-                            DCDC.ExecuteCommand("UPDATE tblVersion SET Flag = 0 ");
-                        }
-                        catch
-                        {
-                        }
-
-                        
-                        //--------Check whether the process for updating the company database completed or not end
+                        DCDC.ExecuteCommand("UPDATE tblVersion SET Flag = 0 ");
                     }
+                    catch
+                    {
+                    }
+
+                    
+                    //--------Check whether the process for updating the company database completed or not end
                     #endregion
                 }
                 else
