@@ -180,7 +180,6 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         dt.Rows.Add(dr);
 
         gridOthers.DataSource = dt;
-        Session["Data"] = dt;
         gridOthers.DataBind();
     }
     protected void btnAddRegulations_Click(object sender, EventArgs e)
@@ -211,7 +210,6 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         dr["Reg"] = "";
         dt.Rows.Add(dr);
         gridRegulations.DataSource = dt;
-        Session["Data"] = dt;
         gridRegulations.DataBind();
 
     }
@@ -243,7 +241,6 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         dr["Act"] = "";
         dt.Rows.Add(dr);
         gridActs.DataSource = dt;
-        Session["Data"] = dt;
         gridActs.DataBind();
 
     }
@@ -275,7 +272,6 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         dr["Events"] = "";
         dt.Rows.Add(dr);
         gridEvents.DataSource = dt;
-        Session["Data"] = dt;
         gridEvents.DataBind();
 
     }
