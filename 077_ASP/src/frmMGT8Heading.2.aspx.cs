@@ -216,19 +216,9 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
             isForAll = 'S';
         }
 
-        SqlParameter[] sqlParameter;
-        if (mode == "N")
-        {
-            sqlParameter = new SqlParameter[6];
-            sqlParameter[0] = new SqlParameter("@mode", mode);
-            sqlParameter[4] = new SqlParameter("@flag", isForAll);
-        }
-        else
-        {
-            sqlParameter = new SqlParameter[6];
-            sqlParameter[0] = new SqlParameter("@mode", "M");
-            sqlParameter[4] = new SqlParameter("@flag", isForAll);
-        }
+        SqlParameter[] sqlParameter = new SqlParameter[6];
+        sqlParameter[0] = new SqlParameter("@mode", mode == "N" ? "N" : "M");
+        sqlParameter[4] = new SqlParameter("@flag", isForAll);
         sqlParameter[1] = new SqlParameter("@heading", heading);
         sqlParameter[2] = new SqlParameter("@roleflag", roleId);
         sqlParameter[3] = new SqlParameter("@headingid2", headingId);
