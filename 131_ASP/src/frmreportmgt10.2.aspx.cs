@@ -668,11 +668,8 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
                         _mgt10list.list.Add(_mgt10);
                         I++;
                     }
-                    else if ((((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD11")).Text.Trim() == "" || (TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD13a") == null || ((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD13a")).Text.Trim() == "" || _mgt10.OTName == ""
+                    else if (!(((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD11")).Text.Trim() == "" || (TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD13a") == null || ((TextBox)tr1.FindControl((int)i / 10 + "" + (int)i % 10 + "MD13a")).Text.Trim() == "" || _mgt10.OTName == ""
                      || _mgt10.SubCategory != "O"))
-                    {
-                    }
-                    else
                     {
                         _mgt10list.list.Add(_mgt10);
                         I++;
