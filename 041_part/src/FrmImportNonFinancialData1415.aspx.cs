@@ -152,6 +152,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
         }
         if (this.Page.IsValid)
         {
+            if (chkImportList.SelectedIndex == -1)
+            {
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
+                return;
+            }
 
             if (Session["FinYear"].ToString() == "2010-2011")
             {
@@ -165,11 +170,6 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                         // real table suffixes for this year's prefix.
                         strTableNames = strTableNames + "tblMCA" + chkImportList.Items[i].Value.ToString() + ",";
                     }
-                }
-                if (strTableNames == "")
-                {
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
-                    return;
                 }
 
                 hstParameters.Clear();
@@ -208,11 +208,6 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                         // "tblsynew400200". It pairs with the value list used for those years.
                         strTableNames = strTableNames + "tblsynew" + chkImportList.Items[i].Value.ToString() + ",";
                     }
-                }
-                if (strTableNames == "")
-                {
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
-                    return;
                 }
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);

@@ -198,6 +198,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
         }
         if (this.Page.IsValid)
         {
+            if (chkImportList.SelectedIndex == -1)
+            {
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
+                return;
+            }
             if (Session["FinYear"].ToString() == "2010-2011")
             {
                 string strTableName = "";
@@ -211,11 +216,6 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                         // one comma-separated list.
                         strTableName = strTableName + "tblMCA" + chkImportList.Items[i].Value.ToString() + ",";
                     }
-                }
-                if (strTableName.Length == 0)
-                {
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
-                    return;
                 }
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);
@@ -255,11 +255,6 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                         // from the 2010-2011 path.
                         strTableName = strTableName + "tblsynew" + chkImportList.Items[i].Value.ToString() + ",";
                     }
-                }
-                if (strTableName.Length == 0)
-                {
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Select at least one item.');", true);
-                    return;
                 }
                 hstParameters.Clear();
                 hstParameters.Add("FromClientId", CmbClientNameFrom.SelectedItem.Value);
