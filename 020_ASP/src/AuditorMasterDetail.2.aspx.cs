@@ -85,16 +85,13 @@ public partial class Forms_AuditorMasterDetail : System.Web.UI.Page
             cmd.SelectCommand.Parameters.AddWithValue("@MembershipNo", this.txtMembershipNo.Text.Trim());
             DataSet dsExisting = new DataSet();
             cmd.Fill(dsExisting);
-            int otherRows = 0;
             foreach (DataRow existing in dsExisting.Tables[0].Rows)
             {
                 if (Convert.ToString(existing["Code"]) != Convert.ToString(Session["Code"]))
-                    otherRows++;
-            }
-            if (otherRows > 0)
-            {
-                this.DisplayMessage("Membership number already exists.", false);
-                return;
+                {
+                    this.DisplayMessage("Membership number already exists.", false);
+                    return;
+                }
             }
         }
 
