@@ -48,25 +48,16 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
         }
     }
 
+    // "Current Year" stands for the newest year, the one FillddlYear leaves out of the list.
+    int? newestYear;
+
     private void FillddlIdentificationNumberOfDirector()
     {
         clsR2ExcelBLL objClsR2ExcelBLL = new clsR2ExcelBLL();
         DataTable dt = new DataTable();
         try
         {
-            int year;
-            if (!int.TryParse(ddl.SelectedValue, out year))
-            {
-                // "Current Year" stands for the newest year, the one FillddlYear leaves out of the list
-                using (E_FilingProcessDataContext db = new E_FilingProcessDataContext())
-                {
-                    year = Convert.ToInt32((from t2 in db.tblDateYears
-                                            where t2.IsMasterData == "N"
-                                            orderby t2.Code descending
-                                            select t2.Code).First());
-                }
-            }
-            dt = objClsR2ExcelBLL.GetDirectoMechanismManager(true, 0, year, "300701");
+            dt = objClsR2ExcelBLL.GetDirectoMechanismManager(true, 0, newestYear.Value, "300701");
 
             DataRow dr = dt.NewRow();
             dr[0] = 0;
@@ -91,13 +82,14 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
             var _resultlegalentity = (from t2 in db.tblDateYears
                                       where t2.IsMasterData == "N"
                                       orderby t2.Code descending
-                                      select new { t2.Code }).Skip(1).ToList();
+                                      select new { t2.Code }).ToList();
 
-            ddl.DataSource = _resultlegalentity;
+            ddl.DataSource = _resultlegalentity.Skip(1);
             ddl.DataTextField = "Code";
             ddl.DataValueField = "Code";
             ddl.DataBind();
             ddl.Items.Insert(0, new ListItem("Current Year", "Current Year"));
+            newestYear = Convert.ToInt32(_resultlegalentity.First().Code);
         }
         catch (Exception ex)
         { ProcessCoreFramework.WriteErrorLog(ex); }
