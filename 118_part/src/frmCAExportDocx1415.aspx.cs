@@ -13,7 +13,6 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
     protected Literal ltMessage;
     protected HtmlTable trMessage;
     protected Literal ltTitle;
-    protected HiddenField hfValue;
     protected Button btnWordExport;
     protected Button Button1;
     protected UpdateProgress UpdateProgress;
@@ -71,7 +70,6 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 clsCAWordExport1415 CAWordExport = new clsCAWordExport1415();
                 string filepath = CAWordExport.CreateDocxCAW(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
-                hfValue.Value = filepath;
                 Session["ExportFilePath"] = filepath;
             }
             else if (isclickedShow == "WCOM")
@@ -80,7 +78,6 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 clsCAWordExport CAWordExport = new clsCAWordExport();
                 string filepath = CAWordExport.CreateDocxCAW(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
-                hfValue.Value = filepath;
                 Session["ExportFilePath"] = filepath;
             }
             else if (isclickedShow == "PCOST")
@@ -89,7 +86,6 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 clsCAPDFExport1415 CAPDFExport = new clsCAPDFExport1415();
                 string filepath = CAPDFExport.CreatePDFCA(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
-                hfValue.Value = filepath;
                 Session["ExportFilePath"] = filepath;
             }
             else if (isclickedShow == "PCOM")
@@ -98,7 +94,6 @@ public class Forms_frmCAExportDocx1415 : System.Web.UI.Page
                 clsCAPDFExport CAPDFExport = new clsCAPDFExport();
                 string filepath = CAPDFExport.CreatePDFCA(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), isclickedShow);
                 Button1.Enabled = true;
-                hfValue.Value = filepath;
                 Session["ExportFilePath"] = filepath;
             }
         }
