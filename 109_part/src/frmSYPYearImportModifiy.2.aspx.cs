@@ -50,13 +50,13 @@ public partial class Forms_frmSYPYearImportModifiy : System.Web.UI.Page
             {
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add("@nExcelHeaderID", SqlDbType.Int).Value = ddlHeader.SelectedValue;
+                cmd.Parameters.Add("@nYear", SqlDbType.Int);
 
                 foreach (ListItem litm in ddlFileType.Items)
                 {
                     if (litm.Selected)
                     {
-                        if (cmd.Parameters.Contains("@nYear")) cmd.Parameters.RemoveAt("@nYear");
-                        cmd.Parameters.Add("@nYear", SqlDbType.Int).Value = litm.Value;
+                        cmd.Parameters["@nYear"].Value = litm.Value;
                         cmd.Connection = con;
                         cmd.ExecuteNonQuery();
                     }
