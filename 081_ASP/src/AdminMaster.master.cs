@@ -77,26 +77,26 @@ public partial class Admin_AdminMaster : System.Web.UI.MasterPage
                 string CompanyCIN = UserData[0];
                 string LogTypeResetFailedLogin = UserData[3];
                 string LogTypeChangePassword = "ChangePassword";
-                string LogTypeResetFailedLoginFlag = LogTypeResetFailedLogin.Contains("ResetFailedLogin") ? "ResetFailedLogin" : "";
-                string LogTypeChangePasswordFlag = LogTypeResetFailedLogin.Contains(LogTypeChangePassword) ? "ChangePassword" : "";
-                if ((LogTypeResetFailedLoginFlag == "ResetFailedLogin") || (LogTypeChangePasswordFlag == "ChangePassword"))
+                bool LogTypeResetFailedLoginFlag = LogTypeResetFailedLogin.Contains("ResetFailedLogin");
+                bool LogTypeChangePasswordFlag = LogTypeResetFailedLogin.Contains(LogTypeChangePassword);
+                if (LogTypeResetFailedLoginFlag || LogTypeChangePasswordFlag)
                 {
                     // X01=Report; X11=CIN; X12=Before Modify; X13=After Modify;X21=Company Name;
                     StringBuilder X01 = new StringBuilder();
                     X01.AppendFormat("{0}", "<xmlrd>");
                     X01.AppendFormat("{0}{1}{2}", "<X01>", "User updated / Change the Information", "</X01>");
                     X01.AppendFormat("{0}{1}{2}", "<X11>", CompanyCIN, "</X11>");
-                    if (LogTypeResetFailedLoginFlag == "ResetFailedLogin" && LogTypeChangePasswordFlag == "ChangePassword")
+                    if (LogTypeResetFailedLoginFlag && LogTypeChangePasswordFlag)
                     {
                         X01.AppendFormat("{0}{1}{2}", "<X12>", "", "</X12>");
                         X01.AppendFormat("{0}{1}{2}", "<X13>", "Reset Failed Login & Password Changed", "</X13>");
                     }
-                    else if (LogTypeResetFailedLoginFlag == "ResetFailedLogin")
+                    else if (LogTypeResetFailedLoginFlag)
                     {
                         X01.AppendFormat("{0}{1}{2}", "<X12>", "", "</X12>");
                         X01.AppendFormat("{0}{1}{2}", "<X13>", "Reset Failed Login Password", "</X13>");
                     }
-                    else if (LogTypeChangePasswordFlag == "ChangePassword")
+                    else if (LogTypeChangePasswordFlag)
                     {
                         X01.AppendFormat("{0}{1}{2}", "<X12>", "", "</X12>");
                         X01.AppendFormat("{0}{1}{2}", "<X13>", "Password Changed", "</X13>");
