@@ -156,7 +156,6 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
 
 
 
-        // This Go draws only the text and column most recently set on ct.
         ct.Go();
 
 
