@@ -54,8 +54,11 @@ public class G1MailTests
 
         var edit = await b.PostBack(list, Target(list, "office@asha.example", "imgEdit"));
         Assert.Equal(SmtpPort, edit.Fields()[edit.Name("txtPort")]);
+        Assert.Equal("office@asha.example", edit.Fields()[edit.Name("txtUserName")]);
+        Assert.DoesNotContain("mailpass", edit.Html); // the stored password is not sent to the browser
         list = await b.PostBack(edit, "btnSave", new() { ["txtDisplayname"] = "Asha Accounts" });
         Assert.Contains("Record Updated Successfully !", list.Text);
+        Assert.Equal("mailpass", await Flow.Scalar("SELECT sPassword FROM dbo.tblMailConfig WHERE sEmailAddress = 'office@asha.example'")); // kept, not retyped
         Assert.Contains("Asha Accounts", list.Text);
 
         list = await b.PostBack(list, Target(list, "office@asha.example", "imgDelete"));
@@ -71,26 +74,6 @@ public class G1MailTests
         var p = await b.PostBack(form, "BtnTestConnection", Account("Nobody", "nobody@asha.example", "1"));
         Assert.Contains("Test Connection failed.", p.Text);
         Assert.Empty(Mails("nobody@asha.example"));
-    }
-
-    [Fact]
-    public async Task J46_EditMailAccount_ItsPasswordIsNotSentToTheBrowser_SavingWithoutRetypingKeepsIt()
-    {
-        var b = await Flow.LoggedIn();
-        var form = await b.PostBack(await b.Get("Forms/FrmMailConfigrationView.aspx"), "btnAddUser");
-        var list = await b.PostBack(form, "btnSave", Account("Asha Billing", "billing@asha.example", SmtpPort));
-        Assert.Contains("Record Saved Successfully !", list.Text);
-
-        var edit = await b.PostBack(list, Target(list, "billing@asha.example", "imgEdit"));
-        Assert.False(Browser.IsError(edit), edit.Html);
-        Assert.Equal("billing@asha.example", edit.Fields()[edit.Name("txtUserName")]);
-        Assert.DoesNotContain("mailpass", edit.Html);
-        list = await b.PostBack(edit, "btnSave", new() { ["txtDisplayname"] = "Asha Bills" });
-        Assert.Contains("Record Updated Successfully !", list.Text);
-        Assert.Equal("mailpass", await Flow.Scalar("SELECT sPassword FROM dbo.tblMailConfig WHERE sEmailAddress = 'billing@asha.example'"));
-
-        list = await b.PostBack(list, Target(list, "billing@asha.example", "imgDelete"));
-        Assert.Contains("Record Deleted Successfully !", list.Text);
     }
 
     [Fact]
