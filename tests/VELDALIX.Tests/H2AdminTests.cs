@@ -55,6 +55,7 @@ public class H2AdminTests
         var details = await b.PostBack(found, "imgEdit");
         Assert.EndsWith("/Admin/CompanyDetails.aspx", details.Url.AbsolutePath);
         Assert.Equal(Flow.Firm, Value(details, "txtCompany"));
+        Assert.Equal("", Value(details, "hfv")); // the user's stored password is not sent to the browser
         Assert.Equal("asha@example.com", Value(details, "txtEmail"));
         Assert.Contains("12 MG Road", Value(details, "txtAddress"));
         string firmId = Value(details, "txtCompID");
@@ -71,17 +72,6 @@ public class H2AdminTests
         cin = await Click(b, await Get(b, "Admin/ChangeUserCIN.aspx"), "btnGetClients", new() { ["txtCompanyID"] = firmId });
         cin = await b.PostBack(cin, set: new() { ["ddlClientList"] = client }, eventTarget: "ddlClientList");
         Assert.Equal("U74999MH2015PTC464646", Value(cin, "txtCIN"));
-    }
-
-    [Fact]
-    public async Task J56_CompanyDetails_TheUsersStoredPasswordIsNotSentToTheBrowser()
-    {
-        await Flow.LoggedIn();
-        var b = await AsAdmin();
-        var found = await Click(b, await Get(b, "Admin/GetCompanyDetails.aspx"), "btnSearch", new() { ["txtCompName"] = "asha" });
-        var details = await b.PostBack(found, "imgEdit");
-        Assert.Equal(Flow.Firm, Value(details, "txtCompany"));
-        Assert.Equal("", Value(details, "hfv"));
     }
 
     [Fact]
