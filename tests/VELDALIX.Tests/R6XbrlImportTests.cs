@@ -84,14 +84,7 @@ public class R6XbrlImportTests
         // the viewer lists the instance's facts as they stand in it
         var viewer = await Upload(b, await FromMenu(b, "XBRL Viewer"), "r6-financial-statements.xml", Instance(), "ofdAttachment1", "BtnView");
         Assert.Contains("I2015 ReservesAndSurplus 200000", Grid(viewer, "Datagrid1"));
-    }
-
-    [Fact]
-    public async Task J31_XbrlViewer_AFactWithOnlyItsContextShowsThatContextAsItsYear()
-    {
-        var b = await Company();
-        var viewer = await Upload(b, await FromMenu(b, "XBRL Viewer"), "r6-financial-statements.xml", Instance(), "ofdAttachment1", "BtnView");
-        Assert.Contains("D2016 NameOfCompany Xbrl Import Private Limited", Grid(viewer, "Datagrid1"));
+        Assert.Contains("D2016 NameOfCompany Xbrl Import Private Limited", Grid(viewer, "Datagrid1")); // a fact with only its context
     }
 
     [Fact]
