@@ -216,27 +216,14 @@ public class R1TupleFormsTests
         party = await Follow(b, party, "Modify");
         rec = await AddOld(b, party, last: true);
         Assert.Contains("401000_Detailsofamountandnatureofrelatedpartytransactions.aspx", rec.Url.ToString());
+        // Save pressed after the session lapsed goes back to the login and saves nothing
+        var lapsed = await new Browser().PostBack(rec, "btnSave", new() { ["txt_DescriptionOfRelatedPartyTransaction"] = "Sale of goods", ["txt_AmountOfRelatedPartyTransaction"] = "4000" });
+        Assert.False(Browser.IsError(lapsed), lapsed.Html);
+        Assert.Contains("default.aspx?_action=_session_false", lapsed.Html);
         party = await Ok(b.PostBack(rec, "btnSave", new() { ["txt_DescriptionOfRelatedPartyTransaction"] = "Purchase of goods", ["txt_AmountOfRelatedPartyTransaction"] = "25000" }));
         Assert.Equal(new[] { "Modify | 2010-2011 | Purchase of goods | 25000.00" }, OldRows(party));
         var viewer = await FromMenu(b, "Data Viewer");
         viewer = await Ok(b.PostBack(viewer, eventTarget: "ddlForm", set: new() { ["ddlForm"] = "vwDetailsofamountandnatureofrelatedpartytransactions" }));
         Assert.Equal(new[] { "Purchase of goods | 25000.00" }, Rows(viewer, "gv"));
-    }
-
-    [Fact]
-    public async Task J22_Old_ATransactionSavedAfterTheSessionLapsed_GoesBackToTheLogin_NothingIsSaved()
-    {
-        var b = await OpenOld();
-        var parties = await Ok(b.PostBack(await AddOld(b, await FromMenu(b, "Related Party Transactions")), "btnSave",
-            new() { ["txt_NameOfRelatedParty"] = "Joshi Traders", ["txt_CINOfRelatedParty"] = "U65990MH2001PTC100002" }));
-        string modify = WebUtility.HtmlDecode(parties.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains("Joshi Traders"))
-            .Descendants("a").First(a => a.InnerText == "Modify").GetAttributeValue("href", ""));
-        var party = await Ok(b.Get(new Uri(parties.Url, modify).ToString()));
-        var rec = await AddOld(b, party, last: true);
-        // the session has lapsed when Save is pressed
-        var lapsed = await new Browser().PostBack(rec, "btnSave", new() { ["txt_DescriptionOfRelatedPartyTransaction"] = "Sale of goods", ["txt_AmountOfRelatedPartyTransaction"] = "4000" });
-        Assert.False(Browser.IsError(lapsed), lapsed.Html);
-        Assert.Contains("default.aspx?_action=_session_false", lapsed.Html);
-        Assert.Empty(OldRows(await Ok(b.Get(party.Url.ToString()))));
     }
 }
