@@ -107,23 +107,12 @@ public class Q1CaroTests
         var p = await FromMenu(b, "frmCAROreport.aspx");
         p = await Ok(b.PostBack(p, "btnReport"));
         Assert.EndsWith("/Forms/frmReportCAROreport.aspx", p.Url.AbsolutePath);
+        // Generate Report pressed after the session lapsed goes back to the login, making no report on the ids it no longer has
+        Assert.Contains("default.aspx?_action=_session_false", (await Ok(new Browser().PostBack(p, "btnReport"))).Html);
         string report = await Report(b, p);
         Assert.Contains("In Respect of Fixed Assets|N.A.|N.A.|In Respect of Inventory", report);
         Assert.EndsWith("According to the information and explanations given to us in respect of statutory dues|N.A.|N.A.", report);
         Assert.Equal(9, Regex.Matches(report, @"\|N\.A\.(?=\||$)").Count); // one for each of the nine questions
-    }
-
-    /// <summary>Generate Report pressed on the 2011-2013 report page after the session lapsed: the page sends the user back
-    /// to the login and makes no report on the ids it no longer has.</summary>
-    [Fact]
-    public async Task J36_EarlierYear_ReportAfterTheSessionLapsed_GoesBackToTheLogin()
-    {
-        var b = await InYear("2013-2014", "1");
-        var p = await Ok(b.PostBack(await FromMenu(b, "frmCAROreport.aspx"), "btnReport"));
-        Assert.EndsWith("/Forms/frmReportCAROreport.aspx", p.Url.AbsolutePath);
-        var lapsed = await new Browser().PostBack(p, "btnReport");
-        Assert.False(Browser.IsError(lapsed), lapsed.Html);
-        Assert.Contains("default.aspx?_action=_session_false", lapsed.Html);
     }
 
     [Fact]
