@@ -148,22 +148,9 @@ public class P1Sy1415EntryTests
     [Fact]
     public async Task J21_TagDataPane_ShowsASheetOfAnUploadedWorkbook()
     {
-        var b = await Company();
-        var bs = await FromMenu(b, "Balance Sheet");
-        bs = await b.PostBack(bs, set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$LinkButton1" }); // Tag Data Show
-        // the workbook goes up with "List..", which lists its sheets and shows the first beside the form
-        var form = new MultipartFormDataContent();
-        foreach (var f in bs.Fields()) form.Add(new StringContent(f.Value), f.Key);
-        form.Add(new StringContent("List.."), bs.Name("btnAvailableShtAndChrt"));
-        form.Add(new ByteArrayContent(File.ReadAllBytes(Data("p1-schedule.xlsx"))), bs.Name("txtfileValue"), "p1-schedule.xlsx");
-        var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
-        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 Chrome/120.0 Safari/537.36"); // the master page reads it
-        var r = await http.PostAsync(bs.Url, form);
-        bs = new Page(r.RequestMessage.RequestUri, r.StatusCode, await r.Content.ReadAsStringAsync());
-        Assert.False(Browser.IsError(bs), bs.Html);
-        var sheets = bs.Doc.DocumentNode.Descendants("select").First(s => s.Id.EndsWith("drpShtAndChrt")).Descendants("option").Select(o => o.InnerText).ToList();
-        Assert.Equal(new[] { "schedule*WorkSheet" }, sheets);
-        Assert.Contains("Reserves and surplus", bs.Doc.DocumentNode.Descendants("div").First(d => d.Id.EndsWith("pnlBottPane")).InnerText);
+        var bs = await Listed(await Company(), "p1-schedule.xlsx"); // lists its sheets and shows the first beside the form
+        Assert.Equal(new[] { "schedule*WorkSheet" }, Sheets(bs));
+        Assert.Contains("Reserves and surplus", Pane(bs));
     }
 
     /// <summary>The Balance Sheet with its tag data pane open and the workbook sent up with "List..", as the user does.</summary>
@@ -176,20 +163,23 @@ public class P1Sy1415EntryTests
         form.Add(new StringContent("List.."), bs.Name("btnAvailableShtAndChrt"));
         form.Add(new ByteArrayContent(File.ReadAllBytes(Data(file))), bs.Name("txtfileValue"), file);
         var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
-        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 Chrome/120.0 Safari/537.36");
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 Chrome/120.0 Safari/537.36"); // the master page reads it
         var r = await http.PostAsync(bs.Url, form);
         return await Flow.Ok(Task.FromResult(new Page(r.RequestMessage.RequestUri, r.StatusCode, await r.Content.ReadAsStringAsync())));
     }
 
     static string Pane(Page p) => p.Doc.DocumentNode.Descendants("div").First(d => d.Id.EndsWith("pnlBottPane")).InnerText;
 
+    /// <summary>The sheets the pane lists for the workbook sent up.</summary>
+    static List<string> Sheets(Page p) =>
+        p.Doc.DocumentNode.Descendants("select").First(s => s.Id.EndsWith("drpShtAndChrt")).Descendants("option").Select(o => o.InnerText).ToList();
+
     [Fact]
     public async Task J21_TagDataPane_TwoSessionsAtOnce_EachShowsTheSheetsOfItsOwnWorkbook()
     {
         var b = await Company();
         var mine = await Listed(b, "p1-two-sheets.xlsx");
-        Assert.Equal(new[] { "schedule*WorkSheet", "notes*WorkSheet" },
-            mine.Doc.DocumentNode.Descendants("select").First(s => s.Id.EndsWith("drpShtAndChrt")).Descendants("option").Select(o => o.InnerText));
+        Assert.Equal(new[] { "schedule*WorkSheet", "notes*WorkSheet" }, Sheets(mine));
         Assert.Contains("Reserves and surplus", Pane(mine));
         // meanwhile another session sends up a workbook of its own
         Assert.Contains("old-notes", (await Listed(await Company(), "old-notes.xlsx")).Html);
