@@ -30,9 +30,9 @@ public class Q2Mgt8Mr3Tests
     static string Value(Page p, string name) => WebUtility.HtmlDecode(p.Doc.DocumentNode.Descendants()
         .First(x => x.GetAttributeValue("name", "") == name) is var n && n.Name == "textarea" ? n.InnerText.Trim() : n.GetAttributeValue("value", "")); // Mono indents a textarea's text
 
-    /// <summary>The text of the Word file a report page generated: hfValue names it ("file*download name") in the site's
-    /// attachments folder.</summary>
-    static string Docx(Page p)
+    /// <summary>The document XML of the Word file a report page generated: hfValue names it ("file*download name") in the
+    /// site's attachments folder.</summary>
+    static string Attachment(Page p)
     {
         string file = Value(p, p.Name("hfValue")).Split('*')[0];
         Assert.EndsWith(".docx", file);
@@ -40,8 +40,11 @@ public class Q2Mgt8Mr3Tests
         using var zip = ZipFile.OpenRead(path);
         Assert.NotNull(zip.GetEntry("[Content_Types].xml"));
         using var r = new StreamReader(zip.GetEntry("word/document.xml").Open());
-        return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(r.ReadToEnd(), "<[^>]+>", " ")), "\\s+", " ");
+        return r.ReadToEnd();
     }
+
+    /// <summary>The text of the Word file a report page generated.</summary>
+    static string Docx(Page p) => Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(Attachment(p), "<[^>]+>", " ")), "\\s+", " ");
 
     static string Here([System.Runtime.CompilerServices.CallerFilePath] string path = "") => path;
 
@@ -49,11 +52,8 @@ public class Q2Mgt8Mr3Tests
     /// whole document and of the table.</summary>
     static (string[] rows, string whole, string table) WordTable(Page p, string holds)
     {
-        string file = Value(p, p.Name("hfValue")).Split('*')[0];
-        using var zip = ZipFile.OpenRead(Path.Combine(Path.GetDirectoryName(Here()), "../../VELDALIX/attachments", file));
-        using var r = new StreamReader(zip.GetEntry("word/document.xml").Open());
         var w = System.Xml.Linq.XNamespace.Get("http://schemas.openxmlformats.org/wordprocessingml/2006/main");
-        var xml = System.Xml.Linq.XDocument.Parse(r.ReadToEnd());
+        var xml = System.Xml.Linq.XDocument.Parse(Attachment(p));
         string Text(System.Xml.Linq.XElement e) => string.Concat(e.Descendants(w + "t").Select(t => t.Value));
         var table = xml.Descendants(w + "tbl").Single(t => Text(t).Contains(holds));
         return (table.Elements(w + "tr").Select(Text).ToArray(), Text(xml.Root), Text(table));
