@@ -53,6 +53,10 @@ public class Q4Form23Aoc4Tests
     static bool Enabled(Page p, string id) => !Input(p, id).Attributes.Contains("disabled");
     static string Here([System.Runtime.CompilerServices.CallerFilePath] string path = "") => path;
 
+    /// <summary>The membership number the year's form 23AC shows when it is opened again.</summary>
+    static async Task<string> MembershipNo(Browser b) =>
+        (await Ok(b.Get("Forms/frmexbace23AC.aspx"))).Fields().First(kv => kv.Key.EndsWith("$txtMembershipNo")).Value;
+
     static readonly Dictionary<string, string> Form23 = new()
     {
         ["ddlannualaccountauditedbyauditors"] = "Yes", ["ddlAnnualgeneralmeeting"] = "Yes", ["txtdateofAGM$TextBox1"] = "15/Jul/2014",
@@ -92,7 +96,7 @@ public class Q4Form23Aoc4Tests
         Assert.Equal("Yes", f[p.Name("ddlscheduleapplicable")]);
         p = await Ok(b.PostBack(p, "btnSave", new() { ["txtMembershipNo"] = "F4412" }));
         Assert.Contains("Record Update Successfully !", p.Text);
-        Assert.Equal("F4412", (await Ok(b.Get("Forms/frmexbace23AC.aspx"))).Fields().First(kv => kv.Key.EndsWith("$txtMembershipNo")).Value);
+        Assert.Equal("F4412", await MembershipNo(b));
 
         p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmexbace23AC.aspx")), "btnReport23AC"));
         Assert.EndsWith("/Forms/frmReport23.aspx", p.Url.AbsolutePath);
@@ -115,7 +119,7 @@ public class Q4Form23Aoc4Tests
         Assert.Contains("Record Save Successfully !", (await Ok(b.PostBack(first, "btnSave", Form23))).Text);
         var p = await Ok(b.PostBack(second, "btnSave", new(Form23) { ["txtMembershipNo"] = "A9999" }));
         Assert.DoesNotContain("Record Save Successfully !", p.Text); // the year has its form: nothing added (0 rows)
-        Assert.Equal("F4411", (await Ok(b.Get("Forms/frmexbace23AC.aspx"))).Fields().First(kv => kv.Key.EndsWith("$txtMembershipNo")).Value);
+        Assert.Equal("F4411", await MembershipNo(b));
     }
 
     /// <summary>The XML of both e-forms has the user and signature blocks under the names and namespaces of the MCA's schema.</summary>
@@ -140,7 +144,7 @@ public class Q4Form23Aoc4Tests
         var p = await Ok(b.PostBack(await Ok(b.Get("Forms/frmexbace23AC.aspx")), "btnSave", Form23));
         Assert.Contains("Record Save Successfully !", p.Text);
         Assert.Contains("Record Update Successfully !", (await Ok(b.PostBack(p, "btnSave", new() { ["txtMembershipNo"] = "F4413" }))).Text);
-        Assert.Equal("F4413", (await Ok(b.Get("Forms/frmexbace23AC.aspx"))).Fields().First(kv => kv.Key.EndsWith("$txtMembershipNo")).Value);
+        Assert.Equal("F4413", await MembershipNo(b));
     }
 
     static readonly Dictionary<string, string> FormAoc4 = new()
