@@ -148,11 +148,19 @@ public class J1BackupTests
         File.Delete(outside);
     }
 
+    /// <summary>A row of the client's in tblSYnew100100 under the year written 2018-2019 (the forms read 20182019).</summary>
+    static Task CurrentYearRow(string code) =>
+        Scalar($"INSERT INTO dbo.tblSYnew100100 (uCompID, nClientId, sFinYear) SELECT uCompID, nClientId, '2018-2019' FROM dbo.tblClientMaster WHERE sClientCode = '{code}'");
+
+    /// <summary>The years of the client's rows in tblSYnew100100.</summary>
+    static Task<object> Years(string code) =>
+        Scalar($"SELECT string_agg(sFinYear, ',') FROM dbo.tblSYnew100100 WHERE nClientId = (SELECT nClientId FROM dbo.tblClientMaster WHERE sClientCode = '{code}')");
+
     [Fact]
     public async Task J53_RepairMovesTheCurrentYearRowsToTheYearTheFormsRead()
     {
         var b = await WithCompany("J1RPR", "U74999MH2016PTC910053", "20182019");
-        await Scalar("INSERT INTO dbo.tblSYnew100100 (uCompID, nClientId, sFinYear) SELECT uCompID, nClientId, '2018-2019' FROM dbo.tblClientMaster WHERE sClientCode = 'J1RPR'");
+        await CurrentYearRow("J1RPR");
         var p = await b.Get("Forms/frmRepairData.aspx");
         Assert.False(Browser.IsError(p), p.Html);
         string timer = p.Name("Button1").Replace("Button1", "Timer1"); // the Timer renders no field of its own
@@ -164,18 +172,18 @@ public class J1BackupTests
             p = await b.PostBack(p, set: new() { ["__EVENTTARGET"] = timer });
         }
         Assert.DoesNotContain("frmRepairData", p.Url.AbsolutePath); // sent home when the repair is done
-        Assert.Equal("20182019", await Scalar("SELECT string_agg(sFinYear, ',') FROM dbo.tblSYnew100100 WHERE nClientId = (SELECT nClientId FROM dbo.tblClientMaster WHERE sClientCode = 'J1RPR')"));
+        Assert.Equal("20182019", await Years("J1RPR"));
     }
 
     [Fact]
     public async Task J53_ReimportMovesTheCurrentYearRowsToTheYearTheFormsRead()
     {
         var b = await WithCompany("J1REIM", "U74999MH2016PTC910056", "20182019");
-        await Scalar("INSERT INTO dbo.tblSYnew100100 (uCompID, nClientId, sFinYear) SELECT uCompID, nClientId, '2018-2019' FROM dbo.tblClientMaster WHERE sClientCode = 'J1REIM'");
+        await CurrentYearRow("J1REIM");
         var p = await b.PostBack(await b.Get("Forms/frmClinetInfo.aspx"), "Button1");
         Assert.False(Browser.IsError(p), p.Html);
         Assert.DoesNotContain("Not available in this year", p.Html);
-        Assert.Equal("20182019", await Scalar("SELECT string_agg(sFinYear, ',') FROM dbo.tblSYnew100100 WHERE nClientId = (SELECT nClientId FROM dbo.tblClientMaster WHERE sClientCode = 'J1REIM')"));
+        Assert.Equal("20182019", await Years("J1REIM"));
     }
 
     [Fact]
