@@ -2145,10 +2145,10 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         }
     }
 
-    protected static string m_strFileName
+    protected string m_strFileName
     {
-        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
-        set { HttpContext.Current.Session["m_strFileName"] = value; }
+        get { return Convert.ToString(Session["m_strFileName"]); }
+        set { Session["m_strFileName"] = value; }
     }
     protected void btnAvailableShtAndChrt_Click(object sender, EventArgs e)
     {

@@ -3260,10 +3260,10 @@ public partial class Forms_FrmDalsanex : System.Web.UI.Page
 
     #region Excel To Html
 
-    protected static string m_strFileName
+    protected string m_strFileName
     {
-        get { return Convert.ToString(HttpContext.Current.Session["m_strFileName"]); }
-        set { HttpContext.Current.Session["m_strFileName"] = value; }
+        get { return Convert.ToString(Session["m_strFileName"]); }
+        set { Session["m_strFileName"] = value; }
     }
 
     // the Excel process of this page's conversion; 0 where it cannot be known (no user32, as under Mono, where the call throws a TypeLoadException): then none is killed
