@@ -56,9 +56,8 @@ public partial class Controls_txtDate : System.Web.UI.UserControl
                     // third slash is dropped; parsing uses the current culture and gives MinValue
                     // on text it cannot read.
                     DateTime outDate;
-                    if (DateTime.TryParse(setdate, out outDate))
-                        return outDate;
-                    return DateTime.MinValue;
+                    DateTime.TryParse(setdate, out outDate);
+                    return outDate;
                 }
                 else
                     return DateTime.MinValue;

@@ -59,9 +59,8 @@ public partial class Controls_txtDateReq : System.Web.UI.UserControl
                     // is not a date; the required validator does not stop this getter from being
                     // read.
                     DateTime outDate;
-                    if (DateTime.TryParse(setdate, out outDate))
-                        return outDate;
-                    return DateTime.MinValue;
+                    DateTime.TryParse(setdate, out outDate);
+                    return outDate;
                 }
                 else
                     return DateTime.MinValue;
