@@ -191,8 +191,7 @@ public class Q3Mgt10Mgt15Tests
         Assert.Contains("<NAME_CHAIRMAN>Meera Iyer</NAME_CHAIRMAN>", pdf);
         Assert.Contains("<DIN_PAN_MEMBER>07654322</DIN_PAN_MEMBER>", pdf);
 
-        // without the prefill the client's own name and address are written (a second later: the files are named by the second)
-        await Task.Delay(1100);
+        // without the prefill the client's own name and address are written
         (done, file) = await Generate(b, done, prefill: false);
         Assert.DoesNotContain("disabled", Button(done, "tbnDownloadPDF").OuterHtml + done.Text);
         xml = File.ReadAllText(Path.Combine(Attachments, "XML_" + file.ToUpperInvariant() + ".XML"));
