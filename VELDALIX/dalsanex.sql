@@ -18,7 +18,7 @@ CREATE TABLE IF NOT EXISTS dbo.tblLastBackup (
     LastBackupDate timestamp
 );
 
--- Tables of the LINQ to SQL model DbLayer.DataClasses1DataContext (001_BLayer/src/DbLayer/DataClasses1.cs).
+-- Tables of the LINQ to SQL model DbLayer.DataClasses1DataContext (VELDALIX/DbLayer/DataClasses1.cs).
 -- Columns = what the code reads/writes through the entity classes, plus the key. NOT NULL where the C# member is a
 -- non-nullable value type (a NULL there cannot be materialised). Merge with columns other code (procs, SQL text) needs.
 
