@@ -317,8 +317,8 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
             }
 
             //check update version
-            string[] s = clsVersion.GetVersionName().Split(new char[] { '.' });
-            if (s.Length != 4)
+            string[] versionParts = clsVersion.GetVersionName().Split(new char[] { '.' });
+            if (versionParts.Length != 4)
             {
                 string messageResponse = clsVersion.CheckOnlineVersion();
                 if (messageResponse != "")
@@ -520,20 +520,20 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
 
     public bool GetDatabaseProcess()
     {
-        bool flag;
+        bool isRunning;
 
         try
         {
             DataClasses1DataContext DCDC = new DataClasses1DataContext();
             tblVersion myrow1 = (from crow in DCDC.tblVersions select crow).SingleOrDefault();
-            flag = Convert.ToBoolean(myrow1.Flag.ToString() == "1" ? "TRUE" : "FALSE");
+            isRunning = myrow1.Flag.ToString() == "1";
         }
         catch
         {
-            flag = false;
+            isRunning = false;
         }
 
-        return flag;
+        return isRunning;
     }
 
     private void createsession(string companyID, string loginID, string password)
@@ -579,42 +579,42 @@ public partial class Login : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
     {
         try
         {
-            int a = 0;
-            int b = 0;
-            DateTime DT = new DateTime();
-            DataTable DT1 = new DataTable();
+            int nBackupTableExists = 0;
+            int nVersionChanged = 0;
+            DateTime dLastBackup = new DateTime();
+            DataTable dtLastBackup = new DataTable();
 
             clsDBOperation clsobj = new clsDBOperation();
             DataTable dt = clsobj.GetDataTable("select  case when EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[tblLastBackup]') AND type in (N'U') ) then 1 else 2 end");
 
-            a = Convert.ToInt32(dt.Rows[0][0].ToString());
+            nBackupTableExists = Convert.ToInt32(dt.Rows[0][0].ToString());
 
             sDatabaseVersion = clsVersion.GetDBVersion();
             if (sDatabaseVersion == "" || sDatabaseVersion != clsVersion.GetVersionName())
             {
-                b = 1;
+                nVersionChanged = 1;
             }
 
-            if (a == 1)
+            if (nBackupTableExists == 1)
             {
-                DT1 = clsobj.GetDataTable("select * from tblLastBackup");
+                dtLastBackup = clsobj.GetDataTable("select * from tblLastBackup");
 
-                if (DT1.Rows.Count == 0)
+                if (dtLastBackup.Rows.Count == 0)
                 {
                     DCDC.ExecuteCommand("insert into tblLastBackup values('" + Convert.ToDateTime(DateTime.Now.ToString()).ToString("yyyy/MM/dd") + "')");
                 }
                 else
                 {
-                    DT = Convert.ToDateTime(DT1.Rows[0][0].ToString());
+                    dLastBackup = Convert.ToDateTime(dtLastBackup.Rows[0][0].ToString());
                 }
 
-                long DaysDifference = Convert.ToInt64((DateTime.Now.Date - DT).TotalDays);
-                if (DaysDifference >= 3 && !clsVersion.IsSAAS() && b != 1)
+                long DaysDifference = Convert.ToInt64((DateTime.Now.Date - dLastBackup).TotalDays);
+                if (DaysDifference >= 3 && !clsVersion.IsSAAS() && nVersionChanged != 1)
                 {
                     Thread myThreadDelegate = new Thread(new ThreadStart(Backup));
                     myThreadDelegate.Start();
                 }
-                else if (b == 1 && !clsVersion.IsSAAS())
+                else if (nVersionChanged == 1 && !clsVersion.IsSAAS())
                 {
                     Backup();
                 }
