@@ -64,15 +64,10 @@ public partial class AppLogin : System.Web.UI.Page,ICallbackEventHandler
         string sTaxonomy = "";
         clsDBOperation newDb = new clsDBOperation();
 
-        string newres,newres1;
-       
-        newres = loginID;
-        newres1 = companyID;
-
         // User and company IDs are looked up again from the entered company code and login ID, so
         // the session holds stored IDs, not raw input.
-        sUserId = frmsignup.getUserId(newres1, newres);
-        sCompanyID = frmsignup.getCompanyId(newres1);
+        sUserId = frmsignup.getUserId(companyID, loginID);
+        sCompanyID = frmsignup.getCompanyId(companyID);
         clsLoginHistory loginHistory = new clsLoginHistory();
         clsLastInformation LastInformation = new clsLastInformation();
         clsGeneralInfo loginObj = new clsGeneralInfo();
@@ -86,7 +81,7 @@ public partial class AppLogin : System.Web.UI.Page,ICallbackEventHandler
         
         Session["CompID"] = sCompanyID;
         Session["UserID"] = sUserId;
-        Session["LoginID"] = newres;
+        Session["LoginID"] = loginID;
         Session["FinYear"] = sFinYear;
         Session["AlertDone"] = "";
         Session["Taxonomy"] = sTaxonomy;
