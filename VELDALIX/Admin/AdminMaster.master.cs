@@ -14,8 +14,8 @@ public partial class Admin_AdminMaster : System.Web.UI.MasterPage
         {
             if (Session["IsAdmin"] == null || (Session["sUserName"] == null))
             {
-                // Response.Redirect without a second argument ends the request, so line 54 never
-                // reads a null user name.
+                // Response.Redirect without a second argument ends the request, so the label below
+                // never reads a null user name.
                 Response.Redirect(clsAdminUsers.getLogoutURl());
             }
         }
