@@ -138,14 +138,14 @@ public partial class Admin_ChangePassword : System.Web.UI.Page, IRequiresSession
 
     #region METHODS
 
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.ERROR.ToString())
+        if (msgType.ToString() == MsgType.ERROR.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
 
         }
-        else if (d.ToString() == MsgType.SUCCESS.ToString())
+        else if (msgType.ToString() == MsgType.SUCCESS.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
