@@ -157,13 +157,13 @@ public partial class Admin_GetCompanyDetails : System.Web.UI.Page
         rptOscarNominees.DataBind();
     }
     #endregion
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.Error.ToString())
+        if (msgType.ToString() == MsgType.Error.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.Success.ToString())
+        else if (msgType.ToString() == MsgType.Success.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
