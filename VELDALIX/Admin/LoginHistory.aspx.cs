@@ -167,13 +167,13 @@ public class Admin_LoginUsers : System.Web.UI.Page, IRequiresSessionState
         rptOscarNominees.DataBind();
         ViewState["Expression"] = e.SortExpression;
     }
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.Fail.ToString())
+        if (msgType.ToString() == MsgType.Fail.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.Success.ToString())
+        else if (msgType.ToString() == MsgType.Success.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
