@@ -125,11 +125,11 @@ public class RegistrationOnline : System.Web.UI.Page
     {
         showMsg(msg, MsgType.Error);
     }
-    void showMsg(string msg, MsgType d)
+    void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.Error.ToString())
+        if (msgType.ToString() == MsgType.Error.ToString())
             tblmsg.Attributes.Add("Class", "alert error");
-        else if (d.ToString() == MsgType.Success.ToString())
+        else if (msgType.ToString() == MsgType.Success.ToString())
             tblmsg.Attributes.Add("Class", "alert success");
         else
             tblmsg.Attributes.Add("Class", "alert info");
