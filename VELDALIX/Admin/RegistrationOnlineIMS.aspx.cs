@@ -131,13 +131,13 @@ public partial class RegistrationOnlineIMS : System.Web.UI.Page
     {
         showMsg(msg, MsgType.Errormsg);
     }
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.Errormsg.ToString())
+        if (msgType.ToString() == MsgType.Errormsg.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.Sucessmsg.ToString())
+        else if (msgType.ToString() == MsgType.Sucessmsg.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
