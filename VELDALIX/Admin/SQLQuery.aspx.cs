@@ -129,13 +129,13 @@ public partial class SQLQuery : System.Web.UI.Page
 
     #region "Private Methods"
 
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.error.ToString())
+        if (msgType.ToString() == MsgType.error.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.success.ToString())
+        else if (msgType.ToString() == MsgType.success.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
