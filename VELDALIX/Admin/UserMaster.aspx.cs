@@ -123,15 +123,15 @@ public class Admin_UserMaster : System.Web.UI.Page
 
     #region Methods
 
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
         // Types are matched by enum name; any type other than Error or Success gets the info
         // style.
-        if (d.ToString() == MsgType.Error.ToString())
+        if (msgType.ToString() == MsgType.Error.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.Success.ToString())
+        else if (msgType.ToString() == MsgType.Success.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
 
