@@ -34,16 +34,15 @@ public partial class Admin_DeleteFiles : System.Web.UI.Page
 
     protected void btnDelete_Click(object sender, EventArgs e)
     {
-        string outpt =  objMain.DeleteAllTempfile(txtHours.Text).ToString();
-        showMsg("The number of files deleted is " + outpt, MsgType.Success);
+        showMsg("The number of files deleted is " + objMain.DeleteAllTempfile(txtHours.Text).ToString(), MsgType.Success);
     }
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.Error.ToString())
+        if (msgType.ToString() == MsgType.Error.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.Success.ToString())
+        else if (msgType.ToString() == MsgType.Success.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
