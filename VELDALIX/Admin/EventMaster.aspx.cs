@@ -103,15 +103,15 @@ public partial class Admin_EventMaster : System.Web.UI.Page
 
     }
 
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
         // Any type other than Error or Success falls through to the info style, which is how
         // Normal is shown.
-        if (d.ToString() == MsgType.Error.ToString())
+        if (msgType.ToString() == MsgType.Error.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.Success.ToString())
+        else if (msgType.ToString() == MsgType.Success.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
@@ -130,20 +130,20 @@ public partial class Admin_EventMaster : System.Web.UI.Page
 
     protected void imgEdit_Click(object sender, ImageClickEventArgs e)
     {
-        ImageButton X = (ImageButton)(sender);
+        ImageButton editButton = (ImageButton)(sender);
         // The id is passed to the detail page as the Id query value; the add button sends none.
-        Response.Redirect("EventDetail.aspx?Id=" + X.CommandArgument.ToString());
+        Response.Redirect("EventDetail.aspx?Id=" + editButton.CommandArgument.ToString());
     }
     protected void imgDelete_Click(object sender, ImageClickEventArgs e)
     {
-        ImageButton XY = (ImageButton)(sender);
+        ImageButton deleteButton = (ImageButton)(sender);
 
 
         System.Collections.Hashtable ht = new System.Collections.Hashtable();
         ht.Clear();
         ht.Add("Action", "Delete");
         // The event id comes from the button's CommandArgument, bound to nEventId for that row.
-        ht.Add("nEventId", XY.CommandArgument.ToString());
+        ht.Add("nEventId", deleteButton.CommandArgument.ToString());
 
 
         clsDBOperation OBJDBoperation = new clsDBOperation();
