@@ -63,7 +63,7 @@ public class Admin_UploadQuery : System.Web.UI.Page
     private bool CreateDataBase()
     {
         DataSet ds = new DataSet();
-        string almCommand = "select Name from sysdatabases where name = 'dalsanex'";
+        string strQuery = "select Name from sysdatabases where name = 'dalsanex'";
         string strFilePath = System.Web.HttpContext.Current.Server.MapPath("~/attachments/" + upDataFile.FileName);
         string server = DCDC.Connection.DataSource;
         string conString = DCDC.Connection.ConnectionString;
@@ -73,11 +73,10 @@ public class Admin_UploadQuery : System.Web.UI.Page
         bool bRet = false;
         foreach (string strConItem in astrCon)
         {
-            string str = strConItem.ToString();
-            string[] strTest = str.Split(new char[] { '=' }, 2);
-            if (strTest[0].ToString().Trim().ToUpper() == "PASSWORD" || strTest[0].ToString().Trim().ToUpper() == "PWD")
+            string[] keyValue = strConItem.Split(new char[] { '=' }, 2);
+            if (keyValue[0].ToString().Trim().ToUpper() == "PASSWORD" || keyValue[0].ToString().Trim().ToUpper() == "PWD")
             {
-                strPwd = strTest[1].ToString();
+                strPwd = keyValue[1].ToString();
                 break;
             }
 
@@ -87,7 +86,7 @@ public class Admin_UploadQuery : System.Web.UI.Page
         try
         {
             con.Open();
-            SqlDataAdapter da = new SqlDataAdapter(almCommand, con);
+            SqlDataAdapter da = new SqlDataAdapter(strQuery, con);
             da.Fill(ds);
 
             if (ds.Tables[0].Rows.Count == 0)
@@ -113,21 +112,20 @@ public class Admin_UploadQuery : System.Web.UI.Page
             DirectoryInfo FlInfo = new DirectoryInfo(strFilePath);
             if (System.IO.File.Exists(FlInfo.FullName))
             {
-                string Server = DCDC.Connection.DataSource;
-                string strCmd = " -S " + Server + " -U sa -d MASTER -I -i " + Convert.ToChar(34) + FlInfo.FullName + Convert.ToChar(34);
+                string strCmd = " -S " + server + " -U sa -d MASTER -I -i " + Convert.ToChar(34) + FlInfo.FullName + Convert.ToChar(34);
 
-                Process p = new Process();
-                p.StartInfo.FileName = "SQLCMD.exe";
-                p.StartInfo.Arguments = strCmd;
-                p.StartInfo.UseShellExecute = false;
-                p.StartInfo.EnvironmentVariables["SQLCMDPASSWORD"] = strPwd;
-                p.Start();
+                Process sqlcmdProcess = new Process();
+                sqlcmdProcess.StartInfo.FileName = "SQLCMD.exe";
+                sqlcmdProcess.StartInfo.Arguments = strCmd;
+                sqlcmdProcess.StartInfo.UseShellExecute = false;
+                sqlcmdProcess.StartInfo.EnvironmentVariables["SQLCMDPASSWORD"] = strPwd;
+                sqlcmdProcess.Start();
 
                 do
                 {
                 }
-                while (!(p.HasExited));
-                if (p.ExitCode != 0)
+                while (!(sqlcmdProcess.HasExited));
+                if (sqlcmdProcess.ExitCode != 0)
                 {
                     showMsg("The script file could not be executed", MsgType.error);
                     return false;
@@ -151,13 +149,13 @@ public class Admin_UploadQuery : System.Web.UI.Page
     public bool GetDatabaseProcess()
     {
         DbLayer.DataClasses1DataContext dcDC;
-        DbLayer.tblVersion dcDetails;
+        DbLayer.tblVersion versionRow;
         bool bRet;
         try
         {
             dcDC = new DbLayer.DataClasses1DataContext();
-            dcDetails = dcDC.tblVersions.SingleOrDefault();
-            bRet = Convert.ToBoolean(dcDetails.Flag.ToString() == "1" ? "TRUE" : "FALSE");
+            versionRow = dcDC.tblVersions.SingleOrDefault();
+            bRet = versionRow.Flag.ToString() == "1";
         }
         catch
         {
@@ -166,13 +164,13 @@ public class Admin_UploadQuery : System.Web.UI.Page
         return bRet;
     }
 
-    private void showMsg(string msg, MsgType d)
+    private void showMsg(string msg, MsgType msgType)
     {
-        if (d.ToString() == MsgType.error.ToString())
+        if (msgType.ToString() == MsgType.error.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert error");
         }
-        else if (d.ToString() == MsgType.success.ToString())
+        else if (msgType.ToString() == MsgType.success.ToString())
         {
             tblmsg.Attributes.Add("Class", "alert success");
         }
