@@ -47,29 +47,28 @@ public class Admin_OnlineBackup : System.Web.UI.Page, System.Web.SessionState.IR
         }
 
         Dns.GetHostAddresses(machinename);
-        DbLayer.DataClasses1DataContext getServerInst = new DbLayer.DataClasses1DataContext();
-        string[] dd = getServerInst.Connection.DataSource.ToString().Split(new Char[] { '\\' });
-        if (dd.Length >= 2)
+        DbLayer.DataClasses1DataContext dataContext = new DbLayer.DataClasses1DataContext();
+        string[] dataSourceParts = dataContext.Connection.DataSource.ToString().Split(new Char[] { '\\' });
+        if (dataSourceParts.Length >= 2)
         {
-            if (dd[0] == "." || dd[0].ToLower() == "localhost")
+            if (dataSourceParts[0] == "." || dataSourceParts[0].ToLower() == "localhost")
             {
                 server = machinename;
             }
             else
             {
 
-                server = dd[0];
+                server = dataSourceParts[0];
             }
         }
-        dbNameB.Text = "<b>" + getServerInst.Connection.Database.ToUpper() + "</b>";
+        dbNameB.Text = "<b>" + dataContext.Connection.Database.ToUpper() + "</b>";
         ServerB.Text = "<b>" + server + "</b>";
         trBackup.Visible = true;
         ltTitle.Text = "Database Backup";
     }
     protected void btnBackupRestore_Click(object sender, EventArgs e)
     {
-        string bckp = BkRst.Backup();
-        ltMessage.Text = bckp;
+        ltMessage.Text = BkRst.Backup();
         trMessage.Visible = true;
     }
 }
