@@ -28,51 +28,51 @@ public partial class frmForOnlineActivity : System.Web.UI.Page
     }
     private void SignatoryDetails()
     {
-        string Value = txtSignatoryDetails.Text;
-        if (Value != "")
+        string signatories = txtSignatoryDetails.Text;
+        if (signatories != "")
         {
-            string[] dtl = new string[0];
-            string[] dat2 = new string[0];
-            foreach (string s2 in Value.Split('^'))
+            string[] nameParts = new string[0];
+            string[] fields = new string[0];
+            foreach (string signatory in signatories.Split('^'))
             {
-                dat2 = s2.Split('|');
-                if (CheckExist(dat2[0], txtFinYear.Text, txtClientId.Text) == false)
+                fields = signatory.Split('|');
+                if (CheckExist(fields[0], txtFinYear.Text, txtClientId.Text) == false)
                 {
                     if (Convert.ToInt32(txtFinYear.Text.Substring(0, 4)) >= 2014)
                     {
-                        if (dat2[3].ToUpper() == "WHOLETIME DIRECTOR")
+                        if (fields[3].ToUpper() == "WHOLETIME DIRECTOR")
                         {
-                            dat2[3] = "Whole Time Director";
+                            fields[3] = "Whole Time Director";
                         }
-                        else if (dat2[3].ToUpper() == "COMPANY SECRATARY")
+                        else if (fields[3].ToUpper() == "COMPANY SECRATARY")
                         {
-                            dat2[3] = "Company Secretary";
+                            fields[3] = "Company Secretary";
                         }
-                        else if (dat2[3].ToUpper() == "CFO(KMP)")
+                        else if (fields[3].ToUpper() == "CFO(KMP)")
                         {
-                            dat2[3] = "CFO";
+                            fields[3] = "CFO";
                         }
                     }
                     tblDirectorMaster objDir = new tblDirectorMaster();
                     objDir.nUserId =Convert.ToInt32(txtUserId.Text);
                     objDir.nClientId = Convert.ToInt32(txtClientId.Text);
                     objDir.uCompID = new Guid(txtCompID.Text);
-                    if (dat2[0].Length == 10)
+                    if (fields[0].Length == 10)
                     {
-                        objDir.PAN = dat2[0];
+                        objDir.PAN = fields[0];
                         objDir.DIN = "";
                     }
                     else
                     {
                         objDir.PAN = "";
-                        objDir.DIN = dat2[0];
+                        objDir.DIN = fields[0];
                     }
-                    dtl = new string[0];
-                    dtl = (dat2[1] + "  ").Split(' ');
-                    objDir.DirectorFirstName = dtl[0] == null ? "" : clsVersion.ToTitleCase(dtl[0].ToLower());
-                    objDir.DirectorLastName = dtl[2] == "" ? clsVersion.ToTitleCase(dtl[1].ToLower()) : clsVersion.ToTitleCase(dtl[2].ToLower());
-                    objDir.DirectorMiddleName = dtl[2] == "" ? "" : clsVersion.ToTitleCase(dtl[1].ToLower()); 
-                    objDir.Designation = clsVersion.ToTitleCase(dat2[3].ToLower());
+                    nameParts = new string[0];
+                    nameParts = (fields[1] + "  ").Split(' ');
+                    objDir.DirectorFirstName = nameParts[0] == null ? "" : clsVersion.ToTitleCase(nameParts[0].ToLower());
+                    objDir.DirectorLastName = nameParts[2] == "" ? clsVersion.ToTitleCase(nameParts[1].ToLower()) : clsVersion.ToTitleCase(nameParts[2].ToLower());
+                    objDir.DirectorMiddleName = nameParts[2] == "" ? "" : clsVersion.ToTitleCase(nameParts[1].ToLower()); 
+                    objDir.Designation = clsVersion.ToTitleCase(fields[3].ToLower());
                     objDir.sFinYear = txtFinYear.Text;                   
                     DCDC.tblDirectorMasters.InsertOnSubmit(objDir);
                     DCDC.SubmitChanges();
