@@ -48,15 +48,15 @@ public class Controls_txtDate : System.Web.UI.UserControl
             // An empty box reads as DateTime.MinValue, so callers must test for MinValue rather
             // than catch an exception.
             if (TextBox1.Text == "") return DateTime.MinValue;
-            string[] d = TextBox1.Text.Split('/');
+            string[] dateParts = TextBox1.Text.Split('/');
             // Fewer than three slash-separated parts also gives MinValue; with three or more, only
             // the first three are kept, so "01/Jan/2024/x" parses as "01/Jan/2024".
-            if (d.Length > 2)
+            if (dateParts.Length > 2)
             {
-                string txtDate = d[0] + "/" + d[1] + "/" + d[2];
+                string sDate = dateParts[0] + "/" + dateParts[1] + "/" + dateParts[2];
                 // Parsing uses the current culture; text such as "aa/bb/cc" gives MinValue.
                 DateTime DtEntered;
-                DateTime.TryParse(txtDate, out DtEntered);
+                DateTime.TryParse(sDate, out DtEntered);
                 return DtEntered;
             }
             else
