@@ -65,16 +65,16 @@ public class Controls_txtDateReq : System.Web.UI.UserControl
             // Empty text returns DateTime.MinValue; the required validator is what stops an empty
             // value from being submitted.
             if (TextBox1.Text == "") return DateTime.MinValue;
-            string[] d = TextBox1.Text.Split('/');
+            string[] dateParts = TextBox1.Text.Split('/');
             // Text with fewer than three '/' parts returns MinValue instead of throwing; extra
             // parts beyond the third are dropped.
-            if (d.Length > 2)
+            if (dateParts.Length > 2)
             {
-                string txtDate = d[0] + "/" + d[1] + "/" + d[2];
+                string sDate = dateParts[0] + "/" + dateParts[1] + "/" + dateParts[2];
                 // Parsing follows the current culture and gives MinValue when the three parts do
                 // not form a valid date.
                 DateTime DtEntered;
-                DateTime.TryParse(txtDate, out DtEntered);
+                DateTime.TryParse(sDate, out DtEntered);
                 return DtEntered;
             }
             else
