@@ -17,7 +17,7 @@ public class Admin_passwordencrypt : System.Web.UI.Page
 
     clsDBOperation objMain = new clsDBOperation();
     String passValue = "";
-    String temp = "";
+    String sQuery = "";
     
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -33,8 +33,8 @@ public class Admin_passwordencrypt : System.Web.UI.Page
     private void EncryptPassword()
     {
         DataTable dt = new DataTable();
-        temp = "SELECT * FROM TBLUSERS WHERE PwdFlag IS NULL OR PwdFlag=0";
-        dt = objMain.GetDataTable(temp);
+        sQuery = "SELECT * FROM TBLUSERS WHERE PwdFlag IS NULL OR PwdFlag=0";
+        dt = objMain.GetDataTable(sQuery);
         if (dt.Rows.Count > 0)
         {
             String userId = "";
