@@ -13,7 +13,7 @@ public partial class SDSetPassword : System.Web.UI.Page
     protected void btnUpdatePassword_Click(object sender, EventArgs e)
     {
         clsIMS2SD ims2sd = new clsIMS2SD();
-        bool invalidFlag = true;
+        bool isValidInput = true;
         bool errFlag = true;
 
         // New password
@@ -28,14 +28,14 @@ public partial class SDSetPassword : System.Web.UI.Page
         string errMessageText = string.Empty;
 
         // Validate password input
-        invalidFlag = ims2sd.validateInputValues("Pwd", "", "", "", "", "", "", "", newPwd, "");
-        if (!invalidFlag)
+        isValidInput = ims2sd.validateInputValues("Pwd", "", "", "", "", "", "", "", newPwd, "");
+        if (!isValidInput)
         {
             errMessageText += errMessageText.Length > 0 ? "\n" + invalidInputMessage : invalidInputMessage;
         }
 
         // Proceed if validation passed
-        if (invalidFlag)
+        if (isValidInput)
         {
             if (errFlag)
             {
