@@ -39,7 +39,7 @@ public partial class frmForgetPassword : System.Web.UI.Page, System.Web.SessionS
     {
         try
         {
-            string pass = string.Empty;
+            string sNewPassword = string.Empty;
             ccJoin.ValidateCaptcha(txtVerify.Text);
             if (ccJoin.UserValidated)
             {
@@ -47,12 +47,12 @@ public partial class frmForgetPassword : System.Web.UI.Page, System.Web.SessionS
                 if (frmSignUp.CheckValidUserforForgetPassword(txtCompanyId.Text, txtUserName.Text,
                     ddlSecreatQuestion.SelectedValue, txtAnswer.Text , txtEmail.Text))
                 {
-                    pass = frmSignUp.ResetPassword(txtCompanyId.Text, txtUserName.Text);
-                    clsComm.SendEmail(MailFormat.getForgetPasswordMailSubject(), MailFormat.getForgetPasswordMailBody(txtCompanyId.Text, txtUserName.Text, pass), txtEmail.Text);
+                    sNewPassword = frmSignUp.ResetPassword(txtCompanyId.Text, txtUserName.Text);
+                    clsComm.SendEmail(MailFormat.getForgetPasswordMailSubject(), MailFormat.getForgetPasswordMailBody(txtCompanyId.Text, txtUserName.Text, sNewPassword), txtEmail.Text);
                     string smobile = frmSignUp.getMobile(txtCompanyId.Text, "Mobile");
                     if (smobile != "")
                     {
-                        clsComm.SendSMS(smobile, MailFormat.getForgetPasswordSMSText(txtCompanyId.Text, txtUserName.Text, pass));
+                        clsComm.SendSMS(smobile, MailFormat.getForgetPasswordSMSText(txtCompanyId.Text, txtUserName.Text, sNewPassword));
                     }
                     Response.Redirect("Default.aspx");
                 }
@@ -96,8 +96,8 @@ public partial class frmForgetPassword : System.Web.UI.Page, System.Web.SessionS
     {
         if (Request.QueryString["Mesg"] != null)
         {
-            string flag = Request.QueryString["Mesg"].ToString();
-            switch (flag)
+            string sMessageKey = Request.QueryString["Mesg"].ToString();
+            switch (sMessageKey)
             {
                 case "Save":
                     lblMessage.Text = Resources.Message.Save;
