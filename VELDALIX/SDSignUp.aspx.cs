@@ -85,12 +85,12 @@ public class SDSignUp : System.Web.UI.Page
         Session["org_type"] = organizationType;
         Session["terms_agreed"] = termsAgreed;
 
-        clsIMS2SD cls2 = new clsIMS2SD();
+        clsIMS2SD ims2sd = new clsIMS2SD();
         // Only a status code of 1 counts as success; on success Message carries the verification
         // id, otherwise it carries the text to show the user.
-        clsIMS2SD.submitAPIResult submitAPIResult_instance = cls2.submitAPI(sMobileNumber, emailAddress);
-        int iStatusCode = submitAPIResult_instance.StatusCode;
-        string sApiResult = submitAPIResult_instance.Message;
+        clsIMS2SD.submitAPIResult apiResult = ims2sd.submitAPI(sMobileNumber, emailAddress);
+        int iStatusCode = apiResult.StatusCode;
+        string sApiResult = apiResult.Message;
 
 
 
