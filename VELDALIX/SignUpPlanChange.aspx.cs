@@ -82,27 +82,27 @@ public partial class SignUpPlanChange : System.Web.UI.Page
                     db.tblPlanHistories.InsertOnSubmit(history);
                     db.SubmitChanges();
 
-                    tblSignUpPlanChange tbl = new tblSignUpPlanChange();
-                    tbl.CompanyId = uCompId;
+                    tblSignUpPlanChange planChange = new tblSignUpPlanChange();
+                    planChange.CompanyId = uCompId;
 
-                    int i = 2; //--Vendor
-                    if (rdbEmployee.Checked) i = 1;//---Employee
-                    tbl.UserType = i;
-                    tbl.KeysCurrent = txtCurrentkey.Text;
-                    tbl.KeysAfter = txtkeyafterenabling.Text;
-                    tbl.ApprovedBy = txtApprovedby.Text;
+                    int nUserType = 2; //--Vendor
+                    if (rdbEmployee.Checked) nUserType = 1;//---Employee
+                    planChange.UserType = nUserType;
+                    planChange.KeysCurrent = txtCurrentkey.Text;
+                    planChange.KeysAfter = txtkeyafterenabling.Text;
+                    planChange.ApprovedBy = txtApprovedby.Text;
                     Int32 payment = 1;//--cash
                     if (rdbCheque.Checked) payment = 2;//--Cheque
                     else if (rdbNeft.Checked) payment = 3;//--Neft
                     else if (rdbNetBanking.Checked) payment = 4;//--NetBanking
                     else if (rdbCreditCard.Checked) payment = 5;//--Credit Card
-                    tbl.PaymentMode = payment;
-                    tbl.Chq_DD_Tra_No = Convert.ToInt32(txtchequeno.Text);
-                    tbl.ChequeDate = Convert.ToDateTime(txtChequeDate.Text);
-                    tbl.DateofTransaction = Convert.ToDateTime(txtdatoftransfer.Text);
-                    tbl.Amount = Convert.ToInt32(txtamount.Text);
-                    tbl.RenewSubscriptionDate = Convert.ToDateTime(txtRenew.Text);
-                    dcdc.tblSignUpPlanChanges.InsertOnSubmit(tbl);
+                    planChange.PaymentMode = payment;
+                    planChange.Chq_DD_Tra_No = Convert.ToInt32(txtchequeno.Text);
+                    planChange.ChequeDate = Convert.ToDateTime(txtChequeDate.Text);
+                    planChange.DateofTransaction = Convert.ToDateTime(txtdatoftransfer.Text);
+                    planChange.Amount = Convert.ToInt32(txtamount.Text);
+                    planChange.RenewSubscriptionDate = Convert.ToDateTime(txtRenew.Text);
+                    dcdc.tblSignUpPlanChanges.InsertOnSubmit(planChange);
                     dcdc.SubmitChanges();
 
                     ltMessage.Text = "Signup plan Changed Successfully...";
