@@ -91,31 +91,31 @@ public class UserInformation : System.Web.UI.Page, IRequiresSessionState
     private void fillfields()
     {
         Guid uCompId;
-        tblNewSignup objbd = dcdc.tblNewSignups.SingleOrDefault(n => n.nId == nid);
-        ltCompanyname.Text = HttpUtility.HtmlEncode(objbd.CompanyName);
-        ltUserName_EmailId.Text = HttpUtility.HtmlEncode(objbd.emailId);
-        ltFirstName.Text = HttpUtility.HtmlEncode(objbd.FirstName);
-        ltLastName.Text = HttpUtility.HtmlEncode(objbd.LastName);
-        ltOfficeNo.Text = HttpUtility.HtmlEncode(objbd.OfficeNumber);
-        ltBuildingNo.Text = HttpUtility.HtmlEncode(objbd.BuildingNumber);
-        ltBuildingName.Text = HttpUtility.HtmlEncode(objbd.BuildingName);
-        ltArea.Text = HttpUtility.HtmlEncode(objbd.Area);
-        ltState.Text = HttpUtility.HtmlEncode(objbd.sState.ToString());
-        ltCity.Text = HttpUtility.HtmlEncode(objbd.sCity.ToString());
-        ltPinCode.Text = HttpUtility.HtmlEncode(objbd.PinCode.ToString());
-        ltPlanName.Text = HttpUtility.HtmlEncode(objbd.PlanName);
-        ViewState["uCompId"] = objbd.uCompId;
+        tblNewSignup signupRow = dcdc.tblNewSignups.SingleOrDefault(n => n.nId == nid);
+        ltCompanyname.Text = HttpUtility.HtmlEncode(signupRow.CompanyName);
+        ltUserName_EmailId.Text = HttpUtility.HtmlEncode(signupRow.emailId);
+        ltFirstName.Text = HttpUtility.HtmlEncode(signupRow.FirstName);
+        ltLastName.Text = HttpUtility.HtmlEncode(signupRow.LastName);
+        ltOfficeNo.Text = HttpUtility.HtmlEncode(signupRow.OfficeNumber);
+        ltBuildingNo.Text = HttpUtility.HtmlEncode(signupRow.BuildingNumber);
+        ltBuildingName.Text = HttpUtility.HtmlEncode(signupRow.BuildingName);
+        ltArea.Text = HttpUtility.HtmlEncode(signupRow.Area);
+        ltState.Text = HttpUtility.HtmlEncode(signupRow.sState.ToString());
+        ltCity.Text = HttpUtility.HtmlEncode(signupRow.sCity.ToString());
+        ltPinCode.Text = HttpUtility.HtmlEncode(signupRow.PinCode.ToString());
+        ltPlanName.Text = HttpUtility.HtmlEncode(signupRow.PlanName);
+        ViewState["uCompId"] = signupRow.uCompId;
         uCompId = new Guid(ViewState["uCompId"].ToString());
 
-        tblSignUpPlanChange SubType = dcdc.tblSignUpPlanChanges.Where(objPlan => objPlan.CompanyId == uCompId).OrderByDescending(objPlan => objPlan.nId).FirstOrDefault();
+        tblSignUpPlanChange lastPlanChange = dcdc.tblSignUpPlanChanges.Where(objPlan => objPlan.CompanyId == uCompId).OrderByDescending(objPlan => objPlan.nId).FirstOrDefault();
 
-        ltAccountCreatedBy.Text = HttpUtility.HtmlEncode(SubType.ApprovedBy);
-        ltDateOfCreation.Text = SubType.RenewSubscriptionDate.ToString();
+        ltAccountCreatedBy.Text = HttpUtility.HtmlEncode(lastPlanChange.ApprovedBy);
+        ltDateOfCreation.Text = lastPlanChange.RenewSubscriptionDate.ToString();
 
-        DateTime CheckDays = Convert.ToDateTime(SubType.RenewSubscriptionDate).AddDays(365);
+        DateTime validTill = Convert.ToDateTime(lastPlanChange.RenewSubscriptionDate).AddDays(365);
 
-        ltValidDate.Text = CheckDays.ToString();
-        if (CheckDays > DateTime.Now)
+        ltValidDate.Text = validTill.ToString();
+        if (validTill > DateTime.Now)
         {
             ltSubcriptionStatus.Text = "InForce";
         }
