@@ -76,18 +76,18 @@ public class SignupAdditionalInfo : System.Web.UI.Page, System.Web.SessionState.
     Guid sid;
     private void fillfields()
     {
-        tblNewSignup objbd = dcdc.tblNewSignups.SingleOrDefault(n => n.uCompId == sid);
+        tblNewSignup signupRow = dcdc.tblNewSignups.SingleOrDefault(n => n.uCompId == sid);
 
-        ltCompanyname.Text = objbd.CompanyName;
-        ltEmailId.Text = objbd.emailId;
+        ltCompanyname.Text = signupRow.CompanyName;
+        ltEmailId.Text = signupRow.emailId;
         
-        ltFirstName.Text = objbd.FirstName;
-        ltLastName.Text = objbd.LastName;
-        ddlCountry.SelectedValue = objbd.sCountry.ToString();
+        ltFirstName.Text = signupRow.FirstName;
+        ltLastName.Text = signupRow.LastName;
+        ddlCountry.SelectedValue = signupRow.sCountry.ToString();
         ddlCountry_SelectedIndexChanged(null, null);
-        ddlState.SelectedValue = objbd.sState.ToString();
+        ddlState.SelectedValue = signupRow.sState.ToString();
         ddlState_SelectedIndexChanged(null, null);
-        ddlCity.SelectedValue = objbd.sCity.ToString();
+        ddlCity.SelectedValue = signupRow.sCity.ToString();
 
     }
     private void filldropdown()
@@ -121,16 +121,16 @@ public class SignupAdditionalInfo : System.Web.UI.Page, System.Web.SessionState.
 
     private void SaveRecord()
     {
-        tblNewSignup objbd = dcdc.tblNewSignups.SingleOrDefault(n => n.uCompId == sid);
+        tblNewSignup signupRow = dcdc.tblNewSignups.SingleOrDefault(n => n.uCompId == sid);
 
-        objbd.OfficeNumber = txtOfficeNo.Text;
-        objbd.BuildingNumber = txtBuildingNo.Text;
-        objbd.BuildingName = txtBuildingName.Text;
-        objbd.Area = txtArea.Text;
-        objbd.PinCode = Convert.ToDecimal(txtPinCode.Text);
-        objbd.SecurityQuestion = ddlSquestion.SelectedValue.ToString();
-        objbd.Answer = txtAnswer.Text;
-        objbd.BusinessType = ddlBusinessType.SelectedValue.ToString();
+        signupRow.OfficeNumber = txtOfficeNo.Text;
+        signupRow.BuildingNumber = txtBuildingNo.Text;
+        signupRow.BuildingName = txtBuildingName.Text;
+        signupRow.Area = txtArea.Text;
+        signupRow.PinCode = Convert.ToDecimal(txtPinCode.Text);
+        signupRow.SecurityQuestion = ddlSquestion.SelectedValue.ToString();
+        signupRow.Answer = txtAnswer.Text;
+        signupRow.BusinessType = ddlBusinessType.SelectedValue.ToString();
         ViewState["UserId"] = Guid.NewGuid();
         dcdc.SubmitChanges();
        
@@ -161,16 +161,16 @@ public class SignupAdditionalInfo : System.Web.UI.Page, System.Web.SessionState.
 
      private void SaveSignUpHistory()
     {
-        tblsignUpHistory tsu = new tblsignUpHistory();
-        tsu.RefSignUpId = Guid.NewGuid();
-        tsu.CompanyId = sid;
-        tsu.UserId = new Guid(ViewState["UserId"].ToString());
-        tsu.Action = "Update";
-        tsu.CurrentDate = DateTime.Now;
-        tsu.TSCount = 1;
+        tblsignUpHistory history = new tblsignUpHistory();
+        history.RefSignUpId = Guid.NewGuid();
+        history.CompanyId = sid;
+        history.UserId = new Guid(ViewState["UserId"].ToString());
+        history.Action = "Update";
+        history.CurrentDate = DateTime.Now;
+        history.TSCount = 1;
        
 
-        dcdc.tblsignUpHistories.InsertOnSubmit(tsu);
+        dcdc.tblsignUpHistories.InsertOnSubmit(history);
         dcdc.SubmitChanges();
 
     }
