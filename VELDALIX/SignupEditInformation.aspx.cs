@@ -109,7 +109,7 @@ public partial class SignupEditInformation : System.Web.UI.Page, IRequiresSessio
     }
      #endregion
     
-    #region ButtonEvеnts
+    #region ButtonEvents
      protected void btnAdd_Click(object sender, EventArgs e)
      {
          DbLayer.tblNewSignup signup = dcdc.tblNewSignups.SingleOrDefault(objbd => objbd.nId == nid);
@@ -145,14 +145,14 @@ public partial class SignupEditInformation : System.Web.UI.Page, IRequiresSessio
     }
      private void SaveSignUpHistory()
      {
-         DbLayer.tblsignUpHistory signup = new  DbLayer.tblsignUpHistory();
-         signup.RefSignUpId = System.Guid.NewGuid();
-         signup.CompanyId = new Guid(ViewState["uCompId"].ToString());
-         signup.UserId = new Guid(ViewState["UserId"].ToString());
-         signup.Action = "Update";
-         signup.CurrentDate = System.DateTime.Now;
-         signup.TSCount = 1;
-         dcdc.tblsignUpHistories.InsertOnSubmit(signup);
+         DbLayer.tblsignUpHistory history = new  DbLayer.tblsignUpHistory();
+         history.RefSignUpId = System.Guid.NewGuid();
+         history.CompanyId = new Guid(ViewState["uCompId"].ToString());
+         history.UserId = new Guid(ViewState["UserId"].ToString());
+         history.Action = "Update";
+         history.CurrentDate = System.DateTime.Now;
+         history.TSCount = 1;
+         dcdc.tblsignUpHistories.InsertOnSubmit(history);
          dcdc.SubmitChanges();
 
      }
