@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 
 public partial class Admin_ChangeUserCIN : System.Web.UI.Page
 {
-    clsDBOperation obj = new clsDBOperation();
+    clsDBOperation objMain = new clsDBOperation();
 
     #region "Properties"
     private Hashtable hstParameters;
@@ -48,7 +48,7 @@ public partial class Admin_ChangeUserCIN : System.Web.UI.Page
         hstTable.Add("Action", "GetcompanyDetails");
         hstTable.Add("Query", sCondition);
 
-        DataSet ds = obj.GetDataSet("spRegistrationOnline", CommandType.StoredProcedure, hstTable);
+        DataSet ds = objMain.GetDataSet("spRegistrationOnline", CommandType.StoredProcedure, hstTable);
 
         if (ds != null)
         {
@@ -76,7 +76,7 @@ public partial class Admin_ChangeUserCIN : System.Web.UI.Page
         hstParameters = new Hashtable();
         hstParameters.Clear();
         hstParameters.Add("uCompID", compId);
-        obj.FillDropDownList(ddlClientList, "spGETCLIENT", System.Data.CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
+        objMain.FillDropDownList(ddlClientList, "spGETCLIENT", System.Data.CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
         txtCIN.Text = "";
 
     }
@@ -87,7 +87,7 @@ public partial class Admin_ChangeUserCIN : System.Web.UI.Page
         if (ddlClientList.SelectedValue != "0")
         {
             DataTable dtCIN = new DataTable();
-            dtCIN = obj.GetDataTable("SELECT sCIN FROM tblClientMaster WHERE nClientId = '" + ddlClientList.SelectedValue.Replace("'", "''") + "'");
+            dtCIN = objMain.GetDataTable("SELECT sCIN FROM tblClientMaster WHERE nClientId = '" + ddlClientList.SelectedValue.Replace("'", "''") + "'");
             if (dtCIN.Rows.Count > 0)
             {
                 txtCIN.Text = dtCIN.Rows[0][0].ToString();
@@ -112,14 +112,14 @@ public partial class Admin_ChangeUserCIN : System.Web.UI.Page
         }
         string sNewCIN = txtNewCIN.Text.Trim().ToUpper().Replace("'", "''");
         DataTable dtCheck = new DataTable();
-        dtCheck = obj.GetDataTable("SELECT * FROM tblClientMaster WHERE sCIN ='" + sNewCIN + "' AND uCompId ='"+ uCompID +"' AND nStatus='1' ");
+        dtCheck = objMain.GetDataTable("SELECT * FROM tblClientMaster WHERE sCIN ='" + sNewCIN + "' AND uCompId ='"+ uCompID +"' AND nStatus='1' ");
         if (dtCheck.Rows.Count > 0)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('CIN ALREADY EXIST !!');", true); 
         }
         else
         {
-            intResult = obj.ExecuteNonQuery("UPDATE tblClientMaster SET sCIN ='" + sNewCIN + "' WHERE nClientId = '" + ddlClientList.SelectedValue.Replace("'", "''") + "'");
+            intResult = objMain.ExecuteNonQuery("UPDATE tblClientMaster SET sCIN ='" + sNewCIN + "' WHERE nClientId = '" + ddlClientList.SelectedValue.Replace("'", "''") + "'");
             if (intResult == 1)
             {
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('CIN Updated SUCCESSFULLY');", true);
