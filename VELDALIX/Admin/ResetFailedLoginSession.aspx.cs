@@ -129,17 +129,17 @@ public class Admin_ResetFailedLoginSession : System.Web.UI.Page, System.Web.Sess
     }
 
     protected void imgLogout_Click(object sender, System.Web.UI.ImageClickEventArgs e) {
-        DbLayer.tblFailedLoginCount obj;
+        DbLayer.tblFailedLoginCount failedLogin;
         long nIdVAL;
-        obj = new DbLayer.tblFailedLoginCount();
+        failedLogin = new DbLayer.tblFailedLoginCount();
         // CommandArgument must hold the row's nID as a number. Otherwise the conversion throws
         // before any delete.
         nIdVAL = System.Convert.ToInt64(((System.Web.UI.WebControls.ImageButton)(sender)).CommandArgument);
-        obj = System.Linq.Queryable.SingleOrDefault(this.DCDC.tblFailedLoginCounts, (w) => (w.nId == nIdVAL));
+        failedLogin = System.Linq.Queryable.SingleOrDefault(this.DCDC.tblFailedLoginCounts, (w) => (w.nId == nIdVAL));
         // If the row is already gone, for example removed by another admin, nothing is deleted and
         // the grid simply rebinds.
-        if ((obj != null)) {
-            this.DCDC.tblFailedLoginCounts.DeleteOnSubmit(obj);
+        if ((failedLogin != null)) {
+            this.DCDC.tblFailedLoginCounts.DeleteOnSubmit(failedLogin);
             this.DCDC.SubmitChanges();
         }
         this.BindGrid();
