@@ -28,24 +28,24 @@ public partial class Default3 : System.Web.UI.Page
     /// </summary>
     protected void bindcontr()
     {
-        CONTROLS_GALNELIOText dtp = (CONTROLS_GALNELIOText)Page.LoadControl("Controls/GALNELIOText.ascx");
+        CONTROLS_GALNELIOText textControl = (CONTROLS_GALNELIOText)Page.LoadControl("Controls/GALNELIOText.ascx");
         // The fixed ID keeps the control's naming the same across postbacks so its state can be
         // restored.
-        dtp.ID = "GALNELIO_P_111";
+        textControl.ID = "GALNELIO_P_111";
 
-        dtp.Text = "";
-        dtp.Type = GALNELIOValidationDataType.Integer;
-        dtp.Enabled = true;
-        dtp.ReadOnly = false;
-        dtp.Required = true;
+        textControl.Text = "";
+        textControl.Type = GALNELIOValidationDataType.Integer;
+        textControl.Enabled = true;
+        textControl.ReadOnly = false;
+        textControl.Required = true;
         // The callout setup applies only when Required is true, tying the field to the "save"
         // validation group.
-        if (dtp.Required == true)
+        if (textControl.Required == true)
         {
-            dtp.ValidationGroup = "save";
-            dtp.PopupPosition = AjaxControlToolkit.ValidatorCalloutPosition.TopRight;
+            textControl.ValidationGroup = "save";
+            textControl.PopupPosition = AjaxControlToolkit.ValidatorCalloutPosition.TopRight;
         }
-        tb.Controls.Add(dtp);
+        tb.Controls.Add(textControl);
     }
     #region Page_Methods
     protected void Page_Load(object sender, EventArgs e)
