@@ -38,8 +38,8 @@ public partial class Admin_DalsanexIMSMapping : System.Web.UI.Page
     {
         for (int i = 0; i < gridMapping.Rows.Count; i++)
         {
-            GridViewRow gv = gridMapping.Rows[i];
-            Label lblID = (Label)gv.FindControl("lblCompanyID");
+            GridViewRow row = gridMapping.Rows[i];
+            Label lblID = (Label)row.FindControl("lblCompanyID");
 
             DataSet ds = objMain.GetDataSet("select count(*) from tblexbaceimsmapped where  exbacecompanyid='" + lblID.Text.Replace("'", "''") + "'");
             if (Convert.ToInt32(ds.Tables[0].Rows[0][0]) > 0)
