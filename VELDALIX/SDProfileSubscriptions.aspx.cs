@@ -489,8 +489,8 @@ public partial class SDProfileSubscriptions : System.Web.UI.Page
             Session["toUpdateOrtoVerify"] = "Verify";
 
             String sEmailAddress = email.Text.Trim();
-            bool b = ims2sd.validateInputValues("Email", "", "", "", "", "", sEmailAddress, "", "", "");
-            if (!b)
+            bool isValidEmail = ims2sd.validateInputValues("Email", "", "", "", "", "", sEmailAddress, "", "", "");
+            if (!isValidEmail)
             {
                 ims2sd.showPopupMessage("Please provide a valid email id.", "");
             }
