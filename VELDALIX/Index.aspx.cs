@@ -29,9 +29,9 @@ public partial class Index : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
 
         if (Request.QueryString.Count != 0)
         {
-            String MyScriptName = Request.QueryString[0].ToUpper().Replace("/DEFAULT.ASPX","");
+            String sCompanyId = Request.QueryString[0].ToUpper().Replace("/DEFAULT.ASPX","");
 
-            if (MyScriptName.ToLower() != "_session_false".ToLower())
+            if (sCompanyId.ToLower() != "_session_false".ToLower())
                 {
                     Session["CompID"] = Request.QueryString[0].ToUpper().Replace("/DEFAULT.ASPX", "");
                 }
@@ -161,18 +161,18 @@ public partial class Index : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
                 string GetUserID = frmSignUp.getUserId(strCompanyId, strUserName);
                 try
                 {
-                    var lstprj = from tbl in DCDC.tblFailedLoginCounts where tbl.nUserid==GetUserID select tbl;
+                    var failedLogins = from tbl in DCDC.tblFailedLoginCounts where tbl.nUserid==GetUserID select tbl;
 
 
-                    if (lstprj.ToList().Count > 0)
+                    if (failedLogins.ToList().Count > 0)
                     {
-                        var Result = lstprj;
-                        var ResOut = lstprj;
+                        var Result = failedLogins;
+                        var activeLockouts = failedLogins;
 
-                        Result = lstprj.Where(CountFail => CountFail.FailedCount == 5);
+                        Result = failedLogins.Where(CountFail => CountFail.FailedCount == 5);
                         if (Result.ToList().Count > 0){
                         Result = Result.Where(CountFail => CountFail.Loginip == Request.UserHostAddress);
-                        ResOut = ResOut.Where(CountFail => CountFail.LogoutTillTime >= DateTime.Now);
+                        activeLockouts = activeLockouts.Where(CountFail => CountFail.LogoutTillTime >= DateTime.Now);
                         if (Result.ToList().Count > 0){
                         Result = Result.Where(CountFail => CountFail.LogoutTillTime <= DateTime.Now);
                         if (Result.ToList().Count > 0){
@@ -201,7 +201,7 @@ public partial class Index : System.Web.UI.Page, System.Web.UI.ICallbackEventHan
                         }
                         }
 
-                        if (ResOut.ToList().Count > 0)
+                        if (activeLockouts.ToList().Count > 0)
                         {
                             passValue = "Failed";
                             return;
