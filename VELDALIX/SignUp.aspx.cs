@@ -474,9 +474,9 @@ public partial class SignUp : System.Web.UI.Page
         hashSave.Add("NoOfReturn", "10");
         hashSave.Add("NoofSubUsers", "0");
         hashSave.Add("InsertUserId", Session["UserId"].ToString());
-        clsDBOperation obj = new clsDBOperation();
+        clsDBOperation dbOperation = new clsDBOperation();
        
-        obj.GetDataSet("spRegistrationOnline", CommandType.StoredProcedure, hashSave);
+        dbOperation.GetDataSet("spRegistrationOnline", CommandType.StoredProcedure, hashSave);
     }
 
     protected void ddlCountry_SelectedIndexChanged(object sender, EventArgs e)
@@ -811,9 +811,9 @@ public partial class SignUp : System.Web.UI.Page
        
         try
         {
-            System.Guid guidTempDir = System.Guid.NewGuid();
-            Session["VerificationId"] = guidTempDir;
-            string sURL = url + "EmailConfirmation1415.aspx?UID=" + guidTempDir + "&EmailID=" + txtEmail.Text.Trim() + "";
+            System.Guid verificationId = System.Guid.NewGuid();
+            Session["VerificationId"] = verificationId;
+            string sURL = url + "EmailConfirmation1415.aspx?UID=" + verificationId + "&EmailID=" + txtEmail.Text.Trim() + "";
             string sBody = string.Format("<a href=\"{0}\">click here To verify Your Email ID</a>", sURL);
             NLP.SendEmail("no-reply@vendor.example", txtEmail.Text, "Verification Email ID", sBody);
             ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "Confirm1();", true);
@@ -835,8 +835,8 @@ public partial class SignUp : System.Web.UI.Page
     protected void btnResendlink_Click(object sender, EventArgs e)
     {
         ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "Confirm1();", true);
-        System.Guid guidTempDir = new Guid(Session["VerificationId"].ToString());
-        string sURL = url + "EmailConfirmation1415.aspx?UID=" + guidTempDir + "&EmailID=" + txtEmail.Text.Trim() + "";
+        System.Guid verificationId = new Guid(Session["VerificationId"].ToString());
+        string sURL = url + "EmailConfirmation1415.aspx?UID=" + verificationId + "&EmailID=" + txtEmail.Text.Trim() + "";
         string sBody = string.Format("<a href=\"{0}\">click here To verify Your Email ID</a>", sURL);
         NLP.SendEmail("no-reply@vendor.example", txtEmail.Text, "Verification Email ID", sBody);
     }
@@ -887,16 +887,16 @@ public partial class SignUp : System.Web.UI.Page
 
 
         DataTable dstemail = new DataTable();
-        clsDBOperation obj = new clsDBOperation();
+        clsDBOperation dbOperation = new clsDBOperation();
         if (Session["VerificationId"] != null && Session["VerificationId"] != "")
         {
-            System.Guid guidTempDir = new Guid(Session["VerificationId"].ToString());
-            dstemail = obj.GetDataTable("select uid from tblemailverify where  uid='" + guidTempDir + "'");
+            System.Guid verificationId = new Guid(Session["VerificationId"].ToString());
+            dstemail = dbOperation.GetDataTable("select uid from tblemailverify where  uid='" + verificationId + "'");
             if (dstemail.Rows.Count > 0)
             {
-                if (guidTempDir.ToString() == dstemail.Rows[0][0].ToString())
+                if (verificationId.ToString() == dstemail.Rows[0][0].ToString())
                 {
-                    obj.GetDataTable("update  tblemailverify set validate=1 where  uid='" + guidTempDir + "'");
+                    dbOperation.GetDataTable("update  tblemailverify set validate=1 where  uid='" + verificationId + "'");
 
                     int oneCount = 1;
                     if (oneCount == 1)
