@@ -290,17 +290,17 @@ public partial class SDVerifyOTP : System.Web.UI.Page
                                 Session["pin_code"].ToString());
                             break;
                         case "MobileNo":
-                            clsIMS2SD.submitAPIResult updateMobileOrEmailResult = new clsIMS2SD.submitAPIResult(0, "");
-                            updateMobileOrEmailResult = ims2sd.updateMobileNoEmailAPI(action, Session["MobileNoAlreadyMentioned"].ToString(), sMessage, sMobileNo);
+                            clsIMS2SD.submitAPIResult updateMobileResult = new clsIMS2SD.submitAPIResult(0, "");
+                            updateMobileResult = ims2sd.updateMobileNoEmailAPI(action, Session["MobileNoAlreadyMentioned"].ToString(), sMessage, sMobileNo);
 
-                            int statusCode = updateMobileOrEmailResult.StatusCode;
-                            string message = updateMobileOrEmailResult.Message;
+                            int mobileStatusCode = updateMobileResult.StatusCode;
+                            string mobileMessage = updateMobileResult.Message;
 
-                            if (!string.IsNullOrEmpty(message) && statusCode == 1)
+                            if (!string.IsNullOrEmpty(mobileMessage) && mobileStatusCode == 1)
                             {
                                 // The update reply is read as JSON, and data.mobile_no_verified
                                 // must be a boolean; the cast throws if it is missing or null.
-                                JObject jsonResponse = JObject.Parse(message);
+                                JObject jsonResponse = JObject.Parse(mobileMessage);
                                 bool bmobile_no_verified = (bool)jsonResponse["data"]["mobile_no_verified"];
                                 string sMsg = string.Empty;
 
@@ -326,15 +326,15 @@ public partial class SDVerifyOTP : System.Web.UI.Page
 
                             break;
                         case "Email":
-                            clsIMS2SD.submitAPIResult updateMobileOrEmailResult1 = new clsIMS2SD.submitAPIResult(0, "");
-                            updateMobileOrEmailResult1 = ims2sd.updateMobileNoEmailAPI(action, Session["EmailAlreadyMentioned"].ToString(), sMessage, sMobileNo);
+                            clsIMS2SD.submitAPIResult updateEmailResult = new clsIMS2SD.submitAPIResult(0, "");
+                            updateEmailResult = ims2sd.updateMobileNoEmailAPI(action, Session["EmailAlreadyMentioned"].ToString(), sMessage, sMobileNo);
 
-                            int statusCode1 = updateMobileOrEmailResult1.StatusCode;
-                            string message1 = updateMobileOrEmailResult1.Message;
+                            int emailStatusCode = updateEmailResult.StatusCode;
+                            string emailMessage = updateEmailResult.Message;
 
-                            if (!string.IsNullOrEmpty(message1) && statusCode1 == 1)
+                            if (!string.IsNullOrEmpty(emailMessage) && emailStatusCode == 1)
                             {
-                                JObject jsonResponse = JObject.Parse(message1);
+                                JObject jsonResponse = JObject.Parse(emailMessage);
                                 // data.email_verified must be present as a boolean, or the cast
                                 // throws.
                                 bool bEmail_verified = (bool)jsonResponse["data"]["email_verified"];
