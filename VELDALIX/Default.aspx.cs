@@ -53,7 +53,7 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
     }
     private void createsession(string companyID, string loginID, string password)
     {
-        string finYear = null, userid, strCompID, strTaxonomy = "", strClient = "", result;
+        string finYear = null, userid, strCompID, strTaxonomy = "", strClient = "", loginHistoryId;
         clsDBOperation objMain = new clsDBOperation();
         userid = frmSignUp.getUserId(companyID,loginID );
         strCompID = frmSignUp.getCompanyId(companyID);
@@ -63,7 +63,7 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
             clsGeneralInfo objGenInfo = new clsGeneralInfo();
         LastInformation.GenerateDefaultSession(Convert.ToInt32(userid), ref finYear, ref strConslidated, ref strClient, ref strTaxonomy);
         objGenInfo.GenerateLicenseSession(strCompID, finYear);
-        result = objLH.setLogin(userid, Request.UserHostAddress);
+        loginHistoryId = objLH.setLogin(userid, Request.UserHostAddress);
             
         Session["CompID"] = strCompID;
         Session["UserID"] = userid;
@@ -76,7 +76,7 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
         {
             Session["ClientId"] = strClient;
         }
-        Session["LoginHistoryId"] = result;
+        Session["LoginHistoryId"] = loginHistoryId;
     }
     private void FillForm()
     {
@@ -110,17 +110,17 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
     
     public void RaiseCallbackEvent(string eventArgument)
     {
-        string[] par = eventArgument.Split('├');
-        if (par.Length != 4)
+        string[] arguments = eventArgument.Split('├');
+        if (arguments.Length != 4)
         {
             passValue = "Invalid Arguments";
             return;
         }
         
-        string comid = par[1];
-        string username = par[2];
-        string password = clsAdminUsers.PasswordEncrypt(par[3]);
-        if ((par[0].ToLower() == "login") || (par[0].ToLower() == "already"))
+        string comid = arguments[1];
+        string username = arguments[2];
+        string password = clsAdminUsers.PasswordEncrypt(arguments[3]);
+        if ((arguments[0].ToLower() == "login") || (arguments[0].ToLower() == "already"))
         {
             var GetUserID = frmSignUp.getUserId(comid, username);
             IQueryable<DbLayer.tblFailedLoginCount> CountFailed = (from tbl in DCDC.tblFailedLoginCounts
@@ -130,11 +130,11 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
             if (CountFailed.Count() > 0)
             {
                 var failed = CountFailed.Where(CountFail => CountFail.FailedCount == 5);
-                var failed1 = CountFailed;
+                var activeLockouts = CountFailed;
                 if (failed.Count() > 0)
                 {
                     failed = failed.Where(CountFail => CountFail.Loginip == Request.UserHostAddress);
-                    failed1 = failed1.Where(CountFail => CountFail.LogoutTillTime >= DateTime.Now);
+                    activeLockouts = activeLockouts.Where(CountFail => CountFail.LogoutTillTime >= DateTime.Now);
                     if (failed.Count() > 0)
                     {
                         failed = failed.Where(CountFail => CountFail.LogoutTillTime <= DateTime.Now);
@@ -161,7 +161,7 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
                         }
                     }
 
-                    if (failed1.Count() > 0)
+                    if (activeLockouts.Count() > 0)
                     {
                         passValue = "Failed";
                         return;
@@ -170,7 +170,7 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
             }
         }
 
-        if ((par[0].ToLower() == "login"))
+        if ((arguments[0].ToLower() == "login"))
         {
             var UserID = frmSignUp.getUserId(comid, username);
             if (frmSignUp.CheckValidUserforLogin(comid, username, password))
@@ -260,7 +260,7 @@ public partial class _Default : System.Web.UI.Page,System.Web.UI.ICallbackEventH
             }
         }
 
-        else if ((par[0].ToLower() == "already"))
+        else if ((arguments[0].ToLower() == "already"))
         {
             if (!frmSignUp.CheckValidUserforLogin(comid, username, password))
             {
