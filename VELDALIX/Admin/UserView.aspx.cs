@@ -100,31 +100,31 @@ public partial class Admin_UserView : System.Web.UI.Page
         if (sXml.Length > 0)
         {
             string sItem = sXml.Substring(0, sXml.Length - 1);
-            string[] SAstringInfo = sItem.Split('@');
-            objAdminUser.InsertAdminMenuRightsForUser(sId, SAstringInfo);
+            string[] menuIds = sItem.Split('@');
+            objAdminUser.InsertAdminMenuRightsForUser(sId, menuIds);
         }
         Response.Redirect("UserMaster.aspx?Action=" + sActionType + "");
     }
 
-    private string getChileCheck(TreeNode TN, string sMainID)
+    private string getChileCheck(TreeNode node, string sMainID)
     {
         string sXml=sMainID;
-        for (int j = 0; j < TN.ChildNodes.Count; j++)
+        for (int j = 0; j < node.ChildNodes.Count; j++)
         {
-            if (TN.ChildNodes[j].Checked)
+            if (node.ChildNodes[j].Checked)
             {
-               if (TN.ChildNodes[j].ChildNodes.Count > 0)
+               if (node.ChildNodes[j].ChildNodes.Count > 0)
                {
-                   sXml = getChileCheck(TN.ChildNodes[j],  sXml);
+                   sXml = getChileCheck(node.ChildNodes[j],  sXml);
                }
                else
                {
-                   sXml = sXml + TN.ChildNodes[j].Value + "@";
+                   sXml = sXml + node.ChildNodes[j].Value + "@";
                }
             }
             else
             {
-                sXml = getChileCheck(TN.ChildNodes[j], sXml);
+                sXml = getChileCheck(node.ChildNodes[j], sXml);
             }
         }
         return sXml;
@@ -228,8 +228,8 @@ public partial class Admin_UserView : System.Web.UI.Page
         {
             hst.Add("Action", "InsertUser");
         }
-        DataSet dt = objMain.GetDataSet("spAdminLogin", CommandType.StoredProcedure, hst);
-        return dt.Tables[0].Rows[0]["UserId"].ToString();
+        DataSet ds = objMain.GetDataSet("spAdminLogin", CommandType.StoredProcedure, hst);
+        return ds.Tables[0].Rows[0]["UserId"].ToString();
     }
 
     protected void BindAdminTree(DataTable dt)
@@ -239,34 +239,34 @@ public partial class Admin_UserView : System.Web.UI.Page
         {
             if (dt.Rows[iCount]["nParentId"].ToString() == "0")
             {
-                TreeNode TN = new TreeNode();              
-                TN.SelectAction = TreeNodeSelectAction.None;
-                TN.Text = dt.Rows[iCount]["sMenuName"].ToString();
-                TN.Value = dt.Rows[iCount]["nMenuId"].ToString();
-                TN.Checked =Convert.ToBoolean(dt.Rows[iCount]["IsChecked"].ToString());
-                TN.ExpandAll();
-                TreeView1.Nodes.Add(getAdminChildMenu(TN, dt, dt.Rows[iCount]["nMenuId"].ToString()));
+                TreeNode node = new TreeNode();              
+                node.SelectAction = TreeNodeSelectAction.None;
+                node.Text = dt.Rows[iCount]["sMenuName"].ToString();
+                node.Value = dt.Rows[iCount]["nMenuId"].ToString();
+                node.Checked =Convert.ToBoolean(dt.Rows[iCount]["IsChecked"].ToString());
+                node.ExpandAll();
+                TreeView1.Nodes.Add(getAdminChildMenu(node, dt, dt.Rows[iCount]["nMenuId"].ToString()));
             }
         }
     }
 
-    private TreeNode getAdminChildMenu(TreeNode m, DataTable dt, string menuId)
+    private TreeNode getAdminChildMenu(TreeNode parentNode, DataTable dt, string menuId)
     {
         for (int j = 0; j < dt.Rows.Count; j++)
         {
             if (dt.Rows[j]["nParentId"].ToString() == menuId)
             {
-                m.NavigateUrl = "";
-                TreeNode TN = new TreeNode();
-                TN.SelectAction = TreeNodeSelectAction.None;
-                TN.Value = dt.Rows[j]["nMenuId"].ToString();
-                TN.Text = dt.Rows[j]["sMenuName"].ToString();
-                TN.Checked = Convert.ToBoolean(dt.Rows[j]["IsChecked"].ToString());
-                TN.ExpandAll();
-                m.ChildNodes.Add(getAdminChildMenu(TN, dt, dt.Rows[j]["nMenuId"].ToString()));
+                parentNode.NavigateUrl = "";
+                TreeNode node = new TreeNode();
+                node.SelectAction = TreeNodeSelectAction.None;
+                node.Value = dt.Rows[j]["nMenuId"].ToString();
+                node.Text = dt.Rows[j]["sMenuName"].ToString();
+                node.Checked = Convert.ToBoolean(dt.Rows[j]["IsChecked"].ToString());
+                node.ExpandAll();
+                parentNode.ChildNodes.Add(getAdminChildMenu(node, dt, dt.Rows[j]["nMenuId"].ToString()));
             }         
         }
-        return m;
+        return parentNode;
     }
 
     protected void btnReset_Click(object sender, EventArgs e)
