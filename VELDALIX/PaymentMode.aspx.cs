@@ -9,12 +9,12 @@ public class PaymentMode : System.Web.UI.Page, System.Web.SessionState.IRequires
     protected System.Web.UI.WebControls.Label PlanName;
     protected System.Web.Profile.DefaultProfile Profile {
         get {
-            return (System.Web.Profile.DefaultProfile)(object)this.Context.Profile;
+            return (System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     protected ASP.global_asax ApplicationInstance {
         get {
-            return (ASP.global_asax)(object)this.Context.ApplicationInstance;
+            return (ASP.global_asax)this.Context.ApplicationInstance;
         }
     }
     protected void Page_PreInit(object sender, System.EventArgs e) {
