@@ -290,70 +290,70 @@ public partial class Forms_frmexbaceAOC4 : System.Web.UI.Page
 
     private void AddDemonetisationParameters(Hashtable hst)
     {
-        decimal num1 = 0;
-        decimal num2 = 0;
-        decimal num3 = 0;
-        decimal num4 = 0;
-        decimal num5 = 0;
-        decimal num6 = 0;
-        decimal num7 = 0;
-        decimal num8 = 0;
-        decimal num9 = 0;
-        decimal num10 = 0;
-        decimal num11 = 0;
-        decimal num12 = 2;
-        decimal num13 = 0;
-        decimal num14 = 0;
-        decimal num15 = 0;
+        decimal sbnOpening = 0;
+        decimal sbnReceipts = 0;
+        decimal sbnPayments = 0;
+        decimal sbnDeposited = 0;
+        decimal sbnClosing = 0;
+        decimal otherOpening = 0;
+        decimal otherReceipts = 0;
+        decimal otherPayments = 0;
+        decimal otherDeposited = 0;
+        decimal otherClosing = 0;
+        decimal totalOpening = 0;
+        decimal totalReceipts = 2;
+        decimal totalPayments = 0;
+        decimal totalDeposited = 0;
+        decimal totalClosing = 0;
 
         // Prefixing "0" lets an empty box parse as zero, so "" becomes "0" and "250" becomes
         // "0250", which is 250. Text that still is not a number makes Convert.ToDecimal throw, and
         // nothing is saved.
-        num1 = Convert.ToDecimal("0" + txtSBN1.Text);
-        num2 = Convert.ToDecimal("0" + txtSBN2.Text);
-        num3 = Convert.ToDecimal("0" + txtSBN3.Text);
-        num4 = Convert.ToDecimal("0" + txtSBN4.Text);
+        sbnOpening = Convert.ToDecimal("0" + txtSBN1.Text);
+        sbnReceipts = Convert.ToDecimal("0" + txtSBN2.Text);
+        sbnPayments = Convert.ToDecimal("0" + txtSBN3.Text);
+        sbnDeposited = Convert.ToDecimal("0" + txtSBN4.Text);
 
         // Closing cash in hand for the first row is opening balance plus permitted receipts, less
         // permitted payments, less amount deposited. For example 5000 + 1000 - 500 - 2000 gives
         // 3500. The value typed into txtSumSBN is not read here; it is always recomputed from the
         // four inputs.
-        num5 = num1 + num2 - num3 - num4;
+        sbnClosing = sbnOpening + sbnReceipts - sbnPayments - sbnDeposited;
 
-        num6 = Convert.ToDecimal("0" + txtODN1.Text);
-        num7 = Convert.ToDecimal("0" + txtODN2.Text);
-        num8 = Convert.ToDecimal("0" + txtODN3.Text);
-        num9 = Convert.ToDecimal("0" + txtODN4.Text);
+        otherOpening = Convert.ToDecimal("0" + txtODN1.Text);
+        otherReceipts = Convert.ToDecimal("0" + txtODN2.Text);
+        otherPayments = Convert.ToDecimal("0" + txtODN3.Text);
+        otherDeposited = Convert.ToDecimal("0" + txtODN4.Text);
 
         // Same formula for the second row: opening plus receipts, less payments, less deposits.
-        num10 = num6 + num7 - num8 - num9;
+        otherClosing = otherOpening + otherReceipts - otherPayments - otherDeposited;
 
         // Each total column is the sum of the matching entries from the two rows, so the totals
         // always agree with what was entered rather than with the total boxes on the page.
-        num11 = num1 + num6;
-        num12 = num2 + num7;
-        num13 = num3 + num8;
-        num14 = num4 + num9;
+        totalOpening = sbnOpening + otherOpening;
+        totalReceipts = sbnReceipts + otherReceipts;
+        totalPayments = sbnPayments + otherPayments;
+        totalDeposited = sbnDeposited + otherDeposited;
 
         // The grand closing figure equals both row closings added together. It also equals the
         // total opening plus total receipts, less total payments, less total deposits.
-        num15 = num5 + num10;
+        totalClosing = sbnClosing + otherClosing;
 
-        hst.Add("CLOSING_CIH_08_S", num1);
-        hst.Add("PERMITTED_RECP_S", num2);
-        hst.Add("PERMITTED_PAYM_S", num3);
-        hst.Add("AMOUNT_DEPOSIT_S", num4);
-        hst.Add("CLOSING_CIH_30_S", num5);
-        hst.Add("CLOSING_CIH_08_O", num6);
-        hst.Add("PERMITTED_RECP_O", num7);
-        hst.Add("PERMITTED_PAYM_O", num8);
-        hst.Add("AMOUNT_DEPOSIT_O", num9);
-        hst.Add("CLOSING_CIH_30_O", num10);
-        hst.Add("CLOSING_CIH_08_T", num11);
-        hst.Add("PERMITTED_RECP_T", num12);
-        hst.Add("PERMITTED_PAYM_T", num13);
-        hst.Add("AMOUNT_DEPOSIT_T", num14);
-        hst.Add("CLOSING_CIH_30_T", num15);
+        hst.Add("CLOSING_CIH_08_S", sbnOpening);
+        hst.Add("PERMITTED_RECP_S", sbnReceipts);
+        hst.Add("PERMITTED_PAYM_S", sbnPayments);
+        hst.Add("AMOUNT_DEPOSIT_S", sbnDeposited);
+        hst.Add("CLOSING_CIH_30_S", sbnClosing);
+        hst.Add("CLOSING_CIH_08_O", otherOpening);
+        hst.Add("PERMITTED_RECP_O", otherReceipts);
+        hst.Add("PERMITTED_PAYM_O", otherPayments);
+        hst.Add("AMOUNT_DEPOSIT_O", otherDeposited);
+        hst.Add("CLOSING_CIH_30_O", otherClosing);
+        hst.Add("CLOSING_CIH_08_T", totalOpening);
+        hst.Add("PERMITTED_RECP_T", totalReceipts);
+        hst.Add("PERMITTED_PAYM_T", totalPayments);
+        hst.Add("AMOUNT_DEPOSIT_T", totalDeposited);
+        hst.Add("CLOSING_CIH_30_T", totalClosing);
 
         // The stored value is 1 for Yes and 0 for No. When neither option is checked, the key is
         // still added with a null value, so the procedure always receives the parameter.
