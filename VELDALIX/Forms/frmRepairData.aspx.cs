@@ -115,7 +115,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
     public void ProcessCurrentYearRepair()
     {
-        string nClientName = "";
+        string sClientId = "";
 
         clsDBOperation objMain = new clsDBOperation();
 
@@ -127,7 +127,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
         String nformtype = Session["Taxonomy"].ToString();
         String IsConsolidated = Session["IsConsolidated"].ToString();
 
-        nClientName = Session["ClientId"].ToString();
+        sClientId = Session["ClientId"].ToString();
         nClientId = SqlNumber(Session["ClientID"].ToString());
         nIsconsolidate = Session["IsConsolidated"].ToString();
 
@@ -367,7 +367,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
 
     public void ProcessPreviousYearRepair()
     {
-        string nClientName = "";
+        string sClientId = "";
 
         clsDBOperation objMain = new clsDBOperation();
 
@@ -379,7 +379,7 @@ public partial class Forms_frmRepairData : System.Web.UI.Page
         String nformtype = Session["Taxonomy"].ToString();
         String IsConsolidated = Session["IsConsolidated"].ToString();
 
-        nClientName = Session["ClientId"].ToString();
+        sClientId = Session["ClientId"].ToString();
         nClientId = SqlNumber(Session["ClientID"].ToString());
         nIsconsolidate = SqlText(Session["IsConsolidated"].ToString());
 
