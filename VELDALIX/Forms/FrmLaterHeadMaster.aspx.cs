@@ -14,23 +14,23 @@ using System.Collections.Generic;
 public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
 {
     /// <summary>
-    /// flag, currentPage and pageCount below are kept in view state, so each page in each browser
+    /// fromNameStep, currentPage and pageCount below are kept in view state, so each page in each browser
     /// has its own. Back-button navigation and paging read these values on later postbacks.
     /// </summary>
     clsDBOperation objMain = new clsDBOperation();
     ClsLaterHeadMaster laterhead = new ClsLaterHeadMaster();
     string Tagname = "";
     string Tagvalue = "";
-    string txttop11 = "";
-    string txttop12 = "";
-    string txttop13 = "";
-    string txtmid11 = "";
-    string txtmid12 = "";
-    string txtmid13 = "";
-    string txtbot11 = "";
-    string txtbot12 = "";
-    string txtbot13 = "";
-    System.Data.DataTable dsReport = new System.Data.DataTable();
+    string top1Line = "";
+    string top2Line = "";
+    string top3Line = "";
+    string mid1Line = "";
+    string mid2Line = "";
+    string mid3Line = "";
+    string bot1Line = "";
+    string bot2Line = "";
+    string bot3Line = "";
+    System.Data.DataTable dtReport = new System.Data.DataTable();
     PagedDataSource pds = new PagedDataSource();
     private XmlTextWriter writer;
     /// <summary>
@@ -38,7 +38,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
     /// the name step rather than to the list. It is set back to 0 when the page first loads, when
     /// the name step is left, and when a template is opened for editing.
     /// </summary>
-    Int32 flag
+    Int32 fromNameStep
     {
         get { return ViewState["flag"] == null ? 0 : (Int32)ViewState["flag"]; }
         set { ViewState["flag"] = value; }
@@ -86,8 +86,8 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
         // their items and selections through view state.
         if (!IsPostBack)
         {
-            // Clears the flag so a new visit does not start in the name step.
-            flag = 0;
+            // Clears fromNameStep so a new visit does not start in the name step.
+            fromNameStep = 0;
             FillFontName();
             FillInsertField();
             // These defaults select by index, so they depend on the item order of each list.
@@ -100,7 +100,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
             FillTempalemaster();
             FillGrid();
         }
-        // dsReport is a new, empty table on every request, so its columns have to be added again
+        // dtReport is a new, empty table on every request, so its columns have to be added again
         // each time before FillDataForReport adds a row.
         createDataTableForReport();
     }
@@ -241,31 +241,31 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
         objMain.FillDropDownList(ddltemplatename, "spLaterHeadMaster", CommandType.StoredProcedure, htTemplate, "TemplateName", "TemplateID");
     }
     /// <summary>
-    /// Column order here must match the value order in the dsReport.Rows.Add call in
+    /// Column order here must match the value order in the dtReport.Rows.Add call in
     /// FillDataForReport. The nine text columns come first, then the nine style columns, each in
     /// top, mid, bot order.
     /// </summary>
     private void createDataTableForReport()
     {
-        dsReport.Columns.Add("Txttop1");
-        dsReport.Columns.Add("Txttop2");
-        dsReport.Columns.Add("Txttop3");
-        dsReport.Columns.Add("txtmid1");
-        dsReport.Columns.Add("txtmid2");
-        dsReport.Columns.Add("txtmid3");
-        dsReport.Columns.Add("Txtbot1");
-        dsReport.Columns.Add("Txtbot2");
-        dsReport.Columns.Add("Txtbot3");
+        dtReport.Columns.Add("Txttop1");
+        dtReport.Columns.Add("Txttop2");
+        dtReport.Columns.Add("Txttop3");
+        dtReport.Columns.Add("txtmid1");
+        dtReport.Columns.Add("txtmid2");
+        dtReport.Columns.Add("txtmid3");
+        dtReport.Columns.Add("Txtbot1");
+        dtReport.Columns.Add("Txtbot2");
+        dtReport.Columns.Add("Txtbot3");
 
-        dsReport.Columns.Add("txttop1style");
-        dsReport.Columns.Add("txttop2style");
-        dsReport.Columns.Add("txttop3style");
-        dsReport.Columns.Add("txtmid1style");
-        dsReport.Columns.Add("txtmid2style");
-        dsReport.Columns.Add("txtmid3style");
-        dsReport.Columns.Add("txtbot1style");
-        dsReport.Columns.Add("txtbot2style");
-        dsReport.Columns.Add("txtbot3style");
+        dtReport.Columns.Add("txttop1style");
+        dtReport.Columns.Add("txttop2style");
+        dtReport.Columns.Add("txttop3style");
+        dtReport.Columns.Add("txtmid1style");
+        dtReport.Columns.Add("txtmid2style");
+        dtReport.Columns.Add("txtmid3style");
+        dtReport.Columns.Add("txtbot1style");
+        dtReport.Columns.Add("txtbot2style");
+        dtReport.Columns.Add("txtbot3style");
 
     }
     /// <summary>
@@ -866,7 +866,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
             // An empty line leaves its field at "", which goes into the report row as is.
             if (dsGetData.Tables[0].Rows[0]["txttop1"].ToString() != "")
             {
-                txttop11 = dsGetData.Tables[0].Rows[0]["txttop1"].ToString();
+                top1Line = dsGetData.Tables[0].Rows[0]["txttop1"].ToString();
                 //Match tag for top1
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txttop1"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
@@ -879,7 +879,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
                     // Replace swaps every copy of the tag, so a tag used twice is filled by its
                     // first match. The second lookup then finds nothing left to replace. A tag
                     // with no value becomes an empty string.
-                    txttop11 = txttop11.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    top1Line = top1Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
@@ -887,13 +887,13 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
             }
             if (dsGetData.Tables[0].Rows[0]["txttop2"].ToString() != "")
             {
-                txttop12 = dsGetData.Tables[0].Rows[0]["txttop2"].ToString();
+                top2Line = dsGetData.Tables[0].Rows[0]["txttop2"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txttop2"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txttop12 = txttop12.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    top2Line = top2Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
@@ -901,13 +901,13 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
             }
             if (dsGetData.Tables[0].Rows[0]["txttop3"].ToString() != "")
             {
-                txttop13 = dsGetData.Tables[0].Rows[0]["txttop3"].ToString();
+                top3Line = dsGetData.Tables[0].Rows[0]["txttop3"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txttop3"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txttop13 = txttop13.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    top3Line = top3Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
@@ -915,87 +915,87 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
             }
             if (dsGetData.Tables[0].Rows[0]["txtmid1"].ToString() != "")
             {
-                txtmid11 = dsGetData.Tables[0].Rows[0]["txtmid1"].ToString();
+                mid1Line = dsGetData.Tables[0].Rows[0]["txtmid1"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txtmid1"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txtmid11 = txtmid11.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    mid1Line = mid1Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
             }
             if (dsGetData.Tables[0].Rows[0]["txtmid2"].ToString() != "")
             {
-                txtmid12 = dsGetData.Tables[0].Rows[0]["txtmid2"].ToString();
+                mid2Line = dsGetData.Tables[0].Rows[0]["txtmid2"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txtmid2"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txtmid12 = txtmid12.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    mid2Line = mid2Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
             }
             if (dsGetData.Tables[0].Rows[0]["txtmid3"].ToString() != "")
             {
-                txtmid13 = dsGetData.Tables[0].Rows[0]["txtmid3"].ToString();
+                mid3Line = dsGetData.Tables[0].Rows[0]["txtmid3"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txtmid3"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txtmid13 = txtmid13.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    mid3Line = mid3Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
             }
             if (dsGetData.Tables[0].Rows[0]["txtbot1"].ToString() != "")
             {
-                txtbot11 = dsGetData.Tables[0].Rows[0]["txtbot1"].ToString();
+                bot1Line = dsGetData.Tables[0].Rows[0]["txtbot1"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txtbot1"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txtbot11 = txtbot11.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    bot1Line = bot1Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
             }
             if (dsGetData.Tables[0].Rows[0]["txtbot2"].ToString() != "")
             {
-                txtbot12 = dsGetData.Tables[0].Rows[0]["txtbot2"].ToString();
+                bot2Line = dsGetData.Tables[0].Rows[0]["txtbot2"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txtbot2"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txtbot12 = txtbot12.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    bot2Line = bot2Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
             }
             if (dsGetData.Tables[0].Rows[0]["txtbot3"].ToString() != "")
             {
-                txtbot13 = dsGetData.Tables[0].Rows[0]["txtbot3"].ToString();
+                bot3Line = dsGetData.Tables[0].Rows[0]["txtbot3"].ToString();
                 MatchCollection matchTag = Regex.Matches(dsGetData.Tables[0].Rows[0]["txtbot3"].ToString(), "<!(.*?)!>");
                 //replace tag with tagvalue
                 for (int i = 0; i < matchTag.Count; i++)
                 {
                     Tagvalue = FindFieldValue(matchTag[i].Groups[1].Value);
-                    txtbot13 = txtbot13.Replace(matchTag[i].Groups[0].Value, Tagvalue);
+                    bot3Line = bot3Line.Replace(matchTag[i].Groups[0].Value, Tagvalue);
                 }
                 //clear tagvalue
                 Tagvalue = "";
             }
 
             // Values must be in the same order as the columns added in createDataTableForReport.
-            dsReport.Rows.Add(txttop11, txttop12, txttop13, txtmid11, txtmid12, txtmid13, txtbot11, txtbot12, txtbot13, dsGetData.Tables[0].Rows[0]["txttop1style"], dsGetData.Tables[0].Rows[0]["txttop2style"], dsGetData.Tables[0].Rows[0]["txttop3style"], dsGetData.Tables[0].Rows[0]["txtmid1style"], dsGetData.Tables[0].Rows[0]["txtmid2style"], dsGetData.Tables[0].Rows[0]["txtmid3style"], dsGetData.Tables[0].Rows[0]["txtbot1style"], dsGetData.Tables[0].Rows[0]["txtbot2style"], dsGetData.Tables[0].Rows[0]["txtbot3style"]);
+            dtReport.Rows.Add(top1Line, top2Line, top3Line, mid1Line, mid2Line, mid3Line, bot1Line, bot2Line, bot3Line, dsGetData.Tables[0].Rows[0]["txttop1style"], dsGetData.Tables[0].Rows[0]["txttop2style"], dsGetData.Tables[0].Rows[0]["txttop3style"], dsGetData.Tables[0].Rows[0]["txtmid1style"], dsGetData.Tables[0].Rows[0]["txtmid2style"], dsGetData.Tables[0].Rows[0]["txtmid3style"], dsGetData.Tables[0].Rows[0]["txtbot1style"], dsGetData.Tables[0].Rows[0]["txtbot2style"], dsGetData.Tables[0].Rows[0]["txtbot3style"]);
         }
-        return dsReport;
+        return dtReport;
     }
     /// <summary>
     /// Looks up one tag's value for the current company and client. It returns "" when the
@@ -1056,7 +1056,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
             lblTemplatename.Visible = true;
             lblTemplatename.Text = txtTemplateName.Text;
             // Tells btnBack_Click that the editor was reached from the name step.
-            flag = 1;
+            fromNameStep = 1;
             trMessage.Visible = false;
             ltMessage.Text = "";
             btnAdd.Text = "Save";
@@ -1172,7 +1172,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
         DivAddtemplate.Visible = false;
         Divtemplatemain.Visible = true;
         btnAdd.Text = "Update";
-        flag = 0;
+        fromNameStep = 0;
         ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "javascript", "javascript:setfocus1();", true);
 
     }
@@ -1183,16 +1183,16 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
         divTemplatename.Visible = false;
         DivAddtemplate.Visible = true;
         Divtemplatemain.Visible = false;
-        flag = 0;
+        fromNameStep = 0;
     }
     /// <summary>
-    /// With flag set, Back returns to the name step and keeps the typed lines. Otherwise it returns
+    /// With fromNameStep set, Back returns to the name step and keeps the typed lines. Otherwise it returns
     /// to the list and clears the editor.
     /// </summary>
     protected void btnBack_Click(object sender, EventArgs e)
     {
         btnAdd.Enabled = true;
-        if (flag != 0)
+        if (fromNameStep != 0)
         {
             divTemplatename.Visible = true;
             DivAddtemplate.Visible = false;
@@ -1270,7 +1270,7 @@ public partial class Forms_FrmLaterHeadMaster : System.Web.UI.Page
 
             FillData();
             btnAdd.Text = "Update";
-            flag = 0;
+            fromNameStep = 0;
             ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "javascript", "javascript:setfocus1();", true);
         }
         else if (e.CommandName == "delete")
