@@ -66,7 +66,7 @@ public partial class Forms_FrmMailConfigration : System.Web.UI.Page
     {
         if (txtDisplayname.ToolTip != "")
         {
-            ClsCpMailConfig.nId = (int)Convert.ToInt16(txtDisplayname.ToolTip);
+            ClsCpMailConfig.nId = Convert.ToInt16(txtDisplayname.ToolTip);
         }
         else
         {
@@ -74,8 +74,8 @@ public partial class Forms_FrmMailConfigration : System.Web.UI.Page
         }
 
         ClsCpMailConfig.uCompID = new Guid((Session["CompID"].ToString()));
-        ClsCpMailConfig.nOutPort = (int)Convert.ToInt16(txtPort.Text);
-        ClsCpMailConfig.sDispalyName = txtDisplayname.Text.ToString();
+        ClsCpMailConfig.nOutPort = Convert.ToInt16(txtPort.Text);
+        ClsCpMailConfig.sDispalyName = txtDisplayname.Text;
         ClsCpMailConfig.sEmailAddress = txtEmailAddress.Text;
         ClsCpMailConfig.sMailServer = TxtIncomeMailServer.Text;
         ClsCpMailConfig.sUserName = txtUserName.Text;
@@ -124,11 +124,11 @@ public partial class Forms_FrmMailConfigration : System.Web.UI.Page
     {
         if (Request.QueryString["Id"]!= null)
         {
-            BLayer.clsCpFrmMailConfig res = ClsFrmmailConfig.GetmailConfigByNid(Convert.ToInt32(Request.QueryString["Id"].ToString()));   
+            BLayer.clsCpFrmMailConfig storedConfig = ClsFrmmailConfig.GetmailConfigByNid(Convert.ToInt32(Request.QueryString["Id"]));   
          
-            if (BelongsToCompany(res, new Guid(Session["CompID"].ToString())))
+            if (BelongsToCompany(storedConfig, new Guid(Session["CompID"].ToString())))
             {
-                GetProperty(res);
+                GetProperty(storedConfig);
                 btnSave.Text = "Update";
             }
         }
