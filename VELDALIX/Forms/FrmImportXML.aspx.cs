@@ -14,7 +14,7 @@ using System.Collections.Generic;
 public partial class Forms_FrmImportXML : System.Web.UI.Page
 {
     DataSet ds;
-    clsDBOperation obj;
+    clsDBOperation objDb;
     Hashtable hstParameters;
     string sLeaveOfRoundingPL;
     string sLeaveOfRoundingBS;
@@ -47,11 +47,11 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
         {
             sLeaveOfRoundingPL = "";
             sLeaveOfRoundingBS = "";
-            obj = new clsDBOperation();
+            objDb = new clsDBOperation();
             hstParameters = new Hashtable();
             hstParameters.Clear();
             hstParameters.Add("uCompID", Session["CompID"].ToString());
-            obj.FillDropDownList(ddlClientList, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
+            objDb.FillDropDownList(ddlClientList, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
             ddlClientList.SelectedIndex = ddlClientList.Items.IndexOf(ddlClientList.Items.FindByValue(Session["ClientId"].ToString()));
             clsGeneralInfo objGeneralInfo = new clsGeneralInfo();
             objGeneralInfo.FillReportTypeDDL(ddlReportType);
@@ -205,7 +205,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
 
         sErrorMsg = "";
         BLayer.clsFrmClientMaster objclient = new clsFrmClientMaster();
-        obj = new clsDBOperation();
+        objDb = new clsDBOperation();
         BLayer.clsCPfrmClientMaster cpclient = objclient.GetClientListByClientId(new Guid(Session["CompID"].ToString()), Convert.ToInt16(ddlClientList.SelectedItem.Value));
 
         if (cpclient != null)
@@ -296,7 +296,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                 hstParameters.Add("TagName", sTagName);
                 hstParameters.Add("nClientId", nClientId);
                 hstParameters.Add("IsConsolidated", nIsConsolidated);
-                DataTable dttag = obj.GetDataTable("spImportXML", CommandType.StoredProcedure, hstParameters);
+                DataTable dttag = objDb.GetDataTable("spImportXML", CommandType.StoredProcedure, hstParameters);
                 if (dttag.Rows.Count > 0)
                 {
                     sTableName = dttag.Rows[0]["TableName"].ToString();
@@ -377,11 +377,10 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
         uCompID = new Guid(Session["CompID"].ToString());
         nClientId = Convert.ToInt32(ddlClientList.SelectedItem.Value);
         nIsConsolidated = Convert.ToInt16(ddlReportType.SelectedItem.Value);
-        bool flag = false;
+        bool relatedPartyRowsDeleted = false;
         hstParameters = new Hashtable();
         #region Finyear Set
-        string s2 = Session["FinYear"].ToString();
-        string sFinyear1 = (Convert.ToInt16(s2.Split('-')[0].ToString()) - 1) + "-" + (Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString()) - 1);
+        string sPreviousFinYear = (Convert.ToInt16(Session["FinYear"].ToString().Split('-')[0].ToString()) - 1) + "-" + (Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString()) - 1);
         string sFinyear = Session["finyear"].ToString().Substring(5, 4);
         #endregion
         #region Declaration
@@ -393,20 +392,20 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
         string sTagValue = "";
         string sTagName = "";
         string sIsIdColumn = "";
-        DataTable dt1 = new DataTable();
-        dt1.Columns.Add("uCompId", typeof(System.Guid));
-        dt1.Columns.Add("nClientId", typeof(int));
-        dt1.Columns.Add("finYear", typeof(string));
-        dt1.Columns.Add("TagName", typeof(string));
-        dt1.Columns.Add("Value", typeof(string));
-        dt1.Columns.Add("ReportType", typeof(string));
-        dt1.Columns.Add("TagId", typeof(string));
-        foreach (string sColumn in new[] { "ContextRef", "AxisName", "AxisName1", "AxisName2", "AxisName3", "AxisName4", "AxisName5" }) dt1.Columns.Add(sColumn, typeof(string));
+        DataTable dtImport = new DataTable();
+        dtImport.Columns.Add("uCompId", typeof(System.Guid));
+        dtImport.Columns.Add("nClientId", typeof(int));
+        dtImport.Columns.Add("finYear", typeof(string));
+        dtImport.Columns.Add("TagName", typeof(string));
+        dtImport.Columns.Add("Value", typeof(string));
+        dtImport.Columns.Add("ReportType", typeof(string));
+        dtImport.Columns.Add("TagId", typeof(string));
+        foreach (string sColumn in new[] { "ContextRef", "AxisName", "AxisName1", "AxisName2", "AxisName3", "AxisName4", "AxisName5" }) dtImport.Columns.Add(sColumn, typeof(string));
         #endregion
-        obj = new clsDBOperation();
+        objDb = new clsDBOperation();
         hstParameters.Clear();
         hstParameters.Add("Action", "GetTupleStracture");
-        ds = obj.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
+        ds = objDb.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
 
         ClsCpGeneralInformation cpITIGeneral = new ClsCpGeneralInformation();
         ClsCpGeneralInformation cpITIGeneralPast = new ClsCpGeneralInformation();
@@ -581,15 +580,15 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                             #endregion
                             #region Related Party Transaction
                             case "detailsofrelatedpartytransactions":
-                                if (!flag)
+                                if (!relatedPartyRowsDeleted)
                                 {
                                     hstParameters.Clear();
                                     hstParameters.Add("Action", "DeleteRelatedPartyTuppleRecord");
                                     hstParameters.Add("uCompID", uCompID);
                                     hstParameters.Add("nClientId", nClientId);
                                     hstParameters.Add("IsConsolidated", nIsConsolidated);
-                                    obj.ExecuteNonQuery("spImportXML", CommandType.StoredProcedure, hstParameters);
-                                    flag = true;
+                                    objDb.ExecuteNonQuery("spImportXML", CommandType.StoredProcedure, hstParameters);
+                                    relatedPartyRowsDeleted = true;
                                 }
                                 DbLayer.tblMCA401000_DetailsOfRelatedPartyTransaction objRPT = new DbLayer.tblMCA401000_DetailsOfRelatedPartyTransaction();
                                 List<DbLayer.tblMCA401000_Detailsofamountandnatureofrelatedpartytransaction> listTransactionAmount = new List<DbLayer.tblMCA401000_Detailsofamountandnatureofrelatedpartytransaction>();
@@ -1121,7 +1120,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                                 }
                                 continue;
                         }
-                        DataRow dr = dt1.NewRow();
+                        DataRow dr = dtImport.NewRow();
                         dr["uCompId"] = uCompID;
                         dr["nClientId"] = nClientId;
                         dr["finYear"] = sFinyearValue;
@@ -1136,13 +1135,13 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                         {
                             dr["TagId"] = "-1";
                         }
-                        dt1.Rows.Add(dr);
+                        dtImport.Rows.Add(dr);
                     }
                 }
             }
         }
         #region Save Data In Database
-        if (dt1.Rows.Count > 0)
+        if (dtImport.Rows.Count > 0)
         {
             #region General Information
             BLayer.cls610000 objGeneral = new BLayer.cls610000();
@@ -1155,7 +1154,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
             
             cpITIGeneralPast.uCompID = uCompID;
             cpITIGeneralPast.nClientId = nClientId;
-            cpITIGeneralPast.sFinYear = sFinyear1;
+            cpITIGeneralPast.sFinYear = sPreviousFinYear;
             cpITIGeneralPast.nIsConsolidate = 0;
             cpITIGeneralPast.uInsertBy = uInsertId;
             objGeneral.SaveGeneralInformation(cpITIGeneralPast);
@@ -1166,12 +1165,12 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
             hstParameters.Add("uCompID", uCompID);
             hstParameters.Add("nClientId", nClientId);
             hstParameters.Add("ReportType", FileType );
-            obj.ExecuteNonQuery("spImportXML", CommandType.StoredProcedure, hstParameters);
+            objDb.ExecuteNonQuery("spImportXML", CommandType.StoredProcedure, hstParameters);
 
-            bool bStatus = obj.XMLImportBulkData(dt1, "tblImportXML");
+            bool bStatus = objDb.XMLImportBulkData(dtImport, "tblImportXML");
             if (bStatus)
             {
-                DataSet ds2 = new DataSet();
+                DataSet dsImportState = new DataSet();
                 hstParameters.Clear();
                 hstParameters.Add("Action", "SetRecord");
                 hstParameters.Add("uCompID", uCompID);
@@ -1179,14 +1178,14 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                 hstParameters.Add("sFinyear", Session["finyear"].ToString());
                 hstParameters.Add("IsConsolidated", nIsConsolidated );
                 hstParameters.Add("ReportType", FileType);
-                ds2 = obj.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
-                if (ds2.Tables.Count > 0 && ds2.Tables[0].Rows.Count > 0)
+                dsImportState = objDb.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
+                if (dsImportState.Tables.Count > 0 && dsImportState.Tables[0].Rows.Count > 0)
                 {
-                    if (ds2.Tables[0].Rows[0]["QueryStates"].ToString().ToLower() == "true")
+                    if (dsImportState.Tables[0].Rows[0]["QueryStates"].ToString().ToLower() == "true")
                     {
                         hstParameters.Clear();
                         hstParameters.Add("Query", sb.ToString());
-                        obj.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, hstParameters);
+                        objDb.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, hstParameters);
                         hstParameters.Clear();
                         hstParameters.Add("Action", "ImportDataNew");
                         hstParameters.Add("uCompID", uCompID);
@@ -1195,20 +1194,20 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
                         hstParameters.Add("IsConsolidated", nIsConsolidated );
                         hstParameters.Add("ReportType", FileType );
                         hstParameters.Add("uInsertBy",uInsertId);
-                        ds2 = obj.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
-                        if (ds2.Tables.Count > 0 && ds2.Tables[0].Rows.Count > 0)
+                        dsImportState = objDb.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
+                        if (dsImportState.Tables.Count > 0 && dsImportState.Tables[0].Rows.Count > 0)
                         {
-                            if (ds2.Tables[0].Rows[0]["QueryStates"].ToString().ToLower() == "true")
+                            if (dsImportState.Tables[0].Rows[0]["QueryStates"].ToString().ToLower() == "true")
                             {
                                 hstParameters.Clear();
                                 hstParameters.Add("Action", "ImportDataNew");
                                 hstParameters.Add("uCompID", uCompID);
                                 hstParameters.Add("nClientId", nClientId);
-                                hstParameters.Add("sFinyear", sFinyear1);
+                                hstParameters.Add("sFinyear", sPreviousFinYear);
                                 hstParameters.Add("IsConsolidated", nIsConsolidated);
                                 hstParameters.Add("ReportType", FileType);
                                 hstParameters.Add("uInsertBy", uInsertId);
-                                ds2 = obj.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
+                                dsImportState = objDb.GetDataSet("spImportXML", CommandType.StoredProcedure, hstParameters);
                             }
                             else
                             {
@@ -1251,7 +1250,7 @@ public partial class Forms_FrmImportXML : System.Web.UI.Page
         switch (tagName.ToLower())
         {
             case "nameofdirector":
-                string[] names = obj.GetName(tagValue);
+                string[] names = objDb.GetName(tagValue);
                 DM.DirectorFN = names[0];
                 DM.DirectorMN = names[1];                
                 DM.DirectorLN = names[2];
