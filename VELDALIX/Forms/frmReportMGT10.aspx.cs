@@ -321,16 +321,16 @@ public partial class Forms_frmReportMGT10 : System.Web.UI.Page
 
             }
             string FileName = sFinYear + lcCIN + System.DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N");
-            bool tf = false;
+            bool xmlCreated = false;
 
 
             if (FormType == "MGT10")
             {
-                tf = CreateFormMGT10XMLFile(FileName,IsRegister);
+                xmlCreated = CreateFormMGT10XMLFile(FileName,IsRegister);
             }
             //Check if File create or not
-           tbnDownloadXML.Enabled = tf;
-            if (tf == true)
+           tbnDownloadXML.Enabled = xmlCreated;
+            if (xmlCreated == true)
             {
                 tbnDownloadPDF.Enabled = CreatePDFWithData(FileName, FormType);
             }
