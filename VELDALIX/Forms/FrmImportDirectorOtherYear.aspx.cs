@@ -104,35 +104,35 @@ public partial class Forms_FrmImportDirectorOtherYear : System.Web.UI.Page
     /// </summary>
     protected void btnImport_Click(object sender, EventArgs e)
     {
-        int _Ir;
-        int _Imsg = 0;
-        int _Emsg = 0;
+        int importResult;
+        int importedCount = 0;
+        int existingCount = 0;
         foreach (ListItem li in lstDirectors.Items)
         {
             if (li.Selected)
             {
-                _Ir = ImportDirector.ImportDir(li.Value, Session["ClientID"].ToString(), ddlSourceYear.SelectedItem.Value.ToString());
-                if (_Ir == 1)
-                    _Imsg = _Imsg + 1;
+                importResult = ImportDirector.ImportDir(li.Value, Session["ClientID"].ToString(), ddlSourceYear.SelectedItem.Value.ToString());
+                if (importResult == 1)
+                    importedCount = importedCount + 1;
                 else
-                    _Emsg = _Emsg + 1;
+                    existingCount = existingCount + 1;
             }
         }
         // With no directors selected, both counts stay zero and this branch shows the "already
         // exists" message.
-        if (_Imsg == 0)
+        if (importedCount == 0)
         {
             // All three alerts register under the key "Stop", so only one alert is shown per
             // postback.
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('DIN of selected Director(s) already exists in the destination company !');", true);
         }
-        else if (_Emsg == 0)
+        else if (existingCount == 0)
         {
-            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + _Imsg + " Director(s) successfully imported in destination company !');", true);
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + importedCount + " Director(s) successfully imported in destination company !');", true);
         }
         else
         {
-            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + _Imsg + " Director(s) successfully imported in destination company and " + _Emsg + " Director(s)  already exists in the destination company !');", true);
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + importedCount + " Director(s) successfully imported in destination company and " + existingCount + " Director(s)  already exists in the destination company !');", true);
         }
     }
 }
