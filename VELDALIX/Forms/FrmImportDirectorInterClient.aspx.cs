@@ -78,20 +78,20 @@ public partial class Forms_FrmImportDirectorInterClient : System.Web.UI.Page
         //#################################################CALL THE COMMON METHOD############################################################################
         //#################################SELECTED DIRECTORS WILL BE IMPORTED TO THE DESTINATION COMPANY AND RETURN 1 WHEN IT IS IMPORTED############################
 
-        int Count;
-        int count = 0;
+        int importResult;
+        int importedCount = 0;
         int NotImportCount = 0;
        
-        foreach (ListItem List in lstDirectors.Items)
+        foreach (ListItem directorItem in lstDirectors.Items)
         {
-            if (List.Selected == true)
+            if (directorItem.Selected == true)
             {
                 // Only a return of 1 counts as imported. Any other value is counted as already
                 // existing.
-                Count = ImportDirector.ImportDir(List.Value, ddlSourceCompany.SelectedValue,Session["FinYear"].ToString());
-                if (Count == 1)
+                importResult = ImportDirector.ImportDir(directorItem.Value, ddlSourceCompany.SelectedValue,Session["FinYear"].ToString());
+                if (importResult == 1)
                 {
-                    count += 1;
+                    importedCount += 1;
                 }
                 else
                 {
@@ -100,8 +100,8 @@ public partial class Forms_FrmImportDirectorInterClient : System.Web.UI.Page
             }    
         }
 
-        // Count is also 0 when no director was selected, and that case shows this same message.
-        if (count == 0)
+        // importedCount is also 0 when no director was selected, and that case shows this same message.
+        if (importedCount == 0)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('DIN of selected Director(s) already exists in the destination company !');", true);       
         }
@@ -111,11 +111,11 @@ public partial class Forms_FrmImportDirectorInterClient : System.Web.UI.Page
             if (NotImportCount == 0)
             {
                 // Both branches use the key "Stop", and only one of them runs per click.
-                ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + count + " Director(s) successfully imported in destination company !');", true);                
+                ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + importedCount + " Director(s) successfully imported in destination company !');", true);                
             }
             else
             {
-                ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + count + " Director(s) successfully imported in destination company and " + NotImportCount + " Director(s)  already exists in the destination company !');", true);                
+                ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + importedCount + " Director(s) successfully imported in destination company and " + NotImportCount + " Director(s)  already exists in the destination company !');", true);                
             }
         }      
     }
