@@ -1596,23 +1596,23 @@ public partial class Forms_FrmReport : System.Web.UI.Page
     }
     protected void imgEdit_Click(object sender, ImageClickEventArgs e)
     {
-        string cid = ((ImageButton)sender).CommandArgument.ToString();
-        string id = ((ImageButton)sender).Attributes["SecondKey"];
-        string s = ((ImageButton)sender).Attributes["Message"].ToLower();
-        switch (cid)
+        string sFormId = ((ImageButton)sender).CommandArgument;
+        string sControlId = ((ImageButton)sender).Attributes["SecondKey"];
+        string sMessage = ((ImageButton)sender).Attributes["Message"].ToLower();
+        switch (sFormId)
         {
             case "100600":
-                if (s == "mandatory")
+                if (sMessage == "mandatory")
                 {
-                    Response.Redirect("frmexbace.aspx?frmId=" + cid + "_Part4" + "&ControlId=" + id);
+                    Response.Redirect("frmexbace.aspx?frmId=" + sFormId + "_Part4" + "&ControlId=" + sControlId);
                 }
                 else
                 {
-                    Response.Redirect("frmexbace.aspx?frmId=" + cid + "&ControlId=" + id);
+                    Response.Redirect("frmexbace.aspx?frmId=" + sFormId + "&ControlId=" + sControlId);
                 }
                 break;
             default:
-                Response.Redirect("frmexbace.aspx?frmId=" + cid + "&ControlId=" + id);
+                Response.Redirect("frmexbace.aspx?frmId=" + sFormId + "&ControlId=" + sControlId);
                 break;
         }
     }
