@@ -34,7 +34,7 @@ public partial class Forms_frmImportRocAuditor : System.Web.UI.Page
 
     protected void btnImport_Click(object sender, EventArgs e)
     {
-        bool flag = false;
+        bool anyAuditorImported = false;
 
         // Repeater Item
         foreach (RepeaterItem r in rptOscarNominees.Items)
@@ -46,7 +46,7 @@ public partial class Forms_frmImportRocAuditor : System.Web.UI.Page
                 #region Fetch Data From Every Control...
 
                 string sMemberNo = ((Label)r.FindControl("lblMemNo")).Text.ToString();
-                string sWitness = clsVersion.ToTitleCase(((Label)r.FindControl("lblName")).Text.ToString().ToLower());
+                string sAuditorName = clsVersion.ToTitleCase(((Label)r.FindControl("lblName")).Text.ToString().ToLower());
                 string sFirmName = clsVersion.ToTitleCase(((TextBox)r.FindControl("txtFirmName")).Text.ToString().ToLower());
                 string sPAN = ((TextBox)r.FindControl("txtPanNumber")).Text.ToString().ToUpper();
                 string sAddress = clsVersion.ToTitleCase(((HiddenField)r.FindControl("hfAddress")).Value.ToString().ToLower());
@@ -58,9 +58,9 @@ public partial class Forms_frmImportRocAuditor : System.Web.UI.Page
                 // A row is imported only when member number, name, PAN and address are all
                 // non-empty and the member number plus firm pair is not already stored. An empty
                 // firm name is allowed.
-                if (sMemberNo != "" && sWitness != "" && sPAN != "" && sAddress != "" && BLLAM.CheckExist(sMemberNo, sFirmName) == false)
+                if (sMemberNo != "" && sAuditorName != "" && sPAN != "" && sAddress != "" && BLLAM.CheckExist(sMemberNo, sFirmName) == false)
                 {
-                    flag = true;
+                    anyAuditorImported = true;
                     DbLayer.tblAuditorMaster auditor = new DbLayer.tblAuditorMaster();
 
                     // UserId is not checked in Page_Load. If it is missing, Convert.ToInt32 on
@@ -68,7 +68,7 @@ public partial class Forms_frmImportRocAuditor : System.Web.UI.Page
                     auditor.nUserId = Convert.ToInt32(Session["UserId"]);
                     auditor.uCompId = new Guid(Session["CompID"].ToString());
                     auditor.MembershipNo = sMemberNo;
-                    auditor.AuditorName = sWitness;
+                    auditor.AuditorName = sAuditorName;
                     auditor.NameOfAuditFirm = sFirmName;
                     auditor.PAN = sPAN;
                     auditor.AddressAuditor = sAddress;
@@ -83,9 +83,9 @@ public partial class Forms_frmImportRocAuditor : System.Web.UI.Page
                 #endregion
             }
         }
-        // flag turns true once any row is inserted. The message shown otherwise covers the case
+        // anyAuditorImported turns true once any row is inserted. The message shown otherwise covers the case
         // where nothing was checked, as well as rows skipped for empty fields.
-        if (flag)
+        if (anyAuditorImported)
         {
 
             Response.Redirect("AuditorMaster.aspx?Action=" + new Decode().QueryStringEncode("Import"), true);
