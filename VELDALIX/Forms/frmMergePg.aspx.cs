@@ -13,9 +13,9 @@ partial class Forms_frmMergePg : System.Web.UI.Page
     private clsDBOperation objOP = new clsDBOperation();
     private Hashtable hst = new Hashtable();
     private string sFormName = "";
-    private string ddlMergeCompany;
-    private string chkdvalue;
-    private string ddlReport;
+    private string sMergeClientId;
+    private string sFootNoteChecked;
+    private string sReportType;
 
     DataTable dts;
     DataRow dr;
@@ -95,9 +95,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
         string FnFinalQuery = "";
         string FnFinalQuery1 = "";
         string PreYear;
-        bool flag = false,tblBS=false,tblPL=false;
-
-        DataSet dsff = new DataSet();
+        bool anySelected = false,balanceSheetSelected=false,incomeStatementSelected=false;
 
         // Derives the prior financial year by subtracting one from both halves, e.g. "2023-2024"
         // becomes "2022-2023". It assumes four digits at positions 0-3 and 5-8, so a value in any
@@ -106,13 +104,13 @@ partial class Forms_frmMergePg : System.Web.UI.Page
 
         string TableAll = "";
 
-        // The combined forms map to temp tables and set tblPL or tblBS, which later drive the
+        // The combined forms map to temp tables and set incomeStatementSelected or balanceSheetSelected, which later drive the
         // derived-item saves.
         for (int i = 0; i < GrdFormSelection.Rows.Count; i++)
         {
             if (((CheckBox)GrdFormSelection.Rows[i].FindControl("chkOne")).Checked == true)
             {
-                flag = true;
+                anySelected = true;
                 sFormName = ((Label)GrdFormSelection.Rows[i].FindControl("lblFormId")).Text.ToString();
                 if (sFormName.ToLower() == "100600")
                     TableAll = TableAll + "tblMCA" + sFormName + ",tblMCA" + sFormName + "_Part2,tblMCA" + sFormName + "_Part3,tblMCA" + sFormName + "_Part4,";
@@ -121,19 +119,19 @@ partial class Forms_frmMergePg : System.Web.UI.Page
                 else if (sFormName.ToLower() == "200000/200010")
                 {
                     TableAll = TableAll + "tblMCAIncomeStatementTemp,";
-                    tblPL = true;
+                    incomeStatementSelected = true;
                 }
                 else if (sFormName.ToLower() == "100000/100010")
                 {
                     TableAll = TableAll + "tblMCABalanceSheetTemp,";
-                    tblBS = true;
+                    balanceSheetSelected = true;
                 }
                 else
                     TableAll = TableAll + "tblMCA" + sFormName + ",";
             }
         }
 
-        if (!flag)
+        if (!anySelected)
         {
             Print = Print + "Please Select atleast 1 Form Name <br/>";
             tblMessage.Visible = true;
@@ -142,8 +140,8 @@ partial class Forms_frmMergePg : System.Web.UI.Page
             return;
         }
 
-        // The flag is reused to record whether at least one source company row was complete.
-        flag = false;
+        // anySelected is reused to record whether at least one source company row was complete.
+        anySelected = false;
 
         // For Client Company
         for (int i = 0; i < GrdSourceCompanies.Rows.Count; i++)
@@ -155,7 +153,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
             // "0" are the unselected values.
             if (GrdSourceCmpnyRptType.SelectedValue != "-1" && GrdSourceCmpnyList.SelectedValue != "0")
             {
-                flag = true;
+                anySelected = true;
                 // Every clause starts with " OR ", so the finished string also begins with " OR ".
                 // The stored procedure receives it in that form, as do the other three query
                 // strings.
@@ -182,7 +180,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
                 #region "Derived line item master merging"
                 // Derived income statement items are saved for this source in both the selected
                 // and the previous year before the merge runs.
-                if (tblPL){
+                if (incomeStatementSelected){
                     hst.Clear();
                     hst.Add("Action", "TypeOfIncomeStatementTempSave");
                     hst.Add("nClientIdForm", GrdSourceCmpnyList.SelectedValue.ToString());
@@ -203,7 +201,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
                 }
 
                 // The same two-year save is done for the balance sheet when that form is chosen.
-                if (tblBS)
+                if (balanceSheetSelected)
                 {
                     hst.Clear();
                     hst.Add("Action", "TypeOfBalanceSheetTempSave");
@@ -254,7 +252,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
 
         // The destination's derived items are saved for both years whether or not overwrite is
         // checked.
-        if (tblPL)
+        if (incomeStatementSelected)
         {
             hst.Clear();
             hst.Add("Action", "TypeOfIncomeStatementTempSave");
@@ -275,7 +273,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
 
         }
 
-        if (tblBS)
+        if (balanceSheetSelected)
         {
             hst.Clear();
             hst.Add("Action", "TypeOfBalanceSheetTempSave");
@@ -298,7 +296,7 @@ partial class Forms_frmMergePg : System.Web.UI.Page
 
         // The form check above has already returned when no form was chosen, so this is the only
         // message that can be set here.
-        if (!flag)
+        if (!anySelected)
         {
             Print = Print + "Please Select any one Company with full information ! <br/>";
         }
@@ -432,15 +430,15 @@ partial class Forms_frmMergePg : System.Web.UI.Page
         {
             for (int i = 0; i < GrdSourceCompanies.Rows.Count; i++)
             {
-                ddlMergeCompany = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyList")).SelectedValue;
-                chkdvalue = ((CheckBox)GrdSourceCompanies.Rows[i].FindControl("GrdChk_FtNote")).Checked.ToString();
-                ddlReport = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyRptType")).SelectedValue.ToString();
+                sMergeClientId = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyList")).SelectedValue;
+                sFootNoteChecked = ((CheckBox)GrdSourceCompanies.Rows[i].FindControl("GrdChk_FtNote")).Checked.ToString();
+                sReportType = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyRptType")).SelectedValue;
 
                 dr = dts.NewRow();
                 dr["SRNo"] = i + 1;
-                dr["nClientId"] = ddlMergeCompany;
-                dr["FootNote"] = chkdvalue;
-                dr["NatureOfReport"] = ddlReport;
+                dr["nClientId"] = sMergeClientId;
+                dr["FootNote"] = sFootNoteChecked;
+                dr["NatureOfReport"] = sReportType;
                 dts.Rows.Add(dr);
 
             }
@@ -452,22 +450,22 @@ partial class Forms_frmMergePg : System.Web.UI.Page
             string strDelete = ((ImageButton)sender).CommandArgument.ToString();
             for (int i = 0; i < GrdSourceCompanies.Rows.Count; i++)
             {
-                ddlMergeCompany = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyList")).SelectedValue;
-                chkdvalue = ((CheckBox)GrdSourceCompanies.Rows[i].FindControl("GrdChk_FtNote")).Checked.ToString();
-                ddlReport = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyRptType")).SelectedValue.ToString();
+                sMergeClientId = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyList")).SelectedValue;
+                sFootNoteChecked = ((CheckBox)GrdSourceCompanies.Rows[i].FindControl("GrdChk_FtNote")).Checked.ToString();
+                sReportType = ((DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyRptType")).SelectedValue;
 
                 dr = dts.NewRow();
                 dr["SRNo"] = i + 1;
-                dr["nClientId"] = ddlMergeCompany;
-                dr["FootNote"] = chkdvalue;
-                dr["NatureOfReport"] = ddlReport;
+                dr["nClientId"] = sMergeClientId;
+                dr["FootNote"] = sFootNoteChecked;
+                dr["NatureOfReport"] = sReportType;
                 dts.Rows.Add(dr);
 
             }
 
             // Deleting removes the row whose SRNo matches the clicked button's argument. The rows
             // after it are then renumbered by position.
-            DataRow[] drColl = dts.Select("SRNo='" + strDelete.ToString() + "'");
+            DataRow[] drColl = dts.Select("SRNo='" + strDelete + "'");
             if (drColl.Length > 0)
             {
                 dts.Rows.Remove(drColl[0]);
