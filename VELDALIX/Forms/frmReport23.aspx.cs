@@ -184,10 +184,10 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
             {
 
                 string[] MCAData;
-                string str1 = objMain.GetDetailsOnline(drw["CIN"].ToString()).ToString();
+                string sOnlineDetails = objMain.GetDetailsOnline(drw["CIN"].ToString()).ToString();
 
                 Char[] delim = { '|' };
-                MCAData = str1.Split(delim);
+                MCAData = sOnlineDetails.Split(delim);
                 // An empty first field from the online lookup means nothing was found. In that
                 // case the else branch blanks every prefilled field rather than keeping the stored
                 // values.
@@ -393,9 +393,9 @@ public partial class Forms_frmReport23 : System.Web.UI.Page
             {
 
                 string[] MCAData;
-                string str1 = objMain.GetDetailsOnline(drw["CIN"].ToString()).ToString();
+                string sOnlineDetails = objMain.GetDetailsOnline(drw["CIN"].ToString()).ToString();
                 Char[] delim = { '|' };
-                MCAData = str1.Split(delim);
+                MCAData = sOnlineDetails.Split(delim);
                 // As in the balance-sheet writer, an empty first online field clears all prefilled
                 // values.
                 if (MCAData[0] != "")
