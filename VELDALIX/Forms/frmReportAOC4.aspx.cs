@@ -190,28 +190,28 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
 
             if (chkprefill.Checked == true)
             {
-                string msg = objMain.GetDetailsOnline1415(dr["CIN"].ToString()).ToString();
-                string[] MsgArr = msg.Split('|');
+                string sOnlineDetails = objMain.GetDetailsOnline1415(dr["CIN"].ToString()).ToString();
+                string[] onlineDetails = sOnlineDetails.Split('|');
                 // An empty first field means the lookup found nothing. All prefilled values are
                 // then blanked rather than kept from the saved row, so the form shows empty boxes
                 // instead of a mix of sources.
-                if (MsgArr[0] != "")
+                if (onlineDetails[0] != "")
                 {
-                    sCompanyName = MsgArr[0];
+                    sCompanyName = onlineDetails[0];
                     // Reading field 21 means the prefill reply must split into at least 22
                     // '|'-separated fields whenever its first field is filled. A shorter reply
                     // throws an IndexOutOfRangeException and the XML is never written.
-                    sCompanyAdd = MsgArr[21];
+                    sCompanyAdd = onlineDetails[21];
                     // The online address arrives as one space-separated line. Each space becomes a
                     // line break, so every word lands on its own line in the form's address box.
                     sCompanyAdd = sCompanyAdd.Replace(" ", "\n");
-                    sEmail = MsgArr[7].ToUpper();
-                    sAuthCapital = MsgArr[13];
+                    sEmail = onlineDetails[7].ToUpper();
+                    sAuthCapital = onlineDetails[13];
                     // The online reply carries no sub-category here, so it comes from three
                     // characters starting at index 12 of the CIN. GOI or SGC gives GOVT and
                     // anything else gives NGOV. A CIN shorter than 15 characters throws here.
                     sSubCategory = dr["CIN"].ToString().Substring(12, 3).ToUpper() == "GOI" || dr["CIN"].ToString().Substring(12, 3).ToUpper() == "SGC" ? "GOVT" : "NGOV";
-                    sNumMembers = MsgArr[15];
+                    sNumMembers = onlineDetails[15];
                 }
                 else
                 {
@@ -518,26 +518,26 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
 
             if (chkprefill.Checked == true)
             {
-                string msg = objMain.GetDetailsOnline(dr["CIN"].ToString()).ToString();
-                string[] MsgArr = msg.Split('|');
-                if (MsgArr[0] != "")
+                string sOnlineDetails = objMain.GetDetailsOnline(dr["CIN"].ToString()).ToString();
+                string[] onlineDetails = sOnlineDetails.Split('|');
+                if (onlineDetails[0] != "")
                 {
-                    sCompanyName = MsgArr[0];
-                    sCompanyAdd = MsgArr[1].ToString() != "" ? MsgArr[1].ToString() : "";
+                    sCompanyName = onlineDetails[0];
+                    sCompanyAdd = onlineDetails[1].ToString() != "" ? onlineDetails[1].ToString() : "";
                     // A line break is added only when both the text so far and the new part are
                     // non-empty. Parts are taken in the order 1, 2, 5, 4, 3, 6, so "A", "", "C"
                     // gives "A\nC".
-                    sCompanyAdd = sCompanyAdd + (MsgArr[2].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[2].ToString() : MsgArr[2].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[5].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[5].ToString() : MsgArr[5].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[4].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[4].ToString() : MsgArr[4].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[3].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[3].ToString() : MsgArr[3].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[6].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[6].ToString() : MsgArr[6].ToString());
-                    sEmail = MsgArr[7].ToUpper();
-                    sAuthCapital = MsgArr[13];
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[2].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[2].ToString() : onlineDetails[2].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[5].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[5].ToString() : onlineDetails[5].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[4].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[4].ToString() : onlineDetails[4].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[3].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[3].ToString() : onlineDetails[3].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[6].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[6].ToString() : onlineDetails[6].ToString());
+                    sEmail = onlineDetails[7].ToUpper();
+                    sAuthCapital = onlineDetails[13];
                     // Here the sub-category comes from field 11 of the reply: UGCM or STGM gives
                     // GOVT, and anything else gives NGOV.
-                    sSubCategory = MsgArr[11] == "UGCM" || MsgArr[11] == "STGM" ? "GOVT" : "NGOV";
-                    sNumMembers = MsgArr[15];
+                    sSubCategory = onlineDetails[11] == "UGCM" || onlineDetails[11] == "STGM" ? "GOVT" : "NGOV";
+                    sNumMembers = onlineDetails[15];
                 }
                 else
                 {
@@ -768,19 +768,19 @@ public partial class Forms_frmReportAOC4 : System.Web.UI.Page
 
             if (chkprefill.Checked == true)
             {
-                string msg = objMain.GetDetailsOnline(dr["CIN"].ToString()).ToString();
-                string[] MsgArr = msg.Split('|');
-                if (MsgArr[0] != "")
+                string sOnlineDetails = objMain.GetDetailsOnline(dr["CIN"].ToString()).ToString();
+                string[] onlineDetails = sOnlineDetails.Split('|');
+                if (onlineDetails[0] != "")
                 {
-                    sCompanyName = MsgArr[0];
-                    sCompanyAdd = MsgArr[1].ToString() != "" ? MsgArr[1].ToString() : "";
-                    sCompanyAdd = sCompanyAdd + (MsgArr[2].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[2].ToString() : MsgArr[2].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[5].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[5].ToString() : MsgArr[5].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[4].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[4].ToString() : MsgArr[4].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[3].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[3].ToString() : MsgArr[3].ToString());
-                    sCompanyAdd = sCompanyAdd + (MsgArr[6].ToString() != "" && sCompanyAdd != "" ? "\n" + MsgArr[6].ToString() : MsgArr[6].ToString());
-                    sAuthCapital = MsgArr[13];
-                    sNumMembers = MsgArr[15];
+                    sCompanyName = onlineDetails[0];
+                    sCompanyAdd = onlineDetails[1].ToString() != "" ? onlineDetails[1].ToString() : "";
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[2].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[2].ToString() : onlineDetails[2].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[5].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[5].ToString() : onlineDetails[5].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[4].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[4].ToString() : onlineDetails[4].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[3].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[3].ToString() : onlineDetails[3].ToString());
+                    sCompanyAdd = sCompanyAdd + (onlineDetails[6].ToString() != "" && sCompanyAdd != "" ? "\n" + onlineDetails[6].ToString() : onlineDetails[6].ToString());
+                    sAuthCapital = onlineDetails[13];
+                    sNumMembers = onlineDetails[15];
 
                 }
                 else
