@@ -80,12 +80,12 @@ public partial class Forms_frmReportCAROreport : System.Web.UI.Page
         {
             dt = obj.GetDataTable("SELECT * FROM tblCAROQuestionMaster order by QuestionID");
         }
-        String str = objreport.GenerateCAROReport(nClientId, nIsconsolidate, uCompID, sFinYear, uInsertBy, dt);
+        String sReportFile = objreport.GenerateCAROReport(nClientId, nIsconsolidate, uCompID, sFinYear, uInsertBy, dt);
         Button1.Enabled = true;
-        hfValue.Value = str;
+        hfValue.Value = sReportFile;
         // The file reference is kept in session so the download click, which arrives on a later
         // postback, can find it.
-        Session["CAROReportFile"] = str;
+        Session["CAROReportFile"] = sReportFile;
     }
 
     /// <summary>
