@@ -194,9 +194,9 @@ public partial class Forms_frmReportMGT15 : System.Web.UI.Page
             if (chkprefill.Checked)
             {
                 String[] spearator = { "|" };
-                string str = objMain.GetDetailsOnline1415(drInfo["CIN"].ToString()).ToString();
+                string sOnlineDetails = objMain.GetDetailsOnline1415(drInfo["CIN"].ToString()).ToString();
                 Char[] delimiters = spearator[0].ToCharArray();
-                String[] split = str.Split(delimiters);
+                String[] split = sOnlineDetails.Split(delimiters);
                 if (split[0] != "")
                 {
                     Str1 = split[0];
