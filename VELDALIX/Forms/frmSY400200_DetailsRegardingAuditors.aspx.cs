@@ -155,19 +155,19 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
   
     private void Save()
     {
-        string str = "";
+        string sQuery = "";
         if (Request.QueryString["RecordId"] != null)
         {
             // Each date box is read day-first with the ru-RU culture and written to SQL
             // month-first, so "07/03/2024" becomes '03/07/2024'. An empty box writes SQL null
             // instead of a date.
-            str = "UPDATE tblSY400202 SET CategoryOfAuditor = {0} ,nMasterId={1}" +
+            sQuery = "UPDATE tblSY400202 SET CategoryOfAuditor = {0} ,nMasterId={1}" +
                 ",SRNOfForm23B={2},DateOfSigningAuditReportByAuditors="+ (DateOfSigningAuditReportByAuditors.Text==""?"null":"'"+Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul).ToString("MM/dd/yyyy")+"'") +",DateOfSigningOfBalanceSheetByAuditors="+ (DateOfSigningOfBalanceSheetByAuditors.Text==""?"null":"'"+Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul).ToString("MM/dd/yyyy")+"'")+" WHERE nId={3} AND uCompID={4} AND nClientId={5}";
 
             // The {n} placeholders are filled from the arguments that follow, in order. The WHERE
             // clause also matches the session company and client, so a RecordId from another
             // company or client changes no row.
-            DCDC.ExecuteCommand(str, ddlCategoryOfAuditor.SelectedItem.Text, MembershipNumberOfAuditor.SelectedValue, SRNOfForm23B.Text, Request.QueryString["RecordId"], Session["CompID"].ToString(), Convert.ToInt32(Session["ClientID"].ToString()));
+            DCDC.ExecuteCommand(sQuery, ddlCategoryOfAuditor.SelectedItem.Text, MembershipNumberOfAuditor.SelectedValue, SRNOfForm23B.Text, Request.QueryString["RecordId"], Session["CompID"].ToString(), Convert.ToInt32(Session["ClientID"].ToString()));
                 
                
                
@@ -176,13 +176,13 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
         {
             // The company, client, financial year, consolidated flag and user all come from the
             // session. Only the auditor, the filing reference and the category come from the form.
-            str = "INSERT INTO tblSY400202(uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,dInsertDate,nMasterId,SRNOfForm23B,DateOfSigningAuditReportByAuditors,DateOfSigningOfBalanceSheetByAuditors,CategoryOfAuditor) " +
+            sQuery = "INSERT INTO tblSY400202(uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,dInsertDate,nMasterId,SRNOfForm23B,DateOfSigningAuditReportByAuditors,DateOfSigningOfBalanceSheetByAuditors,CategoryOfAuditor) " +
                 "VALUES('" + Session["Compid"] + "'," + Session["ClientId"] + ",'" + Session["FinYear"] + "'," + Session["IsConsolidated"] + "," + Session["UserId"] +
                 ",GetDate(),{0},{1}," + (DateOfSigningAuditReportByAuditors.Text==""?"null":"'"+Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul).ToString("MM/dd/yyyy")+"'")+"," + (DateOfSigningOfBalanceSheetByAuditors.Text==""?"null":"'"+Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul).ToString("MM/dd/yyyy")+"'")+",{2})";            
 
             // The category is stored by its display text, not its id. FillForm relies on this when
             // it finds the item by text.
-            DCDC.ExecuteCommand(str, MembershipNumberOfAuditor.SelectedValue, SRNOfForm23B.Text, ddlCategoryOfAuditor.SelectedItem.Text);            
+            DCDC.ExecuteCommand(sQuery, MembershipNumberOfAuditor.SelectedValue, SRNOfForm23B.Text, ddlCategoryOfAuditor.SelectedItem.Text);            
         }
      
     }
