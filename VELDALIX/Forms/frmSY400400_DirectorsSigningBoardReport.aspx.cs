@@ -176,8 +176,8 @@ public partial class Forms_frmSY400400_DirectorsSigningBoardReport : System.Web.
             int retvalue = objGrpPermissions.CompanyRights(Convert.ToInt32(Session["USerID"].ToString()), "400403", Convert.ToInt32(Session["ClientID"].ToString()), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()), Session["finyear"].ToString());
             if (retvalue == 1)
             {
-                string str = "Delete from tblSY400403 where nId={0} AND nClientId={1} AND uCompId={2}";
-                DCDC.ExecuteCommand(str, Request.QueryString["RecordId"], Session["ClientId"], Session["CompID"]);
+                string sQuery = "Delete from tblSY400403 where nId={0} AND nClientId={1} AND uCompId={2}";
+                DCDC.ExecuteCommand(sQuery, Request.QueryString["RecordId"], Session["ClientId"], Session["CompID"]);
                 Response.Redirect("frmSYeGalveViaNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
             }
             else
