@@ -112,13 +112,13 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
                 // the grid was bound to this table just above.
                 for (int j = 0; j < gridShareHoldingPattern.Rows.Count; j++)
                 {
-                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtPersonName") as TextBox;
-                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNoOfShareheld") as TextBox;
-                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNominalAmountAfterChange") as TextBox;
-                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtShareholdingPercent") as TextBox;
-                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtPersonName");
+                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNoOfShareheld");
+                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtChangeInNoOfShareholding");
+                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNoOfSharesAfterChange");
+                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNominalAmountAfterChange");
+                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtShareholdingPercent");
+                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[j].FindControl("txtNoOfSharesPledgedafterChange");
                     
                     TxtPersonName.Text = dsExistingResult.Tables[1].Rows[j]["Col1"].ToString();
                     TxtNoOfShareheld.Text = dsExistingResult.Tables[1].Rows[j]["Col2"].ToString();
@@ -152,16 +152,16 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
                     gridShareholdingDetails.DataBind();
                     for (int l = 0; l < gridShareholdingDetails.Rows.Count; l++)
                     {
-                        TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtShareholderName") as TextBox;
+                        TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtShareholderName");
 
-                        DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[l].FindControl("ddlCategory") as DropDownList;
+                        DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[l].FindControl("ddlCategory");
 
-                        TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtNoOfSharesbeforeChange") as TextBox;
-                        TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                        TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                        TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtShareholdingPercent") as TextBox;
-                        TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtChangeReason") as TextBox;
-                        TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                        TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtNoOfSharesbeforeChange");
+                        TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtChangeInNoOfShareholding");
+                        TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtNoOfSharesAfterChange");
+                        TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtShareholdingPercent");
+                        TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtChangeReason");
+                        TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[l].FindControl("txtNoOfSharesPledgedafterChange");
                         TxtShareholderName.Text = dsExistingResult.Tables[2].Rows[l]["Col1"].ToString();
                          
                         // The promoter category is restored by value. A value missing from
@@ -306,16 +306,16 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
     {
         for (int i = 0; i < gridShareholdingDetails.Rows.Count; i++)
         {
-            TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtShareholderName") as TextBox;
+            TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtShareholderName");
 
-            DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[i].FindControl("ddlCategory") as DropDownList;
+            DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[i].FindControl("ddlCategory");
             
-            TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtNoOfSharesbeforeChange") as TextBox;
-            TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtChangeInNoOfShareholding") as TextBox;
-            TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtNoOfSharesAfterChange") as TextBox;
-            TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtShareholdingPercent") as TextBox;
-            TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtChangeReason") as TextBox;
-            TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+            TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtNoOfSharesbeforeChange");
+            TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtChangeInNoOfShareholding");
+            TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtNoOfSharesAfterChange");
+            TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtShareholdingPercent");
+            TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtChangeReason");
+            TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[i].FindControl("txtNoOfSharesPledgedafterChange");
 
             int ret = 0;
 
@@ -356,13 +356,13 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
     {
         for (int i = 0; i < gridShareHoldingPattern.Rows.Count; i++)
         {
-            TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtPersonName") as TextBox;
-            TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNoOfShareheld") as TextBox;
-            TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtChangeInNoOfShareholding") as TextBox;
-            TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNoOfSharesAfterChange") as TextBox;
-            TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNominalAmountAfterChange") as TextBox;
-            TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtShareholdingPercent") as TextBox;
-            TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+            TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtPersonName");
+            TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNoOfShareheld");
+            TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtChangeInNoOfShareholding");
+            TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNoOfSharesAfterChange");
+            TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNominalAmountAfterChange");
+            TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtShareholdingPercent");
+            TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[i].FindControl("txtNoOfSharesPledgedafterChange");
             
             int ret = 0;
 
@@ -477,12 +477,12 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            TextBox TxtNoOfShareheld = (TextBox)e.Row.FindControl("txtNoOfShareheld") as TextBox;
-            TextBox TxtChangeInNoOfShareholding = (TextBox)e.Row.FindControl("txtChangeInNoOfShareholding") as TextBox;
-            TextBox TxtNoOfSharesAfterChange = (TextBox)e.Row.FindControl("txtNoOfSharesAfterChange") as TextBox;
-            TextBox TxtNominalAmountAfterChange = (TextBox)e.Row.FindControl("txtNominalAmountAfterChange") as TextBox;
-            TextBox TxtShareholdingPercent = (TextBox)e.Row.FindControl("txtShareholdingPercent") as TextBox;
-            TextBox TxtNoOfSharesPledgedafterChange = (TextBox)e.Row.FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+            TextBox TxtNoOfShareheld = (TextBox)e.Row.FindControl("txtNoOfShareheld");
+            TextBox TxtChangeInNoOfShareholding = (TextBox)e.Row.FindControl("txtChangeInNoOfShareholding");
+            TextBox TxtNoOfSharesAfterChange = (TextBox)e.Row.FindControl("txtNoOfSharesAfterChange");
+            TextBox TxtNominalAmountAfterChange = (TextBox)e.Row.FindControl("txtNominalAmountAfterChange");
+            TextBox TxtShareholdingPercent = (TextBox)e.Row.FindControl("txtShareholdingPercent");
+            TextBox TxtNoOfSharesPledgedafterChange = (TextBox)e.Row.FindControl("txtNoOfSharesPledgedafterChange");
             
             // The readonly attribute is added in markup rather than by setting the ReadOnly
             // property. With the property, ASP.NET would discard the posted value that the script
@@ -552,11 +552,11 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            TextBox txtNoOfSharesbeforeChange = (TextBox)e.Row.FindControl("txtNoOfSharesbeforeChange") as TextBox;
-            TextBox txtChangeInNoOfShareholding = (TextBox)e.Row.FindControl("txtChangeInNoOfShareholding") as TextBox;
-            TextBox txtNoOfSharesAfterChange = (TextBox)e.Row.FindControl("txtNoOfSharesAfterChange") as TextBox;
-            TextBox txtShareholdingPercent = (TextBox)e.Row.FindControl("txtShareholdingPercent") as TextBox;
-            TextBox txtNoOfSharesPledgedafterChange = (TextBox)e.Row.FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+            TextBox txtNoOfSharesbeforeChange = (TextBox)e.Row.FindControl("txtNoOfSharesbeforeChange");
+            TextBox txtChangeInNoOfShareholding = (TextBox)e.Row.FindControl("txtChangeInNoOfShareholding");
+            TextBox txtNoOfSharesAfterChange = (TextBox)e.Row.FindControl("txtNoOfSharesAfterChange");
+            TextBox txtShareholdingPercent = (TextBox)e.Row.FindControl("txtShareholdingPercent");
+            TextBox txtNoOfSharesPledgedafterChange = (TextBox)e.Row.FindControl("txtNoOfSharesPledgedafterChange");
 
             txtNoOfSharesAfterChange.Attributes.Add("readonly", "readonly");
             txtShareholdingPercent.Attributes.Add("readonly", "readonly");
@@ -730,13 +730,13 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
             {
                 for (int i = 1; i <= dtCurrentTable.Rows.Count; i++)
                 {
-                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtPersonName") as TextBox;
-                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfShareheld") as TextBox;
-                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNominalAmountAfterChange") as TextBox;
-                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtShareholdingPercent") as TextBox;
-                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtPersonName");
+                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfShareheld");
+                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding");
+                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange");
+                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNominalAmountAfterChange");
+                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtShareholdingPercent");
+                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange");
                     // This new row is never added to the table; only the copying of cells below
                     // matters here.
                     drCurrentRow = dtCurrentTable.NewRow();
@@ -801,16 +801,16 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
             {
                 for (int i = 1; i <= dtCurrentTable.Rows.Count; i++)
                 {
-                    TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholderName") as TextBox;
+                    TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholderName");
                     
-                    DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[rowIndex].FindControl("ddlCategory") as DropDownList;
+                    DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[rowIndex].FindControl("ddlCategory");
                     
-                    TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesbeforeChange") as TextBox;
-                    TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                    TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                    TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholdingPercent") as TextBox;
-                    TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeReason") as TextBox;
-                    TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                    TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesbeforeChange");
+                    TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding");
+                    TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange");
+                    TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholdingPercent");
+                    TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeReason");
+                    TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange");
                    
                     drCurrentRow = dtCurrentTable.NewRow();
 
@@ -871,13 +871,13 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
             {
                 for (int i = 1; i <= dtCurrentTable.Rows.Count; i++)
                 {
-                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtPersonName") as TextBox;
-                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfShareheld") as TextBox;
-                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNominalAmountAfterChange") as TextBox;
-                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtShareholdingPercent") as TextBox;
-                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtPersonName");
+                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfShareheld");
+                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding");
+                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange");
+                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNominalAmountAfterChange");
+                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtShareholdingPercent");
+                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange");
                    
                     drCurrentRow = dtCurrentTable.NewRow();
                     // drCurrentRow is recreated on every pass, so only the row made on the last
@@ -947,16 +947,16 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
             {
                 for (int i = 1; i <= dtCurrentTable.Rows.Count; i++)
                 {
-                    TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholderName") as TextBox;
+                    TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholderName");
                    
-                    DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[rowIndex].FindControl("ddlCategory") as DropDownList;
+                    DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[rowIndex].FindControl("ddlCategory");
                    
-                    TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesbeforeChange") as TextBox;
-                    TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                    TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                    TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholdingPercent") as TextBox;
-                    TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeReason") as TextBox;
-                    TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                    TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesbeforeChange");
+                    TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding");
+                    TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange");
+                    TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholdingPercent");
+                    TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeReason");
+                    TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange");
                    
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
@@ -1028,13 +1028,13 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtPersonName") as TextBox;
-                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfShareheld") as TextBox;
-                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNominalAmountAfterChange") as TextBox;
-                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtShareholdingPercent") as TextBox;
-                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                    TextBox TxtPersonName = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtPersonName");
+                    TextBox TxtNoOfShareheld = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfShareheld");
+                    TextBox TxtChangeInNoOfShareholding = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding");
+                    TextBox TxtNoOfSharesAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange");
+                    TextBox TxtNominalAmountAfterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNominalAmountAfterChange");
+                    TextBox TxtShareholdingPercent = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtShareholdingPercent");
+                    TextBox TxtNoOfSharesPledgedafterChange = (TextBox)gridShareHoldingPattern.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange");
                    
                     TxtPersonName.Text = dt.Rows[i]["Col1"].ToString();
                     TxtNoOfShareheld.Text = dt.Rows[i]["Col2"].ToString();
@@ -1063,16 +1063,16 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholderName") as TextBox;
+                    TextBox TxtShareholderName = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholderName");
                     
-                    DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[rowIndex].FindControl("ddlCategory") as DropDownList;
+                    DropDownList ddlCategory = (DropDownList)gridShareholdingDetails.Rows[rowIndex].FindControl("ddlCategory");
                     
-                    TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesbeforeChange") as TextBox;
-                    TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding") as TextBox;
-                    TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange") as TextBox;
-                    TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholdingPercent") as TextBox;
-                    TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeReason") as TextBox;
-                    TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange") as TextBox;
+                    TextBox txtNoOfSharesbeforeChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesbeforeChange");
+                    TextBox txtChangeInNoOfShareholding = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeInNoOfShareholding");
+                    TextBox txtNoOfSharesAfterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesAfterChange");
+                    TextBox txtShareholdingPercent = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtShareholdingPercent");
+                    TextBox txtChangeReason = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtChangeReason");
+                    TextBox txtNoOfSharesPledgedafterChange = (TextBox)gridShareholdingDetails.Rows[rowIndex].FindControl("txtNoOfSharesPledgedafterChange");
                    
                     TxtShareholderName.Text = dt.Rows[i]["Col1"].ToString();
                     
