@@ -109,12 +109,12 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             for (int i = 0; i < gridEvents.Rows.Count; i++)
             {
 
-                CheckBox ch1 = gridEvents.Rows[i].FindControl("chkSelect") as CheckBox;
-                TextBox t1 = gridEvents.Rows[i].FindControl("txtEvents") as TextBox;
-                t1.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
+                CheckBox chkRow = gridEvents.Rows[i].FindControl("chkSelect") as CheckBox;
+                TextBox txtRow = gridEvents.Rows[i].FindControl("txtEvents") as TextBox;
+                txtRow.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
                 // Only the string "1" counts as ticked; any other value, including empty, leaves
                 // the checkbox clear.
-                ch1.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
+                chkRow.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
 
             }
         }
@@ -263,11 +263,11 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             // equal.
             if (index <= 3)
             {
-                ImageButton ib1 = (ImageButton)e.Row.FindControl("imgDelete");
+                ImageButton ibDelete = (ImageButton)e.Row.FindControl("imgDelete");
                 // Both the HTML attribute and Enabled are set, so the button is disabled in the
                 // browser and no click event is raised on the server.
-                ib1.Attributes.Add("disabled", "disabled");
-                ib1.Enabled = false;
+                ibDelete.Attributes.Add("disabled", "disabled");
+                ibDelete.Enabled = false;
             }
         }
 
@@ -422,16 +422,16 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridActs.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridActs.Rows[rowIndex].FindControl("txtAct") as TextBox;
+                    CheckBox chkRow = gridActs.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridActs.Rows[rowIndex].FindControl("txtAct") as TextBox;
 
                     // The new row built here is never added to the table; only the edited Col1 and
                     // Col2 values of existing rows are written back.
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 ViewState["CurrentTable1"] = dtCurrentTable;
@@ -454,11 +454,11 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
 
-                    CheckBox ch1 = gridActs.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridActs.Rows[rowIndex].FindControl("txtAct") as TextBox;
+                    CheckBox chkRow = gridActs.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridActs.Rows[rowIndex].FindControl("txtAct") as TextBox;
 
-                    ch1.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
-                    t1.Text = dt.Rows[i]["Col2"].ToString();
+                    chkRow.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
+                    txtRow.Text = dt.Rows[i]["Col2"].ToString();
                     rowIndex++;
                 }
             }
@@ -480,14 +480,14 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridRegulations.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridRegulations.Rows[rowIndex].FindControl("txtRegulations") as TextBox;
+                    CheckBox chkRow = gridRegulations.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridRegulations.Rows[rowIndex].FindControl("txtRegulations") as TextBox;
 
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 ViewState["CurrentTable2"] = dtCurrentTable;
@@ -510,13 +510,13 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
 
-                    CheckBox ch1 = gridRegulations.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridRegulations.Rows[rowIndex].FindControl("txtRegulations") as TextBox;
+                    CheckBox chkRow = gridRegulations.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridRegulations.Rows[rowIndex].FindControl("txtRegulations") as TextBox;
 
 
 
-                    ch1.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
-                    t1.Text = dt.Rows[i]["Col2"].ToString();
+                    chkRow.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
+                    txtRow.Text = dt.Rows[i]["Col2"].ToString();
                     rowIndex++;
                 }
             }
@@ -536,14 +536,14 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridOthers.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridOthers.Rows[rowIndex].FindControl("txtOthers") as TextBox;
+                    CheckBox chkRow = gridOthers.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridOthers.Rows[rowIndex].FindControl("txtOthers") as TextBox;
 
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 ViewState["CurrentTable3"] = dtCurrentTable;
@@ -566,13 +566,13 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
 
-                    CheckBox ch1 = gridOthers.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridOthers.Rows[rowIndex].FindControl("txtOthers") as TextBox;
+                    CheckBox chkRow = gridOthers.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridOthers.Rows[rowIndex].FindControl("txtOthers") as TextBox;
 
 
 
-                    ch1.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
-                    t1.Text = dt.Rows[i]["Col2"].ToString();
+                    chkRow.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
+                    txtRow.Text = dt.Rows[i]["Col2"].ToString();
                     rowIndex++;
                 }
             }
@@ -592,14 +592,14 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridEvents.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridEvents.Rows[rowIndex].FindControl("txtEvents") as TextBox;
+                    CheckBox chkRow = gridEvents.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridEvents.Rows[rowIndex].FindControl("txtEvents") as TextBox;
 
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 ViewState["CurrentTable5"] = dtCurrentTable;
@@ -622,13 +622,13 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
 
-                    CheckBox ch1 = gridEvents.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridEvents.Rows[rowIndex].FindControl("txtEvents") as TextBox;
+                    CheckBox chkRow = gridEvents.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridEvents.Rows[rowIndex].FindControl("txtEvents") as TextBox;
 
 
 
-                    ch1.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
-                    t1.Text = dt.Rows[i]["Col2"].ToString();
+                    chkRow.Checked = dt.Rows[i]["Col1"].ToString() == "1" ? true : false;
+                    txtRow.Text = dt.Rows[i]["Col2"].ToString();
                     rowIndex++;
                 }
             }
@@ -644,9 +644,9 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             // with Count > 7 in imgDeleteR_Click.
             if (index <= 7)
             {
-                ImageButton ib1 = (ImageButton)e.Row.FindControl("imgDeleteR");
-                ib1.Attributes.Add("disabled", "disabled");
-                ib1.Enabled = false;
+                ImageButton ibDelete = (ImageButton)e.Row.FindControl("imgDeleteR");
+                ibDelete.Attributes.Add("disabled", "disabled");
+                ibDelete.Enabled = false;
             }
         }
 
@@ -671,9 +671,9 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             // with Count > 1 in imgDeleteO_Click.
             if (index <= 1)
             {
-                ImageButton ib1 = (ImageButton)e.Row.FindControl("imgDeleteO");
-                ib1.Attributes.Add("disabled", "disabled");
-                ib1.Enabled = false;
+                ImageButton ibDelete = (ImageButton)e.Row.FindControl("imgDeleteO");
+                ibDelete.Attributes.Add("disabled", "disabled");
+                ibDelete.Enabled = false;
             }
         }
 
@@ -849,10 +849,10 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         for (int i = 0; i < gridActs.Rows.Count; i++)
         {
 
-            CheckBox ch1 = gridActs.Rows[i].FindControl("chkSelect") as CheckBox;
-            TextBox t1 = gridActs.Rows[i].FindControl("txtAct") as TextBox;
-            t1.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
-            ch1.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
+            CheckBox chkRow = gridActs.Rows[i].FindControl("chkSelect") as CheckBox;
+            TextBox txtRow = gridActs.Rows[i].FindControl("txtAct") as TextBox;
+            txtRow.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
+            chkRow.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
         }
 
     }
@@ -883,10 +883,10 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         for (int i = 0; i < gridRegulations.Rows.Count; i++)
         {
 
-            CheckBox ch1 = gridRegulations.Rows[i].FindControl("chkSelect") as CheckBox;
-            TextBox t1 = gridRegulations.Rows[i].FindControl("txtRegulations") as TextBox;
-            t1.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
-            ch1.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
+            CheckBox chkRow = gridRegulations.Rows[i].FindControl("chkSelect") as CheckBox;
+            TextBox txtRow = gridRegulations.Rows[i].FindControl("txtRegulations") as TextBox;
+            txtRow.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
+            chkRow.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
         }
     }
 
@@ -916,10 +916,10 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         for (int i = 0; i < gridOthers.Rows.Count; i++)
         {
 
-            CheckBox ch1 = gridOthers.Rows[i].FindControl("chkSelect") as CheckBox;
-            TextBox t1 = gridOthers.Rows[i].FindControl("txtOthers") as TextBox;
-            t1.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
-            ch1.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
+            CheckBox chkRow = gridOthers.Rows[i].FindControl("chkSelect") as CheckBox;
+            TextBox txtRow = gridOthers.Rows[i].FindControl("txtOthers") as TextBox;
+            txtRow.Text = ds.Tables[0].Rows[i]["Col2"].ToString();
+            chkRow.Checked = ds.Tables[0].Rows[i]["Col1"].ToString() == "1" ? true : false;
 
         }
     }
@@ -960,8 +960,8 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridActs.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridActs.Rows[rowIndex].FindControl("txtAct") as TextBox;
+                    CheckBox chkRow = gridActs.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridActs.Rows[rowIndex].FindControl("txtAct") as TextBox;
 
                     // Each pass makes a fresh row, and only the one from the last pass is kept and
                     // appended below; its RowNumber is the old count plus one. With 4 rows, the
@@ -969,8 +969,8 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 dtCurrentTable.Rows.Add(drCurrentRow);
@@ -1009,14 +1009,14 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridRegulations.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridRegulations.Rows[rowIndex].FindControl("txtRegulations") as TextBox;
+                    CheckBox chkRow = gridRegulations.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridRegulations.Rows[rowIndex].FindControl("txtRegulations") as TextBox;
 
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 dtCurrentTable.Rows.Add(drCurrentRow);
@@ -1052,14 +1052,14 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridOthers.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridOthers.Rows[rowIndex].FindControl("txtOthers") as TextBox;
+                    CheckBox chkRow = gridOthers.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridOthers.Rows[rowIndex].FindControl("txtOthers") as TextBox;
 
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 dtCurrentTable.Rows.Add(drCurrentRow);
@@ -1095,14 +1095,14 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 {
 
 
-                    CheckBox ch1 = gridEvents.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
-                    TextBox t1 = gridEvents.Rows[rowIndex].FindControl("txtEvents") as TextBox;
+                    CheckBox chkRow = gridEvents.Rows[rowIndex].FindControl("chkSelect") as CheckBox;
+                    TextBox txtRow = gridEvents.Rows[rowIndex].FindControl("txtEvents") as TextBox;
 
                     drCurrentRow = dtCurrentTable.NewRow();
                     drCurrentRow["RowNumber"] = i + 1;
 
-                    dtCurrentTable.Rows[i - 1]["Col1"] = ch1.Checked ? "1" : "0";
-                    dtCurrentTable.Rows[i - 1]["Col2"] = t1.Text.Trim();
+                    dtCurrentTable.Rows[i - 1]["Col1"] = chkRow.Checked ? "1" : "0";
+                    dtCurrentTable.Rows[i - 1]["Col2"] = txtRow.Text.Trim();
                     rowIndex++;
                 }
                 dtCurrentTable.Rows.Add(drCurrentRow);
@@ -1136,7 +1136,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         {
 
             TextBox txt = gridActs.Rows[i].FindControl("txtAct") as TextBox;
-            CheckBox ch1 = gridActs.Rows[i].FindControl("chkSelect") as CheckBox;
+            CheckBox chkRow = gridActs.Rows[i].FindControl("chkSelect") as CheckBox;
             int Result = 0;
 
 
@@ -1146,7 +1146,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             hst.Add("ClientId", Session["ClientId"].ToString());
             hst.Add("FinYear", Session["FinYear"].ToString());
             hst.Add("InsertBy", Session["UserId"].ToString());
-            hst.Add("SelectFlag", ch1.Checked ? "1" : "0");
+            hst.Add("SelectFlag", chkRow.Checked ? "1" : "0");
             hst.Add("Data", txt.Text.Trim());
             hst.Add("flag", 1);
 
@@ -1181,7 +1181,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         {
 
             TextBox txt = gridRegulations.Rows[i].FindControl("txtRegulations") as TextBox;
-            CheckBox ch1 = gridRegulations.Rows[i].FindControl("chkSelect") as CheckBox;
+            CheckBox chkRow = gridRegulations.Rows[i].FindControl("chkSelect") as CheckBox;
             int Result = 0;
 
 
@@ -1191,7 +1191,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             hst.Add("ClientId", Session["ClientId"].ToString());
             hst.Add("FinYear", Session["FinYear"].ToString());
             hst.Add("InsertBy", Session["UserId"].ToString());
-            hst.Add("SelectFlag", ch1.Checked ? "1" : "0");
+            hst.Add("SelectFlag", chkRow.Checked ? "1" : "0");
             hst.Add("Data", txt.Text.Trim());
             hst.Add("flag", 2);
 
@@ -1222,7 +1222,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         {
 
             TextBox txt = gridOthers.Rows[i].FindControl("txtOthers") as TextBox;
-            CheckBox ch1 = gridOthers.Rows[i].FindControl("chkSelect") as CheckBox;
+            CheckBox chkRow = gridOthers.Rows[i].FindControl("chkSelect") as CheckBox;
             int Result = 0;
 
 
@@ -1232,7 +1232,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
             hst.Add("ClientId", Session["ClientId"].ToString());
             hst.Add("FinYear", Session["FinYear"].ToString());
             hst.Add("InsertBy", Session["UserId"].ToString());
-            hst.Add("SelectFlag", ch1.Checked ? "1" : "0");
+            hst.Add("SelectFlag", chkRow.Checked ? "1" : "0");
             hst.Add("Data", txt.Text.Trim());
             hst.Add("flag", 3);
 
@@ -1264,7 +1264,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
         {
 
             TextBox txt = gridEvents.Rows[i].FindControl("txtEvents") as TextBox;
-            CheckBox ch1 = gridEvents.Rows[i].FindControl("chkSelect") as CheckBox;
+            CheckBox chkRow = gridEvents.Rows[i].FindControl("chkSelect") as CheckBox;
             
             if (txt.Text.Trim() != "")
             {
@@ -1277,7 +1277,7 @@ public partial class Forms_frmMR3 : System.Web.UI.Page
                 hst.Add("ClientId", Session["ClientId"].ToString());
                 hst.Add("FinYear", Session["FinYear"].ToString());
                 hst.Add("InsertBy", Session["UserId"].ToString());
-                hst.Add("SelectFlag", ch1.Checked ? "1" : "0");
+                hst.Add("SelectFlag", chkRow.Checked ? "1" : "0");
                 hst.Add("Data", txt.Text.Trim());
                 hst.Add("flag", 5);
 
