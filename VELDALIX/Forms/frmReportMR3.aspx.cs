@@ -108,14 +108,14 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         }
         // The company id has its quotes doubled before it is put into the SQL text. Only the first
         // row is used, for the CIN, and rows are sorted with the newest sFinYear first.
-        DataSet clientdt = obj.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + clientNo + " AND CM.uCompID='" + CompID.Replace("'", "''") + "' ORDER BY sFinYear desc ");
+        DataSet dsClient = obj.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + clientNo + " AND CM.uCompID='" + CompID.Replace("'", "''") + "' ORDER BY sFinYear desc ");
 
-        if (clientdt.Tables[0].Rows.Count == 0)
+        if (dsClient.Tables[0].Rows.Count == 0)
         {
             return "";
         }
 
-        CINNo = clientdt.Tables[0].Rows[0]["sCIN"].ToString();
+        CINNo = dsClient.Tables[0].Rows[0]["sCIN"].ToString();
         CYear = Session["FinYear"].ToString();
         path = Server.MapPath(@"~");
         hst.Add("Action", "MR3Report");
@@ -123,16 +123,16 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         hst.Add("ClientId", Session["ClientId"].ToString());
         hst.Add("FinYear", Session["FinYear"].ToString());
         hst.Add("InsertBY", Session["UserId"].ToString());
-        DataSet dsmgt9 = obj.GetDataSet("spMR3", CommandType.StoredProcedure, hst);
+        DataSet dsMR3 = obj.GetDataSet("spMR3", CommandType.StoredProcedure, hst);
 
         String firm = "", auditor = "", sAdtr1 = "", sName = "", sfirmname = "";
         // Table 6 holds the auditor details. Filling in the firm name selects plural wording,
         // filling in only the CS name selects singular, and leaving both empty gives the "I/We"
         // form.
-        if (dsmgt9.Tables[6].Rows.Count > 0)
+        if (dsMR3.Tables[6].Rows.Count > 0)
         {
-            sName = dsmgt9.Tables[6].Rows[0]["Nameoffirm"].ToString();
-            sfirmname = dsmgt9.Tables[6].Rows[0]["NameofCs"].ToString();
+            sName = dsMR3.Tables[6].Rows[0]["Nameoffirm"].ToString();
+            sfirmname = dsMR3.Tables[6].Rows[0]["NameofCs"].ToString();
         }
 
         // A filled-in firm name selects the plural pronouns, with or without a CS name.
@@ -172,15 +172,15 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         string FilePath = repfilename + "\\" + "MR3_" + CYear + "_" + CINNo + "_" + System.DateTime.Now.ToString("ddMMyyyyHHmmss") + "_" + Guid.NewGuid().ToString("N") + ".xml";
         // If the primary table 0 has no row, the header data comes from table 7 instead. The first
         // 10 characters of the date value are parsed and printed in dd/MMM/yyyy form.
-        if (dsmgt9.Tables[0].Rows.Count > 0)
+        if (dsMR3.Tables[0].Rows.Count > 0)
         {
-            DateOfEndOfReportingPeriod = " " + Convert.ToDateTime(dsmgt9.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString().Substring(0, 10)).ToString("dd/MMM/yyyy").Replace('-', '/') + " ";
-            sNameOfCompany = " " + dsmgt9.Tables[0].Rows[0]["NameOfCompany"].ToString() + " ";
+            DateOfEndOfReportingPeriod = " " + Convert.ToDateTime(dsMR3.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString().Substring(0, 10)).ToString("dd/MMM/yyyy").Replace('-', '/') + " ";
+            sNameOfCompany = " " + dsMR3.Tables[0].Rows[0]["NameOfCompany"].ToString() + " ";
         }
         else
         {
-            DateOfEndOfReportingPeriod = " " + Convert.ToDateTime(dsmgt9.Tables[7].Rows[0]["DateOfEndOfReportingPeriod"].ToString().Substring(0, 10)).ToString("dd/MMM/yyyy").Replace('-', '/') + " ";
-            sNameOfCompany = " " + dsmgt9.Tables[7].Rows[0]["NameOfCompany"].ToString() + " ";
+            DateOfEndOfReportingPeriod = " " + Convert.ToDateTime(dsMR3.Tables[7].Rows[0]["DateOfEndOfReportingPeriod"].ToString().Substring(0, 10)).ToString("dd/MMM/yyyy").Replace('-', '/') + " ";
+            sNameOfCompany = " " + dsMR3.Tables[7].Rows[0]["NameOfCompany"].ToString() + " ";
         }
 
         XmlTextWriter Validatewriter;
@@ -217,9 +217,9 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         // A non-zero result from checkTemplate(240) means letterhead is on. Its content is written
         // first, so it sits above the report body, and the flag also sets the section layout and
         // the zip source folder.
-        int LH = LeterHead.checkTemplate(240);  // if letter head is ON
+        int isLeterHeadSet = LeterHead.checkTemplate(240);  // if letter head is ON
 
-        if (LH != 0)
+        if (isLeterHeadSet != 0)
         {
             IsImageOnReport = LeterHead.GenerateReport(Validatewriter, 240);
             IsTemplate = 1;
@@ -246,35 +246,35 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         CreateParagraph(ref Validatewriter, "both", "22", "Arial", "" + sAdtr1 + "have examined the books, papers, minute books, forms and returns filed and other records maintained by the Company for the financial year ended on $" + DateOfEndOfReportingPeriod + "$ according to the provisions of:", false, "-1", "1");
         // After the last governing-law item, the SEBI lead-in paragraph is added, but only when
         // table 2 has regulations to list under it.
-        for (int j = 0; j < dsmgt9.Tables[1].Rows.Count; j++)
+        for (int j = 0; j < dsMR3.Tables[1].Rows.Count; j++)
         {
-            WriteHTML(ref Validatewriter, "^" + dsmgt9.Tables[1].Rows[j][0].ToString());
-            if ((j + 1) == dsmgt9.Tables[1].Rows.Count && dsmgt9.Tables[2].Rows.Count > 0)
+            WriteHTML(ref Validatewriter, "^" + dsMR3.Tables[1].Rows[j][0].ToString());
+            if ((j + 1) == dsMR3.Tables[1].Rows.Count && dsMR3.Tables[2].Rows.Count > 0)
             {
                 CreateParagraph(ref Validatewriter, "both", "22", "Arial", "^The following Regulations and Guidelines prescribed under the Securities and Exchange Board of India Act, 1992 (‘SEBI Act’):-", false, "-1", "1");
             }
         }
-        if (dsmgt9.Tables[2].Rows.Count > 0)
+        if (dsMR3.Tables[2].Rows.Count > 0)
         {
-            for (int j = 0; j < dsmgt9.Tables[2].Rows.Count; j++)
+            for (int j = 0; j < dsMR3.Tables[2].Rows.Count; j++)
             {
-                WriteHTML(ref Validatewriter, "@" + dsmgt9.Tables[2].Rows[j][0].ToString());
+                WriteHTML(ref Validatewriter, "@" + dsMR3.Tables[2].Rows[j][0].ToString());
             }
         }
 
-        if (dsmgt9.Tables[3].Rows.Count > 0)
+        if (dsMR3.Tables[3].Rows.Count > 0)
         {
             CreateParagraph(ref Validatewriter, "both", "22", "Arial", "" + sAdtr1 + "have also examined compliance with the applicable clauses of the following:", false, "-1", "1");
         }
-        for (int j = 0; j < dsmgt9.Tables[3].Rows.Count; j++)
+        for (int j = 0; j < dsMR3.Tables[3].Rows.Count; j++)
         {
-            WriteHTML(ref Validatewriter, "~" + dsmgt9.Tables[3].Rows[j][0].ToString());
+            WriteHTML(ref Validatewriter, "~" + dsMR3.Tables[3].Rows[j][0].ToString());
         }
 
-        if (dsmgt9.Tables[6].Rows.Count > 0 && dsmgt9.Tables[6].Rows[0]["observation"].ToString() != "")
+        if (dsMR3.Tables[6].Rows.Count > 0 && dsMR3.Tables[6].Rows[0]["observation"].ToString() != "")
         {
             CreateParagraph(ref Validatewriter, "both", "22", "Arial", "During the period under review the Company has complied with the provisions of the Act, Rules, Regulations, Guidelines, Standards, etc. mentioned above subject to the following observations:", false, "-1", "1");
-            WriteHTML(ref Validatewriter, dsmgt9.Tables[6].Rows[0]["observation"].ToString());
+            WriteHTML(ref Validatewriter, dsMR3.Tables[6].Rows[0]["observation"].ToString());
         }
         else
         {
@@ -282,20 +282,20 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
         }
         // Table 4 holds one block of free-form HTML, which is written after the compliance
         // statement.
-        if (dsmgt9.Tables[4].Rows.Count > 0)
+        if (dsMR3.Tables[4].Rows.Count > 0)
         {
-            WriteHTML(ref Validatewriter, dsmgt9.Tables[4].Rows[0][0].ToString());
+            WriteHTML(ref Validatewriter, dsMR3.Tables[4].Rows[0][0].ToString());
         }
 
-        if (dsmgt9.Tables[5].Rows.Count > 0)
+        if (dsMR3.Tables[5].Rows.Count > 0)
         {
             // The text starts with '$', so the first plain run is empty, and "{sAdtr1}further
             // report that " is the bold run. The "further report that $  during" check catches
             // this whatever pronoun is used, including the "I/We" case.
             CreateParagraph(ref Validatewriter, "both", "22", "Arial", "$" + sAdtr1 + "further report that $  during the audit period the company has done:", false, "-1", "1");
-            for (int j = 0; j < dsmgt9.Tables[5].Rows.Count; j++)
+            for (int j = 0; j < dsMR3.Tables[5].Rows.Count; j++)
             {
-                WriteHTML(ref Validatewriter, "%" + dsmgt9.Tables[5].Rows[j][0].ToString());
+                WriteHTML(ref Validatewriter, "%" + dsMR3.Tables[5].Rows[j][0].ToString());
             }
         }
         else
@@ -306,34 +306,34 @@ public class Forms_frmReportMR3 : System.Web.UI.Page, IRequiresSessionState
 
         }
         DataTable dt = new DataTable();
-        dt = dsmgt9.Tables[6];
+        dt = dsMR3.Tables[6];
         // The signature block always gets printed. When there is no auditor row, an empty
         // six-column table is passed so CreateTable prints only the labels.
-        if (dsmgt9.Tables[6].Rows.Count > 0)
+        if (dsMR3.Tables[6].Rows.Count > 0)
         {
             CreateParagraph(ref Validatewriter, "left", "22", "Arial", " ", false, "2", "1");
             CreateTable(ref Validatewriter, dt, false, false);
         }
         else
         {
-            DataTable dtm = new DataTable();
-            dtm.Columns.Add("Place", typeof(String));
-            dtm.Columns.Add("Date", typeof(String));
-            dtm.Columns.Add("NameOfFirm", typeof(String));
-            dtm.Columns.Add("NameOfCS", typeof(String));
-            dtm.Columns.Add("Status", typeof(String));
-            dtm.Columns.Add("CPNO", typeof(String));
-            DataRow dtmailingrow = dtm.NewRow();
-            dtmailingrow["Place"] = "";
-            dtmailingrow["Date"] = "";
-            dtmailingrow["Nameoffirm"] = "";
-            dtmailingrow["NameofCs"] = "";
-            dtmailingrow["Status"] = "";
-            dtmailingrow["CPNO"] = "";
-            dtm.Rows.Add(dtmailingrow);
+            DataTable dtBlankSignature = new DataTable();
+            dtBlankSignature.Columns.Add("Place", typeof(String));
+            dtBlankSignature.Columns.Add("Date", typeof(String));
+            dtBlankSignature.Columns.Add("NameOfFirm", typeof(String));
+            dtBlankSignature.Columns.Add("NameOfCS", typeof(String));
+            dtBlankSignature.Columns.Add("Status", typeof(String));
+            dtBlankSignature.Columns.Add("CPNO", typeof(String));
+            DataRow drBlankSignature = dtBlankSignature.NewRow();
+            drBlankSignature["Place"] = "";
+            drBlankSignature["Date"] = "";
+            drBlankSignature["Nameoffirm"] = "";
+            drBlankSignature["NameofCs"] = "";
+            drBlankSignature["Status"] = "";
+            drBlankSignature["CPNO"] = "";
+            dtBlankSignature.Rows.Add(drBlankSignature);
 
             CreateParagraph(ref Validatewriter, "left", "22", "Arial", " ", false, "2", "1");
-            CreateTable(ref Validatewriter, dtm, false, false);
+            CreateTable(ref Validatewriter, dtBlankSignature, false, false);
         }
 
         // The sectPr has to be the last child of w:body, so it is written after all the content.
