@@ -383,10 +383,10 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         txtsuggestion.ReadOnly = true;
         btnCancelSuggestion.Visible = false;
     }
-    private string checkstring(string p)
+    private string checkstring(string sValue)
     {
-        p = p.Replace("'", "''");
-        return p;
+        sValue = sValue.Replace("'", "''");
+        return sValue;
     }
     protected void btnReset_Click(object sender, EventArgs e)
     {
