@@ -123,11 +123,11 @@ public partial class Forms_frmFootnote : System.Web.UI.Page
     /// <summary>
     /// Same replacement as the text-block page: "&lt;" to "%30", "&gt;" to "%40", ";" to "%50".
     /// </summary>
-    private string CheckHtml(string p)
+    private string CheckHtml(string sValue)
     {
-        p = p.Replace("<", "%30");
-        p = p.Replace(">", "%40");
-        p = p.Replace(";", "%50");
-        return p;
+        sValue = sValue.Replace("<", "%30");
+        sValue = sValue.Replace(">", "%40");
+        sValue = sValue.Replace(";", "%50");
+        return sValue;
     }
 }
