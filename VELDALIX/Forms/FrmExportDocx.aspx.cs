@@ -57,9 +57,9 @@ public partial class Forms_FrmExportDocx : System.Web.UI.Page
             else if (sId == "PPL" || sId == "PBS")
             {
                 sId = sId.Substring(1);
-                clsPDFExport objWord = new clsPDFExport();
+                clsPDFExport objPdf = new clsPDFExport();
                 string strValue;
-                strValue = objWord.CreatePDF(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), sId);
+                strValue = objPdf.CreatePDF(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), sId);
                 Button1.Enabled = true;
                 hfValue.Value = strValue;
             }
