@@ -53,12 +53,12 @@ public class Forms_FrmMailConfigrationView : System.Web.UI.Page, System.Web.Sess
 
     protected void imgEdit_Click(object sender, ImageClickEventArgs e)
     {
-        Response.Redirect("FrmMailConfigration.aspx?Id=" + ((ImageButton)sender).CommandArgument.ToString() + "&Action=Edit");
+        Response.Redirect("FrmMailConfigration.aspx?Id=" + ((ImageButton)sender).CommandArgument + "&Action=Edit");
     }
 
     protected void imgDelete_Click(object sender, ImageClickEventArgs e)
     {
-        ClsFrmmailConfig.Delete(Convert.ToInt16(((ImageButton)sender).CommandArgument.ToString()));
+        ClsFrmmailConfig.Delete(Convert.ToInt16(((ImageButton)sender).CommandArgument));
         DataBind();
         Response.Redirect("FrmMailConfigrationView.aspx?Action=Delete", true);
     }
