@@ -17,7 +17,7 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
     /// Permission checks and client lists for copying non-financial data between client companies.
     /// </summary>
     BLayer.clsfrmGroupPermissions Permission = new BLayer.clsfrmGroupPermissions();
-    clsDBOperation ClsOperatioo = new clsDBOperation();
+    clsDBOperation objDbOperation = new clsDBOperation();
     Hashtable hstParameters = new Hashtable();
     DataTable dt = new DataTable();
     clsGeneralInfo clsGenInfo = new clsGeneralInfo();
@@ -103,11 +103,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
             {
                 // For any other year the label is rebuilt as "start-end"; both "2016-2017" and
                 // "20162017" give "2016-2017". A value shorter than 8 or 9 characters throws here.
-                long presntyeear = Convert.ToInt64(Session["FinYear"].ToString().Substring(0, 4));
-                string strPrenntyear=presntyeear.ToString()+ (Session["FinYear"].ToString().Contains("-") ? "-" + Convert.ToInt64(Session["FinYear"].ToString().Substring(5, 4)).ToString() : "-" + Convert.ToInt64(Session["FinYear"].ToString().Substring(4, 4)).ToString());
+                long nPresentYear = Convert.ToInt64(Session["FinYear"].ToString().Substring(0, 4));
+                string sPresentYear=nPresentYear.ToString()+ (Session["FinYear"].ToString().Contains("-") ? "-" + Convert.ToInt64(Session["FinYear"].ToString().Substring(5, 4)).ToString() : "-" + Convert.ToInt64(Session["FinYear"].ToString().Substring(4, 4)).ToString());
                 
 
-                CheckBoxNewFinYear.Text = "Current Year(" + strPrenntyear + ") With Previous Year";
+                CheckBoxNewFinYear.Text = "Current Year(" + sPresentYear + ") With Previous Year";
                 CheckBoxNewFinYear.Visible = true;
             }
         }
@@ -225,17 +225,17 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                 hstParameters.Add("CYear", Session["Finyear"].ToString());
                 hstParameters.Add("InsertBy", Session["UserId"].ToString());
                 hstParameters.Add("TableName", strTableName.Substring(0, strTableName.Length - 1));
-                ClsOperatioo.ExecuteNonQuery("spImportOneClientToAnother1415", CommandType.StoredProcedure, hstParameters);
+                objDbOperation.ExecuteNonQuery("spImportOneClientToAnother1415", CommandType.StoredProcedure, hstParameters);
 
                 //For Importing data to previous year also
-                int presntyeear=Convert.ToInt16(Session["FinYear"].ToString().Split('-')[0].ToString())-1;
+                int nPreviousYear=Convert.ToInt16(Session["FinYear"].ToString().Split('-')[0].ToString())-1;
                 // Each side of "2010-2011" is reduced by one, giving "2009-2010"; the same
                 // parameters are then run again for that year.
-                string strPrenntyear=presntyeear.ToString()+"-"+(Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString())-1).ToString();
+                string sPreviousYear=nPreviousYear.ToString()+"-"+(Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString())-1).ToString();
                 // Only the year changes between the two calls; the clients, report types and
                 // tables stay the same.
-                hstParameters["CYear"]=strPrenntyear;
-                ClsOperatioo.ExecuteNonQuery("spImportOneClientToAnother1415", CommandType.StoredProcedure, hstParameters);
+                hstParameters["CYear"]=sPreviousYear;
+                objDbOperation.ExecuteNonQuery("spImportOneClientToAnother1415", CommandType.StoredProcedure, hstParameters);
 
 
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Data Import Successfully');", true);
@@ -266,11 +266,11 @@ public partial class Forms_FrmImportNonFinancialData1415 : System.Web.UI.Page
                 hstParameters.Add("TableName", strTableName.Substring(0,strTableName.Length - 1));
                
                 
-                ClsOperatioo.ExecuteNonQuery("spSYImportNonFinancialData1415", CommandType.StoredProcedure, hstParameters);
+                objDbOperation.ExecuteNonQuery("spSYImportNonFinancialData1415", CommandType.StoredProcedure, hstParameters);
                 //For Importing data to previous year also
                 strTableNameForPrv = clsGenInfo.getPreviousYear(Session["Finyear"].ToString());
                 hstParameters["CYear"] = strTableNameForPrv;
-                ClsOperatioo.ExecuteNonQuery("spSYImportNonFinancialData1415", CommandType.StoredProcedure, hstParameters);
+                objDbOperation.ExecuteNonQuery("spSYImportNonFinancialData1415", CommandType.StoredProcedure, hstParameters);
                 
 
                 // The success alert does not depend on what the procedures did; an exception in
