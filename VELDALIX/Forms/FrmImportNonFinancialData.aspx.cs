@@ -16,7 +16,7 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
     #region Object Diclaration
     clsfrmGroupPermissions Permission = new clsfrmGroupPermissions();
 
-    clsDBOperation ClsOperatioo = new clsDBOperation();
+    clsDBOperation objDbOperation = new clsDBOperation();
     Hashtable hstParameters = new Hashtable();
     DataTable dt = new DataTable();
     clsGeneralInfo clsGenInfo = new clsGeneralInfo();
@@ -46,8 +46,8 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
                 BindCheckList();
                 hstParameters.Clear();
                 hstParameters.Add("uCompID", Session["CompID"].ToString());
-                ClsOperatioo.FillDropDownList(CmbClientNameTo, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
-                ClsOperatioo.FillDropDownList(CmbClientNameFrom, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
+                objDbOperation.FillDropDownList(CmbClientNameTo, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
+                objDbOperation.FillDropDownList(CmbClientNameFrom, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
                 CmbClientNameTo.Items.FindByValue(Session["ClientId"].ToString()).Selected = true;
             }
             if (Session["FinYear"].ToString() == "2010-2011")
@@ -142,12 +142,12 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
                 hstParameters.Add("CYear", Session["Finyear"].ToString());
                 hstParameters.Add("InsertBy", Session["UserId"].ToString());
                 hstParameters.Add("TableName", tableNames.Substring(0, tableNames.Length - 1));
-                ClsOperatioo.ExecuteNonQuery("spImportOneClientToAnother", CommandType.StoredProcedure, hstParameters);
+                objDbOperation.ExecuteNonQuery("spImportOneClientToAnother", CommandType.StoredProcedure, hstParameters);
 
                 int nYear = Convert.ToInt16(Session["FinYear"].ToString().Split('-')[0].ToString()) - 1;
                 string fromYear = nYear.ToString() + "-" + ((Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString())) - 1).ToString();
                 hstParameters["CYear"] = fromYear;
-                ClsOperatioo.ExecuteNonQuery("spImportOneClientToAnother", System.Data.CommandType.StoredProcedure, hstParameters);
+                objDbOperation.ExecuteNonQuery("spImportOneClientToAnother", System.Data.CommandType.StoredProcedure, hstParameters);
 
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Data Import Successfully');", true);
 
@@ -176,11 +176,11 @@ public partial class Forms_FrmImportNonFinancialData : System.Web.UI.Page
                 hstParameters.Add("CYear", Session["Finyear"].ToString());
                 hstParameters.Add("InsertBy", Session["UserId"].ToString());
                 hstParameters.Add("TableName", tableNames.Substring(0, tableNames.Length - 1));
-                ClsOperatioo.ExecuteNonQuery("spSYImportNonFinancialData", CommandType.StoredProcedure, hstParameters);
+                objDbOperation.ExecuteNonQuery("spSYImportNonFinancialData", CommandType.StoredProcedure, hstParameters);
 
                 PreYear = clsGenInfo.getPreviousYear(Session["Finyear"].ToString());
                 hstParameters["CYear"] = PreYear;
-                ClsOperatioo.ExecuteNonQuery("spSYImportNonFinancialData", System.Data.CommandType.StoredProcedure, hstParameters);
+                objDbOperation.ExecuteNonQuery("spSYImportNonFinancialData", System.Data.CommandType.StoredProcedure, hstParameters);
 
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "Alert", "alert('Data Import Successfully');", true);
             }
