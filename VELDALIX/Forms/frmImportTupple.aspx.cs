@@ -26,7 +26,7 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
     /// IDS collects selected row ids as "id1,id2," during an import click; the trailing comma is
     /// cut before it is sent.
     /// </summary>
-    string IDS = "", sXml2 = "", sXml = "";
+    string IDS = "", sParentFormId = "", sFormId = "";
 
     #endregion
 
@@ -70,11 +70,11 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
 
                 if (Request.QueryString["frmId"] != null)
                 {
-                    sXml = Request.QueryString["frmId"].ToString();
+                    sFormId = Request.QueryString["frmId"].ToString();
                     // The query string carries the form id without its prefix, so "tblMCA" is
                     // added to match the drop-down values; if no item matches, the selection is
                     // left unchanged.
-                    ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
+                    ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sFormId));
                     FillGrid();
                 }
 
@@ -84,7 +84,7 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
                 lnkBack2.Visible = false;
                 if (Request.QueryString["PfrmId"] != null)
                 {
-                    sXml2 = Request.QueryString["PfrmId"].ToString();
+                    sParentFormId = Request.QueryString["PfrmId"].ToString();
                     this.lnkBack2.CausesValidation = false;
                     this.lnkBack2.Visible = true;
                     this.lnkBack2.CommandArgument = Request.QueryString["PfrmId"].ToString();
