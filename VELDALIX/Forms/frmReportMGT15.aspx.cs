@@ -325,10 +325,10 @@ public partial class Forms_frmReportMGT15 : System.Web.UI.Page
             string FinYear = Session["FinYear"].ToString();
             // The attachments folder is created if absent, because both generated files are
             // written there.
-            string MapPathTmp1 = Server.MapPath("~");
-            if (!Directory.Exists(MapPathTmp1 + "/attachments"))
+            string sSitePath = Server.MapPath("~");
+            if (!Directory.Exists(sSitePath + "/attachments"))
             {
-                Directory.CreateDirectory(MapPathTmp1 + "/attachments");
+                Directory.CreateDirectory(sSitePath + "/attachments");
             }
             // The name joins FinYear, CIN, the current time on the 24-hour clock and a unique
             // suffix, so reports made in the same second get files of their own.
