@@ -285,8 +285,8 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
 
         if (RetCode == 1)
         {
-            string strPR5 = "Delete from tblSY400202 where nId={0} AND uCompID={1} AND nClientId={2}";
-            DCDC.ExecuteCommand(strPR5, Request.QueryString["RecordId"], Session["CompID"].ToString(), Convert.ToInt32(Session["ClientID"].ToString()));
+            string sDeleteQuery = "Delete from tblSY400202 where nId={0} AND uCompID={1} AND nClientId={2}";
+            DCDC.ExecuteCommand(sDeleteQuery, Request.QueryString["RecordId"], Session["CompID"].ToString(), Convert.ToInt32(Session["ClientID"].ToString()));
             Response.Redirect("frmSYexbaceNew.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
 
         }
