@@ -111,17 +111,17 @@ public partial class Forms_frmSY400400_DirectorsSigningBoardReport : System.Web.
 
     private void Save()
     {
-        string httpst = "";
+        string sQuery = "";
         object signingDate = (DateOfSigningBoardReport.Text == "" ? null : (object)Convert.ToDateTime(DateOfSigningBoardReport.Text, Cul).Date);
         if (Request.QueryString["RecordId"] != null)
         {
-            httpst = "UPDATE tblSY400403 SET nMasterId={0},DateOfSigningBoardReport ={1} WHERE nId={2} AND nClientId={3} AND uCompId={4}";
-            DCDC.ExecuteCommand(httpst, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["ClientId"], Session["Compid"]);
+            sQuery = "UPDATE tblSY400403 SET nMasterId={0},DateOfSigningBoardReport ={1} WHERE nId={2} AND nClientId={3} AND uCompId={4}";
+            DCDC.ExecuteCommand(sQuery, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["ClientId"], Session["Compid"]);
         }
         else
         {
-            httpst = "INSERT INTO tblSY400403 VALUES({0},{1},{2},{3},{4},GetDate(),{5},{6})";
-            DCDC.ExecuteCommand(httpst, Session["Compid"], Session["ClientId"], Session["FinYear"], Session["IsConsolidated"], Session["UserId"], DirectorIdentificationNumberOfDirector.SelectedValue, signingDate);
+            sQuery = "INSERT INTO tblSY400403 VALUES({0},{1},{2},{3},{4},GetDate(),{5},{6})";
+            DCDC.ExecuteCommand(sQuery, Session["Compid"], Session["ClientId"], Session["FinYear"], Session["IsConsolidated"], Session["UserId"], DirectorIdentificationNumberOfDirector.SelectedValue, signingDate);
         }
 
     }
