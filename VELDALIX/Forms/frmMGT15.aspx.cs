@@ -54,11 +54,11 @@ public partial class Forms_frmMGT15 : System.Web.UI.Page
         hst.Add("ClientId", Session["ClientId"].ToString());
         hst.Add("FinYear", Session["FinYear"].ToString());
         hst.Add("InsertBy", Session["UserId"].ToString());
-        DataSet dtst = Cls.GetDataSet("spMGT15", CommandType.StoredProcedure, hst);
-        if (dtst.Tables[0].Rows.Count>0)
+        DataSet dsMGT15 = Cls.GetDataSet("spMGT15", CommandType.StoredProcedure, hst);
+        if (dsMGT15.Tables[0].Rows.Count>0)
         {
             btnSave.Text = "Update";
-            DataRow Dr = dtst.Tables[0].Rows[0];
+            DataRow Dr = dsMGT15.Tables[0].Rows[0];
 
             txtAdjournParticulars.Text = Dr["AdjournmentParticulars"].ToString();
            
