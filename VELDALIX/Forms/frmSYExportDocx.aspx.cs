@@ -21,21 +21,21 @@ public partial class Forms_frmSYExportDocx : System.Web.UI.Page
             return;
         }
 
-        string _ExType = Request.QueryString["Id"].ToString();
+        string exportType = Request.QueryString["Id"].ToString();
 
-        if (_ExType == "PPL")
+        if (exportType == "PPL")
         {
             ltTitle.Text = "Export PDF file (Profit and Loss)";
         }
-        else if (_ExType == "PBS")
+        else if (exportType == "PBS")
         {
             ltTitle.Text = "Export PDF file (Balance Sheet)";
         }
-        if (_ExType == "WPL")
+        if (exportType == "WPL")
         {
             ltTitle.Text = "Export Microsoft Word Document (Profit and Loss)";
         }
-        else if (_ExType == "WBS")
+        else if (exportType == "WBS")
         {
             ltTitle.Text = "Export Microsoft Word Document (Balance Sheet)";
         }
@@ -47,28 +47,28 @@ public partial class Forms_frmSYExportDocx : System.Web.UI.Page
             return;
         if (Request.QueryString["Id"] != null)
         {
-            Regex _IsOnlyChars = new Regex("^[a-zA-Z]*$");
+            Regex onlyLetters = new Regex("^[a-zA-Z]*$");
 
-            if (_IsOnlyChars.IsMatch(Request.QueryString["Id"]))
+            if (onlyLetters.IsMatch(Request.QueryString["Id"]))
             {
-                string _ExType = Request.QueryString["Id"].ToString();
+                string exportType = Request.QueryString["Id"].ToString();
 
-                if (_ExType == "WPL" || _ExType == "WBS")
+                if (exportType == "WPL" || exportType == "WBS")
                 {
-                    _ExType = _ExType.Substring(1); //ExType value will be PL or BS
+                    exportType = exportType.Substring(1); //exportType value will be PL or BS
 
-                    clsWordExport W = new clsWordExport();
-                    string myStr = W.CreateDocxSyW(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), _ExType);
+                    clsWordExport objWordExport = new clsWordExport();
+                    string path = objWordExport.CreateDocxSyW(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), exportType);
                     Button1.Enabled = true;
-                    hfValue.Value = myStr;
+                    hfValue.Value = path;
                 }
-                else if (_ExType == "PPL" || _ExType == "PBS")
+                else if (exportType == "PPL" || exportType == "PBS")
                 {
-                    _ExType = _ExType.Substring(1);
-                    clsPDFExport P = new clsPDFExport();
-                    string myStr = P.CreatePDFSY(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), _ExType);
+                    exportType = exportType.Substring(1);
+                    clsPDFExport objPDFExport = new clsPDFExport();
+                    string path = objPDFExport.CreatePDFSY(Session["CompID"].ToString(), Session["ClientId"].ToString(), Session["FinYear"].ToString(), Session["IsConsolidated"].ToString(), exportType);
                     Button1.Enabled = true;
-                    hfValue.Value = myStr;
+                    hfValue.Value = path;
                     
                 }
             }
