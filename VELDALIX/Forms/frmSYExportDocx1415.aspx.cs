@@ -114,17 +114,16 @@ public partial class Forms_frmSYExportDocx1415 : System.Web.UI.Page
     /// </summary>
     protected void btnButton1_Click(object sender, EventArgs e)
     {
-        clsDBOperation obj = new clsDBOperation();
+        clsDBOperation dbOperation = new clsDBOperation();
         if (Session["ExportFilePath"] == null)
         {
             return;
         }
-        string d = Session["ExportFilePath"].ToString();
-        string[] getData = d.Split('*');
+        string[] pathParts = Session["ExportFilePath"].ToString().Split('*');
 
-        if (getData.Count() == 2)
+        if (pathParts.Count() == 2)
         {
-            obj.DownloadTemplate(getData[0].ToString(), getData[1].ToString());
+            dbOperation.DownloadTemplate(pathParts[0].ToString(), pathParts[1].ToString());
         }
     }
 }
