@@ -63,8 +63,7 @@ public class Home : System.Web.UI.Page
         {
             DataClasses1DataContext DCDC = new DataClasses1DataContext();
 
-            bool tempVar = DCDC.tblWhatIsNews.Any(e => e.uCompId == new Guid(Session["CompId"].ToString()) && e.nUserId == Convert.ToInt32(Session["UserId"].ToString()));
-            if (!tempVar)
+            if (!DCDC.tblWhatIsNews.Any(e => e.uCompId == new Guid(Session["CompId"].ToString()) && e.nUserId == Convert.ToInt32(Session["UserId"].ToString())))
             {
                 // Home redirects here until the row exists, so this page must be able to create
                 // it, or the user loops between the two pages.
@@ -105,10 +104,10 @@ public class Home : System.Web.UI.Page
             using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
             using (StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream()))
             {
-                string strn = sr.ReadToEnd();
+                string pageHtml = sr.ReadToEnd();
 
 
-                divDesc.InnerHtml = strn;
+                divDesc.InnerHtml = pageHtml;
             }
 
  
