@@ -104,7 +104,7 @@ public partial class Forms_frmSYTextBlock : System.Web.UI.Page
     /// </summary>
     private string GetValueFromDatabase()
     {
-        string res="";
+        string sValue="";
         hst.Clear();
         hst.Add("Action", "GetSYTextBlockDetail");
         hst.Add("uCompID", Session["CompID"].ToString());
@@ -116,13 +116,13 @@ public partial class Forms_frmSYTextBlock : System.Web.UI.Page
         hst.Add("FormId", sFormName);
         hst.Add("TagId", stagid);
         hst.Add("nPID", sPTempID);
-        DataSet dt = objMain.GetDataSet("spSYTextBlock", CommandType.StoredProcedure, hst);
-        if (dt.Tables[0].Rows.Count > 0)
+        DataSet ds = objMain.GetDataSet("spSYTextBlock", CommandType.StoredProcedure, hst);
+        if (ds.Tables[0].Rows.Count > 0)
         {
-            hfId.Value = dt.Tables[0].Rows[0]["nId"].ToString();
-            res= dt.Tables[0].Rows[0]["TagValue"].ToString();
+            hfId.Value = ds.Tables[0].Rows[0]["nId"].ToString();
+            sValue= ds.Tables[0].Rows[0]["TagValue"].ToString();
         }
-        return res;
+        return sValue;
     }
     protected void btnImportpYear_Click(object sender, EventArgs e)
     {
