@@ -2470,7 +2470,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
 
     public bool IsFootNoteTextExist(String FinYear, string FormNumber, string TagId)
     {
-        bool flag;
+        bool footNoteExists;
         string strTagValue = "";
         hst.Clear();
         hst.Add("Action", "GetSYFootNoteDetail");
@@ -2495,18 +2495,18 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
 
             if (strTagValue != "")
             {
-                flag = true;
+                footNoteExists = true;
             }
             else
             {
-                flag = false;
+                footNoteExists = false;
             }
         }
         else
         {
-            flag = false;
+            footNoteExists = false;
         }
-        return flag;
+        return footNoteExists;
     }
 
 
