@@ -106,17 +106,17 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
         string sPreviousYearText = SqlText(sPreviousYear);
 
         string TableNameALL = "";
-        bool flag = false;
+        bool anyRowSelected = false;
         for (int i = 0; i < this.GrdFormSelection.Rows.Count; i++)
         {
           if(((CheckBox)GrdFormSelection.Rows[i].FindControl("chkOne")).Checked==true)
                 {                    
-                    flag = true;                    
+                    anyRowSelected = true;                    
                     sFormName = ((Label)GrdFormSelection.Rows[i].FindControl("lblFormId")).Text.ToString();
                     TableNameALL += "tblSYNEW" + sFormName + ",";
                 }
         }
-        if (flag == false)
+        if (anyRowSelected == false)
         {
             msg += "Please Select atleast 1 Form Name <br/>";
             imgsuccess.Visible = false;
@@ -127,14 +127,14 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
             return;
         }
 
-        flag = false;
+        anyRowSelected = false;
         for (int i = 0; i < this.GrdSourceCompanies.Rows.Count; i++)
         {
             DropDownList NatureOfReportValue = (DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyRptType");
             DropDownList ddlClientName = (DropDownList)GrdSourceCompanies.Rows[i].FindControl("GrdSourceCmpnyList");
             if (NatureOfReportValue.SelectedValue != "-1" && ddlClientName.SelectedValue != "0")
             {
-                flag = true;
+                anyRowSelected = true;
                 int nSourceClientId = Convert.ToInt32(ddlClientName.SelectedValue);
                 int nSourceReportType = Convert.ToInt32(NatureOfReportValue.SelectedValue);
                 
@@ -179,7 +179,7 @@ public partial class Forms_frmSYMergeData1415 : System.Web.UI.Page
             Query1 = Query1 + " OR (uCompId = '" + sCompIdText + "' AND  nClientId=" + Convert.ToInt32(nClientId).ToString() + " AND sFinYear ='" + sPreviousYearText + "' AND nIsConsolidate =" + Convert.ToInt32(nIsConsolidated).ToString() + ")";
         }
 
-        if (flag == false)
+        if (anyRowSelected == false)
         {
             msg += "Please Select any one Company with full information ! <br/>";
         }
