@@ -81,18 +81,18 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
         Regex r = new Regex(@"^\d+$");
         if (r.IsMatch(System.Web.HttpContext.Current.Request.QueryString["RecordId"]))
         {
-            var v = clsSY.GetSYnewDirector400300();
+            var FillRecord = clsSY.GetSYnewDirector400300();
 
 
-            foreach (var q in v)
+            foreach (var Record in FillRecord)
             {
-                DirectorIdentificationNumberOfDirector.SelectedValue = q.nMasterId.ToString();
-                tblDirectorMaster t = BLLDirector.SelectMaster(q.nMasterId);
-                FirstNameOfDirector.Text = t.DirectorFirstName;
-                MiddleNameOfDirector.Text = t.DirectorMiddleName;
-                LastNameOfDirector.Text = t.DirectorLastName;
-                DesignationOfDirector.Text = t.Designation;
-                DateOfSigningOfBalanceSheetByDirector.Text = Convert.ToDateTime(q.DateOfSigningOfFinancialStatementsByDirector).ToString("dd/MMM/yyyy") == "01/Jan/1900" ? "" : Convert.ToDateTime(q.DateOfSigningOfFinancialStatementsByDirector).ToString("dd/MMM/yyyy");
+                DirectorIdentificationNumberOfDirector.SelectedValue = Record.nMasterId.ToString();
+                tblDirectorMaster DirectorMaster = BLLDirector.SelectMaster(Record.nMasterId);
+                FirstNameOfDirector.Text = DirectorMaster.DirectorFirstName;
+                MiddleNameOfDirector.Text = DirectorMaster.DirectorMiddleName;
+                LastNameOfDirector.Text = DirectorMaster.DirectorLastName;
+                DesignationOfDirector.Text = DirectorMaster.Designation;
+                DateOfSigningOfBalanceSheetByDirector.Text = Convert.ToDateTime(Record.DateOfSigningOfFinancialStatementsByDirector).ToString("dd/MMM/yyyy") == "01/Jan/1900" ? "" : Convert.ToDateTime(Record.DateOfSigningOfFinancialStatementsByDirector).ToString("dd/MMM/yyyy");
             }
         }
         else
@@ -102,23 +102,23 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
     }
     private void Save()
     {
-        string s = "";
+        string strQuery = "";
         object signingDate = DateOfSigningOfBalanceSheetByDirector.Text == "" ? null : (object)Convert.ToDateTime(DateOfSigningOfBalanceSheetByDirector.Text, Cul).Date;
         if (Request.QueryString["RecordId"] != null)
         {
-            s = "UPDATE tblSYnew400301 SET " +
+            strQuery = "UPDATE tblSYnew400301 SET " +
                 "nMasterId={0}" +
                 ",DateOfSigningOfFinancialStatementsByDirector ={1}" +
                 " WHERE nId={2} AND uCompId={3} AND nClientId={4}";
-            DCDC.ExecuteCommand(s, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
+            DCDC.ExecuteCommand(strQuery, DirectorIdentificationNumberOfDirector.SelectedValue, signingDate, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
         }
         else
         {
-            s = "INSERT INTO tblSYnew400301 VALUES({0},{1},{2},{3},{4},GetDate()" +
+            strQuery = "INSERT INTO tblSYnew400301 VALUES({0},{1},{2},{3},{4},GetDate()" +
                 ",{5}" +
                 ",{6}" +
                 ")";
-            DCDC.ExecuteCommand(s, Session["Compid"], Session["ClientId"], Session["FinYear"], Session["IsConsolidated"], Session["UserId"], DirectorIdentificationNumberOfDirector.SelectedValue, signingDate);
+            DCDC.ExecuteCommand(strQuery, Session["Compid"], Session["ClientId"], Session["FinYear"], Session["IsConsolidated"], Session["UserId"], DirectorIdentificationNumberOfDirector.SelectedValue, signingDate);
         }
     }
 
@@ -209,9 +209,9 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
         if (i == 1)
         {
 
-            string s = "Delete from tblSYnew400301 where nId={0} AND uCompId={1} AND nClientId={2}";
+            string strQuery = "Delete from tblSYnew400301 where nId={0} AND uCompId={1} AND nClientId={2}";
 
-            DCDC.ExecuteCommand(s, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
+            DCDC.ExecuteCommand(strQuery, Request.QueryString["RecordId"], Session["Compid"], Session["ClientId"]);
             Response.Redirect("frmSYeGalveViaNew1415.aspx?frmId=" + Request.QueryString["PfrmId"].ToString());
         }
         else
@@ -221,13 +221,13 @@ public partial class Forms_frmSYnew400300_DirectorSigningBalanceSheet : System.W
     }
     protected void DirectorIdentificationNumberOfDirector_SelectedIndexChanged(object sender, EventArgs e)
     {
-        tblDirectorMaster s = BLLDirector.GetDirectorFromMemberShip(Convert.ToInt32(DirectorIdentificationNumberOfDirector.SelectedItem.Value));
-        if (s != null)
+        tblDirectorMaster DirectorMaster = BLLDirector.GetDirectorFromMemberShip(Convert.ToInt32(DirectorIdentificationNumberOfDirector.SelectedItem.Value));
+        if (DirectorMaster != null)
         {
-            FirstNameOfDirector.Text = s.DirectorFirstName;
-            MiddleNameOfDirector.Text = s.DirectorMiddleName;
-            LastNameOfDirector.Text = s.DirectorLastName;
-            DesignationOfDirector.Text = s.Designation;
+            FirstNameOfDirector.Text = DirectorMaster.DirectorFirstName;
+            MiddleNameOfDirector.Text = DirectorMaster.DirectorMiddleName;
+            LastNameOfDirector.Text = DirectorMaster.DirectorLastName;
+            DesignationOfDirector.Text = DirectorMaster.Designation;
         }
         else
         {
