@@ -142,9 +142,9 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
                 OtherCompensationKeyManagerialPersonnelOrDirector.Text = dt.Rows[0]["OtherCompensationKeyManagerialPersonnelOrDirector"].ToString();
                 KeyManagerialPersonnelOrDirectorRemuneration.Text = dt.Rows[0]["KeyManagerialPersonnelOrDirectorRemuneration"].ToString();
                 CeilingAsPerActKeyManagerialPersonnelOrDirectorRemuneration.Text = dt.Rows[0]["CeilingAsPerActKeyManagerialPersonnelOrDirectorRemuneration"].ToString();
-                string str = "";
-                str = GetValueFromDatabase(Session["FinYear"].ToString(), "300701", "3323", Request.QueryString["RecordId"]);
-                if (str != "")
+                string footNote = "";
+                footNote = GetValueFromDatabase(Session["FinYear"].ToString(), "300701", "3323", Request.QueryString["RecordId"]);
+                if (footNote != "")
                 {
                     ImgShares.ImageUrl = "../Images/tooltip1.png";
                 }
@@ -152,12 +152,12 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
                 {
                     ImgShares.ImageUrl = "../Images/tooltip.png";
                 }
-                str = "";
+                footNote = "";
                 Master.FindControl("ContentPlaceHolder1");
                 for (int n1 = 3328; n1 <= 3874; n1++)
                 {
-                    str = GetValueFromDatabase(Session["FinYear"].ToString(), "300701", n1.ToString(), Request.QueryString["RecordId"]);
-                    if (str != "")
+                    footNote = GetValueFromDatabase(Session["FinYear"].ToString(), "300701", n1.ToString(), Request.QueryString["RecordId"]);
+                    if (footNote != "")
                     {
                         if (n1.ToString() == "3332")
                         {
@@ -426,19 +426,19 @@ public partial class Forms_frmSYnew300700_RemunerationToDirectors : System.Web.U
 
     private string GetValueFromDatabase(string FinYear, string FormNumber, string TagId, string npid)
     {
-        Hashtable s = new Hashtable();
+        Hashtable hstFootNote = new Hashtable();
         clsDBOperation queryManager = new clsDBOperation();
         string strOut = "";
-        s.Clear();
-        s.Add("Action", "GetSYFootNoteDetail");
-        s.Add("uCompID", Session["CompID"].ToString());
-        s.Add("nClientId", Session["ClientId"].ToString());
-        s.Add("sFinYear", FinYear);
-        s.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
-        s.Add("FormId", FormNumber);
-        s.Add("TagID", TagId);
-        s.Add("nPId", npid);
-        DataSet ds = queryManager.GetDataSet("spFootNote1415", CommandType.StoredProcedure, s);
+        hstFootNote.Clear();
+        hstFootNote.Add("Action", "GetSYFootNoteDetail");
+        hstFootNote.Add("uCompID", Session["CompID"].ToString());
+        hstFootNote.Add("nClientId", Session["ClientId"].ToString());
+        hstFootNote.Add("sFinYear", FinYear);
+        hstFootNote.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
+        hstFootNote.Add("FormId", FormNumber);
+        hstFootNote.Add("TagID", TagId);
+        hstFootNote.Add("nPId", npid);
+        DataSet ds = queryManager.GetDataSet("spFootNote1415", CommandType.StoredProcedure, hstFootNote);
         if (ds.Tables[0].Rows.Count > 0)
         {
             strOut = ds.Tables[0].Rows[0]["TagValue"].ToString();
