@@ -482,8 +482,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
         Hashtable hst = new Hashtable();
         hst.Add("Action", "checkApplyYearSY");
         hst.Add("sFormNumber", sFormNumber);
-        DataTable qd = objMain.GetDataTable("spIsDataContain1415", System.Data.CommandType.StoredProcedure, hst);
-        return qd.Rows[0][0].ToString();
+        return objMain.GetDataTable("spIsDataContain1415", System.Data.CommandType.StoredProcedure, hst).Rows[0][0].ToString();
     }
 
     private void ImportFromPreviousYear_2(string uCompID, string nClientId, string nIsconsolidate, string sFinYear, string nUserID, string Query1, string sFormNumber, string sFinYearPC)
@@ -1852,9 +1851,9 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
                         hst.Add("FinYear", Session["FinYear"].ToString());
                         hst.Add("ClientID", Convert.ToInt32(Session["ClientId"].ToString()));
 
-                        DataTable dataTable = objMain.GetDataTable("spTask21415", System.Data.CommandType.StoredProcedure, hst);
-                        long ncalvalue = Convert.ToInt64(dataTable.Rows[0][0].ToString());
-                        frm = dataTable.Rows[0][1].ToString();
+                        DataTable dtFormulaTag = objMain.GetDataTable("spTask21415", System.Data.CommandType.StoredProcedure, hst);
+                        long ncalvalue = Convert.ToInt64(dtFormulaTag.Rows[0][0].ToString());
+                        frm = dtFormulaTag.Rows[0][1].ToString();
                         ctrTextBox.URL1 = "~/Forms/" + "frmSYeGalveViaNew1415.aspx" + "?frmId=" + frm + "&PfrmId=" + frmID + "&TagId=" + ncalvalue;
                         ctrTextBox.displayButton = true;
                     }
@@ -1987,7 +1986,7 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
 
                 if (dr.Length > 0)
                 {
-                    DataTable dst = objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
+                    objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
                 }
                 else
                 {
@@ -2233,8 +2232,8 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
                     { }
                     else
                     {
-                        int tempY = Convert.ToInt16(Session["FinYear"].ToString().Split('-')[0].ToString()) - 1;
-                        string pY = tempY.ToString() + "-" + (Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString()) - 1).ToString();
+                        int pYearStart = Convert.ToInt16(Session["FinYear"].ToString().Split('-')[0].ToString()) - 1;
+                        string pY = pYearStart.ToString() + "-" + (Convert.ToInt16(Session["FinYear"].ToString().Split('-')[1].ToString()) - 1).ToString();
 
                     }
 
@@ -2730,16 +2729,16 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
         else
         {
             sWhereCondition = "nId = '" + checkvalue(Recordid) + "' AND nClientId = '" + nClientId + "' And sFinYear = '" + sFinYear + "'";
-            string uSet = "";
+            string sSetClause = "";
             foreach (FieldValue TagDetail in lstFieldValue)
             {
-                uSet += TagDetail.FieldName + "=" + (TagDetail.Value == null ? "null" : "'" + checkvalue(TagDetail.Value.ToString()) + "'") + ",";
+                sSetClause += TagDetail.FieldName + "=" + (TagDetail.Value == null ? "null" : "'" + checkvalue(TagDetail.Value.ToString()) + "'") + ",";
             }
 
-            if (uSet.Length > 0)
+            if (sSetClause.Length > 0)
             {
-                uSet = uSet.Substring(0, uSet.Length - 1);
-                sQuery = "UPDATE " + quoteName(tableName) + " SET " + uSet + " WHERE " + sWhereCondition + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
+                sSetClause = sSetClause.Substring(0, sSetClause.Length - 1);
+                sQuery = "UPDATE " + quoteName(tableName) + " SET " + sSetClause + " WHERE " + sWhereCondition + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
             }
         }
         #endregion
