@@ -1508,20 +1508,20 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
     protected bool CheckNotAll(string FieldName)
     {
 
-        string[] axs = AxisList.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-        string[] mem = MemberList.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+        string[] axisList = AxisList.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+        string[] memberList = MemberList.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
-        for (int i = 0; i < axs.Length; i++)
+        for (int i = 0; i < axisList.Length; i++)
         {
-            for (int j = 0; j < mem.Length; j++)
+            for (int j = 0; j < memberList.Length; j++)
             {
                 switch (FormNameList)
                 {
                     case "201101":
-                        if (axs[i].ToString() == "CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis")
+                        if (axisList[i].ToString() == "CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis")
                         {
 
-                            if (mem[j].ToString() == "GrossCarryingAmountMember")
+                            if (memberList[j].ToString() == "GrossCarryingAmountMember")
                             {
                                 switch (FieldName)
                                 {
@@ -1531,7 +1531,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                         return true;
                                 }
                             }
-                            else if (mem[j].ToString() == "AccumulatedAmortizationAndImpairmentMember")
+                            else if (memberList[j].ToString() == "AccumulatedAmortizationAndImpairmentMember")
                             {
                                 switch (FieldName)
                                 {
@@ -1549,10 +1549,10 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                         break;
 
                     case "201001":
-                        if (axs[i].ToString() == "CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis")
+                        if (axisList[i].ToString() == "CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis")
                         {
 
-                            if (mem[j].ToString() == "GrossCarryingAmountMember")
+                            if (memberList[j].ToString() == "GrossCarryingAmountMember")
                             {
                                 switch (FieldName)
                                 {
@@ -1562,7 +1562,7 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                         return true;
                                 }
                             }
-                            else if (mem[j].ToString() == "AccumulatedDepreciationAndImpairmentMember")
+                            else if (memberList[j].ToString() == "AccumulatedDepreciationAndImpairmentMember")
                             {
                                 switch (FieldName)
                                 {
@@ -1943,15 +1943,15 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                 // "a." alias, because this query has no alias.
                 dtSYFormDetail = objMain.GetDataSet("SELECT FD.* FROM tblSYFormDetail FD INNER JOIN tblSYFormMAster FM ON FD.FormNAmeID = FM.FormNumber WHERE FD.FormNAmeID='" + FormName + "' and FM.InsertTableName='" + TableName + "' and Datatype<>'Member' and ElementType <>'AxisTyped'  and ElementType <>'Axis' and displayinreport=1 and (ElementType<>'Abstract' AND NOT (Abstract = 1 AND DataType = 'na')) " + ParentChildList.Replace("a.", "") + " ORDER BY nID ASC");
 
-                int cnt = 1;
+                int passCount = 1;
                 // The fixed-asset forms run three passes. Pass 0 writes the detail rows. Pass 1
                 // writes the net carrying amount per class and subclass. Pass 2 writes totals per
                 // carrying-amount member across all classes.
                 if ((FormName == "201001") || (FormName == "201101"))
                 {
-                    cnt = 3;
+                    passCount = 3;
                 }
-                for (int cc = 0; cc < cnt; cc++)
+                for (int cc = 0; cc < passCount; cc++)
                 {
                     for (int dd = 0; dd < dsRecord.Tables[0].Rows.Count; dd++)
                     {
@@ -2114,13 +2114,13 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                     // class and subclass only.
                                     FormName = "201001 and name!='CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis'";
 
-                                    string tq = "(select ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis, ";
-                                    string tq1 = "select ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis, ";
+                                    string innerSelect1 = "(select ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis, ";
+                                    string mainSelect = "select ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis, ";
                                     for (int i = 0; i < dtSYFormDetail.Tables[0].Rows.Count; i++)
                                     {
-                                        string sx = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                        string sFieldQuery = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
 
-                                        if (CheckData(sx))
+                                        if (CheckData(sFieldQuery))
                                         {
                                             if ((dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "Monetary" || dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "MonetaryNotNegative"))
                                             {
@@ -2129,57 +2129,57 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                                 // subclass and member. The outer query subtracts
                                                 // them. For example, gross 5000 and accumulated 1200
                                                 // give a net of 3800.
-                                                tq1 += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)-sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                mainSelect += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)-sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
 
-                                                tq += "(case  when CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
+                                                innerSelect1 += "(case  when CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                 + "1, (case  when CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis='AccumulatedDepreciationAndImpairmentMember' then  sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                 + "2, ";
                                             }
                                             else
                                             {
-                                                tq1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
-                                                tq += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                mainSelect += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                innerSelect1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
                                             }
                                         }
                                     }
 
-                                    tq += "sFinYear,Min(nID)nID from tblSY201001 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " group by sFinYear,ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis) Query";
-                                    tq1 += " sFinYear,Min(nID)nID from " + tq + " group by sFinYear,ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis";
-                                    dsRecord = objMain.GetDataSet(tq1);
+                                    innerSelect1 += "sFinYear,Min(nID)nID from tblSY201001 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " group by sFinYear,ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis) Query";
+                                    mainSelect += " sFinYear,Min(nID)nID from " + innerSelect1 + " group by sFinYear,ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis";
+                                    dsRecord = objMain.GetDataSet(mainSelect);
 
                                 }
                                 else if (FormName.Substring(0, 6) == "201101")
                                 {
                                     FormName = "201101 and name!='CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis'";
 
-                                    string tq = "(select ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis, ";
-                                    string tq1 = "select ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis, ";
+                                    string innerSelect1 = "(select ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis, ";
+                                    string mainSelect = "select ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis, ";
                                     for (int i = 0; i < dtSYFormDetail.Tables[0].Rows.Count; i++)
                                     {
-                                        string sx = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                        string sFieldQuery = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
 
-                                        if (CheckData(sx))
+                                        if (CheckData(sFieldQuery))
                                         {
                                             if ((dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "Monetary" || dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "MonetaryNotNegative"))
                                             {
-                                                tq1 += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)-sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                mainSelect += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)-sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
 
-                                                tq += "(case  when CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" +
+                                                innerSelect1 += "(case  when CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" +
                                                 dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                 + "1, (case  when CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis='AccumulatedAmortizationAndImpairmentMember' then  sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                 + "2, ";
                                             }
                                             else
                                             {
-                                                tq1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
-                                                tq += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                mainSelect += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                innerSelect1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
                                             }
                                         }
                                     }
 
-                                    tq += "sFinYear,Min(nID)nID from tblSY201101 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " group by sFinYear,ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis) Query";
-                                    tq1 += " sFinYear,Min(nID)nID from " + tq + " group by sFinYear,ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis";
-                                    dsRecord = objMain.GetDataSet(tq1);
+                                    innerSelect1 += "sFinYear,Min(nID)nID from tblSY201101 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " group by sFinYear,ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis) Query";
+                                    mainSelect += " sFinYear,Min(nID)nID from " + innerSelect1 + " group by sFinYear,ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis";
+                                    dsRecord = objMain.GetDataSet(mainSelect);
                                 }
 
                             }
@@ -2192,8 +2192,8 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                     // identified only by the carrying-amount member.
                                     FormName = "201001 and name not in('ClassesOfTangibleAssetsAxis','SubClassesOfTangibleAssetsAxis')";
 
-                                    string tq = "(select CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis, ";
-                                    string tq1 = "select CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis, ";
+                                    string innerSelect1 = "(select CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis, ";
+                                    string mainSelect = "select CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis, ";
 
                                     for (int i = 0; i < dtSYFormDetail.Tables[0].Rows.Count; i++)
                                     {
@@ -2201,71 +2201,71 @@ public partial class Forms_frmSYReportTest : System.Web.UI.Page
                                         // summed across classes, so it is left out.
                                         if (dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() != "NatureOfOtherTangibleAssets")
                                         {
-                                            string sx = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                            string sFieldQuery = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
 
-                                            if (CheckData(sx))
+                                            if (CheckData(sFieldQuery))
                                             {
                                                 if ((dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "Monetary" || dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "MonetaryNotNegative"))
                                                 {
                                                     // Here the two parts are added rather than
                                                     // subtracted, because each grouped row already holds
                                                     // only one member's sum.
-                                                    tq1 += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)+sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                    mainSelect += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)+sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
 
-                                                    tq += "(case  when CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" +
+                                                    innerSelect1 += "(case  when CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" +
                                                     dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                     + "1, (case  when CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis='AccumulatedDepreciationAndImpairmentMember' then  sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                     + "2, ";
                                                 }
                                                 else
                                                 {
-                                                    tq1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
-                                                    tq += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                    mainSelect += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                    innerSelect1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
                                                 }
                                             }
                                         }
                                     }
 
-                                    tq += "sFinYear,Min(nID)nID from tblSY201001 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " " + getParentList("201001") + " group by sFinYear,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis) Query";
-                                    tq1 += " sFinYear,Min(nID)nID from " + tq + " group by sFinYear,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis";
-                                    dsRecord = objMain.GetDataSet(tq1);
+                                    innerSelect1 += "sFinYear,Min(nID)nID from tblSY201001 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " " + getParentList("201001") + " group by sFinYear,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis) Query";
+                                    mainSelect += " sFinYear,Min(nID)nID from " + innerSelect1 + " group by sFinYear,CarryingAmountAccumulatedDepreciationAndGrossCarryingAmountAxis";
+                                    dsRecord = objMain.GetDataSet(mainSelect);
 
                                 }
                                 else if (FormName.Substring(0, 6) == "201101")
                                 {
                                     FormName = "201101 and name not in('ClassesOfIntangibleAssetsAxis','SubClassesOfIntangibleAssetsAxis')";
 
-                                    string tq = "(select CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis, ";
-                                    string tq1 = "select CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis, ";
+                                    string innerSelect1 = "(select CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis, ";
+                                    string mainSelect = "select CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis, ";
                                     for (int i = 0; i < dtSYFormDetail.Tables[0].Rows.Count; i++)
                                     {
                                         if (dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() != "NatureOfOtherIntangibleAssets")
                                         {
-                                            string sx = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                            string sFieldQuery = "select " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
 
-                                            if (CheckData(sx))
+                                            if (CheckData(sFieldQuery))
                                             {
                                                 if ((dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "Monetary" || dtSYFormDetail.Tables[0].Rows[i]["Datatype"].ToString() == "MonetaryNotNegative"))
                                                 {
-                                                    tq1 += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)+sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                    mainSelect += "(sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "1)+sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + "2))as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
 
-                                                    tq += "(case  when CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" +
+                                                    innerSelect1 += "(case  when CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis='GrossCarryingamountMember' then  sum(" +
                                                     dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                     + "1, (case  when CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis='AccumulatedAmortizationAndImpairmentMember' then  sum(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ") else 0 end) as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString()
                                                     + "2, ";
                                                 }
                                                 else
                                                 {
-                                                    tq1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
-                                                    tq += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                    mainSelect += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
+                                                    innerSelect1 += " min(" + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + ")as " + dtSYFormDetail.Tables[0].Rows[i]["FieldName"].ToString() + " ,";
                                                 }
                                             }
                                         }
                                     }
 
-                                    tq += "sFinYear,Min(nID)nID from tblSY201101 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " " + getParentList("201101") + " group by sFinYear,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis) Query";
-                                    tq1 += " sFinYear,Min(nID)nID from " + tq + " group by sFinYear,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis";
-                                    dsRecord = objMain.GetDataSet(tq1);
+                                    innerSelect1 += "sFinYear,Min(nID)nID from tblSY201101 WHERE nIsConsolidate ='" + sConsolidated + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " " + getParentList("201101") + " group by sFinYear,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis) Query";
+                                    mainSelect += " sFinYear,Min(nID)nID from " + innerSelect1 + " group by sFinYear,CarryingAmountAccumulatedAmortizationAndImpairmentAndGrossCarryingAmountAxis";
+                                    dsRecord = objMain.GetDataSet(mainSelect);
 
                                 }
 
