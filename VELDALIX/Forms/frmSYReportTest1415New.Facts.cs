@@ -243,8 +243,8 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
             // becomes "20232024".
             if (yearCheck == Convert.ToInt64((Session["FinYear"].ToString()).Substring(0, 4)).ToString())
             {
-                long num = Convert.ToInt64((Session["FinYear"].ToString()).Substring(0, 4)) - 1;
-                sFinYear = num.ToString() + ((Session["FinYear"].ToString()).Contains("-") ? ("-" + (Convert.ToInt64((Session["FinYear"].ToString()).Substring(5, 4)) - 1).ToString()) : (Convert.ToInt64((Session["FinYear"].ToString()).Substring(4, 4)) - 1).ToString());
+                long pYearStart = Convert.ToInt64((Session["FinYear"].ToString()).Substring(0, 4)) - 1;
+                sFinYear = pYearStart.ToString() + ((Session["FinYear"].ToString()).Contains("-") ? ("-" + (Convert.ToInt64((Session["FinYear"].ToString()).Substring(5, 4)) - 1).ToString()) : (Convert.ToInt64((Session["FinYear"].ToString()).Substring(4, 4)) - 1).ToString());
             }
             else
             {
@@ -500,17 +500,17 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
                         }
                         // The tag name is used as a column name, so each tag listed above must
                         // exist as a column in tblsynew200101.
-                        DataSet dt = objMain.GetDataSet("select sum(sharecapital) as sharecapital, sum(" + Tag.ToLower() + ") as tag1value " +
+                        DataSet dsShareSum = objMain.GetDataSet("select sum(sharecapital) as sharecapital, sum(" + Tag.ToLower() + ") as tag1value " +
                             ",sFinYear,min(nId) nID from tblsynew200101 " +
                             "WHERE nIsConsolidate ='" + Session["IsConsolidated"].ToString().Replace("'", "''") + "'" +
                             " and nClientId='" + Session["ClientId"].ToString().Replace("'", "''") + "' AND uCompID='" + Session["CompID"].ToString().Replace("'", "''") + "'" +
                             " AND  (sFinYear='" + Year.Replace("'", "''") + "')  and ClassesOfShareCapitalAxis not in('EquitySharesMember','PreferenceSharesMember','ShareCapitalMember') group by sFinYear order by sFinYear desc");
 
-                        double a = dt.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dt.Tables[0].Rows[0][0]) : 0;
-                        double b = dt.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dt.Tables[0].Rows[0][1]) / startOfTag1Value : 0;
-                        // When the totals differ, a coarser precision is written. For Lakhs that
+                        double shareCapitalSum = dsShareSum.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dsShareSum.Tables[0].Rows[0][0]) : 0;
+                        double tagSum = dsShareSum.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dsShareSum.Tables[0].Rows[0][1]) / startOfTag1Value : 0;
+                        // When the totals differ, shareCapitalSum coarser precision is written. For Lakhs that
                         // is -5, against -3 when they match.
-                        if (a != b)
+                        if (shareCapitalSum != tagSum)
                         {
                             switch (LevelOfRounding)
                             {
@@ -583,15 +583,15 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page, System.W
                                 startOfTag2Value = 1000000000;
                                 break;
                         }
-                        DataSet dt = objMain.GetDataSet("select sum(sharecapital) as sharecapital, sum(" + Tag.ToLower() + ") as tag1value " +
+                        DataSet dsShareSum = objMain.GetDataSet("select sum(sharecapital) as sharecapital, sum(" + Tag.ToLower() + ") as tag1value " +
                             ",sFinYear,min(nId) nID from tblsynew200101 " +
                             "WHERE nIsConsolidate ='" + Session["IsConsolidated"].ToString().Replace("'", "''") + "'" +
                             " and nClientId='" + Session["ClientId"].ToString().Replace("'", "''") + "' AND uCompID='" + Session["CompID"].ToString().Replace("'", "''") + "'" +
                             " AND  (sFinYear='" + Year.Replace("'", "''") + "')  and ClassesOfShareCapitalAxis not in('EquitySharesMember','PreferenceSharesMember','ShareCapitalMember') group by sFinYear order by sFinYear desc");
 
-                        double a = dt.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dt.Tables[0].Rows[0][0]) : 0;
-                        double b = dt.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dt.Tables[0].Rows[0][1]) / startOfTag2Value : 0;
-                        if (a != b)
+                        double shareCapitalSum = dsShareSum.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dsShareSum.Tables[0].Rows[0][0]) : 0;
+                        double tagSum = dsShareSum.Tables[0].Rows.Count > 0 ? Convert.ToDouble(dsShareSum.Tables[0].Rows[0][1]) / startOfTag2Value : 0;
+                        if (shareCapitalSum != tagSum)
                         {
                             switch (LevelOfRounding)
                             {
