@@ -214,36 +214,36 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
         writer.WriteElementString("xbrli:measure", "num:Qty");
         writer.WriteEndElement();
 
-        long ii = 0;
+        long seq = 0;
 
-        incaPrint("NameOfCompany", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["sCompanyName"].ToString(), ref writer);
-        incaPrint("CorporateIdentityNumber", ref ii, "D" + CurrentYear, CIN, ref writer);
-        incaPrint("PermanentAccountNumberOfEntity", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["sPermanentAccountNo"].ToString(), ref writer);
-        incaPrint("AddressOfRegisteredOfficeOfCompany", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["FullAddress"].ToString(), ref writer);
-        incaPrint("TypeOfIndustry", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["TaxonomyType"].ToString(), ref writer);
-        incaPrint("PeriodCoveredByFinancialStatements", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["PeriodCoveredByFinancialStatements"].ToString(), ref writer);
-        incaPrint("DateOfStartOfReportingPeriod", ref ii, "D" + CurrentYear, XmlDate(ds.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString()), ref writer);
-        incaPrint("DateOfEndOfReportingPeriod", ref ii, "D" + CurrentYear, XmlDate(ds.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString()), ref writer);
-        incaPrint("NatureOfReportStandaloneConsolidated", ref ii, "D" + CurrentYear, Session["IsConsolidated"].ToString() == "0" ? "Standalone" : "Consolidated", ref writer);
-        incaPrint("ContentOfReport", ref ii, "D" + CurrentYear, "Statement of Profit & Loss", ref writer);
-        incaPrint("DescriptionOfPresentationCurrency", ref ii, "D" + CurrentYear, "INR", ref writer);
-        incaPrint("LevelOfRoundingUsedInFinancialStatements", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString(), ref writer);
+        incaPrint("NameOfCompany", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["sCompanyName"].ToString(), ref writer);
+        incaPrint("CorporateIdentityNumber", ref seq, "D" + CurrentYear, CIN, ref writer);
+        incaPrint("PermanentAccountNumberOfEntity", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["sPermanentAccountNo"].ToString(), ref writer);
+        incaPrint("AddressOfRegisteredOfficeOfCompany", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["FullAddress"].ToString(), ref writer);
+        incaPrint("TypeOfIndustry", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["TaxonomyType"].ToString(), ref writer);
+        incaPrint("PeriodCoveredByFinancialStatements", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["PeriodCoveredByFinancialStatements"].ToString(), ref writer);
+        incaPrint("DateOfStartOfReportingPeriod", ref seq, "D" + CurrentYear, XmlDate(ds.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString()), ref writer);
+        incaPrint("DateOfEndOfReportingPeriod", ref seq, "D" + CurrentYear, XmlDate(ds.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString()), ref writer);
+        incaPrint("NatureOfReportStandaloneConsolidated", ref seq, "D" + CurrentYear, Session["IsConsolidated"].ToString() == "0" ? "Standalone" : "Consolidated", ref writer);
+        incaPrint("ContentOfReport", ref seq, "D" + CurrentYear, "Statement of Profit & Loss", ref writer);
+        incaPrint("DescriptionOfPresentationCurrency", ref seq, "D" + CurrentYear, "INR", ref writer);
+        incaPrint("LevelOfRoundingUsedInFinancialStatements", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString(), ref writer);
         if (Session["IsConsolidated"].ToString() == "0")
         {
-            incaPrint("DateOfBoardMeetingWhenFinalAccountsWereApproved", ref ii, "D" + CurrentYear, XmlDate(ds.Tables[0].Rows[0]["DateOfBoardMeetingWhenFinalAccountsWereApproved"].ToString()), ref writer);
-            incaPrint("DescriptionOfPrincipalProductOrServicesCategory", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["DescriptionOfPrincipalProductOrServicesCategory"].ToString(), ref writer);
-            incaPrint("TotalNumberOfProductOrServiceCategory", ref ii, "D" + CurrentYear, ds.Tables[0].Rows[0]["TotalNumberOfProductOrServiceCategory"].ToString(), ref writer);
+            incaPrint("DateOfBoardMeetingWhenFinalAccountsWereApproved", ref seq, "D" + CurrentYear, XmlDate(ds.Tables[0].Rows[0]["DateOfBoardMeetingWhenFinalAccountsWereApproved"].ToString()), ref writer);
+            incaPrint("DescriptionOfPrincipalProductOrServicesCategory", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["DescriptionOfPrincipalProductOrServicesCategory"].ToString(), ref writer);
+            incaPrint("TotalNumberOfProductOrServiceCategory", ref seq, "D" + CurrentYear, ds.Tables[0].Rows[0]["TotalNumberOfProductOrServiceCategory"].ToString(), ref writer);
         }
 
         if (ds.Tables[0].Rows.Count > 1)
         {
-            incaPrint("PeriodCoveredByFinancialStatements", ref ii, "D" + PreviousDate, ds.Tables[0].Rows[1]["PeriodCoveredByFinancialStatements"].ToString(), ref writer);
-            incaPrint("DateOfStartOfReportingPeriod", ref ii, "D" + PreviousDate, XmlDate(ds.Tables[0].Rows[1]["DateOfStartOfReportingPeriod"].ToString()), ref writer);
-            incaPrint("DateOfEndOfReportingPeriod", ref ii, "D" + PreviousDate, XmlDate(ds.Tables[0].Rows[1]["DateOfEndOfReportingPeriod"].ToString()), ref writer);
+            incaPrint("PeriodCoveredByFinancialStatements", ref seq, "D" + PreviousDate, ds.Tables[0].Rows[1]["PeriodCoveredByFinancialStatements"].ToString(), ref writer);
+            incaPrint("DateOfStartOfReportingPeriod", ref seq, "D" + PreviousDate, XmlDate(ds.Tables[0].Rows[1]["DateOfStartOfReportingPeriod"].ToString()), ref writer);
+            incaPrint("DateOfEndOfReportingPeriod", ref seq, "D" + PreviousDate, XmlDate(ds.Tables[0].Rows[1]["DateOfEndOfReportingPeriod"].ToString()), ref writer);
         }
 
         if (Session["IsConsolidated"].ToString() == "0")
-            DataWriteFromTupleTableSY("tblSYnew400101", "400101", ClientId, CompId, ref ii, ref writer, strWhere);
+            DataWriteFromTupleTableSY("tblSYnew400101", "400101", ClientId, CompId, ref seq, ref writer, strWhere);
 
 
         if (ISRegistered == false)
@@ -270,19 +270,19 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                         if (dsForms.Tables[0].Rows[i]["TableName"].ToString().ToLower() == "tblsynew100300" || dsForms.Tables[0].Rows[i]["TableName"].ToString().ToLower() == "tblsynew100400")
                         {
                             if (dsForms.Tables[0].Rows[i]["TableName"].ToString().ToLower() == "tblsynew100300" && CashFlowType.ToLower() == "direct method")
-                                DataWriteFromTable(dsForms.Tables[0].Rows[i]["TableName"].ToString(), dsForms.Tables[0].Rows[i]["FormID"].ToString(), ClientId, CompId, ref ii, ref writer, strWhere);
+                                DataWriteFromTable(dsForms.Tables[0].Rows[i]["TableName"].ToString(), dsForms.Tables[0].Rows[i]["FormID"].ToString(), ClientId, CompId, ref seq, ref writer, strWhere);
                             else if (dsForms.Tables[0].Rows[i]["TableName"].ToString().ToLower() == "tblsynew100400" && CashFlowType.ToLower() != "direct method")
-                                DataWriteFromTable(dsForms.Tables[0].Rows[i]["TableName"].ToString(), dsForms.Tables[0].Rows[i]["FormID"].ToString(), ClientId, CompId, ref ii, ref writer, strWhere);
+                                DataWriteFromTable(dsForms.Tables[0].Rows[i]["TableName"].ToString(), dsForms.Tables[0].Rows[i]["FormID"].ToString(), ClientId, CompId, ref seq, ref writer, strWhere);
                         }
                         else
-                            DataWriteFromTable(dsForms.Tables[0].Rows[i]["TableName"].ToString(), dsForms.Tables[0].Rows[i]["FormID"].ToString(), ClientId, CompId, ref ii, ref writer, strWhere);
+                            DataWriteFromTable(dsForms.Tables[0].Rows[i]["TableName"].ToString(), dsForms.Tables[0].Rows[i]["FormID"].ToString(), ClientId, CompId, ref seq, ref writer, strWhere);
                         DataSet gridTables = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblSYFormDetail1415] where formnameid='" + dsForms.Tables[0].Rows[i]["FormID"] + "' and status<>'O' and elementtype='GridTable')FD left join tblSYFormMaster1415 FM on FD.FieldName=FM.FormNumber");
                         for (int j = 0; j <= gridTables.Tables[0].Rows.Count - 1; j++)
                         {
                             if (gridTables.Tables[0].Rows[j][2].ToString() == "")
-                                DataWriteFromTupleTableSY(gridTables.Tables[0].Rows[j][0].ToString(), gridTables.Tables[0].Rows[j][1].ToString(), ClientId, CompId, ref ii, ref writer, strWhere);
+                                DataWriteFromTupleTableSY(gridTables.Tables[0].Rows[j][0].ToString(), gridTables.Tables[0].Rows[j][1].ToString(), ClientId, CompId, ref seq, ref writer, strWhere);
                             else
-                                DataWriteFromTupleTableSY(gridTables.Tables[0].Rows[j][0].ToString(), gridTables.Tables[0].Rows[j][2].ToString(), gridTables.Tables[0].Rows[j][1].ToString(), ClientId, CompId, ref ii, ref writer, strWhere);
+                                DataWriteFromTupleTableSY(gridTables.Tables[0].Rows[j][0].ToString(), gridTables.Tables[0].Rows[j][2].ToString(), gridTables.Tables[0].Rows[j][1].ToString(), ClientId, CompId, ref seq, ref writer, strWhere);
                         }
                     }
                 }
