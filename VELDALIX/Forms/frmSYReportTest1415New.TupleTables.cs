@@ -153,20 +153,20 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                         {
                             if (tags.Tables[0].Rows[i]["Nillable"].ToString() == "-1")
                             {
-                                int isMent = 1;
+                                int isPre = 1;
                                 if (tags.Tables[0].Rows[i]["Name"].ToString() == "PercentageOfChangeInSharesHeldDuringYear" || tags.Tables[0].Rows[i]["nID"].ToString() == "3982")
                                 {
                                     DataSet dsShareSum = objMain.GetDataSet("select sum( " + tags.Tables[0].Rows[i]["Name"].ToString() + " ),min(nId) nID from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE ShareholdingPatternAxis='ShareholdersMember' and  nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " group by " + sAxisFields + " sFinYear order by sFinYear desc");
-                                    incaPrint(tags.Tables[0].Rows[i]["NSPrefix"].ToString(), tags.Tables[0].Rows[i]["Name"].ToString(), ref id, (tags.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[i]["DataType"].ToString()), tags.Tables[0].Rows[i]["PeriodType"].ToString(), dsUniqueCol.Tables[0].Rows[x]["sFinYear"].ToString(), dsShareSum.Tables[0].Rows[0][0].ToString(), ref writer, "0", isMent, "", tags.Tables[0].Rows[i]["nID"].ToString());
+                                    incaPrint(tags.Tables[0].Rows[i]["NSPrefix"].ToString(), tags.Tables[0].Rows[i]["Name"].ToString(), ref id, (tags.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[i]["DataType"].ToString()), tags.Tables[0].Rows[i]["PeriodType"].ToString(), dsUniqueCol.Tables[0].Rows[x]["sFinYear"].ToString(), dsShareSum.Tables[0].Rows[0][0].ToString(), ref writer, "0", isPre, "", tags.Tables[0].Rows[i]["nID"].ToString());
                                 }
                                 else if (tags.Tables[0].Rows[i]["nid"].ToString() == "3978")
                                 {
                                     DataSet dsShareSum = objMain.GetDataSet("select sum( " + tags.Tables[0].Rows[i]["Name"].ToString() + "P ),min(nId) nID from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE ShareholdingPatternAxis='ShareholdersMember' and  nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " group by " + sAxisFields + " sFinYear order by sFinYear desc");
-                                    incaPrint(tags.Tables[0].Rows[i]["NSPrefix"].ToString(), tags.Tables[0].Rows[i]["Name"].ToString(), ref id, (tags.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[i]["DataType"].ToString()), tags.Tables[0].Rows[i]["PeriodType"].ToString(), dsUniqueCol.Tables[0].Rows[x]["sFinYear"].ToString(), dsShareSum.Tables[0].Rows[0][0].ToString(), ref writer, "0", isMent, "", tags.Tables[0].Rows[i]["nID"].ToString());
+                                    incaPrint(tags.Tables[0].Rows[i]["NSPrefix"].ToString(), tags.Tables[0].Rows[i]["Name"].ToString(), ref id, (tags.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[i]["DataType"].ToString()), tags.Tables[0].Rows[i]["PeriodType"].ToString(), dsUniqueCol.Tables[0].Rows[x]["sFinYear"].ToString(), dsShareSum.Tables[0].Rows[0][0].ToString(), ref writer, "0", isPre, "", tags.Tables[0].Rows[i]["nID"].ToString());
                                 }
                                 else
                                 {
-                                    incaPrint(tags.Tables[0].Rows[i]["NSPrefix"].ToString(), tags.Tables[0].Rows[i]["Name"].ToString(), ref id, (tags.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[i]["DataType"].ToString()), tags.Tables[0].Rows[i]["PeriodType"].ToString(), dsUniqueCol.Tables[0].Rows[x]["sFinYear"].ToString(), dsUniqueCol.Tables[0].Rows[x][tags.Tables[0].Rows[i]["FieldName"].ToString()].ToString(), ref writer, "0", isMent, "", tags.Tables[0].Rows[i]["nID"].ToString());
+                                    incaPrint(tags.Tables[0].Rows[i]["NSPrefix"].ToString(), tags.Tables[0].Rows[i]["Name"].ToString(), ref id, (tags.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[i]["DataType"].ToString()), tags.Tables[0].Rows[i]["PeriodType"].ToString(), dsUniqueCol.Tables[0].Rows[x]["sFinYear"].ToString(), dsUniqueCol.Tables[0].Rows[x][tags.Tables[0].Rows[i]["FieldName"].ToString()].ToString(), ref writer, "0", isPre, "", tags.Tables[0].Rows[i]["nID"].ToString());
                                 }
                             }
                         }
@@ -175,32 +175,32 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
 
                 tags = objMain.GetDataSet("SELECT FD.* FROM tblSYFormDetail1415 FD INNER JOIN tblSYFormMaster1415 FM ON FD.FormNAmeID = FM.FormNumber WHERE FD.status<>'O' and FD.FormNAmeID='" + FormName + "' and FM.InsertTableName='" + TableName + "' and Datatype<>'Member' and ElementType <>'AxisTyped'  and ElementType <>'Axis' and displayinreport=1 and (ElementType<>'Abstract' AND NOT (Abstract = 1 AND DataType = 'na')) " + ParentChildList.Replace("a.", "") + " ORDER BY controlid ASC");
 
-                int CtxChk = 1;
+                int passCount = 1;
                 if (FormName == "201001" || FormName == "201101")
                 {
-                    CtxChk = 3;
+                    passCount = 3;
                 }
 
-                for (int j = 0; j < CtxChk; j++)
+                for (int j = 0; j < passCount; j++)
                 {
                     for (int i = 0; i < dsTableData.Tables[0].Rows.Count; i++)
                     {
-                        string Con1 = "";
-                        string Con2 = "  ";
-                        string Con5 = "  ";
+                        string sContext = "";
+                        string sPriorContext = "  ";
+                        string sOpeningContext = "  ";
 
                         if (FormName == "200302" || FormName == "200401" || FormName == "200501" || FormName == "200608" || FormName == "200609" || FormName == "200701" || FormName == "200703" || FormName == "201303" || FormName == "201304" || FormName == "201601" || FormName == "202001" || FormName == "202301" || FormName == "202401" || FormName == "202402" || FormName == "202403" || FormName == "202501" || FormName == "202502" || FormName == "202503" || FormName == "202601" || FormName == "202602" || FormName == "202801" || FormName == "202802" || FormName == "202803" || FormName == "300401" || FormName == "300403" || FormName == "300701" || FormName == "400101" || FormName == "400202" || FormName == "400301" || FormName == "400302" || FormName == "301001" || FormName == "400401" || FormName == "400402" || FormName == "400404" || FormName == "400406" || FormName == "400411" || FormName == "400412" || FormName == "400413" || FormName == "400414" || FormName == "400415" || FormName == "400416" || FormName == "400417" || FormName == "400501")
                         {
 
-                            Con1 = tags.Tables[0].Rows[0]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
+                            sContext = tags.Tables[0].Rows[0]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
 
                             DataTable dsAxis = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID='" + FormName + "' and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                            Con1 = Con1 + "_" + dsAxis.Rows[1][0].ToString() + GetDomain(dsAxis.Rows[1][0].ToString()) + (i + 1);
+                            sContext = sContext + "_" + dsAxis.Rows[1][0].ToString() + GetDomain(dsAxis.Rows[1][0].ToString()) + (i + 1);
 
-                            if (IsUsed(tags, dsTableData, FormName, (Con1.StartsWith("D") ? "I" : "D"), i) && AddRowDimension(Con1))
+                            if (IsUsed(tags, dsTableData, FormName, (sContext.StartsWith("D") ? "I" : "D"), i) && AddRowDimension(sContext))
                             {
                                 writer.WriteStartElement("xbrli:context");
-                                writer.WriteAttributeString("id", Con1);
+                                writer.WriteAttributeString("id", sContext);
                                 writer.WriteStartElement("xbrli:entity");
                                 writer.WriteStartElement("xbrli:identifier");
                                 writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -208,7 +208,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                 writer.WriteEndElement();
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("xbrli:period");
-                                if (Con1.ToUpper().Substring(0, 1) == "I")
+                                if (sContext.ToUpper().Substring(0, 1) == "I")
                                 {
                                     if (Session["FinYear"].ToString() == dsTableData.Tables[0].Rows[i]["sFinYear"].ToString())
                                     {
@@ -278,20 +278,20 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             }
                             for (int k = 0; k < tags.Tables[0].Rows.Count; k++)
                             {
-                                if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != Con1.ToUpper().Substring(0, 1))
+                                if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != sContext.ToUpper().Substring(0, 1))
                                 {
-                                    if (IsUsed(tags, dsTableData, FormName, Con1, i))
+                                    if (IsUsed(tags, dsTableData, FormName, sContext, i))
                                     {
-                                        Con2 = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
+                                        sPriorContext = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
                                         DataTable dsAxisPrecedingPrior = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID='" + FormName + "' and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                                        Con2 = Con2 + "_" + dsAxisPrecedingPrior.Rows[1][0].ToString() + GetDomain(dsAxisPrecedingPrior.Rows[1][0].ToString()) + (i + 1);
+                                        sPriorContext = sPriorContext + "_" + dsAxisPrecedingPrior.Rows[1][0].ToString() + GetDomain(dsAxisPrecedingPrior.Rows[1][0].ToString()) + (i + 1);
 
-                                        if (!AddRowDimension(Con2))
+                                        if (!AddRowDimension(sPriorContext))
                                         {
                                             break;
                                         }
                                         writer.WriteStartElement("xbrli:context");
-                                        writer.WriteAttributeString("id", Con2);
+                                        writer.WriteAttributeString("id", sPriorContext);
                                         writer.WriteStartElement("xbrli:entity");
                                         writer.WriteStartElement("xbrli:identifier");
                                         writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -299,7 +299,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                         writer.WriteEndElement();
                                         writer.WriteEndElement();
                                         writer.WriteStartElement("xbrli:period");
-                                        if (Con2.ToUpper().Substring(0, 1) == "I")
+                                        if (sPriorContext.ToUpper().Substring(0, 1) == "I")
                                         {
                                             if (Session["FinYear"].ToString() == dsTableData.Tables[0].Rows[i]["sFinYear"].ToString())
                                             {
@@ -382,8 +382,8 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                     string mainSelect = "select ClassesOfTangibleAssetsAxis, SubClassesOfTangibleAssetsAxis, ";
                                     for (int k = 0; k < tags.Tables[0].Rows.Count; k++)
                                     {
-                                        string s = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
-                                        if (CheckData(s))
+                                        string sFieldQuery = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                        if (CheckData(sFieldQuery))
                                         {
                                             if (tags.Tables[0].Rows[k]["Datatype"].ToString() == "Monetary" || tags.Tables[0].Rows[k]["Datatype"].ToString() == "MonetaryNotNegative")
                                             {
@@ -409,8 +409,8 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                     string mainSelect = "select ClassesOfIntangibleAssetsAxis, SubClassesOfIntangibleAssetsAxis, ";
                                     for (int k = 0; k < tags.Tables[0].Rows.Count; k++)
                                     {
-                                        string s = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
-                                        if (CheckData(s))
+                                        string sFieldQuery = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                        if (CheckData(sFieldQuery))
                                         {
                                             if (tags.Tables[0].Rows[k]["Datatype"].ToString() == "Monetary" || tags.Tables[0].Rows[k]["Datatype"].ToString() == "MonetaryNotNegative")
                                             {
@@ -443,8 +443,8 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                         { }
                                         else
                                         {
-                                            string s = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
-                                            if (CheckData(s))
+                                            string sFieldQuery = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                            if (CheckData(sFieldQuery))
                                             {
                                                 if (tags.Tables[0].Rows[k]["Datatype"].ToString() == "Monetary" || tags.Tables[0].Rows[k]["Datatype"].ToString() == "MonetaryNotNegative")
                                                 {
@@ -476,8 +476,8 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
 
                                         else
                                         {
-                                            string s = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
-                                            if (CheckData(s))
+                                            string sFieldQuery = "select " + tags.Tables[0].Rows[k]["FieldName"].ToString() + " from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + IsConsolidatedKey + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc";
+                                            if (CheckData(sFieldQuery))
                                             {
                                                 if (tags.Tables[0].Rows[k]["Datatype"].ToString() == "Monetary" || tags.Tables[0].Rows[k]["Datatype"].ToString() == "MonetaryNotNegative")
                                                 {
@@ -503,15 +503,15 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             }
 
 
-                            Con1 = tags.Tables[0].Rows[0]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
+                            sContext = tags.Tables[0].Rows[0]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
                             DataTable dsAxis = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID=" + FormName + " and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                            Con1 = Con1 + "_" + MakeContext(dsAxis, dsTableData, i);
+                            sContext = sContext + "_" + MakeContext(dsAxis, dsTableData, i);
 
-                            if (IsUsed(tags, dsTableData, FormName, (Con1.StartsWith("D") ? "I" : "D"), i) && AddRowDimension(Con1))
+                            if (IsUsed(tags, dsTableData, FormName, (sContext.StartsWith("D") ? "I" : "D"), i) && AddRowDimension(sContext))
                             {
 
                                 writer.WriteStartElement("xbrli:context");
-                                writer.WriteAttributeString("id", Con1);
+                                writer.WriteAttributeString("id", sContext);
                                 writer.WriteStartElement("xbrli:entity");
                                 writer.WriteStartElement("xbrli:identifier");
                                 writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -519,7 +519,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                 writer.WriteEndElement();
                                 writer.WriteEndElement();
                                 writer.WriteStartElement("xbrli:period");
-                                if (Con1.ToUpper().Substring(0, 1) == "I")
+                                if (sContext.ToUpper().Substring(0, 1) == "I")
                                 {
                                     if (Session["FinYear"].ToString() == dsTableData.Tables[0].Rows[i]["sFinYear"].ToString())
                                     {
@@ -598,20 +598,20 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             }
                             for (int k = 0; k < tags.Tables[0].Rows.Count; k++)
                             {
-                                if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != Con1.ToUpper().Substring(0, 1))
+                                if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != sContext.ToUpper().Substring(0, 1))
                                 {
-                                    if (IsUsed(tags, dsTableData, FormName, Con1, i))
+                                    if (IsUsed(tags, dsTableData, FormName, sContext, i))
                                     {
-                                        Con2 = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
+                                        sPriorContext = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
                                         DataTable dsAxisPriorPrecede = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID=" + FormName + " and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                                        Con2 = Con2 + "_" + MakeContext(dsAxisPriorPrecede, dsTableData, i);
+                                        sPriorContext = sPriorContext + "_" + MakeContext(dsAxisPriorPrecede, dsTableData, i);
 
-                                        if (!AddRowDimension(Con2))
+                                        if (!AddRowDimension(sPriorContext))
                                         {
                                             break;
                                         }
                                         writer.WriteStartElement("xbrli:context");
-                                        writer.WriteAttributeString("id", Con2);
+                                        writer.WriteAttributeString("id", sPriorContext);
                                         writer.WriteStartElement("xbrli:entity");
                                         writer.WriteStartElement("xbrli:identifier");
                                         writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -619,7 +619,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                         writer.WriteEndElement();
                                         writer.WriteEndElement();
                                         writer.WriteStartElement("xbrli:period");
-                                        if (Con2.ToUpper().Substring(0, 1) == "I")
+                                        if (sPriorContext.ToUpper().Substring(0, 1) == "I")
                                         {
                                             if (Session["FinYear"].ToString() == dsTableData.Tables[0].Rows[i]["sFinYear"].ToString())
                                             {
@@ -724,13 +724,13 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
 
                                         textBlockName = HTMLText1(dsTxt.Tables[0].Rows[0]["TagValue"].ToString());
                                     }
-                                    if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != Con2.ToUpper().Substring(0, 1))
+                                    if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != sPriorContext.ToUpper().Substring(0, 1))
                                     {
-                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref TuppleID, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), textBlockName, ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con1, tags.Tables[0].Rows[k]["nID"].ToString());
+                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref TuppleID, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), textBlockName, ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sContext, tags.Tables[0].Rows[k]["nID"].ToString());
                                     }
                                     else
                                     {
-                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref TuppleID, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), textBlockName, ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con2, tags.Tables[0].Rows[k]["nID"].ToString());
+                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref TuppleID, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), textBlockName, ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sPriorContext, tags.Tables[0].Rows[k]["nID"].ToString());
                                     }
 
                                     TuppleID = -1;
@@ -754,16 +754,16 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                     || (rowYear == "2022" && Session["FinYear"].ToString() == "2023-2024"))
                                     && (FormName != "400406" && FormName != "400407" && FormName != "400408" && FormName != "400409" && FormName != "400405" && FormName != "400410" && FormName != "201201"))
                                 {
-                                    if (Con5 == "  ")
+                                    if (sOpeningContext == "  ")
                                     {
-                                        Con5 = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
+                                        sOpeningContext = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4);
                                         DataTable dsAxisOpening = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID=" + FormName + " and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                                        Con5 = Con5 + "_" + MakeContext(dsAxisOpening, dsTableData, i);
+                                        sOpeningContext = sOpeningContext + "_" + MakeContext(dsAxisOpening, dsTableData, i);
 
-                                        if (IsUsed(tags, dsTableData, FormName, (Con5.StartsWith("D") ? "I" : "D"), i, true) && AddRowDimension(Con5))
+                                        if (IsUsed(tags, dsTableData, FormName, (sOpeningContext.StartsWith("D") ? "I" : "D"), i, true) && AddRowDimension(sOpeningContext))
                                         {
                                             writer.WriteStartElement("xbrli:context");
-                                            writer.WriteAttributeString("id", Con5);
+                                            writer.WriteAttributeString("id", sOpeningContext);
                                             writer.WriteStartElement("xbrli:entity");
                                             writer.WriteStartElement("xbrli:identifier");
                                             writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -797,7 +797,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                     }
                                     try
                                     {
-                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con5, tags.Tables[0].Rows[k]["nID"].ToString());
+                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sOpeningContext, tags.Tables[0].Rows[k]["nID"].ToString());
 
                                     }
                                     catch (Exception ex)
@@ -827,17 +827,17 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                     || (rowYear == "2022" && Session["FinYear"].ToString() == "2023-2024"))
                                     && (FormName == "201201"))
                                 {
-                                    if (Con5 == "  ")
+                                    if (sOpeningContext == "  ")
                                     {
-                                        Con5 = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + Convert.ToString(Convert.ToInt64(dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4))).ToString();
+                                        sOpeningContext = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + Convert.ToString(Convert.ToInt64(dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4))).ToString();
                                         DataTable dsAxisOpening = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID=" + FormName + " and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
 
-                                        Con5 = Con5 + "_" + MakeContext(dsAxisOpening, dsTableData, i);
+                                        sOpeningContext = sOpeningContext + "_" + MakeContext(dsAxisOpening, dsTableData, i);
 
-                                        if (IsUsed(tags, dsTableData, FormName, (Con5.StartsWith("D") ? "I" : "D"), i, true) && AddRowDimension(Con5))
+                                        if (IsUsed(tags, dsTableData, FormName, (sOpeningContext.StartsWith("D") ? "I" : "D"), i, true) && AddRowDimension(sOpeningContext))
                                         {
                                             writer.WriteStartElement("xbrli:context");
-                                            writer.WriteAttributeString("id", Con5);
+                                            writer.WriteAttributeString("id", sOpeningContext);
                                             writer.WriteStartElement("xbrli:entity");
                                             writer.WriteStartElement("xbrli:identifier");
                                             writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -883,7 +883,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                     }
                                     try
                                     {
-                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con5, tags.Tables[0].Rows[k]["nID"].ToString());
+                                        incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sOpeningContext, tags.Tables[0].Rows[k]["nID"].ToString());
 
                                     }
                                     catch (Exception ex)
@@ -918,19 +918,19 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                     }
                                     if (!IsPreviousYearNotThere())
                                     {
-                                        if (Con5 == "  ")
+                                        if (sOpeningContext == "  ")
                                         {
-                                            Con5 = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + Convert.ToString(Convert.ToInt64(dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4)) - 1).ToString();
+                                            sOpeningContext = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + Convert.ToString(Convert.ToInt64(dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4)) - 1).ToString();
                                             DataTable dsAxisOpening1 = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID=" + FormName + " and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                                            Con5 = Con5 + "_" + MakeContext(dsAxisOpening1, dsTableData, i);
-                                            if (IsUsed(tags, dsTableData, FormName, (Con5.StartsWith("D") ? "I" : "D"), i, true))
+                                            sOpeningContext = sOpeningContext + "_" + MakeContext(dsAxisOpening1, dsTableData, i);
+                                            if (IsUsed(tags, dsTableData, FormName, (sOpeningContext.StartsWith("D") ? "I" : "D"), i, true))
                                             {
                                                 if (!IsPreviousYearNotThere() || (FormName != "400405" && FormName != "400406" && FormName != "400407" && FormName != "400408" && FormName != "400409" && FormName != "400410"))
                                                 {
-                                                    if (AddRowDimension(Con5))
+                                                    if (AddRowDimension(sOpeningContext))
                                                     {
                                                         writer.WriteStartElement("xbrli:context");
-                                                        writer.WriteAttributeString("id", Con5);
+                                                        writer.WriteAttributeString("id", sOpeningContext);
                                                         writer.WriteStartElement("xbrli:entity");
                                                         writer.WriteStartElement("xbrli:identifier");
                                                         writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -999,7 +999,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                         }
                                         try
                                         {
-                                            incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con5, tags.Tables[0].Rows[k]["nID"].ToString());
+                                            incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sOpeningContext, tags.Tables[0].Rows[k]["nID"].ToString());
 
                                         }
                                         catch (Exception ex)
@@ -1029,15 +1029,15 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                         || (rowYear == "2022" && Session["FinYear"].ToString() == "20222023")
                                         || (rowYear == "2023" && Session["FinYear"].ToString() == "2023-2024"))
                                     {
-                                        if (Con5 == "  ")
+                                        if (sOpeningContext == "  ")
                                         {
-                                            Con5 = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + Convert.ToString(Convert.ToInt64(dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4)) - 1).ToString();
+                                            sOpeningContext = tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) + "_Op_" + Convert.ToString(Convert.ToInt64(dsTableData.Tables[0].Rows[i]["sFinYear"].ToString().Substring(0, 4)) - 1).ToString();
                                             DataTable dsAxisOpening1 = objMain.GetDataTable("SELECT Name,NSPrefix FROM tblSYFormDetail1415 FD WHERE FD.FormNAmeID=" + FormName + " and FD.status<>'O' and ElementType in ('AxisTyped','Axis','Table') order by  controlid");
-                                            Con5 = Con5 + "_" + MakeContext1(dsAxisOpening1, dsTableData, i);
-                                            if (IsUsed(tags, dsTableData, FormName, (Con5.StartsWith("D") ? "I" : "D"), i, true) && AddRowDimension(Con5))
+                                            sOpeningContext = sOpeningContext + "_" + MakeContext1(dsAxisOpening1, dsTableData, i);
+                                            if (IsUsed(tags, dsTableData, FormName, (sOpeningContext.StartsWith("D") ? "I" : "D"), i, true) && AddRowDimension(sOpeningContext))
                                             {
                                                 writer.WriteStartElement("xbrli:context");
-                                                writer.WriteAttributeString("id", Con5);
+                                                writer.WriteAttributeString("id", sOpeningContext);
                                                 writer.WriteStartElement("xbrli:entity");
                                                 writer.WriteStartElement("xbrli:identifier");
                                                 writer.WriteAttributeString("scheme", "http://www.mca.gov.in/CIN");
@@ -1074,7 +1074,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                         }
                                         try
                                         {
-                                            incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con5, tags.Tables[0].Rows[k]["nID"].ToString());
+                                            incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sOpeningContext, tags.Tables[0].Rows[k]["nID"].ToString());
 
                                         }
                                         catch (Exception ex)
@@ -1087,17 +1087,17 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                 }
                                 else
                                 {
-                                    if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != Con2.ToUpper().Substring(0, 1))
+                                    if (tags.Tables[0].Rows[k]["PeriodType"].ToString().ToUpper().Substring(0, 1) != sPriorContext.ToUpper().Substring(0, 1))
                                     {
                                         try
                                         {
                                             if (FormName == "202801")
                                             {
-                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), dsTableData.Tables[0].Rows[i]["ReportingCurrencyOfSubsidiary"].ToString(), 0, Con1, tags.Tables[0].Rows[k]["nID"].ToString());
+                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), dsTableData.Tables[0].Rows[i]["ReportingCurrencyOfSubsidiary"].ToString(), 0, sContext, tags.Tables[0].Rows[k]["nID"].ToString());
                                             }
                                             else
                                             {
-                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con1, tags.Tables[0].Rows[k]["nID"].ToString());
+                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sContext, tags.Tables[0].Rows[k]["nID"].ToString());
                                             }
                                         }
                                         catch (Exception ex)
@@ -1111,11 +1111,11 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                         {
                                             if (FormName == "202801")
                                             {
-                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), dsTableData.Tables[0].Rows[i]["ReportingCurrencyOfSubsidiary"].ToString(), 0, Con2, tags.Tables[0].Rows[k]["nID"].ToString());
+                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), dsTableData.Tables[0].Rows[i]["ReportingCurrencyOfSubsidiary"].ToString(), 0, sPriorContext, tags.Tables[0].Rows[k]["nID"].ToString());
                                             }
                                             else
                                             {
-                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), Con2, tags.Tables[0].Rows[k]["nID"].ToString());
+                                                incaPrint(tags.Tables[0].Rows[k]["NSPrefix"].ToString(), tags.Tables[0].Rows[k]["Name"].ToString(), ref id, (tags.Tables[0].Rows[k]["itemlistid"].ToString() == "100" ? "boolean" : tags.Tables[0].Rows[k]["DataType"].ToString()), tags.Tables[0].Rows[k]["PeriodType"].ToString(), dsTableData.Tables[0].Rows[i]["sFinYear"].ToString(), dsTableData.Tables[0].Rows[i][tags.Tables[0].Rows[k]["FieldName"].ToString()].ToString(), ref writer, dsTableData.Tables[0].Rows[i]["nId"].ToString(), sPriorContext, tags.Tables[0].Rows[k]["nID"].ToString());
                                             }
 
                                         }
