@@ -50,18 +50,18 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
         {
             // Only named items shown in the report are used, grid tables are left out, and the
             // order is by controlid. Rows with status 'O' are skipped.
-            DataSet dsT = objMain.GetDataSet("SELECT * FROM tblSYFormDetail1415 WHERE FieldName<>'' and FormNameid='" + EscapeSqlText(FormName) + "' and DisplayinReport =1 and ElementType<>'GridTable' and status<>'O' order by controlid");
+            DataSet dsFormDetail = objMain.GetDataSet("SELECT * FROM tblSYFormDetail1415 WHERE FieldName<>'' and FormNameid='" + EscapeSqlText(FormName) + "' and DisplayinReport =1 and ElementType<>'GridTable' and status<>'O' order by controlid");
             // With one row, each item gets a single fact for that year.
             if (dsData.Tables[0].Rows.Count == 1)
             {
-                for (int i = 0; i < dsT.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < dsFormDetail.Tables[0].Rows.Count; i++)
                 {
                     // Each item is isolated. A missing column, a bad year or a failed procedure
                     // call drops only that item and the loop continues.
                     try
                     {
                         string textval = "";
-                        if (dsT.Tables[0].Rows[i]["Datatype"].ToString().ToLower() == "textblock")
+                        if (dsFormDetail.Tables[0].Rows[i]["Datatype"].ToString().ToLower() == "textblock")
                         {
                             // hst is shared across calls, so it is cleared first and each
                             // procedure call sees only the keys added here.
@@ -72,7 +72,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             hst.Add("sFinYear", dsData.Tables[0].Rows[0]["sFinYear"].ToString());
                             hst.Add("nIsConsolidate", IsConsolidate);
                             hst.Add("FormId", FormName);
-                            hst.Add("TagId", dsT.Tables[0].Rows[i]["nID"].ToString());
+                            hst.Add("TagId", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
 
                             DataSet ds = objMain.GetDataSet("spSYTextBlock1415", CommandType.StoredProcedure, hst);
                             if (ds.Tables[0].Rows.Count > 0)
@@ -94,16 +94,16 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                         }
                         else
                         {
-                            textval = dsData.Tables[0].Rows[0][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                            textval = dsData.Tables[0].Rows[0][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
                         }
 
                         // A FieldName equal to the tag Name plus "P" marks a previous-period
                         // column. With one year it is written with the extra argument 1; with two
                         // years it is written once, from row 1, with argument 2.
-                        if (dsT.Tables[0].Rows[i]["Name"].ToString() + "P" == dsT.Tables[0].Rows[i]["FieldName"].ToString())
+                        if (dsFormDetail.Tables[0].Rows[i]["Name"].ToString() + "P" == dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString())
                         {
-                            textval = dsData.Tables[0].Rows[0][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
-                            string textval1 = dsData.Tables[0].Rows[0][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                            textval = dsData.Tables[0].Rows[0][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                            string textval1 = dsData.Tables[0].Rows[0][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
 
                             if (textval != "" || textval1 != "")
                             {
@@ -123,22 +123,22 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             // zero here, so a blank value is still written.
                             if ((textval.Equals("0.00") == false && textval.Equals("0") == false) || IsPreviousYearNotThere() == false)
                             {
-                                int year1 = 0;
+                                int pYearStart = 0;
                                 // This takes the first four characters of sFinYear as the start
-                                // year. For "2014-2015", year1 is 2013 and prevyear is
+                                // year. For "2014-2015", pYearStart is 2013 and prevyear is
                                 // "2013-2014". A year that is not numeric throws, and the catch
                                 // below skips the item.
-                                year1 = Convert.ToInt16(dsData.Tables[0].Rows[0]["sFinYear"].ToString().Substring(0, 4)) - 1;
-                                string prevyear = year1.ToString() + "-" + dsData.Tables[0].Rows[0]["sFinYear"].ToString().Substring(0, 4);
+                                pYearStart = Convert.ToInt16(dsData.Tables[0].Rows[0]["sFinYear"].ToString().Substring(0, 4)) - 1;
+                                string prevyear = pYearStart.ToString() + "-" + dsData.Tables[0].Rows[0]["sFinYear"].ToString().Substring(0, 4);
 
                                 // An itemlistid of "100" forces the boolean type whatever DataType
                                 // says.
-                                incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                      dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                        dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                      dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                        dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                        dsData.Tables[0].Rows[0]["sFinYear"].ToString(),
                                        textval,
-                                       ref writer, "0", 1, "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                       ref writer, "0", 1, "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
                             }
                         }
                         else
@@ -150,24 +150,24 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                 // Consolidated accounts leave out these eleven
                                 // shareholding-percentage tags entirely. Any other name still goes
                                 // through.
-                                if (dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernment" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOtherBodyCorporates" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernmentCompanies" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByPublicFinancialCompanies" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByNationalisedOrOtherBanks" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMutualFunds" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByVentureCapital" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByForeignHoldings" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByDirectorsAndRelatedParties" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMajorShareholders" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOthers")
+                                if (dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernment" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOtherBodyCorporates" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernmentCompanies" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByPublicFinancialCompanies" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByNationalisedOrOtherBanks" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMutualFunds" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByVentureCapital" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByForeignHoldings" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByDirectorsAndRelatedParties" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMajorShareholders" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOthers")
                                 {
-                                    incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                      dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                        dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                    incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                      dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                        dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                        dsData.Tables[0].Rows[0]["sFinYear"].ToString(),
                                        textval,
-                                       ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                       ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
                                 }
                             }
                             else
                             {
-                                incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                     dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                       dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                     dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                       dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                       dsData.Tables[0].Rows[0]["sFinYear"].ToString(),
                                       textval,
-                                      ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                      ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
                             }
                         }
                     }
@@ -178,7 +178,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
             {
                 // With two rows, each item gets a fact for row 0's year and then one for row 1's
                 // year, in that order.
-                for (int i = 0; i < dsT.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < dsFormDetail.Tables[0].Rows.Count; i++)
                 {
                     // This has the same per-item isolation as the single-year loop. A failure
                     // after the first year's fact is written leaves that fact in the output.
@@ -186,7 +186,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                     {
                         string textval = "";
                         string textval1 = "";
-                        if (dsT.Tables[0].Rows[i]["Datatype"].ToString().ToLower() == "textblock")
+                        if (dsFormDetail.Tables[0].Rows[i]["Datatype"].ToString().ToLower() == "textblock")
                         {
                             textval = "";
                             textval1 = "";
@@ -197,7 +197,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             hst.Add("sFinYear", dsData.Tables[0].Rows[0]["sFinYear"].ToString());
                             hst.Add("nIsConsolidate", IsConsolidate);
                             hst.Add("FormId", FormName);
-                            hst.Add("TagId", dsT.Tables[0].Rows[i]["nID"].ToString());
+                            hst.Add("TagId", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
 
                             DataSet ds = objMain.GetDataSet("spSYTextBlock1415", CommandType.StoredProcedure, hst);
                             if (ds.Tables[0].Rows.Count > 0)
@@ -223,7 +223,7 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             hst.Add("sFinYear", dsData.Tables[0].Rows[1]["sFinYear"].ToString());
                             hst.Add("nIsConsolidate", IsConsolidate);
                             hst.Add("FormId", FormName);
-                            hst.Add("TagId", dsT.Tables[0].Rows[i]["nID"].ToString());
+                            hst.Add("TagId", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
 
                             ds = objMain.GetDataSet("spSYTextBlock1415", CommandType.StoredProcedure, hst);
                             if (ds.Tables[0].Rows.Count > 0)
@@ -242,35 +242,35 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
 
                             // Text blocks are written for both years, later year first, each with
                             // its own value from its own procedure call.
-                            incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                     dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                     dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                            incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                     dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                     dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                     dsData.Tables[0].Rows[0]["sFinYear"].ToString(),
                                     textval,
-                                    ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
-                            incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                     dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                      dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                    ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
+                            incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                     dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                      dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                      dsData.Tables[0].Rows[1]["sFinYear"].ToString(),
                                      textval1,
-                                     ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                     ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
                         }
                         else
                         {
                             // For Monetary items, if both years are blank both stay blank. If only
                             // one year is blank it becomes "0", so the pair is always written as
                             // two numbers or two blanks.
-                            if (dsT.Tables[0].Rows[i]["DataType"].ToString() == "Monetary")
+                            if (dsFormDetail.Tables[0].Rows[i]["DataType"].ToString() == "Monetary")
                             {
-                                if (dsData.Tables[0].Rows[0][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString() == "" && dsData.Tables[0].Rows[1][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString() == "")
+                                if (dsData.Tables[0].Rows[0][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString() == "" && dsData.Tables[0].Rows[1][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString() == "")
                                 {
                                     textval = "";
                                     textval1 = "";
                                 }
                                 else
                                 {
-                                    textval = dsData.Tables[0].Rows[0][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
-                                    textval1 = dsData.Tables[0].Rows[1][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                                    textval = dsData.Tables[0].Rows[0][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                                    textval1 = dsData.Tables[0].Rows[1][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
 
                                     if (textval == "")
                                     {
@@ -285,31 +285,31 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                             }
                             else
                             {
-                                textval = dsData.Tables[0].Rows[0][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
-                                textval1 = dsData.Tables[0].Rows[1][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                                textval = dsData.Tables[0].Rows[0][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                                textval1 = dsData.Tables[0].Rows[1][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
                             }
 
-                            if (dsT.Tables[0].Rows[i]["Name"].ToString() + "P" == dsT.Tables[0].Rows[i]["FieldName"].ToString())
+                            if (dsFormDetail.Tables[0].Rows[i]["Name"].ToString() + "P" == dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString())
                             {
                                 // Only row 1's value is used for the "P" field, so this tag gets
                                 // one fact rather than one per year.
-                                string textval2 = dsData.Tables[0].Rows[1][dsT.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
+                                string textval2 = dsData.Tables[0].Rows[1][dsFormDetail.Tables[0].Rows[i]["FieldName"].ToString()].ToString();
 
-                                int year1 = 0;
+                                int pYearStart = 0;
                                 // Row 1 is the earlier year because of the descending sort. For
                                 // "2013-2014" in row 1, prevyear is "2012-2013", one year before
                                 // the older of the two rows.
-                                year1 = Convert.ToInt16(dsData.Tables[0].Rows[1]["sFinYear"].ToString().Substring(0, 4)) - 1;
-                                string prevyear = year1.ToString() + "-" + dsData.Tables[0].Rows[1]["sFinYear"].ToString().Substring(0, 4);
+                                pYearStart = Convert.ToInt16(dsData.Tables[0].Rows[1]["sFinYear"].ToString().Substring(0, 4)) - 1;
+                                string prevyear = pYearStart.ToString() + "-" + dsData.Tables[0].Rows[1]["sFinYear"].ToString().Substring(0, 4);
 
                                 // This call passes DataType straight through, so the itemlistid
                                 // "100" boolean override used elsewhere does not apply here.
-                                incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                    dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                      dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                    dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                      dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                       prevyear,
                                      textval2,
-                                     ref writer, "0", 2, "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                     ref writer, "0", 2, "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
                             }
                             else
                             {
@@ -317,38 +317,38 @@ public partial class Forms_frmSYReportTest1415New : System.Web.UI.Page
                                 {
                                     // This is the same consolidated exclusion as the single-year
                                     // path. A tag that is excluded loses both years' facts.
-                                    if (dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernment" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOtherBodyCorporates" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernmentCompanies" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByPublicFinancialCompanies" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByNationalisedOrOtherBanks" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMutualFunds" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByVentureCapital" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByForeignHoldings" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByDirectorsAndRelatedParties" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMajorShareholders" && dsT.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOthers")
+                                    if (dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernment" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOtherBodyCorporates" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByGovernmentCompanies" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByPublicFinancialCompanies" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByNationalisedOrOtherBanks" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMutualFunds" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByVentureCapital" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByForeignHoldings" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByDirectorsAndRelatedParties" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByMajorShareholders" && dsFormDetail.Tables[0].Rows[i]["Name"].ToString() != "PercentageOfEquitySharesHeldUpByOthers")
                                     {
-                                        incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                        dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                          dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                        incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                        dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                          dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                          dsData.Tables[0].Rows[0]["sFinYear"].ToString(),
                                         textval,
-                                        ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                        ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
 
-                                        incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                            dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                              dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                        incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                            dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                              dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                              dsData.Tables[0].Rows[1]["sFinYear"].ToString(),
                                              textval1,
-                                             ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                             ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
                                     }
                                 }
                                 else
                                 {
-                                    incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                          dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                            dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                    incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                          dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                            dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                            dsData.Tables[0].Rows[0]["sFinYear"].ToString(),
                                           textval,
-                                          ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                          ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
 
-                                    incaPrint(dsT.Tables[0].Rows[i]["NSPrefix"].ToString(), dsT.Tables[0].Rows[i]["Name"].ToString(), ref  id,
-                                        dsT.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsT.Tables[0].Rows[i]["DataType"].ToString(),
-                                          dsT.Tables[0].Rows[i]["PeriodType"].ToString(),
+                                    incaPrint(dsFormDetail.Tables[0].Rows[i]["NSPrefix"].ToString(), dsFormDetail.Tables[0].Rows[i]["Name"].ToString(), ref  id,
+                                        dsFormDetail.Tables[0].Rows[i]["itemlistid"].ToString() == "100" ? "boolean" : dsFormDetail.Tables[0].Rows[i]["DataType"].ToString(),
+                                          dsFormDetail.Tables[0].Rows[i]["PeriodType"].ToString(),
                                          dsData.Tables[0].Rows[1]["sFinYear"].ToString(),
                                          textval1,
-                                         ref writer, "0", "", dsT.Tables[0].Rows[i]["nID"].ToString());
+                                         ref writer, "0", "", dsFormDetail.Tables[0].Rows[i]["nID"].ToString());
                                 }
                             }
                         }
