@@ -16,7 +16,7 @@ using System.Web.Configuration;
 public partial class Forms_ImportTallySettingModify : System.Web.UI.Page
 {
     DataSet ds = new DataSet();
-    clsDBOperation obj = new clsDBOperation();
+    clsDBOperation objMain = new clsDBOperation();
     DataTable dt = new DataTable();
     string label = "";
     string GroupName = "";
@@ -69,9 +69,9 @@ public partial class Forms_ImportTallySettingModify : System.Web.UI.Page
                 string tableID = TableName.Replace("'", "''");
                 // This query must stay identical to the one in ddlFormName_SelectedIndexChanged so
                 // that a stored label can be found in the list again.
-                string str = "SELECT Label FROM tblSYFormDetail where fieldname!='' and FormNameID='" + tableID + "' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N'";
-                DataTable dt2 = obj.GetDataTable(str);
-                ddlLabelName.DataSource = dt2;
+                string sQuery = "SELECT Label FROM tblSYFormDetail where fieldname!='' and FormNameID='" + tableID + "' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N'";
+                DataTable dtLabel = objMain.GetDataTable(sQuery);
+                ddlLabelName.DataSource = dtLabel;
                 ddlLabelName.DataBind();
                 ddlLabelName.Items.Insert(0, new ListItem("--Select--", "0"));
                 ddlLabelName.SelectedIndex = ddlLabelName.Items.IndexOf(ddlLabelName.Items.FindByValue(Label));
@@ -132,8 +132,8 @@ public partial class Forms_ImportTallySettingModify : System.Web.UI.Page
         int index = -1;
         if (Label != null && Label != "")
         {
-            string str = "select Label from tblSYFormDetail where fieldname!='' and FormNameID in ('100100','100200') and Label not like '%Total%'";
-            DataTable dt = obj.GetDataTable(str);
+            string sQuery = "select Label from tblSYFormDetail where fieldname!='' and FormNameID in ('100100','100200') and Label not like '%Total%'";
+            DataTable dt = objMain.GetDataTable(sQuery);
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -153,8 +153,8 @@ public partial class Forms_ImportTallySettingModify : System.Web.UI.Page
         int index = -1;
         if (Label != null && Label != "")
         {
-            string str = "SELECT Label FROM tblSYFormDetail where fieldname!='' and Label not like '%Total%'";
-            DataTable dt = obj.GetDataTable(str);
+            string sQuery = "SELECT Label FROM tblSYFormDetail where fieldname!='' and Label not like '%Total%'";
+            DataTable dt = objMain.GetDataTable(sQuery);
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -176,8 +176,7 @@ public partial class Forms_ImportTallySettingModify : System.Web.UI.Page
         string TypeOfCashFlowStatement = "Indirect Method";
         if (Session["CompID"] != null && Session["ClientID"] != null && Session["finyear"] != null && Session["IsConsolidated"] != null)
         {
-            DataTable dt = obj.GetDataTable("Select TypeOfCashFlowStatement,nIsConsolidate from tblsy400100 WHERE uCompid='" + Session["CompID"].ToString().Replace("'", "''") + "' and nClientID='" + Session["ClientID"].ToString().Replace("'", "''") + "' and sFinyear='" + Session["finyear"].ToString().Replace("'", "''") + "'");
-            string ss= "Select TypeOfCashFlowStatement,nIsConsolidate from tblsy400100 WHERE uCompid='" + Session["CompID"].ToString() + "' and nClientID='" + Session["ClientID"].ToString() + "' and sFinyear='" + Session["finyear"] + "' and nIsConsolidate='" + Session["IsConsolidated"].ToString() + "'";
+            DataTable dt = objMain.GetDataTable("Select TypeOfCashFlowStatement,nIsConsolidate from tblsy400100 WHERE uCompid='" + Session["CompID"].ToString().Replace("'", "''") + "' and nClientID='" + Session["ClientID"].ToString().Replace("'", "''") + "' and sFinyear='" + Session["finyear"].ToString().Replace("'", "''") + "'");
             // Only the first matching row is read when several exist.
             if (dt.Rows.Count > 0 && dt.Rows[0]["TypeOfCashFlowStatement"] != DBNull.Value)
             {
@@ -189,27 +188,26 @@ public partial class Forms_ImportTallySettingModify : System.Web.UI.Page
             // out form 100400 instead of 100300; form 400400 is left out either way.
             if (TypeOfCashFlowStatement == "Indirect Method")
             {
-                dt1 = obj.GetDataTable("select FormNumber+' - '+FormName as FormName,FormNumber from tblSYFormMaster where IsTupple=0 and FormNumber in (Select FormNameID From tblSYFormDetail where FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N' and FormNameID NOT IN ('400400','100300'))");
+                dt1 = objMain.GetDataTable("select FormNumber+' - '+FormName as FormName,FormNumber from tblSYFormMaster where IsTupple=0 and FormNumber in (Select FormNameID From tblSYFormDetail where FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N' and FormNameID NOT IN ('400400','100300'))");
             }
             else
             {
-                dt1 = obj.GetDataTable("select FormNumber+' - '+FormName as FormName,FormNumber from tblSYFormMaster where IsTupple=0 and FormNumber in (Select FormNameID From tblSYFormDetail where FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N' and FormNameID NOT IN ('400400','100400'))");
+                dt1 = objMain.GetDataTable("select FormNumber+' - '+FormName as FormName,FormNumber from tblSYFormMaster where IsTupple=0 and FormNumber in (Select FormNameID From tblSYFormDetail where FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N' and FormNameID NOT IN ('400400','100400'))");
             }
             return dt1;
         
     }
     public DataTable ReadLabel()
     {
-        string str = "SELECT Label FROM tblSYFormDetail where fieldname!='' and FormNameID in ('100100','100200')";
-        DataTable dt = obj.GetDataTable(str);
-        return dt;
+        string sQuery = "SELECT Label FROM tblSYFormDetail where fieldname!='' and FormNameID in ('100100','100200')";
+        return objMain.GetDataTable(sQuery);
     }
     protected void ddlFormName_SelectedIndexChanged(object sender, EventArgs e)
     {
         lblMsg.Visible = false;
         string tableID = ddlFormName.SelectedItem.Value.ToString().Replace("'", "''");
-        string str = "SELECT Label FROM tblSYFormDetail where fieldname!='' and FormNameID='" + tableID + "' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N'";
-        DataTable dt = obj.GetDataTable(str);
+        string sQuery = "SELECT Label FROM tblSYFormDetail where fieldname!='' and FormNameID='" + tableID + "' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N'";
+        DataTable dt = objMain.GetDataTable(sQuery);
         ddlLabelName.DataSource = dt;
         ddlLabelName.DataBind();
         ddlLabelName.Items.Insert(0, new ListItem("--Select--", "0"));
