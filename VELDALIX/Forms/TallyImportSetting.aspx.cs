@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 public partial class Forms_TallyImportSetting : System.Web.UI.Page
 {
     DataSet ds = new DataSet();
-    clsDBOperation obj = new clsDBOperation ();
+    clsDBOperation objMain = new clsDBOperation ();
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)
@@ -33,10 +33,10 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
         dtFormTable.Columns.Add("Symbol", typeof (System.String));
         dtFormTable.Columns.Add("DalsanexLabelOriginal", typeof(System.String));
         dtFormTable.Columns.Add("DalsanexTableName", typeof (System.String));
-        dtTallyMapping = obj.GetDataTable("select MT.MasterTag,MT.ParentName,DT.TagValue from tblImportDataTally as DT LEFT join tblImportMasterTagTally as MT ON DT.TagName=MT.MasterTag and MT.uCompid=DT.uCompid and MT.nClientID=DT.nClientID and MT.sFinyear=DT.sFinyear and MT.nIsConsolidate=DT.nIsConsolidate where DT.uCompid='" + Session["CompID"].ToString() + "' and DT.nClientID='" + Session["ClientID"].ToString() + "' and DT.sFinyear='" + Session["finyear"] + "' and DT.nIsConsolidate='" + Session["IsConsolidated"].ToString() + "'");
-        dtImportmasterTag = obj.GetDataTable("select * from tblImportMasterTagTally as DT where DT.uCompid='" + Session["CompID"].ToString() + "' and DT.nClientID='" + Session["ClientID"].ToString() + "' and DT.sFinyear='" + Session["finyear"] + "' and DT.nIsConsolidate='" + Session["IsConsolidated"].ToString() + "'");
-        DataTable dtImportData = obj.GetDataTable("Select * from tblImportDataTally WHERE uCompid='" + Session["CompID"].ToString() + "' and nClientID='" + Session["ClientID"].ToString() + "' and sFinyear='" + Session["finyear"] + "' and nIsConsolidate='" + Session["IsConsolidated"].ToString() + "'");
-        dtList = obj.GetDataTable("Select * from tblTallyImportSetting");
+        dtTallyMapping = objMain.GetDataTable("select MT.MasterTag,MT.ParentName,DT.TagValue from tblImportDataTally as DT LEFT join tblImportMasterTagTally as MT ON DT.TagName=MT.MasterTag and MT.uCompid=DT.uCompid and MT.nClientID=DT.nClientID and MT.sFinyear=DT.sFinyear and MT.nIsConsolidate=DT.nIsConsolidate where DT.uCompid='" + Session["CompID"].ToString() + "' and DT.nClientID='" + Session["ClientID"].ToString() + "' and DT.sFinyear='" + Session["finyear"] + "' and DT.nIsConsolidate='" + Session["IsConsolidated"].ToString() + "'");
+        dtImportmasterTag = objMain.GetDataTable("select * from tblImportMasterTagTally as DT where DT.uCompid='" + Session["CompID"].ToString() + "' and DT.nClientID='" + Session["ClientID"].ToString() + "' and DT.sFinyear='" + Session["finyear"] + "' and DT.nIsConsolidate='" + Session["IsConsolidated"].ToString() + "'");
+        DataTable dtImportData = objMain.GetDataTable("Select * from tblImportDataTally WHERE uCompid='" + Session["CompID"].ToString() + "' and nClientID='" + Session["ClientID"].ToString() + "' and sFinyear='" + Session["finyear"] + "' and nIsConsolidate='" + Session["IsConsolidated"].ToString() + "'");
+        dtList = objMain.GetDataTable("Select * from tblTallyImportSetting");
 
         long j = 1;
         if (dtTallyMapping.Rows.Count > 0)
@@ -72,19 +72,19 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                         drFormTable["TallyAccountValue"] = AccountValue;
                         foreach (DataRow drsettingsno in dtList.Rows)
                         {
-                            string cmp = drsettingsno["AccountNameInTally"].ToString();
+                            string sTallyAccountName = drsettingsno["AccountNameInTally"].ToString();
 
-                            if (cmp.ToString().ToLower() == strGroupName.ToString().ToLower())
+                            if (sTallyAccountName.ToLower() == strGroupName.ToLower())
                             {
                                 drFormTable["DalsanexLabel"] = drsettingsno["LabelName"].ToString();
                                 drFormTable["DalsanexLabelOriginal"] = drsettingsno["LabelName"].ToString();
                             }
-                            else if (cmp.ToString().ToLower() + "s" == strGroupName.ToString().ToLower())
+                            else if (sTallyAccountName.ToLower() + "s" == strGroupName.ToLower())
                             {
                                 drFormTable["DalsanexLabel"] = drsettingsno["LabelName"].ToString();
                                 drFormTable["DalsanexLabelOriginal"] = drsettingsno["LabelName"].ToString();
                             }
-                            else if (cmp.ToString().ToLower() == strGroupName.ToString().ToLower() + "s")
+                            else if (sTallyAccountName.ToLower() == strGroupName.ToLower() + "s")
                             {
                                 drFormTable["DalsanexLabel"] = drsettingsno["LabelName"].ToString();
                                 drFormTable["DalsanexLabelOriginal"] = drsettingsno["LabelName"].ToString();
@@ -129,7 +129,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
 
                     if (dtFormTable.Rows.Count > 0)
                     {
-                        int k = 1;
+                        int nextId = 1;
                         foreach (DataRow drformtable1 in dtFormTable.Rows)
                         {
 
@@ -151,7 +151,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                             {
                                 DataRow drnew = dtf.NewRow();
 
-                                drnew["nId"] = k.ToString();
+                                drnew["nId"] = nextId.ToString();
                                 drnew["TallyAccountName"] = strAccountNam1;
                                 drnew["TallyAccountValue"] = drformtable1["TallyAccountValue"].ToString();
                                 drnew["TallyGroupName"] = drformtable1["TallyGroupName"].ToString();
@@ -160,7 +160,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                                 drnew["DalsanexLabelOriginal"] = drformtable1["DalsanexLabelOriginal"].ToString();
                                 drnew["DalsanexTableName"] = drformtable1["DalsanexTableName"].ToString();
                                 dtf.Rows.Add(drnew);
-                                k++;
+                                nextId++;
                             }
                             else
                             {
@@ -179,7 +179,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                                 {
                                     DataRow drnew = dtf.NewRow();
 
-                                    drnew["nId"] = k.ToString();
+                                    drnew["nId"] = nextId.ToString();
                                     drnew["TallyAccountName"] = strAccountNam1;
                                     drnew["TallyAccountValue"] = drformtable1["TallyAccountValue"].ToString();
                                     drnew["TallyGroupName"] = drformtable1["TallyGroupName"].ToString();
@@ -188,7 +188,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                                     drnew["DalsanexLabelOriginal"] = drformtable1["DalsanexLabelOriginal"].ToString();
                                     drnew["DalsanexTableName"] = drformtable1["DalsanexTableName"].ToString();
                                     dtf.Rows.Add(drnew);
-                                    k++;
+                                    nextId++;
                                 }
                             }
 
@@ -282,7 +282,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
     }
     public  DataTable ReadLabel()
     {
-        DataTable dtLabel = obj.GetDataTable("SELECT Label FROM tblSYFormDetail where fieldname!=''");
+        DataTable dtLabel = objMain.GetDataTable("SELECT Label FROM tblSYFormDetail where fieldname!=''");
 
         return dtLabel;
     }
@@ -316,7 +316,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
         int Index=0;
         if (Session["lblLabelName"] != null)
         {
-          DataTable  dtLabel = obj.GetDataTable("SELECT Label FROM tblSYFormDetail where fieldname!=''");
+          DataTable  dtLabel = objMain.GetDataTable("SELECT Label FROM tblSYFormDetail where fieldname!=''");
           if (dtLabel.Rows.Count > 0)
           {
               for (int i = 0; i < dtLabel.Rows.Count; i++)
@@ -370,14 +370,14 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
               {
                   if (dt.Rows.Count > 0)
                   {
-                              DataTable dtFormNumbers = obj.GetDataTable("Select FormNumber From tblSYFormMaster where IsTupple=0 and FormNumber in (Select FormNameID From tblSYFormDetail where FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N')");
+                              DataTable dtFormNumbers = objMain.GetDataTable("Select FormNumber From tblSYFormMaster where IsTupple=0 and FormNumber in (Select FormNameID From tblSYFormDetail where FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N')");
                               if (dtFormNumbers.Rows.Count > 0)
                               {
                                   foreach (DataRow drFormNumbers in dtFormNumbers.Rows)
                                   {
                                       string FormNumber = drFormNumbers["FormNumber"].ToString();
 
-                                      DataTable dtFields = obj.GetDataTable("Select Label,FieldName From tblSYFormDetail where FormNameID='" + FormNumber + "' and FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N'");
+                                      DataTable dtFields = objMain.GetDataTable("Select Label,FieldName From tblSYFormDetail where FormNameID='" + FormNumber + "' and FieldName !='' and DataType in ('Monetary','Decimal','DecimalNotNegative','MonetaryNotNegative') and isCalculationField='N'");
                                       if (dtFields.Rows.Count > 0)
                                       {
                                           string InsertQuery = " INSERT INTO tblSY" + FormNumber + " (uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy";
@@ -390,12 +390,12 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                                               string FieldName = dr["FieldName"].ToString();
                                               if (Label != "")
                                               {
-                                                  decimal val = 0;
+                                                  decimal labelTotal = 0;
                                                   if (Label.Contains("'"))
                                                   {
                                                       try
                                                       {
-                                                          val = Convert.ToDecimal(dt.Compute("SUM(TallyAccountValue)", "DalsanexLabel='" + Label.ToString().Replace("'", "''") + "'"));
+                                                          labelTotal = Convert.ToDecimal(dt.Compute("SUM(TallyAccountValue)", "DalsanexLabel='" + Label.Replace("'", "''") + "'"));
                                                       }
                                                       catch
                                                       {
@@ -406,25 +406,25 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                                                   {
                                                       try
                                                       {
-                                                          val = Convert.ToDecimal(dt.Compute("SUM(TallyAccountValue)", "DalsanexLabel='" + Label.ToString() + "'"));
+                                                          labelTotal = Convert.ToDecimal(dt.Compute("SUM(TallyAccountValue)", "DalsanexLabel='" + Label + "'"));
                                                       }
                                                       catch
                                                       {
 
                                                       }
                                                   }
-                                                  if (val != 0)
+                                                  if (labelTotal != 0)
                                                   {
-                                                      DataTable dtCheck = obj.GetDataTable("SELECT * FROM tblSY" + FormNumber + " WHERE uCompID='" + Session["CompID"].ToString() + "' and nClientId='" + Session["ClientID"].ToString() + "' and sFinYear='" + Session["finyear"].ToString() + "' and nIsConsolidate='" + Session["IsConsolidated"].ToString() + "' and uInsertBy='" + Session["UserID"].ToString() + "'");
+                                                      DataTable dtCheck = objMain.GetDataTable("SELECT * FROM tblSY" + FormNumber + " WHERE uCompID='" + Session["CompID"].ToString() + "' and nClientId='" + Session["ClientID"].ToString() + "' and sFinYear='" + Session["finyear"].ToString() + "' and nIsConsolidate='" + Session["IsConsolidated"].ToString() + "' and uInsertBy='" + Session["UserID"].ToString() + "'");
                                                       if (dtCheck.Rows.Count > 0)
                                                       {
-                                                          UpdateQuery += FieldName + "=" + val + ",";
+                                                          UpdateQuery += FieldName + "=" + labelTotal + ",";
                                                           sStatus = "true";
                                                       }
                                                       else
                                                       {
                                                           InsertQuery += "," + FieldName;
-                                                          InsertValues += "," + val;
+                                                          InsertValues += "," + labelTotal;
                                                           sStatus = "false";
 
                                                       }
@@ -440,7 +440,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                                               htunionupdate.Clear();
                                               htunionupdate.Add("Query", UpdateQuery);
                                               htunionupdate.Add("Action", "TallyImport");
-                                              obj.GetDataTable("spRunQuery", CommandType.StoredProcedure, htunionupdate);
+                                              objMain.GetDataTable("spRunQuery", CommandType.StoredProcedure, htunionupdate);
                                           }
                                           else if (sStatus == "false")
                                           {
@@ -449,7 +449,7 @@ public partial class Forms_TallyImportSetting : System.Web.UI.Page
                                               htunion.Clear();
                                               htunion.Add("Query", query);
                                               htunion.Add("Action", "TallyImport");
-                                              obj.GetDataTable("spRunQuery", CommandType.StoredProcedure, htunion);
+                                              objMain.GetDataTable("spRunQuery", CommandType.StoredProcedure, htunion);
                                           }
                                       }
                                   }
