@@ -13,7 +13,7 @@ using System.Data.Odbc;
 public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
 {
     string sCompanyName = "";
-    clsDBOperation obj = new clsDBOperation();
+    clsDBOperation objMain = new clsDBOperation();
     string NewFileName;
     string TrailFilename;
 
@@ -78,7 +78,7 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
         // Session values are escaped through SqlQuote before going into the SQL text.
         // Session["CompID"] and Session["ClientID"] must be non-null here or ToString throws
         // before any import starts.
-        dtPrecision = obj.GetDataTable("Select LevelOfRoundingUsedInFinancialStatements from tblSY400100 WHERE uCompId='" + SqlQuote(Session["CompID"].ToString()) + "' and nClientId='" + SqlQuote(Session["ClientID"].ToString()) + "' and sFinYear='" + SqlQuote(Session["finyear"]) + "'");
+        dtPrecision = objMain.GetDataTable("Select LevelOfRoundingUsedInFinancialStatements from tblSY400100 WHERE uCompId='" + SqlQuote(Session["CompID"].ToString()) + "' and nClientId='" + SqlQuote(Session["ClientID"].ToString()) + "' and sFinYear='" + SqlQuote(Session["finyear"]) + "'");
         if (dtPrecision.Rows.Count > 0)
         {
             roundValue = dtPrecision.Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
@@ -265,22 +265,22 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                                             decimal dCredit = Math.Abs(dCr);
                                             if (dDebit > dCredit)
                                             {
-                                                decimal d = (dDebit - dCredit);
-                                                sAmount = d.ToString();
+                                                decimal dNet = (dDebit - dCredit);
+                                                sAmount = dNet.ToString();
                                                 if (dDr < 0)
                                                 {
-                                                    d = Convert.ToDecimal(sAmount) * -1;
-                                                    sAmount = d.ToString();
+                                                    dNet = Convert.ToDecimal(sAmount) * -1;
+                                                    sAmount = dNet.ToString();
                                                 }
                                             }
                                             else if (dCredit > dDebit)
                                             {
-                                                decimal d = (dCredit - dDebit);
-                                                sAmount = d.ToString();
+                                                decimal dNet = (dCredit - dDebit);
+                                                sAmount = dNet.ToString();
                                                 if (dCr < 0)
                                                 {
-                                                    d = Convert.ToDecimal(sAmount) * -1;
-                                                    sAmount = d.ToString();
+                                                    dNet = Convert.ToDecimal(sAmount) * -1;
+                                                    sAmount = dNet.ToString();
                                                 }
                                             }
                                         }
@@ -516,12 +516,12 @@ public partial class Forms_ImportFromTallyXML : System.Web.UI.Page
                 sDelQuery = sDelQuery + " " + " DELETE FROM tblImportDataTally WHERE uCompId='" + SqlQuote(Session["CompID"].ToString()) + "' and nClientId='" + SqlQuote(Session["ClientID"].ToString()) + "' and sFinYear='" + SqlQuote(Session["finyear"]) + "' and nIsConsolidate='" + SqlQuote(Session["IsConsolidated"].ToString()) + "'";
                 queryht.Clear();
                 queryht.Add("query", sDelQuery.ToString());
-                obj = new clsDBOperation();
-                obj.ExecuteNonQuery("spRunQuery", System.Data.CommandType.StoredProcedure, queryht);
+                objMain = new clsDBOperation();
+                objMain.ExecuteNonQuery("spRunQuery", System.Data.CommandType.StoredProcedure, queryht);
                 // Master tags are inserted before data rows. If an insert fails after the delete,
                 // the earlier data is already gone.
-                obj.BulkEnterData(dt, "tblImportMasterTagTally");
-                obj.BulkEnterData(dtData, "tblImportDataTally");
+                objMain.BulkEnterData(dt, "tblImportMasterTagTally");
+                objMain.BulkEnterData(dtData, "tblImportDataTally");
 
                 // Deleting File from Temprorary Folder
                 if (System.IO.File.Exists(Server.MapPath(NewFileName)))
