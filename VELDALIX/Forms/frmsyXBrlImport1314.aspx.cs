@@ -38,7 +38,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
     protected AjaxControlToolkit.ModalPopupExtender mpdaddSlab;
 
     DataSet ds;
-    clsDBOperation obj;
+    clsDBOperation objMain;
     System.Guid uCompID = new System.Guid();
     Hashtable hstParameters;
     string sLeaveOfRoundingPL;
@@ -85,12 +85,12 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
             sLeaveOfRoundingPL = "";
             sLeaveOfRoundingBS = "";
 
-            obj = new clsDBOperation();
+            objMain = new clsDBOperation();
             hstParameters = new Hashtable();
 
             hstParameters.Clear();
             hstParameters.Add("uCompID", Session["CompID"].ToString());
-            obj.FillDropDownList(ddlClientList, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
+            objMain.FillDropDownList(ddlClientList, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
             ddlClientList.SelectedIndex = ddlClientList.Items.IndexOf(ddlClientList.Items.FindByValue(Session["ClientId"].ToString()));
             clsGeneralInfo objGI = new clsGeneralInfo();
             objGI.FillReportTypeDDL(ddlReportType);
@@ -228,7 +228,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
 
 
         BLayer.clsFrmClientMaster objClient = new clsFrmClientMaster();
-        obj = new clsDBOperation();
+        objMain = new clsDBOperation();
         BLayer.clsCPfrmClientMaster objCP;
         objCP = objClient.GetClientListByClientId(new System.Guid(Session["CompID"].ToString()),
                                            Convert.ToInt16(ddlClientList.SelectedItem.Value));
@@ -320,8 +320,8 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
         sQuery += " TRUNCATE TABLE tblXBRLContextImport";
         ht.Clear();
         ht.Add("query", sQuery.ToString());
-        obj = new clsDBOperation();
-        obj.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, ht);
+        objMain = new clsDBOperation();
+        objMain.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, ht);
         string sPLFile = Convert.ToString(Session["XbrlImport1314PL"]);
         string sBSFile = Convert.ToString(Session["XbrlImport1314BS"]);
         if (sPLFile != "")
@@ -357,7 +357,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
         hstParameters.Add("nClientId", nClientId);
         hstParameters.Add("IsConsolidated", nIsConsolidated);
         DataTable dt;
-        dt = obj.GetDataTable("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
+        dt = objMain.GetDataTable("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
         if (dt.Rows.Count > 0)
         {
             sTableName = dt.Rows[0]["TableName"].ToString();
@@ -456,10 +456,10 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
         dtFootnote.Columns.Add("FootnoteName", typeof(string));
         dtFootnote.Columns.Add("FootnoteValue", typeof(string));
 
-        obj = new clsDBOperation();
+        objMain = new clsDBOperation();
         hstParameters.Clear();
         hstParameters.Add("Action", "GetTupleStructure");
-        ds = obj.GetDataSet("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
+        ds = objMain.GetDataSet("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
 
         ClsCpGeneralInformation objGI = new ClsCpGeneralInformation();
         ClsCpGeneralInformation objGIPrevFinYear = new ClsCpGeneralInformation();
@@ -938,11 +938,11 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                                         {
                                             strAxis = _childNode1.Attributes["contextRef"].Value.Split('_')[2].ToString();
 
-                                            string sTemp;
-                                            sTemp = _childNode1.Attributes["contextRef"].Value.Split('_')[3].ToString();
-                                            iChildIndex = sTemp.IndexOf("Member");
-                                            strAxis1 = sTemp.Substring(0, iChildIndex + 6);
-                                            strAxis2 = sTemp.Substring(iChildIndex + 6);
+                                            string sMemberPair;
+                                            sMemberPair = _childNode1.Attributes["contextRef"].Value.Split('_')[3].ToString();
+                                            iChildIndex = sMemberPair.IndexOf("Member");
+                                            strAxis1 = sMemberPair.Substring(0, iChildIndex + 6);
+                                            strAxis2 = sMemberPair.Substring(iChildIndex + 6);
 
                                             strAxis3 = _childNode1.Attributes["contextRef"].Value.Split('_')[4].ToString();
                                         }
@@ -950,17 +950,17 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                                         {
                                             strAxis = _childNode1.Attributes["contextRef"].Value.Split('_')[2].ToString();
 
-                                            string sTemp;
-                                            sTemp = _childNode1.Attributes["contextRef"].Value.Split('_')[3].ToString();
-                                            iChildIndex = sTemp.IndexOf("Member");
-                                            strAxis1 = sTemp.Substring(0, iChildIndex + 6);
-                                            strAxis2 = sTemp.Substring(iChildIndex + 6);
+                                            string sMemberPair;
+                                            sMemberPair = _childNode1.Attributes["contextRef"].Value.Split('_')[3].ToString();
+                                            iChildIndex = sMemberPair.IndexOf("Member");
+                                            strAxis1 = sMemberPair.Substring(0, iChildIndex + 6);
+                                            strAxis2 = sMemberPair.Substring(iChildIndex + 6);
 
-                                            string sTemp1;
-                                            sTemp1 = _childNode1.Attributes["contextRef"].Value.Split('_')[4].ToString();
-                                            int iChildIndex1 = sTemp1.IndexOf("Member");
-                                            strAxis3 = sTemp1.Substring(0, iChildIndex1 + 6);
-                                            strAxis4 = sTemp1.Substring(iChildIndex1 + 6);
+                                            string sMemberPair2;
+                                            sMemberPair2 = _childNode1.Attributes["contextRef"].Value.Split('_')[4].ToString();
+                                            int iChildIndex1 = sMemberPair2.IndexOf("Member");
+                                            strAxis3 = sMemberPair2.Substring(0, iChildIndex1 + 6);
+                                            strAxis4 = sMemberPair2.Substring(iChildIndex1 + 6);
 
                                             strAxis5 = _childNode1.Attributes["contextRef"].Value.Split('_')[5].ToString();
 
@@ -1326,8 +1326,8 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
 
                             if (dr["TagName"].ToString().EndsWith("P"))
                             {
-                                string Id1 = dr["ContextRef"].ToString();
-                                DataRow[] drContext1 = dtXBRLTupleContext.Select("ContextName='" + Id1 + "'");
+                                string sContextRef = dr["ContextRef"].ToString();
+                                DataRow[] drContext1 = dtXBRLTupleContext.Select("ContextName='" + sContextRef + "'");
                                 if (drContext1.Length > 0)
                                 {
                                     if (drContext1[0]["finyear"].ToString() == "2009-2010")
@@ -1405,8 +1405,8 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                         {
                             if (dr["TagName"].ToString().EndsWith("P"))
                             {
-                                string Id1 = dr["ContextRef"].ToString();
-                                DataRow[] drContext1 = dtXBRLTupleContext.Select("ContextName='" + Id1 + "'");
+                                string sContextRef = dr["ContextRef"].ToString();
+                                DataRow[] drContext1 = dtXBRLTupleContext.Select("ContextName='" + sContextRef + "'");
                                 if (drContext1.Length > 0)
                                 {
                                     if (drContext1[0]["finyear"].ToString() == "2009-2010")
@@ -1567,7 +1567,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                                                                            " AND nIsConsolidate = " + "'" +
                                                                            nIsConsolidated + "'" +
                                                                            " AND FormId = '400101'";
-                        obj.ExecuteNonQuery(SqlQueryD);
+                        objMain.ExecuteNonQuery(SqlQueryD);
 
 
                         foreach (DataRow dr in dtFootnote.Rows)
@@ -1596,7 +1596,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                                                                      "','" + ftids +
                                                                      "','" + dr["FootnoteValue"].ToString().Trim() +
                                                                      "')";
-                            obj.ExecuteNonQuery(QFT);
+                            objMain.ExecuteNonQuery(QFT);
                            
                         }
                     }
@@ -1610,11 +1610,11 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                 hstParameters.Add("nClientId", nClientId);
                 hstParameters.Add("ReportType", FileType);
 
-                obj.ExecuteNonQuery("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
+                objMain.ExecuteNonQuery("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
 
                 //B.Insert XBRL Record
-                bool isFileInseted = obj.XMLImportBulkData(dtXBRLXML, "tblSYImportXML");
-                obj.BulkEnterData(dtXBRLTupleContext, "tblXBRLContextImport");
+                bool isFileInseted = objMain.XMLImportBulkData(dtXBRLXML, "tblSYImportXML");
+                objMain.BulkEnterData(dtXBRLTupleContext, "tblXBRLContextImport");
 
 
                 //// C.Set Proper Record
@@ -1637,7 +1637,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                     
                     hstParameters.Add("IsConsolidated", nIsConsolidated);
                     hstParameters.Add("ReportType", FileType);
-                    dsNullcheck = obj.GetDataSet("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
+                    dsNullcheck = objMain.GetDataSet("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
 
                     if (dsNullcheck.Tables.Count > 0 && dsNullcheck.Tables[0].Rows.Count > 0)
                     {
@@ -1646,7 +1646,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                         {
                             hstParameters.Clear();
                             hstParameters.Add("Query", strquery.ToString());
-                            obj.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, hstParameters);
+                            objMain.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, hstParameters);
 
                             hstParameters.Clear();
                             hstParameters.Add("Action", "ImportDataNew");
@@ -1663,7 +1663,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
                             hstParameters.Add("IsConsolidated", nIsConsolidated);
                             hstParameters.Add("ReportType", FileType);
                             hstParameters.Add("uInsertBy", uInsertId);
-                            dsFinal = obj.GetDataSet("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
+                            dsFinal = objMain.GetDataSet("spSYXBRLImportNew1314", CommandType.StoredProcedure, hstParameters);
 
                             if (dsFinal.Tables.Count > 0)
                             {
@@ -1778,7 +1778,7 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
         switch (tagName.ToLower())
         {
             case "nameofdirector":
-                string[] sDirector = obj.GetName(tagValue);
+                string[] sDirector = objMain.GetName(tagValue);
                 DM.DirectorFN = sDirector[0];
                 DM.DirectorMN = sDirector[1];
                 DM.DirectorLN = sDirector[2];
