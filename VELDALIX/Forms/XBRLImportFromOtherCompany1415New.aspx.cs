@@ -16,7 +16,7 @@ using DbLayer;
 public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Page
 {
     DataSet ds;
-    clsDBOperation obj = null;
+    clsDBOperation objMain = null;
     Hashtable hstParameters = null;
     private string sLeaveOfRoundingPL;
     private string sLeaveOfRoundingBS;
@@ -60,11 +60,11 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
         {
             sLeaveOfRoundingPL = ""; sLeaveOfRoundingBS = "";
 
-            obj = new clsDBOperation();
+            objMain = new clsDBOperation();
             hstParameters = new Hashtable();
             hstParameters.Clear();
             hstParameters.Add("uCompID", Session["CompID"].ToString());
-            obj.FillDropDownList(ddlClientList, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
+            objMain.FillDropDownList(ddlClientList, "spGETCLIENT", CommandType.StoredProcedure, hstParameters, "sCompanyName", "nClientId");
             ddlClientList.SelectedIndex = ddlClientList.Items.IndexOf(ddlClientList.Items.FindByValue(Session["ClientId"].ToString()));
 
             clsGeneralInfo genInfo = new clsGeneralInfo();
@@ -194,7 +194,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
         bool bvalidation2 = true;
         sErrorMsg = "";
         clsFrmClientMaster objClient = new clsFrmClientMaster();
-        obj = new clsDBOperation();
+        objMain = new clsDBOperation();
 
         BLayer.clsCPfrmClientMaster cClient = objClient.GetClientListByClientId(new Guid(Session["CompID"].ToString()), Convert.ToInt32(ddlClientList.SelectedItem.Value));
         if (cClient != null)
@@ -275,7 +275,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
         hstParameters.Add("IsConsolidated", nIsConsolidated);
 
         DataTable dtGetTableName = new DataTable();
-        dtGetTableName = obj.GetDataTable("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
+        dtGetTableName = objMain.GetDataTable("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
         if (dtGetTableName.Rows.Count > 0)
         {
             stableName = dtGetTableName.Rows[0]["TableName"].ToString();
@@ -302,8 +302,8 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
         sDeleteQuery = sDeleteQuery + " TRUNCATE TABLE tblXBRLContextImport";
         hstSave.Clear();
         hstSave.Add("query", sDeleteQuery.ToString());
-        obj = new clsDBOperation();
-        obj.ExecuteNonQuery("spRunQuery1415", CommandType.StoredProcedure, hstSave);
+        objMain = new clsDBOperation();
+        objMain.ExecuteNonQuery("spRunQuery1415", CommandType.StoredProcedure, hstSave);
 
         string sPLFile = Convert.ToString(Session["XbrlImport1415PL"]), sBSFile = Convert.ToString(Session["XbrlImport1415BS"]);
         if (sPLFile != "")  //PL            
@@ -425,11 +425,11 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
 
         #endregion
 
-        obj = new clsDBOperation();
+        objMain = new clsDBOperation();
 
         hstParameters.Clear();
         hstParameters.Add("Action", "GetTupleStructure");
-        ds = obj.GetDataSet("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
+        ds = objMain.GetDataSet("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
 
         BLayer.ClsCpGeneralInformation1415 clsCPYearClsGeneralInformation = new BLayer.ClsCpGeneralInformation1415();
         BLayer.ClsCpGeneralInformation1415 clsCPYearClsGeneralInformationPY = new BLayer.ClsCpGeneralInformation1415();
@@ -879,7 +879,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                             tagValue = "";
 
                             //Select Its Related Context
-                            DataRow[] dr1 = dtContext.Select("ContextName = '" + subChildNode.Attributes["contextRef"].Value + "'");
+                            DataRow[] drContext = dtContext.Select("ContextName = '" + subChildNode.Attributes["contextRef"].Value + "'");
 
                             string sTagName;
                             if (subChildNode.Name.Split(':').Length > 1)
@@ -900,42 +900,42 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                             string AxisName3 = "";
                             string Member3 = "";
 
-                            if (dr1.Length > 0)
+                            if (drContext.Length > 0)
                             {
 
-                                if (dr1[0]["EndDate"].ToString() != "")
+                                if (drContext[0]["EndDate"].ToString() != "")
                                 {
-                                    FinYear = dr1[0]["EndDate"].ToString().Split('-')[0];
+                                    FinYear = drContext[0]["EndDate"].ToString().Split('-')[0];
                                 }
                                 else
                                 {
-                                    FinYear = dr1[0]["StartDate"].ToString().Split('-')[0];
+                                    FinYear = drContext[0]["StartDate"].ToString().Split('-')[0];
                                 }
 
 
-                                if (dr1[0]["AxisName1"].ToString() != "")
+                                if (drContext[0]["AxisName1"].ToString() != "")
                                 {
-                                    AxisName = dr1[0]["AxisName1"].ToString();
+                                    AxisName = drContext[0]["AxisName1"].ToString();
                                 }
-                                if (dr1[0]["Member1"].ToString() != "")
+                                if (drContext[0]["Member1"].ToString() != "")
                                 {
-                                    Member1 = dr1[0]["Member1"].ToString();
+                                    Member1 = drContext[0]["Member1"].ToString();
                                 }
-                                if (dr1[0]["AxisName2"].ToString() != "")
+                                if (drContext[0]["AxisName2"].ToString() != "")
                                 {
-                                    AxisName2 = dr1[0]["AxisName2"].ToString();
+                                    AxisName2 = drContext[0]["AxisName2"].ToString();
                                 }
-                                if (dr1[0]["Member2"].ToString() != "")
+                                if (drContext[0]["Member2"].ToString() != "")
                                 {
-                                    Member2 = dr1[0]["Member2"].ToString();
+                                    Member2 = drContext[0]["Member2"].ToString();
                                 }
-                                if (dr1[0]["AxisName3"].ToString() != "")
+                                if (drContext[0]["AxisName3"].ToString() != "")
                                 {
-                                    AxisName3 = dr1[0]["AxisName3"].ToString();
+                                    AxisName3 = drContext[0]["AxisName3"].ToString();
                                 }
-                                if (dr1[0]["Member3"].ToString() != "")
+                                if (drContext[0]["Member3"].ToString() != "")
                                 {
-                                    Member3 = dr1[0]["Member3"].ToString();
+                                    Member3 = drContext[0]["Member3"].ToString();
                                 }
 
                             }
@@ -1822,30 +1822,30 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
 
 
                             //This is historical Table Data like Share Capital and All
-                            DataRow dr2 = dt.NewRow();
-                            dr2["uCompId"] = uCompID;
-                            dr2["nClientId"] = nClientId;
-                            dr2["finYear"] = FinYear;
-                            dr2["TagName"] = tagName;
-                            dr2["Value"] = tagValue;
-                            dr2["ReportType"] = FileType;
-                            dr2["ContextRef"] = subChildNode.Attributes["contextRef"].Value.ToString();
-                            dr2["Axisname"] = AxisName;
-                            dr2["Axisname1"] = Member1;
-                            dr2["Axisname2"] = AxisName2;
-                            dr2["Axisname3"] = Member2;
-                            dr2["Axisname4"] = AxisName3;
-                            dr2["Axisname5"] = Member3;
+                            DataRow drXBRL = dt.NewRow();
+                            drXBRL["uCompId"] = uCompID;
+                            drXBRL["nClientId"] = nClientId;
+                            drXBRL["finYear"] = FinYear;
+                            drXBRL["TagName"] = tagName;
+                            drXBRL["Value"] = tagValue;
+                            drXBRL["ReportType"] = FileType;
+                            drXBRL["ContextRef"] = subChildNode.Attributes["contextRef"].Value.ToString();
+                            drXBRL["Axisname"] = AxisName;
+                            drXBRL["Axisname1"] = Member1;
+                            drXBRL["Axisname2"] = AxisName2;
+                            drXBRL["Axisname3"] = Member2;
+                            drXBRL["Axisname4"] = AxisName3;
+                            drXBRL["Axisname5"] = Member3;
                             if (subChildNode.Attributes["id"] != null)
                             {
-                                dr2["TagId"] = subChildNode.Attributes["id"].Value.ToString().Replace("'", "");
+                                drXBRL["TagId"] = subChildNode.Attributes["id"].Value.ToString().Replace("'", "");
                             }
                             else
-                                dr2["TagId"] = "-1";
+                                drXBRL["TagId"] = "-1";
 
-                            dr2["Value"] = dr2["Value"].ToString().Replace("<br/>", "");
+                            drXBRL["Value"] = drXBRL["Value"].ToString().Replace("<br/>", "");
 
-                            dt.Rows.Add(dr2);
+                            dt.Rows.Add(drXBRL);
 
 
                             #endregion
@@ -1897,7 +1897,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                 tagName = "DELETE FROM dbo.[tblSYnew400101] WHERE uCompId = '" + uCompID + "' AND nClientId = '" + nClientId + "' AND sFinYear IN ( '" + Session["finyear"].ToString() + "') AND nIsConsolidate = '" + nIsConsolidated + "' ; " +
                   "DELETE FROM dbo.[tblSYnewFootNote] WHERE uCompId = '" + uCompID + "' AND nClientId = '" + nClientId + "' AND sFinYear = '" + Session["finyear"].ToString() + "' AND nIsConsolidate = '" + nIsConsolidated + "' AND FormId = '400101'";
 
-                obj.ExecuteNonQuery(tagName);
+                objMain.ExecuteNonQuery(tagName);
 
                 DataView dv = new DataView(dtFootnote);
 
@@ -1990,7 +1990,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                             if (dr["FootnoteValue"].ToString() != "" && nFootNoteFormId != 0)
                             {
                                 tagName = "INSERT INTO dbo.[tblSYnewFootNote] (nPid,uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,FormId,TagID,TagValue) VALUES ('" + n400101 + "','" + uCompID + "','" + nClientId + "','" + Session["finyear"].ToString() + "','" + nIsConsolidated + "','" + uInsertId + "','400101','" + nFootNoteFormId + "','" + dr["FootnoteValue"].ToString().Trim() + "')";
-                                obj.ExecuteNonQuery(tagName);
+                                objMain.ExecuteNonQuery(tagName);
                             }
                         }
                     }
@@ -2006,10 +2006,10 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                     }
 
                     tagName = "DELETE FROM dbo.[tblSYnewFootNote] WHERE uCompId = '" + uCompID + "' AND nClientId = '" + nClientId + "' AND sFinYear = '" + Session["finyear"].ToString() + "' AND nIsConsolidate = '" + nIsConsolidated + "' AND FormId = '400100'";
-                    obj.ExecuteNonQuery(tagName);
+                    objMain.ExecuteNonQuery(tagName);
 
                     tagName = "DELETE FROM dbo.[tblSYnewFootNote] WHERE uCompId = '" + uCompID + "' AND nClientId = '" + nClientId + "' AND sFinYear = '" + strPYFyear + "' AND nIsConsolidate = '" + nIsConsolidated + "' AND FormId = '400100'";
-                    obj.ExecuteNonQuery(tagName);
+                    objMain.ExecuteNonQuery(tagName);
 
                     if (dt400100.Rows.Count > 0)
                     {
@@ -2032,7 +2032,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                                 if (dr["FootnoteValue"].ToString() != "" && nFootNoteFormId != 0)
                                 {
                                     tagName = "INSERT INTO dbo.[tblSYnewFootNote] (nPid,uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,FormId,TagID,TagValue) VALUES ('" + 0 + "','" + uCompID + "','" + nClientId + "','" + dr["FinYear"].ToString() + "','" + nIsConsolidated + "','" + uInsertId + "','400100','" + nFootNoteFormId + "','" + dr["FootnoteValue"].ToString().Trim() + "')";
-                                    obj.ExecuteNonQuery(tagName);
+                                    objMain.ExecuteNonQuery(tagName);
                                 }
 
                             }
@@ -2104,7 +2104,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                             if (dr["FootnoteValue"].ToString() != "" && nFootNoteFormId != 0)
                             {
                                 tagName = "INSERT INTO dbo.[tblSYnewFootNote] (nPid,uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,FormId,TagID,TagValue) VALUES ('" + 0 + "','" + uCompID + "','" + nClientId + "','" + Session["finyear"].ToString() + "','" + nIsConsolidated + "','" + uInsertId + "','400100','" + nFootNoteFormId + "','" + dr["FootnoteValue"].ToString().Trim() + "')";
-                                obj.ExecuteNonQuery(tagName);
+                                objMain.ExecuteNonQuery(tagName);
                             }
                         }
                     }
@@ -2119,11 +2119,11 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
             hstParameters.Add("uCompID", uCompID);
             hstParameters.Add("nClientId", nClientId);
             hstParameters.Add("ReportType", FileType);
-            obj.ExecuteNonQuery("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
+            objMain.ExecuteNonQuery("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
 
-            bool bFlag = obj.XMLImportBulkData(dt, "tblSYImportXML");
+            bool bFlag = objMain.XMLImportBulkData(dt, "tblSYImportXML");
             //Save Context
-            obj.BulkEnterData(dtContext, "tblXBRLContextImport");
+            objMain.BulkEnterData(dtContext, "tblXBRLContextImport");
             //END
             if (bFlag == true)
             {
@@ -2144,14 +2144,14 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
 
                 hstParameters.Add("IsConsolidated", nIsConsolidated);
                 hstParameters.Add("ReportType", FileType);
-                dsImportQuery = obj.GetDataSet("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
+                dsImportQuery = objMain.GetDataSet("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);
                 if (dsImportQuery.Tables.Count > 0 && dsImportQuery.Tables[0].Rows.Count > 0)
                 {
                     if (dsImportQuery.Tables[0].Rows[0]["QueryStates"].ToString().ToLower() == "true")
                     {
                         hstParameters.Clear();
                         hstParameters.Add("Query", sbInsert.ToString());
-                        obj.ExecuteNonQuery("spRunQuery1415", CommandType.StoredProcedure, hstParameters);
+                        objMain.ExecuteNonQuery("spRunQuery1415", CommandType.StoredProcedure, hstParameters);
 
 
                         hstParameters.Clear();
@@ -2169,20 +2169,20 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                         hstParameters.Add("IsConsolidated", nIsConsolidated);
                         hstParameters.Add("ReportType", FileType);
                         hstParameters.Add("uInsertBy", uInsertId);
-                        dsImportQuery1 = obj.GetDataSet("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);  //for trancation structure
+                        dsImportQuery1 = objMain.GetDataSet("spSYXBRLImportDataFULL1415New", CommandType.StoredProcedure, hstParameters);  //for trancation structure
 
                         if (dsImportQuery.Tables.Count > 0)
                         {
-                            string s = "";
+                            string sSuccessMsg = "";
                             if (FileType == "PL")
                             {
-                                s = "XBRL of 'Profit & Loss' Imported Successfully !! ";
+                                sSuccessMsg = "XBRL of 'Profit & Loss' Imported Successfully !! ";
                             }
                             else
                             {
-                                s = "XML of Financial Statement is Imported Successfully !!";
-                                obj.ExecuteNonQuery("update tbldirectormaster set din=din where nclientid=" + nClientId + " and ucompid='" + uCompID + "'");
-                                obj.ExecuteNonQuery("update tblsynew200101 set NumberOfSharesAuthorised=NumberOfSharesAuthorised where nclientid=" + nClientId + " and ucompid='" + uCompID + "'");
+                                sSuccessMsg = "XML of Financial Statement is Imported Successfully !!";
+                                objMain.ExecuteNonQuery("update tbldirectormaster set din=din where nclientid=" + nClientId + " and ucompid='" + uCompID + "'");
+                                objMain.ExecuteNonQuery("update tblsynew200101 set NumberOfSharesAuthorised=NumberOfSharesAuthorised where nclientid=" + nClientId + " and ucompid='" + uCompID + "'");
 
                                 Hashtable hstrole = new Hashtable();
 
@@ -2201,11 +2201,11 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                                 hstrole.Add("FormName", "200101");
                                 hstrole.Add("TableName", "tblsynew200101");
                                 hstrole.Add("uInsertBy", uInsertId);
-                                obj.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
+                                objMain.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
 
                                 hstrole.Remove("Member");
                                 hstrole.Add("Member", "PreferenceSharesMember");
-                                obj.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
+                                objMain.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
                                 #endregion
 
                                 #region previous year data for conditional member EquitySharesMember 
@@ -2226,11 +2226,11 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                                 hstrole.Add("FormName", "200101");
                                 hstrole.Add("TableName", "tblsynew200101");
                                 hstrole.Add("uInsertBy", uInsertId);
-                                obj.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
+                                objMain.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
 
                                 hstrole.Remove("Member");
                                 hstrole.Add("Member", "PreferenceSharesMember");
-                                obj.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
+                                objMain.ExecuteNonQuery("sp_ParentChilds1415", CommandType.StoredProcedure, hstrole);
                                 #endregion
 
                                 #region Data Correction code
@@ -2241,12 +2241,12 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
                                 hstrole.Add("nClientId", nClientId);
                                 hstrole.Add("sFinYear", Session["FinYear"]);
                                 hstrole.Add("IsConsolidated", Session["IsConsolidated"]);
-                                obj.ExecuteNonQuery("spxbrl1415 ", CommandType.StoredProcedure, hstrole);
+                                objMain.ExecuteNonQuery("spxbrl1415 ", CommandType.StoredProcedure, hstrole);
                                 #endregion
 
                             }
 
-                            return s;
+                            return sSuccessMsg;
                         }
                     }
                     else
@@ -2362,7 +2362,7 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
         {
             case "nameofdirector":
                 string[] sName;
-                sName = obj.GetName(tagValue);
+                sName = objMain.GetName(tagValue);
                 DM.DirectorFN = sName[0];
                 DM.DirectorMN = sName[1];
                 DM.DirectorLN = sName[2];
