@@ -124,65 +124,65 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
                     headerrow.Cells[i].Text = finalvalue[0].ToString();
                     if (finalvalue.Length > 1)
                     {
-                        string surfix = "";
+                        string sCssName = "";
                         if (finalvalue.Length > 2)
                         {
-                            surfix = finalvalue[2].ToString() == "1" ? "" : "";
+                            sCssName = finalvalue[2].ToString() == "1" ? "" : "";
                         }
                         if (finalvalue[1].ToLower() == "monetary")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "shares")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "pershare")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "date")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "pure")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "decimal")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "monetarynotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "persharenotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "sharesnotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                         else if (finalvalue[1].ToLower() == "decimalnotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", surfix);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sCssName);
                         }
                     }
                 }
             }
         }
     }
-    private void SetCss(GridView gvSetCss, int ColumnId, HorizontalAlign HA, string surfix, string prefix, string CssName)
+    private void SetCss(GridView gvSetCss, int ColumnId, HorizontalAlign HA, string suffix, string prefix, string CssName)
     {
         for (int i = 0; i < gvSetCss.Rows.Count; i++)
         {
             gvSetCss.Rows[i].Cells[ColumnId].HorizontalAlign = HA;
             gvSetCss.Rows[i].Cells[ColumnId].CssClass = CssName;
-            if (surfix != "" && gvSetCss.Rows[i].Cells[ColumnId].Text != "&nbsp;")
+            if (suffix != "" && gvSetCss.Rows[i].Cells[ColumnId].Text != "&nbsp;")
             {
-                gvSetCss.Rows[i].Cells[ColumnId].Text = gvSetCss.Rows[i].Cells[ColumnId].Text + surfix;
+                gvSetCss.Rows[i].Cells[ColumnId].Text = gvSetCss.Rows[i].Cells[ColumnId].Text + suffix;
             }
             if (prefix != "" && gvSetCss.Rows[i].Cells[ColumnId].Text != "&nbsp;")
             {
@@ -206,7 +206,7 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
         }
         else
         {
-            bool chk = true;
+            bool bYearsDiffer = true;
             foreach (GridViewRow grd in Grdtupple.Rows)
             {
                 CheckBox chkBox = grd.FindControl("chkOne") as CheckBox;
@@ -220,7 +220,7 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
                     {
                         tblMessage.Visible = true;
                         ltMessage.Text = "Both Selections should not be Same !";
-                        chk = false;
+                        bYearsDiffer = false;
                         break;
                     }
 
@@ -228,7 +228,7 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
 
             }
 
-            if (chk)
+            if (bYearsDiffer)
             {
                 string DstFinYear = DDLDestYr.SelectedItem.Value.ToString();
                 foreach (GridViewRow grd in Grdtupple.Rows)
@@ -236,9 +236,9 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
                     string nMbrsCY1 = "";
                     string nMbrsCY = "";
                     string nMbrsCY2 = "";
-                    string Chg1 = "";
-                    string Chg2 = "";
-                    string Chg3 = "";
+                    string sAxisName = "";
+                    string sAxisName1 = "";
+                    string sAxisName2 = "";
                     CheckBox chkBox = grd.FindControl("chkOne") as CheckBox;
                     if (chkBox.Checked == true)
                     {
@@ -254,38 +254,38 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
                             {
                                 if (ddlForm.SelectedValue == "tblSY200301" || ddlForm.SelectedValue == "tblSY200604")
                                 {
-                                    if (Chg2 == "")
+                                    if (sAxisName1 == "")
                                     {
-                                        Chg2 = dr.ColumnName.ToString();
-                                        nMbrsCY1 = dsUpdate.Tables[0].Rows[0][Chg2].ToString();
+                                        sAxisName1 = dr.ColumnName.ToString();
+                                        nMbrsCY1 = dsUpdate.Tables[0].Rows[0][sAxisName1].ToString();
                                     }
-                                    else if (Chg1 == "")
+                                    else if (sAxisName == "")
                                     {
-                                        Chg1 = dr.ColumnName.ToString();
-                                        nMbrsCY = dsUpdate.Tables[0].Rows[0][Chg1].ToString();
+                                        sAxisName = dr.ColumnName.ToString();
+                                        nMbrsCY = dsUpdate.Tables[0].Rows[0][sAxisName].ToString();
                                     }
-                                    else if (Chg3 == "")
+                                    else if (sAxisName2 == "")
                                     {
-                                        Chg3 = dr.ColumnName.ToString();
-                                        nMbrsCY2 = dsUpdate.Tables[0].Rows[0][Chg3].ToString();
+                                        sAxisName2 = dr.ColumnName.ToString();
+                                        nMbrsCY2 = dsUpdate.Tables[0].Rows[0][sAxisName2].ToString();
                                     }
                                 }
                                 else
                                 {
-                                    if (Chg1 == "")
+                                    if (sAxisName == "")
                                     {
-                                        Chg1 = dr.ColumnName.ToString();
-                                        nMbrsCY = dsUpdate.Tables[0].Rows[0][Chg1].ToString();
+                                        sAxisName = dr.ColumnName.ToString();
+                                        nMbrsCY = dsUpdate.Tables[0].Rows[0][sAxisName].ToString();
                                     }
-                                    else if (Chg2 == "")
+                                    else if (sAxisName1 == "")
                                     {
-                                        Chg2 = dr.ColumnName.ToString();
-                                        nMbrsCY1 = dsUpdate.Tables[0].Rows[0][Chg2].ToString();
+                                        sAxisName1 = dr.ColumnName.ToString();
+                                        nMbrsCY1 = dsUpdate.Tables[0].Rows[0][sAxisName1].ToString();
                                     }
-                                    else if (Chg3 == "")
+                                    else if (sAxisName2 == "")
                                     {
-                                        Chg3 = dr.ColumnName.ToString();
-                                        nMbrsCY2 = dsUpdate.Tables[0].Rows[0][Chg3].ToString();
+                                        sAxisName2 = dr.ColumnName.ToString();
+                                        nMbrsCY2 = dsUpdate.Tables[0].Rows[0][sAxisName2].ToString();
                                     }
                                 }
                             }
@@ -295,9 +295,9 @@ public partial class Forms_frmSYTableImport : System.Web.UI.Page
                         hst.Add("Members", nMbrsCY);
                         hst.Add("Members1", nMbrsCY1);
                         hst.Add("Members2", nMbrsCY2);
-                        hst.Add("AxisNames", Chg1);
-                        hst.Add("AxisNames1", Chg2);
-                        hst.Add("AxisNames2", Chg3);
+                        hst.Add("AxisNames", sAxisName);
+                        hst.Add("AxisNames1", sAxisName1);
+                        hst.Add("AxisNames2", sAxisName2);
                         hst.Add("uCompID", Session["CompID"].ToString());
                         hst.Add("nClientId", Session["ClientId"].ToString());
                         hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
