@@ -102,9 +102,9 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
         string msg = "";
         string nClientIDFrom = "0";
         string Query = "";
-        string Queryy = "";
+        string PYearQuery = "";
         string FootNoteQuery = "";
-        string FootNoteQueryy = "";
+        string PYearFootNoteQuery = "";
         DataSet ds1 = new DataSet();
         string previousYear = "";
         previousYear = clsGenInfo.getPreviousYear(year);
@@ -145,12 +145,12 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
                 // Every clause starts with " OR ", so clauses for several companies simply chain.
                 // The current-year and previous-year strings differ only in the year.
                 Query = Query + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(ddlMergeCompanies.SelectedValue.ToString()) + " AND sFinYear ='" + SqlText(year) + "' AND nIsConsolidate =" + SqlNumber(ddlMergeCompanyRType.SelectedValue) + ")";
-                Queryy = Queryy + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(ddlMergeCompanies.SelectedValue.ToString()) + " AND sFinYear ='" + SqlText(previousYear) + "' AND nIsConsolidate =" + SqlNumber(ddlMergeCompanyRType.SelectedValue) + ")";
+                PYearQuery = PYearQuery + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(ddlMergeCompanies.SelectedValue.ToString()) + " AND sFinYear ='" + SqlText(previousYear) + "' AND nIsConsolidate =" + SqlNumber(ddlMergeCompanyRType.SelectedValue) + ")";
                 // Footnotes are merged only from source rows whose footnote box is ticked.
                 if (((CheckBox)GrdSourceCompanies.Rows[a].FindControl("GrdChk_FtNote")).Checked)
                 {
                     FootNoteQuery = FootNoteQuery + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(ddlMergeCompanies.SelectedValue.ToString()) + " AND sFinYear ='" + SqlText(year) + "' AND nIsConsolidate =" + SqlNumber(ddlMergeCompanyRType.SelectedValue) + ")";
-                    FootNoteQueryy = FootNoteQueryy + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(ddlMergeCompanies.SelectedValue.ToString()) + " AND sFinYear ='" + SqlText(previousYear) + "' AND nIsConsolidate =" + SqlNumber(ddlMergeCompanyRType.SelectedValue) + ")";
+                    PYearFootNoteQuery = PYearFootNoteQuery + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(ddlMergeCompanies.SelectedValue.ToString()) + " AND sFinYear ='" + SqlText(previousYear) + "' AND nIsConsolidate =" + SqlNumber(ddlMergeCompanyRType.SelectedValue) + ")";
                 }
             }
             // This test runs for every grid row, even rows skipped above. When the target company
@@ -169,7 +169,7 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
         if (!chkOverwrite.Checked)
         {
             Query = Query + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(clientid) + " AND sFinYear ='" + SqlText(year) + "' AND nIsConsolidate =" + SqlNumber(reporttype) + ")";
-            Queryy = Queryy + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(clientid) + " AND sFinYear ='" + SqlText(previousYear) + "' AND nIsConsolidate =" + SqlNumber(reporttype) + ")";
+            PYearQuery = PYearQuery + " OR (uCompId = '" + SqlText(compid) + "' AND  nClientId=" + SqlNumber(clientid) + " AND sFinYear ='" + SqlText(previousYear) + "' AND nIsConsolidate =" + SqlNumber(reporttype) + ")";
         }
 
         if (!IsSelected)
@@ -229,8 +229,8 @@ public partial class Forms_frmSYMergeData : System.Web.UI.Page
             hst.Add("DesFinYear", previousYear);
             hst.Add("DesCompId", compid);
             hst.Add("DesInsertBy", Session["UserID"]);
-            hst.Add("Query", Queryy);
-            hst.Add("FootNoteQuery", FootNoteQueryy);
+            hst.Add("Query", PYearQuery);
+            hst.Add("FootNoteQuery", PYearFootNoteQuery);
             if (chkOverwrite.Checked)
             {
                 hst.Add("FootNoteOverwrite", "1");
