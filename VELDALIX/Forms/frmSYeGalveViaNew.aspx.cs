@@ -108,7 +108,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
     {
         //Execute query which import data
         string sValue;
-        string q;
+        string sQuery;
         string sFinyear;
         if (Session["FinYear"].ToString() == "20122013" || Session["FinYear"].ToString() == "2013-2014" || Session["FinYear"].ToString() == "20142015")
         {
@@ -124,8 +124,8 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
             {
                 sFinyear = "2011-2012";
             }
-            q = "";
-            q = " Or (nclientID=" + nClientId + " and nIsConsolidate='" + nIsconsolidate + "' and uCompId='" + uCompID + "' and sFinYear='" + sFinyear + "')";
+            sQuery = "";
+            sQuery = " Or (nclientID=" + nClientId + " and nIsConsolidate='" + nIsconsolidate + "' and uCompId='" + uCompID + "' and sFinYear='" + sFinyear + "')";
             hst.Clear();
             hst.Add("Action", "ImportData");
             hst.Add("uCompId", uCompID);
@@ -134,7 +134,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
             hst.Add("sFinYear", Session["FinYear"].ToString());
             hst.Add("uInsertBy", nUserID);
             hst.Add("sFormNumber", sFormNumber);
-            hst.Add("Query", q);
+            hst.Add("Query", sQuery);
             objMain.ExecuteNonQuery("spSYPreviousYearImport", CommandType.StoredProcedure, hst);
             sValue = "";
             if (Request.QueryString["frmID"] != null)
@@ -1869,7 +1869,7 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
         objMain = new clsDBOperation();
         hst = new Hashtable();
 
-        string str = "";   //store String Of Query
+        string sQuery = "";   //store String Of Query
 
         #region Axis Values
 
@@ -1940,12 +1940,12 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
                 sValuesToInsert = sValuesToInsert + "," + ((fv.Value == null) ? ("null") : ("'" + checkvalue(fv.Value.ToString()) + "'"));
             }
 
-            str = " INSERT INTO [" + tableName.Replace("]", "]]") + "] " + "(" + sColumnString + ") " + "VALUES ( " + sValuesToInsert + "); SELECT SCOPE_IDENTITY() AS nID ";
+            sQuery = " INSERT INTO [" + tableName.Replace("]", "]]") + "] " + "(" + sColumnString + ") " + "VALUES ( " + sValuesToInsert + "); SELECT SCOPE_IDENTITY() AS nID ";
 
             //if tuple then update tb with Inserted Id
             if (IsTuppleRecord)
             {
-                str = str + " ; UPDATE tblSYTextBlock SET nPId = SCOPE_IDENTITY() , sFinYear = '" + sFinYear
+                sQuery = sQuery + " ; UPDATE tblSYTextBlock SET nPId = SCOPE_IDENTITY() , sFinYear = '" + sFinYear
                    + "' WHERE nPId = -1 And uCompId = '" + Session["CompID"].ToString() + "' " +
                    " And nClientId = '" + Session["ClientId"].ToString() + "' " +
                    " And sFinYear = '" + Session["FinYear"].ToString() + "' " +
@@ -1964,15 +1964,15 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
             if (sValuesToInsert.Length > 0)
             {
                 sValuesToInsert = sValuesToInsert.Substring(0, sValuesToInsert.Length - 1);
-                str = "UPDATE [" + tableName.Replace("]", "]]") + "] SET " + sValuesToInsert + " WHERE " + sCondition + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
+                sQuery = "UPDATE [" + tableName.Replace("]", "]]") + "] SET " + sValuesToInsert + " WHERE " + sCondition + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
             }
         }
 
-        if (str.Length > 0)
+        if (sQuery.Length > 0)
         {
             hst = new Hashtable();
             hst.Clear();
-            hst.Add("Query", str);
+            hst.Add("Query", sQuery);
 
             if (tableName == "tblSY200101" || tableName == "tblSY200201" || tableName == "tblSY200301" || tableName == "tblSY200604" || tableName == "tblSY200606" || tableName == "tblSY201001" || tableName == "tblSY201002" || tableName == "tblSY201101" || tableName == "tblSY201102" || tableName == "tblSY201103" || tableName == "tblSY201301" || tableName == "tblSY201302" || tableName == "tblSY202102" || tableName == "tblSY300603" || tableName == "tblSY300606")
             {
