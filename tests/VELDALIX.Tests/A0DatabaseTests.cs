@@ -4,7 +4,7 @@ using Xunit;
 
 namespace VELDALIX.Tests;
 
-/// <summary>Project issue 3: on the empty server, the first load of Login.aspx creates database dalsanex through the
+/// <summary>On the empty server, the first load of Login.aspx creates database dalsanex through the
 /// program's own CreateDataBase (SQLCMD.exe + dalsanex.sql) and records its version; a later load leaves it be.</summary>
 public class A0DatabaseTests
 {
