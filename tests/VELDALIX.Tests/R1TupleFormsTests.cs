@@ -21,8 +21,7 @@ public class R1TupleFormsTests
     static async Task<Browser> Open(string code, string company, string cin, string year, string type)
     {
         var b = await Flow.LoggedIn();
-        bool made = (await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(company);
-        if (!made) await Flow.CompanyAndYear(b, code, company, cin, "CI", year, type);
+        if (!(await b.Get("Forms/frmSelectClientMaster.aspx")).Text.Contains(company)) await Flow.CompanyAndYear(b, code, company, cin, "CI", year, type);
         var list = await b.Get("Forms/frmSelectClientMaster.aspx");
         string row = list.Doc.DocumentNode.Descendants("tr").Last(r => r.InnerText.Contains(company)).OuterHtml;
         await b.PostBack(list, set: new() { ["__EVENTTARGET"] = Regex.Match(row, "__doPostBack\\(&#39;([^&]*\\$lnkSelect)&#39;").Groups[1].Value });
