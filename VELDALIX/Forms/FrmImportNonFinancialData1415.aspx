@@ -5,13 +5,13 @@
     <script type="text/javascript">
         function test() {
             if (Page_ClientValidate() == true) {
-                flag = false;
-                var chkListaTipoModificaciones = document.getElementById('<%= chkImportList.ClientID %>');
-                var boxes = chkListaTipoModificaciones.getElementsByTagName('input');
+                var anyChecked = false;
+                var importList = document.getElementById('<%= chkImportList.ClientID %>');
+                var boxes = importList.getElementsByTagName('input');
                 for (var i = 0; i < boxes.length; i++) {
-                    if (boxes[i].checked) flag = true;
+                    if (boxes[i].checked) anyChecked = true;
                 }
-                if (!flag) {
+                if (!anyChecked) {
                     alert('Select at least one item to import.');
                     return false;
                 }
