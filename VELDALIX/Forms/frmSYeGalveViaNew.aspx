@@ -6,16 +6,16 @@
     // this form, in their order on it; a formula on another form's table (table.column) is filled by the server
     protected string SYFormulas()
     {
-        System.Collections.Hashtable h = new System.Collections.Hashtable();
-        h.Add("Action", "GetControl");
-        h.Add("FormNumber", Request.QueryString["frmID"]);
-        System.Data.DataSet d = new clsDBOperation().GetDataSet("spSYFormsDetail", System.Data.CommandType.StoredProcedure, h);
-        System.Collections.Generic.List<string[]> l = new System.Collections.Generic.List<string[]>();
-        if (d != null && d.Tables.Count > 1)
-            foreach (System.Data.DataRow r in d.Tables[1].Rows)
+        System.Collections.Hashtable parameters = new System.Collections.Hashtable();
+        parameters.Add("Action", "GetControl");
+        parameters.Add("FormNumber", Request.QueryString["frmID"]);
+        System.Data.DataSet details = new clsDBOperation().GetDataSet("spSYFormsDetail", System.Data.CommandType.StoredProcedure, parameters);
+        System.Collections.Generic.List<string[]> formulas = new System.Collections.Generic.List<string[]>();
+        if (details != null && details.Tables.Count > 1)
+            foreach (System.Data.DataRow r in details.Tables[1].Rows)
                 if (r["CalculationValue"].ToString() != "" && !r["CalculationValue"].ToString().Contains("."))
-                    l.Add(new string[] { r["FieldName"].ToString(), r["CalculationValue"].ToString(), r["IsCalculationField"].ToString().ToLower() });
-        return new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(l);
+                    formulas.Add(new string[] { r["FieldName"].ToString(), r["CalculationValue"].ToString(), r["IsCalculationField"].ToString().ToLower() });
+        return new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(formulas);
     }
 </script>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
