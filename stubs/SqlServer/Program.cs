@@ -103,14 +103,14 @@ sealed class Session : IRewriteContext
         }
         catch (Exception e)
         {
-            var (num, msg) = e switch
+            var (number, msg) = e switch
             {
                 SqlError s => (s.Number, s.Message),
                 PostgresException p => Backend.MapError(p),
                 _ => (50000, e.Message)
             };
-            if (Log || num == 50000) Console.Error.WriteLine($"error {num}: {msg}" + (e is SqlError or PostgresException ? "" : "\n" + e));
-            w.Message(true, num, 16, msg);
+            if (Log || number == 50000) Console.Error.WriteLine($"error {number}: {msg}" + (e is SqlError or PostgresException ? "" : "\n" + e));
+            w.Message(true, number, 16, msg);
             Final(TdsWriter.Error);
         }
         w.Flush();
