@@ -3060,18 +3060,18 @@ public class clsWordExport
                     // keeps the blank line.
                     if (element.Chunks[h].Content.IndexOf("ÿ") >= 0)
                     {
-                        string[] text = element.Chunks[h].Content.Trim().Split('ÿ');
-                        bool flag = false;
-                        for (int i = 0; i < text.Length; i++)
+                        string[] lines = element.Chunks[h].Content.Trim().Split('ÿ');
+                        bool isWritten = false;
+                        for (int i = 0; i < lines.Length; i++)
                         {
-                            if (text[i].Trim() != "")
+                            if (lines[i].Trim() != "")
                             {
-                                flag = true;
-                                CreateParagraph(ref writer, "both", "23", "", text[i], false, "0", "1");
+                                isWritten = true;
+                                CreateParagraph(ref writer, "both", "23", "", lines[i], false, "0", "1");
                             }
 
                         }
-                        if (!flag)
+                        if (!isWritten)
                         {
                             CreateParagraph(ref writer, "both", "23", "", "", false, "0", "1");
                         }
