@@ -45,17 +45,17 @@ public class clsPDFExport
         IsConsolidated = EscapeSqlLiteral(IsConsolidated);
         string PDFName = "";
 
-        DataSet dt1 = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='"+ CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
-        if (dt1.Tables[0].Rows.Count == 0)
+        DataSet dsGeneralInfo = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSY400100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='"+ CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
+        if (dsGeneralInfo.Tables[0].Rows.Count == 0)
         {
             return "";
         }
-        string TypeofCashFlowStatement = dt1.Tables[0].Rows[0]["TypeofCashFlowStatement"].ToString();
-        string CompanyName = dt1.Tables[0].Rows[0]["sCompanyName"].ToString();
-        string DateOfStartOfReportingPeriod = XlsDate(dt1.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString());
-        string DateOfEndOfReportingPeriod = XlsDate(dt1.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString());
-        LR = dt1.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
-        CINNo = dt1.Tables[0].Rows[0]["sCIN"].ToString();
+        string TypeofCashFlowStatement = dsGeneralInfo.Tables[0].Rows[0]["TypeofCashFlowStatement"].ToString();
+        string CompanyName = dsGeneralInfo.Tables[0].Rows[0]["sCompanyName"].ToString();
+        string DateOfStartOfReportingPeriod = XlsDate(dsGeneralInfo.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString());
+        string DateOfEndOfReportingPeriod = XlsDate(dsGeneralInfo.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString());
+        LR = dsGeneralInfo.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
+        CINNo = dsGeneralInfo.Tables[0].Rows[0]["sCIN"].ToString();
 
         // The download name uses four characters of FinYear at offset 4, or offset 5 when it
         // contains '-'. For "2013-2014" that gives "2014", so the name is
@@ -143,14 +143,14 @@ public class clsPDFExport
                 }
                 // Each form's nested GridTable forms are printed right after their parent. When a
                 // nested form has no display table name, it is printed as a plain tuple table.
-                DataSet dt2 = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblSYFormDetail] where formnameid='" + FormList.Tables[0].Rows[i]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblSYFormMaster FM on FD.FieldName=FM.FormNumber");
-                for (int j = 0; j <= dt2.Tables[0].Rows.Count - 1; j++)
+                DataSet dsGridTables = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblSYFormDetail] where formnameid='" + FormList.Tables[0].Rows[i]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblSYFormMaster FM on FD.FieldName=FM.FormNumber");
+                for (int j = 0; j <= dsGridTables.Tables[0].Rows.Count - 1; j++)
                 {
-                    if (dt2.Tables[0].Rows[j][2].ToString() == "")
+                    if (dsGridTables.Tables[0].Rows[j][2].ToString() == "")
                     {
 
-                        SheetWrite(dt2.Tables[0].Rows[j][0].ToString(),
-                                    dt2.Tables[0].Rows[j][1].ToString(),
+                        SheetWrite(dsGridTables.Tables[0].Rows[j][0].ToString(),
+                                    dsGridTables.Tables[0].Rows[j][1].ToString(),
                                     document,
                                     CompID,
                                     ClientId,
@@ -161,9 +161,9 @@ public class clsPDFExport
                     }
                     else
                     {
-                        SheetWrite(dt2.Tables[0].Rows[j][0].ToString(),
-                                    dt2.Tables[0].Rows[j][2].ToString(),
-                                    dt2.Tables[0].Rows[j][1].ToString(),
+                        SheetWrite(dsGridTables.Tables[0].Rows[j][0].ToString(),
+                                    dsGridTables.Tables[0].Rows[j][2].ToString(),
+                                    dsGridTables.Tables[0].Rows[j][1].ToString(),
                                     document, CompID,
                                     ClientId,
                                     FinYear,
@@ -194,17 +194,17 @@ public class clsPDFExport
         string PDFName = "";
 
 
-        DataSet dt1 = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSYnew400100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='"+ CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
-        if (dt1.Tables[0].Rows.Count == 0)
+        DataSet dsGeneralInfo = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblSYnew400100  GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='"+ CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
+        if (dsGeneralInfo.Tables[0].Rows.Count == 0)
         {
             return "";
         }
-        string TypeofCashFlowStatement = dt1.Tables[0].Rows[0]["TypeofCashFlowStatement"].ToString();
-        string CompanyName = dt1.Tables[0].Rows[0]["sCompanyName"].ToString();
-        string DateOfStartOfReportingPeriod = XlsDate(dt1.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString());
-        string DateOfEndOfReportingPeriod = XlsDate(dt1.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString());
-        LR = dt1.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
-        CINNo = dt1.Tables[0].Rows[0]["sCIN"].ToString();
+        string TypeofCashFlowStatement = dsGeneralInfo.Tables[0].Rows[0]["TypeofCashFlowStatement"].ToString();
+        string CompanyName = dsGeneralInfo.Tables[0].Rows[0]["sCompanyName"].ToString();
+        string DateOfStartOfReportingPeriod = XlsDate(dsGeneralInfo.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString());
+        string DateOfEndOfReportingPeriod = XlsDate(dsGeneralInfo.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString());
+        LR = dsGeneralInfo.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
+        CINNo = dsGeneralInfo.Tables[0].Rows[0]["sCIN"].ToString();
 
         if (!FinYear.Contains('-'))
             PDFName = RepType + "_" + FinYear.Substring(4, 4) + "_" + (IsConsolidated == "0" ? "STD" : "CON") + "_" + CINNo + ".pdf";
@@ -281,14 +281,14 @@ public class clsPDFExport
                     }
                 }
 
-                DataSet dt2 = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblSYFormDetail1415] where formnameid='" + FormList.Tables[0].Rows[i]["FormID"].ToString() + "' and status!='O' and elementtype='GridTable')FD left join tblSYFormMaster1415 FM on FD.FieldName=FM.FormNumber");
-                for (int j = 0; j <= dt2.Tables[0].Rows.Count - 1; j++)
+                DataSet dsGridTables = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblSYFormDetail1415] where formnameid='" + FormList.Tables[0].Rows[i]["FormID"].ToString() + "' and status!='O' and elementtype='GridTable')FD left join tblSYFormMaster1415 FM on FD.FieldName=FM.FormNumber");
+                for (int j = 0; j <= dsGridTables.Tables[0].Rows.Count - 1; j++)
                 {
-                    if (dt2.Tables[0].Rows[j][2].ToString() == "")
+                    if (dsGridTables.Tables[0].Rows[j][2].ToString() == "")
                     {
 
-                        SheetWrite1415(dt2.Tables[0].Rows[j][0].ToString(),
-                                    dt2.Tables[0].Rows[j][1].ToString(),
+                        SheetWrite1415(dsGridTables.Tables[0].Rows[j][0].ToString(),
+                                    dsGridTables.Tables[0].Rows[j][1].ToString(),
                                     document,
                                     CompID,
                                     ClientId,
@@ -299,9 +299,9 @@ public class clsPDFExport
                     }
                     else
                     {
-                        SheetWrite1415(dt2.Tables[0].Rows[j][0].ToString(),
-                                    dt2.Tables[0].Rows[j][2].ToString(),
-                                    dt2.Tables[0].Rows[j][1].ToString(),
+                        SheetWrite1415(dsGridTables.Tables[0].Rows[j][0].ToString(),
+                                    dsGridTables.Tables[0].Rows[j][2].ToString(),
+                                    dsGridTables.Tables[0].Rows[j][1].ToString(),
                                     document, CompID,
                                     ClientId,
                                     FinYear,
@@ -329,19 +329,19 @@ public class clsPDFExport
         FinYear = EscapeSqlLiteral(FinYear);
         IsConsolidated = EscapeSqlLiteral(IsConsolidated);
         string PDFName = "";
-        DataSet dt1 = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
-        if (dt1.Tables[0].Rows.Count == 0)
+        DataSet dsGeneralInfo = objMain.GetDataSet("select * from dbo.vwclientmaster CM LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID  WHERE CM.nClientId=" + ClientId + " AND CM.uCompID='" + CompID + "' AND GM.sFinYear='" + FinYear + "' ORDER BY sFinYear desc ");
+        if (dsGeneralInfo.Tables[0].Rows.Count == 0)
         {
             return "";
         }
-        string TypeofCashFlowStatement = dt1.Tables[0].Rows[0]["TypeofCashFlowStatement"].ToString();
-        string TypeofBalancesheet = dt1.Tables[0].Rows[0]["TypeofBalancesheet"].ToString();
-        string TypeOfIncomeStatement = dt1.Tables[0].Rows[0]["TypeOfIncomeStatement"].ToString();
-        string CompanyName = dt1.Tables[0].Rows[0]["sCompanyName"].ToString();
-        string DateOfStartOfReportingPeriod = XlsDate(dt1.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString());
-        string DateOfEndOfReportingPeriod = XlsDate(dt1.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString());
-        LR = dt1.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
-        CINNo = dt1.Tables[0].Rows[0]["sCIN"].ToString();
+        string TypeofCashFlowStatement = dsGeneralInfo.Tables[0].Rows[0]["TypeofCashFlowStatement"].ToString();
+        string TypeofBalancesheet = dsGeneralInfo.Tables[0].Rows[0]["TypeofBalancesheet"].ToString();
+        string TypeOfIncomeStatement = dsGeneralInfo.Tables[0].Rows[0]["TypeOfIncomeStatement"].ToString();
+        string CompanyName = dsGeneralInfo.Tables[0].Rows[0]["sCompanyName"].ToString();
+        string DateOfStartOfReportingPeriod = XlsDate(dsGeneralInfo.Tables[0].Rows[0]["DateOfStartOfReportingPeriod"].ToString());
+        string DateOfEndOfReportingPeriod = XlsDate(dsGeneralInfo.Tables[0].Rows[0]["DateOfEndOfReportingPeriod"].ToString());
+        LR = dsGeneralInfo.Tables[0].Rows[0]["LevelOfRoundingUsedInFinancialStatements"].ToString();
+        CINNo = dsGeneralInfo.Tables[0].Rows[0]["sCIN"].ToString();
 
         if (!FinYear.Contains('-'))
             PDFName = RepType + "_" + FinYear.Substring(4, 4) + "_" + (IsConsolidated == "0" ? "STD" : "CON") + "_" + CINNo + ".pdf";
@@ -349,22 +349,22 @@ public class clsPDFExport
             PDFName = RepType + "_" + FinYear.Substring(5, 4) + "_" + (IsConsolidated == "0" ? "STD" : "CON") + "_" + CINNo + ".pdf";
 
 
-        Hashtable obj1 = new Hashtable();
+        Hashtable obj = new Hashtable();
 
-        obj1.Clear();
-        obj1.Add("Action", "Report");
+        obj.Clear();
+        obj.Add("Action", "Report");
 
-        obj1.Add("CompID", new Guid(CompID));
-        obj1.Add("ClientId", ClientId);
-        obj1.Add("FinYear", FinYear);
-        obj1.Add("nIsConsolidate", IsConsolidated);
-        DataTable dt2 = objMain.GetDataTable("spMCAPreChildExe", System.Data.CommandType.StoredProcedure, obj1);
-        if (dt2.Rows.Count > 0)
+        obj.Add("CompID", new Guid(CompID));
+        obj.Add("ClientId", ClientId);
+        obj.Add("FinYear", FinYear);
+        obj.Add("nIsConsolidate", IsConsolidated);
+        DataTable dtPreChild = objMain.GetDataTable("spMCAPreChildExe", System.Data.CommandType.StoredProcedure, obj);
+        if (dtPreChild.Rows.Count > 0)
         {
             // ParentChildList is spliced raw into "nID not in(...)" and is assumed to be a
             // comma-separated list of IDs. It persists on the instance and is also read by the
             // other SheetWrite calls.
-            ParentChildList = dt2.Rows[0][0].ToString();
+            ParentChildList = dtPreChild.Rows[0][0].ToString();
         }
         else
         {
@@ -389,14 +389,14 @@ public class clsPDFExport
         document.Add(FormatParagraph(CINNo, false, 1, 9, 0));
         document.Add(FormatParagraph((IsConsolidated == "0" ? "Standalone" : "Consolidate") + (RepType == "BS" ? " Balance Sheet" : " Profit and Loss Statement") + " for period " + DateOfStartOfReportingPeriod + " to " + DateOfEndOfReportingPeriod, false, 1, 8, -1, 0));
 
-        obj1.Clear();
-        obj1.Add("Action", "GetFormListCustom");
-        obj1.Add("ReportType", RepType);
-        obj1.Add("CompId", new Guid(CompID));
-        obj1.Add("ClientId", ClientId);
-        obj1.Add("FinYear", FinYear);
-        obj1.Add("IsConsolidated", IsConsolidated);
-        DataSet FormList = objMain.GetDataSet("spCustomReportlist", System.Data.CommandType.StoredProcedure, obj1);
+        obj.Clear();
+        obj.Add("Action", "GetFormListCustom");
+        obj.Add("ReportType", RepType);
+        obj.Add("CompId", new Guid(CompID));
+        obj.Add("ClientId", ClientId);
+        obj.Add("FinYear", FinYear);
+        obj.Add("IsConsolidated", IsConsolidated);
+        DataSet FormList = objMain.GetDataSet("spCustomReportlist", System.Data.CommandType.StoredProcedure, obj);
         if (FormList.Tables[0].Rows.Count > 0)
         {
             SheetWrite("tblMCA610000", "610000", document, CompID, ClientId, FinYear, IsConsolidated, false);
@@ -650,10 +650,10 @@ public class clsPDFExport
     {
         #region"get Current Year Data"
         string WhereClasue = " sFinYear='" + FinYear + "' ";
-        string WhereClasue1 = "";
+        string ExcludeChildClause = "";
         if (ParentChildList != "")
         {
-            WhereClasue1 = " and  nID not in(" + ParentChildList + ") ";
+            ExcludeChildClause = " and  nID not in(" + ParentChildList + ") ";
         }
 
         Hashtable obj = new Hashtable();
@@ -696,7 +696,7 @@ public class clsPDFExport
         {
             // The 2010-2011 structure query returns no nID column. The TextBlock lookup and the
             // footnote TagId filter both read nID, so those paths depend on the newer query.
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -826,7 +826,7 @@ public class clsPDFExport
 
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -914,10 +914,10 @@ public class clsPDFExport
     {
         #region"get Current Year Data"
         string WhereClasue = " sFinYear='" + FinYear + "' ";
-        string WhereClasue1 = "";
+        string ExcludeChildClause = "";
         if (ParentChildList != "")
         {
-            WhereClasue1 = " and  nID not in(" + ParentChildList + ") ";
+            ExcludeChildClause = " and  nID not in(" + ParentChildList + ") ";
         }
 
         Hashtable obj = new Hashtable();
@@ -955,7 +955,7 @@ public class clsPDFExport
         }
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -1079,7 +1079,7 @@ public class clsPDFExport
 
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -1168,10 +1168,10 @@ public class clsPDFExport
     {
         #region"get Current Year Data"
         string WhereClasue = " sFinYear='" + FinYear + "' ";
-        string WhereClasue1 = "";
+        string ExcludeChildClause = "";
         if (ParentChildList != "")
         {
-            WhereClasue1 = " and  nID not in(" + ParentChildList + ") ";
+            ExcludeChildClause = " and  nID not in(" + ParentChildList + ") ";
         }
 
         tblTuppleID = new DataTable();
@@ -1189,7 +1189,7 @@ public class clsPDFExport
         DataSet dt = new DataSet();
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -1266,7 +1266,7 @@ public class clsPDFExport
 
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -1332,10 +1332,10 @@ public class clsPDFExport
     {
         #region"get Current Year Data"
         string WhereClasue = " sFinYear='" + FinYear + "' ";
-        string WhereClasue1 = "";
+        string ExcludeChildClause = "";
         if (ParentChildList != "")
         {
-            WhereClasue1 = " and  nID not in(" + ParentChildList + ") ";
+            ExcludeChildClause = " and  nID not in(" + ParentChildList + ") ";
         }
 
         tblTuppleID = new DataTable();
@@ -1353,7 +1353,7 @@ public class clsPDFExport
         DataSet dt = new DataSet();
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -1428,7 +1428,7 @@ public class clsPDFExport
 
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + WhereClasue1 + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + ExcludeChildClause + " order by nID");
         }
         else
         {
