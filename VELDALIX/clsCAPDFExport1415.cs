@@ -79,19 +79,19 @@ public class clsCAPDFExport1415
         param.Add("FinYear", FinYear);
         param.Add("IsConsolidated", IsConsolidated);
 
-        DataSet ds1 = new DataSet();
-        ds1 = objMain.GetDataSet("spCACustomReportlist1415", CommandType.StoredProcedure, param);
-        if (ds1.Tables[0].Rows.Count > 0)
+        DataSet dsFormList = new DataSet();
+        dsFormList = objMain.GetDataSet("spCACustomReportlist1415", CommandType.StoredProcedure, param);
+        if (dsFormList.Tables[0].Rows.Count > 0)
         {
-            for (int i = 0; i <= ds1.Tables[0].Rows.Count - 1; i++)
+            for (int i = 0; i <= dsFormList.Tables[0].Rows.Count - 1; i++)
             {
-                if (ds1.Tables[0].Rows[i]["IsTupple"].ToString() == "1")
+                if (dsFormList.Tables[0].Rows[i]["IsTupple"].ToString() == "1")
                 {
-                    SheetWrite(ds1.Tables[0].Rows[i]["TableName"].ToString(), ds1.Tables[0].Rows[i]["FormID"].ToString(), document, CompID, ClientId, FinYear, IsConsolidated, true,true);
+                    SheetWrite(dsFormList.Tables[0].Rows[i]["TableName"].ToString(), dsFormList.Tables[0].Rows[i]["FormID"].ToString(), document, CompID, ClientId, FinYear, IsConsolidated, true,true);
                 }
                 else
                 {
-                    SheetWrite(ds1.Tables[0].Rows[i]["TableName"].ToString(), ds1.Tables[0].Rows[i]["FormID"].ToString(), document, CompID, ClientId, FinYear, IsConsolidated, true);
+                    SheetWrite(dsFormList.Tables[0].Rows[i]["TableName"].ToString(), dsFormList.Tables[0].Rows[i]["FormID"].ToString(), document, CompID, ClientId, FinYear, IsConsolidated, true);
                 }
             }
         }
@@ -394,29 +394,29 @@ public class clsCAPDFExport1415
         pTable.WidthPercentage = 100;
         pTable.DefaultCell.BorderWidth = 0.5f;
 
-        Boolean HeaderFirstRow1 = true;
-        if (HeaderFirstRow1)
+        Boolean writeHeaderRow = true;
+        if (writeHeaderRow)
         {
             for (int i = 0; i <= Cols; i++)
             {
-                Boolean isBold1 = true;
-                PdfPCell cell1;
+                Boolean isHeaderBold = true;
+                PdfPCell headerCell;
                 if (i == 0)
                 {
-                    cell1 = new PdfPCell(FormatPhrase("", isBold1));
-                    cell1.HorizontalAlignment = 1;
+                    headerCell = new PdfPCell(FormatPhrase("", isHeaderBold));
+                    headerCell.HorizontalAlignment = 1;
                 }
                 else if (i == 1)
                 {
-                    cell1 = new PdfPCell(FormatPhrase("Current Year", isBold1));
-                    cell1.HorizontalAlignment = 1;
+                    headerCell = new PdfPCell(FormatPhrase("Current Year", isHeaderBold));
+                    headerCell.HorizontalAlignment = 1;
                 }
                 else
                 {
-                    cell1 = new PdfPCell(FormatPhrase("Previous Year", isBold1));
-                    cell1.HorizontalAlignment = 1;
+                    headerCell = new PdfPCell(FormatPhrase("Previous Year", isHeaderBold));
+                    headerCell.HorizontalAlignment = 1;
                 }
-                pTable.AddCell(cell1);
+                pTable.AddCell(headerCell);
             }
         }
         int FootNoteNo = 0;
@@ -442,7 +442,7 @@ public class clsCAPDFExport1415
                 }
                 else
                 {
-                    string Datatype1 = table.Rows[j][table.Columns.Count - 2].ToString();
+                    string dataType = table.Rows[j][table.Columns.Count - 2].ToString();
 
                     if (table.Rows[j][i + 4].ToString() != "")
                     {
@@ -454,17 +454,17 @@ public class clsCAPDFExport1415
                     else if (table.Rows[j][i + 2].ToString() != "")
                     {
                         FootNoteNo = FootNoteNo + 1;
-                        if (Datatype1 == "Date")
+                        if (dataType == "Date")
                         {
                             cell = new PdfPCell(FormatPhrase("[F-" + FootNoteNo + "] " + XlsDate(table.Rows[j][i].ToString()), isBold));
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Decimal" || Datatype1 == "Monetary" )
+                        else if (dataType == "Decimal" || dataType == "Monetary" )
                         {
                             cell = new PdfPCell(FormatPhrase("[F-" + FootNoteNo + "] " + table.Rows[j][i].ToString(), isBold));                            
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Pure")
+                        else if (dataType == "Pure")
                         {
                             if (table.Rows[j]["Label"].ToString() == "Net working capital to cost of sales excluding depreciation of company (in months)" || table.Rows[j]["Label"].ToString() == "Raw materials stock to consumption of company (in months)" || table.Rows[j]["Label"].ToString() == "Stores and spares stock to consumption of company (in months)" || table.Rows[j]["Label"].ToString() == "Work-in-progress stock to cost of production of company (in months)" || table.Rows[j]["Label"].ToString() == "Finished goods stock to cost of sales of company (in months)")
                             {
@@ -483,7 +483,7 @@ public class clsCAPDFExport1415
                                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                             }
                         }
-                        else if (Datatype1 == "perShare")
+                        else if (dataType == "perShare")
                         {
                             cell = new PdfPCell(FormatPhrase("[F-" + FootNoteNo + "] " + (
                               table.Rows[j][i].ToString().Trim() == "" ? "" :
@@ -491,7 +491,7 @@ public class clsCAPDFExport1415
                              ), isBold));
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Shares")
+                        else if (dataType == "Shares")
                         {
                             cell = new PdfPCell(FormatPhrase("[F-" + FootNoteNo + "] " + (
                               table.Rows[j][i].ToString().Trim() == "" ? "" :
@@ -508,17 +508,17 @@ public class clsCAPDFExport1415
                     else
                     {
 
-                        if (Datatype1 == "Date")
+                        if (dataType == "Date")
                         {
                             cell = new PdfPCell(FormatPhrase(XlsDate(table.Rows[j][i].ToString()), isBold));
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Decimal" || Datatype1 == "Monetary")
+                        else if (dataType == "Decimal" || dataType == "Monetary")
                         {
                             cell = new PdfPCell(FormatPhrase(table.Rows[j][i].ToString(), isBold));                            
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Pure")
+                        else if (dataType == "Pure")
                         {
                             if (table.Rows[j]["Label"].ToString() == "Net working capital to cost of sales excluding depreciation of company (in months)" || table.Rows[j]["Label"].ToString() == "Raw materials stock to consumption of company (in months)" || table.Rows[j]["Label"].ToString() == "Stores and spares stock to consumption of company (in months)" || table.Rows[j]["Label"].ToString() == "Work-in-progress stock to cost of production of company (in months)" || table.Rows[j]["Label"].ToString() == "Finished goods stock to cost of sales of company (in months)")
                             {
@@ -537,7 +537,7 @@ public class clsCAPDFExport1415
                                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                             }
                         }
-                        else if (Datatype1 == "perShare")
+                        else if (dataType == "perShare")
                         {
                             cell = new PdfPCell(FormatPhrase((
                               table.Rows[j][i].ToString().Trim() == "" ? "" :
@@ -545,7 +545,7 @@ public class clsCAPDFExport1415
                              ), isBold));
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Shares")
+                        else if (dataType == "Shares")
                         {
                             cell = new PdfPCell(FormatPhrase((
                               table.Rows[j][i].ToString().Trim() == "" ? "" :
@@ -698,36 +698,36 @@ public class clsCAPDFExport1415
         pTable.WidthPercentage = 100;
         pTable.DefaultCell.BorderWidth = 0.5f;
 
-        Boolean HeaderFirstRow1 = true;
-        if (HeaderFirstRow1)
+        Boolean writeHeaderRow = true;
+        if (writeHeaderRow)
         {
             for (int i = 0; i <= Recount; i++)
             {
-                Boolean isBold1 = true;
-                PdfPCell cell1;
+                Boolean isHeaderBold = true;
+                PdfPCell headerCell;
                 if (i == 0)
                 {
-                    cell1 = new PdfPCell(FormatPhrase("", isBold1));
-                    cell1.HorizontalAlignment = 1;
+                    headerCell = new PdfPCell(FormatPhrase("", isHeaderBold));
+                    headerCell.HorizontalAlignment = 1;
                 }
                 else
                 {
-                    cell1 = new PdfPCell(FormatPhrase((i + StratCol).ToString(), isBold1));
-                    cell1.HorizontalAlignment = 1;
+                    headerCell = new PdfPCell(FormatPhrase((i + StratCol).ToString(), isHeaderBold));
+                    headerCell.HorizontalAlignment = 1;
                 }
-                pTable.AddCell(cell1);
+                pTable.AddCell(headerCell);
             }
         }
 
         for (int j = SkipFirstRowinTable ? 1 : 0; j < dt.Rows.Count; j++)
         {
-            DataTable dt1 = new DataTable();
+            DataTable dtTagFootnotes = new DataTable();
             if (tblTuppleFootnote.Rows.Count > 0)
             {
                 DataRow[] drFormat = tblTuppleFootnote.Select("TagId = '" + dt.Rows[j]["nID"].ToString().Trim() + "'");
                 if (drFormat.Length > 0)
                 {
-                    dt1 = drFormat.CopyToDataTable();
+                    dtTagFootnotes = drFormat.CopyToDataTable();
                 }
             }
             if (dt.Rows[j]["DisplayinReport"].ToString() == "1")
@@ -751,27 +751,27 @@ public class clsCAPDFExport1415
                     {
                         string tpTuppleFootnote = "";
                         DataRow tpTuppleFootnotedr = tblFootNoteTuppleData.NewRow();
-                        if (dt1.Rows.Count > 0)
+                        if (dtTagFootnotes.Rows.Count > 0)
                         {
 
                             string tpTuppleID = tblTuppleID.Rows[i - 1 + StratCol]["TuppleRecordnID"].ToString();
-                            for (int k = 0; k < dt1.Rows.Count; k++)
+                            for (int k = 0; k < dtTagFootnotes.Rows.Count; k++)
                             {
-                                if (tpTuppleID == dt1.Rows[k]["npid"].ToString())
+                                if (tpTuppleID == dtTagFootnotes.Rows[k]["npid"].ToString())
                                 {
-                                    tpTuppleFootnote = dt1.Rows[k]["TagValue"].ToString();
+                                    tpTuppleFootnote = dtTagFootnotes.Rows[k]["TagValue"].ToString();
                                     break;
                                 }
                             }
                         }
-                        string Datatype1 = dt.Rows[j]["Datatype"].ToString();
+                        string dataType = dt.Rows[j]["Datatype"].ToString();
 
-                        if (Datatype1 == "Date")
+                        if (dataType == "Date")
                         {
                             cell = new PdfPCell(FormatPhrase(XlsDate(dt.Rows[j][(i + StratCol).ToString()].ToString()), isBold));
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Monetary")
+                        else if (dataType == "Monetary")
                         {
                             if (tpTuppleFootnote != "")
                             {
@@ -787,7 +787,7 @@ public class clsCAPDFExport1415
                             }
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Decimal")
+                        else if (dataType == "Decimal")
                         {
                             string DebentureText = dt.Rows[j][0].ToString().Trim();
 
@@ -879,7 +879,7 @@ public class clsCAPDFExport1415
                                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                             }
                         }
-                        else if (Datatype1 == "Pure")
+                        else if (dataType == "Pure")
                         {
                             if (tpTuppleFootnote != "")
                             {
@@ -919,7 +919,7 @@ public class clsCAPDFExport1415
 
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "perShare")
+                        else if (dataType == "perShare")
                         {
                             if (tpTuppleFootnote != "")
                             {
@@ -941,7 +941,7 @@ public class clsCAPDFExport1415
                             }
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "Shares")
+                        else if (dataType == "Shares")
                         {
                             if (tpTuppleFootnote != "")
                             {
@@ -963,7 +963,7 @@ public class clsCAPDFExport1415
                             }
                             cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                         }
-                        else if (Datatype1 == "TextBlock")
+                        else if (dataType == "TextBlock")
                         {
                             if (dt.Rows[j][(i + StratCol).ToString()].ToString() != "")
                             {
@@ -1081,26 +1081,26 @@ public class clsCAPDFExport1415
 
     protected Paragraph FormatParagraph(string value, Boolean isBold, int Align, float FontSize, float SpecingAfter, float SpecingBefore)
     {
-        Paragraph para1;
+        Paragraph para;
 
         if (isBold)
         {
-            para1 = new Paragraph(value, FontFactory.GetFont("Helvetica", FontSize, Font.BOLD));
+            para = new Paragraph(value, FontFactory.GetFont("Helvetica", FontSize, Font.BOLD));
         }
         else
         {
-            para1 = new Paragraph(value, FontFactory.GetFont("Helvetica", FontSize));
+            para = new Paragraph(value, FontFactory.GetFont("Helvetica", FontSize));
         }
-        para1.Alignment = Align;
+        para.Alignment = Align;
         if (SpecingAfter >= 0)
         {
-            para1.SpacingAfter = SpecingAfter;
+            para.SpacingAfter = SpecingAfter;
         }
         if (SpecingBefore >= 0)
         {
-            para1.SpacingBefore = SpecingBefore;
+            para.SpacingBefore = SpecingBefore;
         }
-        return para1;
+        return para;
     }
     
     #region  Textblock
