@@ -48,44 +48,44 @@ public class clsCAROreport
         }
         string sFileName = "CARO-Report_" + DateTime.Now.ToString().Replace(":", "-").Replace("/", "-") + ".docx";
         string sName = sLocation + "\\CAROReport_" + sFinYear + uCompID + nClientId + "-" + DateTime.Now.ToString().Replace(":", "-").Replace("/", "-") + ".xml";
-        XmlTextWriter writer1;
+        XmlTextWriter writer;
         try
         {
-            writer1 = new XmlTextWriter(sName, System.Text.Encoding.UTF8);
+            writer = new XmlTextWriter(sName, System.Text.Encoding.UTF8);
         }
         catch
         {
             return "";
         }
        
-        writer1.WriteStartDocument(true);
-        writer1.WriteStartElement("w:document");
-        writer1.WriteAttributeString("xmlns:wpc", "http://schemas.microsoft.com/office/word/2010/wordprocessingCanvas");
-        writer1.WriteAttributeString("xmlns:mc", "http://schemas.openxmlformats.org/markup-compatibility/2006");
-        writer1.WriteAttributeString("xmlns:o", "urn:schemas-microsoft-com:office:office");
-        writer1.WriteAttributeString("xmlns:r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
-        writer1.WriteAttributeString("xmlns:m", "http://schemas.openxmlformats.org/officeDocument/2006/math");
-        writer1.WriteAttributeString("xmlns:v", "urn:schemas-microsoft-com:vml");
-        writer1.WriteAttributeString("xmlns:wp14", "http://schemas.microsoft.com/office/word/2010/wordprocessingDrawing");
-        writer1.WriteAttributeString("xmlns:wp", "http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing");
-        writer1.WriteAttributeString("xmlns:w10", "urn:schemas-microsoft-com:office:word");
-        writer1.WriteAttributeString("xmlns:w", "http://schemas.openxmlformats.org/wordprocessingml/2006/main");
-        writer1.WriteAttributeString("xmlns:w14", "http://schemas.microsoft.com/office/word/2010/wordml");
-        writer1.WriteAttributeString("xmlns:wpg", "http://schemas.microsoft.com/office/word/2010/wordprocessingGroup");
-        writer1.WriteAttributeString("xmlns:wpi", "http://schemas.microsoft.com/office/word/2010/wordprocessingInk");
-        writer1.WriteAttributeString("xmlns:wne", "http://schemas.microsoft.com/office/word/2006/wordml");
-        writer1.WriteAttributeString("xmlns:wps", "http://schemas.microsoft.com/office/word/2010/wordprocessingShape");
-        writer1.WriteAttributeString("mc:Ignorable", "w14 wp14");
-        writer1.WriteStartElement("w:body");
+        writer.WriteStartDocument(true);
+        writer.WriteStartElement("w:document");
+        writer.WriteAttributeString("xmlns:wpc", "http://schemas.microsoft.com/office/word/2010/wordprocessingCanvas");
+        writer.WriteAttributeString("xmlns:mc", "http://schemas.openxmlformats.org/markup-compatibility/2006");
+        writer.WriteAttributeString("xmlns:o", "urn:schemas-microsoft-com:office:office");
+        writer.WriteAttributeString("xmlns:r", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
+        writer.WriteAttributeString("xmlns:m", "http://schemas.openxmlformats.org/officeDocument/2006/math");
+        writer.WriteAttributeString("xmlns:v", "urn:schemas-microsoft-com:vml");
+        writer.WriteAttributeString("xmlns:wp14", "http://schemas.microsoft.com/office/word/2010/wordprocessingDrawing");
+        writer.WriteAttributeString("xmlns:wp", "http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing");
+        writer.WriteAttributeString("xmlns:w10", "urn:schemas-microsoft-com:office:word");
+        writer.WriteAttributeString("xmlns:w", "http://schemas.openxmlformats.org/wordprocessingml/2006/main");
+        writer.WriteAttributeString("xmlns:w14", "http://schemas.microsoft.com/office/word/2010/wordml");
+        writer.WriteAttributeString("xmlns:wpg", "http://schemas.microsoft.com/office/word/2010/wordprocessingGroup");
+        writer.WriteAttributeString("xmlns:wpi", "http://schemas.microsoft.com/office/word/2010/wordprocessingInk");
+        writer.WriteAttributeString("xmlns:wne", "http://schemas.microsoft.com/office/word/2006/wordml");
+        writer.WriteAttributeString("xmlns:wps", "http://schemas.microsoft.com/office/word/2010/wordprocessingShape");
+        writer.WriteAttributeString("mc:Ignorable", "w14 wp14");
+        writer.WriteStartElement("w:body");
         int Chk=LeterHead.checkTemplate(239);
         if (Chk != 0)
         {
-            IsImageOnReport = LeterHead.GenerateReport(writer1, 239);
+            IsImageOnReport = LeterHead.GenerateReport(writer, 239);
             IsTemplate = 1;
-            CreateParagraph(ref writer1, "center", "22", "Arial", " ", true, "-1", "1");
+            CreateParagraph(ref writer, "center", "22", "Arial", " ", true, "-1", "1");
         }
-        CreateParagraph(ref writer1, "left", "30", "Arial", "Annexure to the Independent Auditors’ Report", false, "-1", "1");
-        CreateParagraph(ref writer1, "left", "20", "Arial", "(Referred to in paragraph 1 under ‘Report on Other Legal and Regulatory Requirements’ section of our report of even date)", false, "-1", "1");
+        CreateParagraph(ref writer, "left", "30", "Arial", "Annexure to the Independent Auditors’ Report", false, "-1", "1");
+        CreateParagraph(ref writer, "left", "20", "Arial", "(Referred to in paragraph 1 under ‘Report on Other Legal and Regulatory Requirements’ section of our report of even date)", false, "-1", "1");
         DataTable dtcheckForUpdateAndExisting = new DataTable();
         dtcheckForUpdateAndExisting = obj.GetDataTable("SELECT * from tblCAROAnswersReport  where ucompid='" + SqlText(uCompID) + "' and nclientid='" + SqlText(nClientId) + "' and sfinyear='" + SqlText(sFinYear) + "' and nisconsolidate='" + SqlText(nIsconsolidate) + "'");
         if (dtcheckForUpdateAndExisting.Rows.Count==1)
@@ -96,13 +96,13 @@ public class clsCAROreport
             {
                 int CountOfVariable = Convert.ToInt32(dtgroup.Rows[j1]["COUNT"].ToString());
                 string HeadingText = GetQuestionFromId(j1+1);
-                CreateParagraph(ref writer1, "both", "22", "Arial", "#" + HeadingText, true, "-1", "1");
+                CreateParagraph(ref writer, "both", "22", "Arial", "#" + HeadingText, true, "-1", "1");
                 
                 for (int i1 = 1; i1 <= CountOfVariable;i1++ )
                 {
                     if (CountOfVariable > 1)
                     {
-                        WriteHTML(ref writer1, "@" + (dt.Rows[k]["Answers"].ToString().Trim()==""?"N.A.":dt.Rows[k]["Answers"].ToString()));
+                        WriteHTML(ref writer, "@" + (dt.Rows[k]["Answers"].ToString().Trim()==""?"N.A.":dt.Rows[k]["Answers"].ToString()));
 
 
                         if (j1 == 6 && i1==1)
@@ -112,7 +112,7 @@ public class clsCAROreport
                               if (dtrecord7a.Rows.Count>0)
                               {
                                   string HTML=ConvertdatatableToHTML(dtrecord7a);
-                                WriteHTML(ref writer1, "$" + HTML);
+                                WriteHTML(ref writer, "$" + HTML);
                               }
                         }
 
@@ -123,25 +123,25 @@ public class clsCAROreport
                               if (dtrecordDetails.Rows.Count>0)
                               {
                                   string HTML = ConvertdatatableToHTML(dtrecordDetails);
-                                WriteHTML(ref writer1, "$" + HTML);
+                                WriteHTML(ref writer, "$" + HTML);
                               }
                         }
                     }
                     else
                     {
-                        WriteHTML(ref writer1, "^" + (dt.Rows[k]["Answers"].ToString().Trim() == "" ? "N.A." : dt.Rows[k]["Answers"].ToString()));
+                        WriteHTML(ref writer, "^" + (dt.Rows[k]["Answers"].ToString().Trim() == "" ? "N.A." : dt.Rows[k]["Answers"].ToString()));
                     }
                     k++;
                 }
             }
-            CreateParagraph(ref writer1, "both", "22", "Arial", "", false, "2", "1");
+            CreateParagraph(ref writer, "both", "22", "Arial", "", false, "2", "1");
             if (IsTemplate != 1)
             {
-                CreatePageSetting(ref writer1);
+                CreatePageSetting(ref writer);
             }
             else
             {
-                CreatePageSetting(ref writer1, "12240", "15840", "720", "500", "1440", "720", "720", "720", "0");
+                CreatePageSetting(ref writer, "12240", "15840", "720", "500", "1440", "720", "720", "720", "0");
 
             }
         }
@@ -152,35 +152,35 @@ public class clsCAROreport
             {
                 int CountOfVariable = Convert.ToInt32(dtgroup.Rows[j1]["COUNT"].ToString());
                 string HeadingText = GetQuestionFromId(j1 + 1);
-                CreateParagraph(ref writer1, "both", "22", "Arial", "#" + HeadingText, true, "-1", "1");
+                CreateParagraph(ref writer, "both", "22", "Arial", "#" + HeadingText, true, "-1", "1");
 
                 for (int i1 = 1; i1 <= CountOfVariable; i1++)
                 {
                     if (CountOfVariable > 1)
                     {
-                        CreateParagraph(ref writer1, "both", "22", "Arial", "@N.A.", false, "-1", "1");
+                        CreateParagraph(ref writer, "both", "22", "Arial", "@N.A.", false, "-1", "1");
                     }
                     else
                     {
-                        CreateParagraph(ref writer1, "both", "22", "Arial", "^N.A.", false, "-1", "1");
+                        CreateParagraph(ref writer, "both", "22", "Arial", "^N.A.", false, "-1", "1");
                     }
                 }
             }
-            CreateParagraph(ref writer1, "both", "22", "Arial", "", false, "2", "1");
+            CreateParagraph(ref writer, "both", "22", "Arial", "", false, "2", "1");
             if (IsTemplate != 1)
             {
-                CreatePageSetting(ref writer1);
+                CreatePageSetting(ref writer);
             }
             else
             {
-                CreatePageSetting(ref writer1, "12240", "15840", "720", "500", "1440", "720", "720", "720", "0");
-                CreateParagraph(ref writer1, "center", "22", "Arial", " ", true, "-1", "1");
+                CreatePageSetting(ref writer, "12240", "15840", "720", "500", "1440", "720", "720", "720", "0");
+                CreateParagraph(ref writer, "center", "22", "Arial", " ", true, "-1", "1");
             }
         
         }
-        writer1.WriteEndElement();
-        writer1.WriteEndElement();
-        writer1.Close();
+        writer.WriteEndElement();
+        writer.WriteEndElement();
+        writer.Close();
 
         string sFile = SaveFile(sName);
         if (sFile != "")
