@@ -92,12 +92,12 @@ public class clsCAROReport1415
         CreateParagraph(ref writer, "left", "30", "Arial", "Annexure to the Independent Auditors’ Report", false, "-1", "1");
         CreateParagraph(ref writer, "left", "20", "Arial", "(Referred to in paragraph 1 under ‘Report on Other Legal and Regulatory Requirements’ section of our report of even date)", false, "-1", "1");
 
-        DataTable dt1 = new DataTable();
-        dt1 = obj.GetDataTable("SELECT * from tblCAROAnswersReportNew  where ucompid='" + SqlValue(uCompID) + "' and nclientid='" + SqlValue(nClientId) + "' and sfinyear='" + SqlValue(sFinYear) + "' and nisconsolidate='" + SqlValue(nIsconsolidate) + "'");
+        DataTable dtAnswers = new DataTable();
+        dtAnswers = obj.GetDataTable("SELECT * from tblCAROAnswersReportNew  where ucompid='" + SqlValue(uCompID) + "' and nclientid='" + SqlValue(nClientId) + "' and sfinyear='" + SqlValue(sFinYear) + "' and nisconsolidate='" + SqlValue(nIsconsolidate) + "'");
 
         // The answer branch runs only when exactly one saved row matches. Zero or several matches
         // fall to the else branch, which prints "N.A." for every question.
-        if (dt1.Rows.Count == 1)  // If questions are exisitng
+        if (dtAnswers.Rows.Count == 1)  // If questions are exisitng
         {
             // cou is a running index across all groups, not reset per group. Answer row cou must
             // line up with the cou-th question in group order. For example, groups of 3 and 2
