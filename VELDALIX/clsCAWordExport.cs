@@ -1192,7 +1192,7 @@ public class clsCAWordExport
         string StrFinancialYear = " sFinYear='" + SqlText(FinYear) + "' ";
 
         Hashtable htOut;
-        DataSet ds1 = new DataSet();
+        DataSet dsRecords = new DataSet();
 
         tblTuppleID = new DataTable();
         tblTuppleID.Columns.Add("TuppleRecordnID", typeof(string));
@@ -1212,14 +1212,14 @@ public class clsCAWordExport
             htOut.Add("nIsConsolidate", IsConsolidated);
             htOut.Add("FormName", FormName);
             htOut.Add("Tablename", TableName);
-            ds1 = objMain.GetDataSet("spCATuppleExport", CommandType.StoredProcedure, htOut);
+            dsRecords = objMain.GetDataSet("spCATuppleExport", CommandType.StoredProcedure, htOut);
         }
         else
         {
-            ds1 = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + StrFinancialYear + " order by sFinYear desc,nID");
+            dsRecords = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + StrFinancialYear + " order by sFinYear desc,nID");
         }
 
-        if (ds1.Tables[0].Rows.Count == 0)
+        if (dsRecords.Tables[0].Rows.Count == 0)
         {
             return;
         }
@@ -1248,19 +1248,19 @@ public class clsCAWordExport
         CreateParagraph(ref writer, "center", "18", "Times New Roman", "Current Year", true, "-1", "1");
         CreateParagraph(ref writer, "right", "18", "Times New Roman", "Unless otherwise specified, all Amount values are in " + LR + " of INR", false, "0", "1");
 
-        for (int pc = 1; pc <= ds1.Tables[0].Rows.Count; pc++)
+        for (int pc = 1; pc <= dsRecords.Tables[0].Rows.Count; pc++)
         {
             dsForm.Tables[0].Columns.Add(pc.ToString());
 
             DataRow newRow = tblTuppleID.NewRow();
-            newRow["TuppleRecordnID"] = ds1.Tables[0].Rows[pc-1]["nId"].ToString();
+            newRow["TuppleRecordnID"] = dsRecords.Tables[0].Rows[pc-1]["nId"].ToString();
             newRow["TuppleColumnId"] = Convert.ToString(pc);
             tblTuppleID.Rows.Add(newRow);
         }
 
         for (int pr = 0; pr < dsForm.Tables[0].Rows.Count; pr++)
         {
-            for (int pc = 0; pc < ds1.Tables[0].Rows.Count; pc++)
+            for (int pc = 0; pc < dsRecords.Tables[0].Rows.Count; pc++)
             {
                 // Abstract heading rows that are not calculated and not axes get no values.
                 if (dsForm.Tables[0].Rows[pr]["Abstract"].ToString() == "1" && dsForm.Tables[0].Rows[pr]["CalculatedField"].ToString() != "1" && dsForm.Tables[0].Rows[pr]["ElementType"].ToString() != "Axis")
@@ -1282,7 +1282,7 @@ public class clsCAWordExport
                     // IsConsolidated is.
                     htOut.Add("nIsConsolidate", "0");
                     htOut.Add("TagId", dsForm.Tables[0].Rows[pr]["nID"].ToString());
-                    htOut.Add("nPID", ds1.Tables[0].Rows[pc]["nId"].ToString());
+                    htOut.Add("nPID", dsRecords.Tables[0].Rows[pc]["nId"].ToString());
 
                     DataSet dsOut;
                     dsOut = objMain.GetDataSet("spCATextBlock", CommandType.StoredProcedure, htOut);
@@ -1295,12 +1295,12 @@ public class clsCAWordExport
                 }
                 else
                 {
-                    dsForm.Tables[0].Rows[pr][pc + iFixedColumn] = ds1.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString();
+                    dsForm.Tables[0].Rows[pr][pc + iFixedColumn] = dsRecords.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString();
                 }
                                     
                 // Any value makes the row shown. Abstract rows above it are also marked, up to the
                 // first row already shown, so each heading appears over its content.
-                if (ds1.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString() != "")
+                if (dsRecords.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString() != "")
                 {
                     dsForm.Tables[0].Rows[pr]["DisplayinReport"] = "1";
                     for (int pSr = pr - 1; pSr >= 0; pSr--)
@@ -1319,7 +1319,7 @@ public class clsCAWordExport
             }
         }
 
-        CreateTableTupple(ref writer, dsForm.Tables[0], false, true, ds1.Tables[0].Rows.Count, LR);
+        CreateTableTupple(ref writer, dsForm.Tables[0], false, true, dsRecords.Tables[0].Rows.Count, LR);
         
         // These four forms have no previous-year table.
         if ((FormName != "100301" && FormName != "100321" && FormName != "100411" && FormName != "100421"))
@@ -1342,14 +1342,14 @@ public class clsCAWordExport
                 htOut.Add("nIsConsolidate", IsConsolidated);
                 htOut.Add("FormName", FormName);
                 htOut.Add("Tablename", TableName);
-                ds1 = objMain.GetDataSet("spCATuppleExport", CommandType.StoredProcedure, htOut);
+                dsRecords = objMain.GetDataSet("spCATuppleExport", CommandType.StoredProcedure, htOut);
             }
             else
             {
-                ds1 = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + StrFinancialYear + " order by sFinYear desc,nID");
+                dsRecords = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + StrFinancialYear + " order by sFinYear desc,nID");
             }
 
-            if (ds1.Tables[0].Rows.Count == 0)
+            if (dsRecords.Tables[0].Rows.Count == 0)
             {
                 return;
             }
@@ -1367,19 +1367,19 @@ public class clsCAWordExport
             CreateParagraph(ref writer, "center", "18", "Times New Roman", "Previous Year", true, "-1", "1");
             CreateParagraph(ref writer, "right", "18", "Times New Roman", "Unless otherwise specified, all Amount values are in " + LR + " of INR", false, "0", "1");
 
-            for (int pc = 1; pc <= ds1.Tables[0].Rows.Count; pc++)
+            for (int pc = 1; pc <= dsRecords.Tables[0].Rows.Count; pc++)
             {
                 dsForm.Tables[0].Columns.Add(pc.ToString());
 
                 DataRow newRow = tblTuppleID.NewRow();
-                newRow["TuppleRecordnID"] = ds1.Tables[0].Rows[pc - 1]["nId"].ToString();
+                newRow["TuppleRecordnID"] = dsRecords.Tables[0].Rows[pc - 1]["nId"].ToString();
                 newRow["TuppleColumnId"] = Convert.ToString(pc);
                 tblTuppleID.Rows.Add(newRow);
             }
             
             for (int pr = 0; pr < dsForm.Tables[0].Rows.Count; pr++)
             {
-                for (int pc = 0; pc < ds1.Tables[0].Rows.Count; pc++)
+                for (int pc = 0; pc < dsRecords.Tables[0].Rows.Count; pc++)
                 {
                     if (dsForm.Tables[0].Rows[pr]["Abstract"].ToString() == "1" && dsForm.Tables[0].Rows[pr]["CalculatedField"].ToString() != "1" && dsForm.Tables[0].Rows[pr]["ElementType"].ToString() != "Axis")
                     {
@@ -1407,7 +1407,7 @@ public class clsCAWordExport
                         htOut.Add("FormId", FormName);
                         htOut.Add("nIsConsolidate", "0");
                         htOut.Add("TagId", dsForm.Tables[0].Rows[pr]["nID"].ToString());
-                        htOut.Add("nPID", ds1.Tables[0].Rows[pc]["nId"].ToString());
+                        htOut.Add("nPID", dsRecords.Tables[0].Rows[pc]["nId"].ToString());
 
                         DataSet dsOut;
                         dsOut = objMain.GetDataSet("spCATextBlock", CommandType.StoredProcedure, htOut);
@@ -1420,10 +1420,10 @@ public class clsCAWordExport
                     }
                     else
                     {
-                        dsForm.Tables[0].Rows[pr][pc + iFixedColumn] = ds1.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString();
+                        dsForm.Tables[0].Rows[pr][pc + iFixedColumn] = dsRecords.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString();
                     }
 
-                    if (ds1.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString() != "")
+                    if (dsRecords.Tables[0].Rows[pc][dsForm.Tables[0].Rows[pr][1].ToString()].ToString() != "")
                     {
                         dsForm.Tables[0].Rows[pr]["DisplayinReport"] = "1";
                         for (int pSr = pr - 1; pSr >= 0; pSr--)
@@ -1442,7 +1442,7 @@ public class clsCAWordExport
                 }
             }
             
-            CreateTableTupple(ref writer, dsForm.Tables[0], false, true, ds1.Tables[0].Rows.Count, LR);
+            CreateTableTupple(ref writer, dsForm.Tables[0], false, true, dsRecords.Tables[0].Rows.Count, LR);
         }
     }
 
