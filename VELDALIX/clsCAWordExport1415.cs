@@ -1164,10 +1164,10 @@ public class clsCAWordExport1415
         tw.WriteEndElement();
         tw.WriteEndElement();
         tw.Close();
-        string filename1 = SaveFile(fileName);
-        if (filename1 != "")
+        string savedFile = SaveFile(fileName);
+        if (savedFile != "")
         {
-            return filename1 + "*" + docxFile;
+            return savedFile + "*" + docxFile;
 
         }
         else
@@ -1641,17 +1641,17 @@ public class clsCAWordExport1415
                     if (element.Chunks[i].Content.IndexOf("ÿ") >= 0)
                     {
                         string[] lines = element.Chunks[i].Content.Trim().Split('ÿ');
-                        bool isWritten3 = false;
-                        for (int j3 = 0; j3 < lines.Length; j3++)
+                        bool isWritten = false;
+                        for (int j = 0; j < lines.Length; j++)
                         {
-                            if (lines[j3].Trim() != "")
+                            if (lines[j].Trim() != "")
                             {
-                                isWritten3 = true;
-                                CreateParagraph(ref writer, "both", "23", "", lines[j3], false, "0", "1");
+                                isWritten = true;
+                                CreateParagraph(ref writer, "both", "23", "", lines[j], false, "0", "1");
 
                             }
                         }
-                        if (!isWritten3)
+                        if (!isWritten)
                         {
                             CreateParagraph(ref writer, "both", "23", "", "", false, "0", "1");
                         }
