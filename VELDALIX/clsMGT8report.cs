@@ -56,7 +56,7 @@ public class clsMGT8report
         dInsertDate = DateTime.Now.ToString();
         string path = HttpContext.Current.Server.MapPath("~/attachments");
         string FileName;
-        string FileName1;
+        string DownloadFileName;
         string CliType = "";
         string uClientname = "";
         if (!Directory.Exists(path))
@@ -66,7 +66,7 @@ public class clsMGT8report
 
         // Replacing ':' and '/' keeps the culture-formatted timestamp usable in a file name. The
         // timestamp also separates repeated runs for the same client and year.
-        FileName1 = "MGT-8_" + DateTime.Now.ToString().Replace(":", "-").Replace("/", "-") + ".docx";
+        DownloadFileName = "MGT-8_" + DateTime.Now.ToString().Replace(":", "-").Replace("/", "-") + ".docx";
         // The XML base name is reused by SaveFile as the .docx name. The company, client and year
         // parts keep names from different requests apart.
         FileName = path + "\\" + "MGT_" + sFinYear + "" + uCompID + "" + nClientId + "-" + DateTime.Now.ToString().Replace(":", "-").Replace("/", "-") + ".xml";
@@ -292,7 +292,7 @@ public class clsMGT8report
         string _strFilePath = SaveFile(FileName);
         if (_strFilePath != "")
         {
-            return _strFilePath + "*" + FileName1;
+            return _strFilePath + "*" + DownloadFileName;
         }
         return "";
     }
@@ -861,17 +861,17 @@ public class clsMGT8report
                             // The first fragment is numbered ("@") and the following fragments are
                             // indented continuations ("^"). If every fragment is blank, one empty
                             // single-spaced paragraph is written instead.
-                            string[] strArray = elm.Chunks[k].Content.Trim().Split('ÿ');
-                            bool blValue = false;
-                            for (int a = 0; a < strArray.Length; a++)
+                            string[] lines = elm.Chunks[k].Content.Trim().Split('ÿ');
+                            bool isWritten = false;
+                            for (int a = 0; a < lines.Length; a++)
                             {
-                                if (strArray[a].Trim() != "")
+                                if (lines[a].Trim() != "")
                                 {
-                                    blValue = true;
-                                    CreateParagraph(ref writer, "both", "22", "Arial", (a == 0 ? "@" : "^") + strArray[a], false, "-1", "1");
+                                    isWritten = true;
+                                    CreateParagraph(ref writer, "both", "22", "Arial", (a == 0 ? "@" : "^") + lines[a], false, "-1", "1");
                                 }
                             }
-                            if (!blValue)
+                            if (!isWritten)
                             {
                                 CreateParagraph(ref writer, "both", "22", "Arial", "", false, "0", "1");
                             }
