@@ -248,8 +248,7 @@ namespace BLayer
         }
         public string getCompanyId(string CId)
         {
-            var temp = DCDC.tblCompanies.Where(tbl => tbl.sCompanyId == CId).Select(tbl => tbl.uCompID);
-            return temp.SingleOrDefault().ToString();
+            return DCDC.tblCompanies.Where(tbl => tbl.sCompanyId == CId).Select(tbl => tbl.uCompID).SingleOrDefault().ToString();
         }
         public string getUserId(string CompId, string Uid)
         {
@@ -262,18 +261,15 @@ namespace BLayer
         }
         public string GetLoginId(int Id)
         {
-            var temp = DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Id);
-            return temp.sLoginId;
+            return DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Id).sLoginId;
         }
         public string getCompany(string CId)
         {
-            var temp = DCDC.tblCompanies.Where(tbl => tbl.uCompID == new Guid(CId)).Select(tbl => tbl.sCompanyId);
-            return temp.SingleOrDefault().ToString();
+            return DCDC.tblCompanies.Where(tbl => tbl.uCompID == new Guid(CId)).Select(tbl => tbl.sCompanyId).SingleOrDefault().ToString();
         }
         public string getCompanyName(string CId)
         {
-            var temp = DCDC.tblCompanies.Where(tbl => tbl.uCompID == new Guid(CId)).Select(tbl => tbl.sCompanyName);
-            return temp.SingleOrDefault().ToString();
+            return DCDC.tblCompanies.Where(tbl => tbl.uCompID == new Guid(CId)).Select(tbl => tbl.sCompanyName).SingleOrDefault().ToString();
         }
         public object getCompanyList()
         {
@@ -284,26 +280,26 @@ namespace BLayer
         }
         public string getUser(string CId, string UId)
         {
-            string temp = string.Empty;
+            string userName = string.Empty;
             tblUser Obj = DCDC.tblUsers.SingleOrDefault(e => e.uCompID == new Guid(CId) && e.nUserId == Convert.ToInt32(UId));
             if (Obj != null)
             {
                 if (Obj.sLoginId == "Administrator")
                 {
-                    temp = "Administrator";
+                    userName = "Administrator";
                 }
                 else
                 {
-                    temp = Obj.sUserFirstName + " " + Obj.sUserLastName;
+                    userName = Obj.sUserFirstName + " " + Obj.sUserLastName;
                 }
 
 
             }
             else
             {
-                temp = "Administrator";
+                userName = "Administrator";
             }
-            return temp;
+            return userName;
         }
         public class Name
         {
@@ -312,16 +308,16 @@ namespace BLayer
 
         public string getMobile(string CId, string Mobile)
         {
-            string ConcatnateMobileNumbers = "";
+            string FirstMobileNumber = "";
 
             IQueryable<MobileNumber> MobileNumberList;
-            var COMPNAY = DCDC.tblCompanies.SingleOrDefault(e => e.sCompanyId == CId);
+            var COMPANY = DCDC.tblCompanies.SingleOrDefault(e => e.sCompanyId == CId);
 
-            if (COMPNAY != null)
+            if (COMPANY != null)
             {
                 var tblContactNumbers = (from tbl in DCDC.tblContactDetails
                                          join tbl1 in DCDC.tblItemMasters on tbl.nItemID equals tbl1.nItemID
-                                         where tbl.uCompID == COMPNAY.uCompID && tbl1.sItemName == Mobile
+                                         where tbl.uCompID == COMPANY.uCompID && tbl1.sItemName == Mobile
                                          select new MobileNumber()
                                          {
                                              sMobileNumber = tbl.sItemValue.ToString()
@@ -331,12 +327,12 @@ namespace BLayer
 
                 foreach (MobileNumber sResult in MobileNumberList)
                 {
-                    ConcatnateMobileNumbers = sResult.sMobileNumber;
+                    FirstMobileNumber = sResult.sMobileNumber;
                     break;
                 }
             }
 
-            return ConcatnateMobileNumbers;
+            return FirstMobileNumber;
 
         }
 
