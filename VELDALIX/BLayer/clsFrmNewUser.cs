@@ -38,18 +38,17 @@ namespace BLayer
                 tblGroup selGroup = DCDC.tblGroups.SingleOrDefault(e => e.uCompID == CompId && e.sGroupName == GroupName[i].ToString());
                 int getId = 0;
                 getId = selGroup.nGroupId;
-                tblUserGroup obj = new tblUserGroup();
-                obj.nGroupId = getId;
-                obj.nUserId = GetUId(CompId);
-                DCDC.tblUserGroups.InsertOnSubmit(obj);
+                tblUserGroup userGroup = new tblUserGroup();
+                userGroup.nGroupId = getId;
+                userGroup.nUserId = GetUId(CompId);
+                DCDC.tblUserGroups.InsertOnSubmit(userGroup);
                 DCDC.SubmitChanges();
 
             }
         }
         public int GetUId(System.Guid CompId)
         {
-            var UId = DCDC.tblUsers.Where(User=>User.uCompID==CompId).Select(User => new { User.nUserId }).Max(e => e.nUserId);
-            return UId;
+            return DCDC.tblUsers.Where(User=>User.uCompID==CompId).Select(User => new { User.nUserId }).Max(e => e.nUserId);
 
         }
 
@@ -58,18 +57,18 @@ namespace BLayer
         {
             DCDC.tblUserGroups.DeleteAllOnSubmit(DCDC.tblUserGroups.Where(e => e.nUserId == Convert.ToInt32(Id)));
             DCDC.SubmitChanges();
-            tblUser obj = DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Convert.ToInt32(Id));
-            obj = clsPropFunc.getPropUserform(Prop, obj);
+            tblUser user = DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Convert.ToInt32(Id));
+            user = clsPropFunc.getPropUserform(Prop, user);
             DCDC.SubmitChanges();
             for (int i = 0; i < GroupName.Count; i++)
             {
                 tblGroup selGroup = DCDC.tblGroups.SingleOrDefault(e => e.uCompID == CompId && e.sGroupName == GroupName[i].ToString());
                 int getId = 0;
                 getId = selGroup.nGroupId;
-                tblUserGroup obj1 = new tblUserGroup();
-                obj1.nGroupId = getId;
-                obj1.nUserId = obj.nUserId;
-                DCDC.tblUserGroups.InsertOnSubmit(obj1);
+                tblUserGroup userGroup = new tblUserGroup();
+                userGroup.nGroupId = getId;
+                userGroup.nUserId = user.nUserId;
+                DCDC.tblUserGroups.InsertOnSubmit(userGroup);
                 DCDC.SubmitChanges();
 
             }
@@ -78,10 +77,10 @@ namespace BLayer
         //Delete
         public void Delete(string Id)
         {
-            var obj = DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Convert.ToInt32(Id));
-            if (obj != null)
+            var user = DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Convert.ToInt32(Id));
+            if (user != null)
             {
-                DCDC.tblUsers.DeleteOnSubmit(obj);
+                DCDC.tblUsers.DeleteOnSubmit(user);
                 DCDC.SubmitChanges();
             }
         }
@@ -90,8 +89,8 @@ namespace BLayer
         {
             for (int i = 0; i < ID.Length; i++)
             {
-                DbLayer.tblUser obj = DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Convert.ToInt32(ID[i]));
-                DCDC.tblUsers.DeleteOnSubmit(obj);
+                DbLayer.tblUser user = DCDC.tblUsers.SingleOrDefault(e => e.nUserId == Convert.ToInt32(ID[i]));
+                DCDC.tblUsers.DeleteOnSubmit(user);
                 DCDC.SubmitChanges();
             }
         }
