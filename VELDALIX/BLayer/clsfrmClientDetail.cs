@@ -79,25 +79,25 @@ namespace BLayer
 
         public string UpdateClientDetail(int nClientDetailId, clsCPfrmClientDetail CPCD)
         {
-            string str;
+            string result;
             try
             {
-                DbLayer.tblClientDetail local = (from e in this.DCDC.tblClientDetails
+                DbLayer.tblClientDetail clientDetail = (from e in this.DCDC.tblClientDetails
                                                  where e.nId == nClientDetailId
                                                  select e).SingleOrDefault<DbLayer.tblClientDetail>();
                 if (this.IsExistUpdate(CPCD.nClientId, CPCD.sCompName, CPCD.sCinNumber, CPCD.nCountryCode, nClientDetailId))
                 {
                     return "Already exist!";
                 }
-                local = this.getPropClientDetail(CPCD, local);
+                clientDetail = this.getPropClientDetail(CPCD, clientDetail);
                 this.DCDC.SubmitChanges();
-                str = "Update";
+                result = "Update";
             }
             catch (Exception exception)
             {
-                str = exception.Message;
+                result = exception.Message;
             }
-            return str;
+            return result;
         }
     }
 }
