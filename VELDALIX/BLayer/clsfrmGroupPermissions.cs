@@ -338,16 +338,16 @@ namespace BLayer
         }
         /// <summary>
         /// Returns 1 for the user whose login id is "Administrator", otherwise the ID passed in; an
-        /// unknown UserID throws because obj is null.
+        /// unknown UserID throws because user is null.
         /// </summary>
         public int CheckAdmin(int UserID, int ID)
         {
             int Result = ID;
-            tblUser obj = (from e in DCDC.tblUsers
+            tblUser user = (from e in DCDC.tblUsers
                            where e.nUserId == UserID
                            select e).SingleOrDefault();
 
-            if (obj.sLoginId == "Administrator")
+            if (user.sLoginId == "Administrator")
             {
                 Result = 1;
             }
