@@ -172,7 +172,7 @@ public class wsExcelImport : System.Web.Services.WebService
 
     private string InsertRecordWithNested(string sTableName, Guid uCompId, string nClientId, string sIsConsolidate, string Finyear, string Uid, XmlNode xmForms, string sTableType)
     {
-        string SQLSTR = "", SQLSTR1 = "";
+        string sElementName = "", sElementValue = "";
         string sMsg = "";
         string sReturn = "";
         hst.Clear();
@@ -199,60 +199,60 @@ public class wsExcelImport : System.Web.Services.WebService
             // Nested values are separated by '!' and each holds description and amount separated by '|'
             foreach (XmlNode xnFormValue in xnForm)
             {
-                SQLSTR = xnFormValue.Name.Trim();
+                sElementName = xnFormValue.Name.Trim();
                 if (xnFormValue.ChildNodes.Count == 0)
                 {
-                    SQLSTR1 = null; // If not having a value then it should insert as a null value
+                    sElementValue = null; // If not having a value then it should insert as a null value
                 }
                 else
                 {
-                    SQLSTR1 = xnFormValue.FirstChild.Value.Trim();
+                    sElementValue = xnFormValue.FirstChild.Value.Trim();
                 }
-                switch (SQLSTR.ToLower())
+                switch (sElementName.ToLower())
                 {
                     case "nameofrelatedparty":
-                        objParty.NameOfRelatedParty = SQLSTR1;
+                        objParty.NameOfRelatedParty = sElementValue;
                         break;
                     case "cinofrelatedparty":
-                        objParty.CINOfRelatedParty = SQLSTR1;
+                        objParty.CINOfRelatedParty = sElementValue;
                         break;
                     case "countryofincorporationorresidenceofrelatedparty":
-                        objParty.CountryOfIncorporationOrResidenceOfRelatedParty = SQLSTR1;
+                        objParty.CountryOfIncorporationOrResidenceOfRelatedParty = sElementValue;
                         break;
                     case "permanentaccountnumberofrelatedparty":
-                        objParty.PermanentAccountNumberOfRelatedParty = SQLSTR1;
+                        objParty.PermanentAccountNumberOfRelatedParty = sElementValue;
                         break;
                     case "descriptionofnatureofrelatedpartyrelationship":
-                        objParty.DescriptionOfNatureOfRelatedPartyRelationship = SQLSTR1;
+                        objParty.DescriptionOfNatureOfRelatedPartyRelationship = sElementValue;
                         break;
                     case "outstandingbalancesforrelatedpartytransaction":
-                        objParty.OutstandingBalancesForRelatedPartyTransaction = Convert.ToDecimal(SQLSTR1);
+                        objParty.OutstandingBalancesForRelatedPartyTransaction = Convert.ToDecimal(sElementValue);
                         break;
                     case "provisionsfordoubtfuldebtsrelatedtooutstandingbalancesofrelatedpartytransaction":
-                        objParty.ProvisionsForDoubtfulDebtsRelatedToOutstandingBalancesOfRelatedPartyTransaction = Convert.ToDecimal(SQLSTR1);
+                        objParty.ProvisionsForDoubtfulDebtsRelatedToOutstandingBalancesOfRelatedPartyTransaction = Convert.ToDecimal(sElementValue);
                         break;
                     case "expenserecognisedduringperiodforbadanddoubtfuldebtsforrelatedpartytransaction":
-                        objParty.ExpenseRecognisedDuringPeriodForBadAndDoubtfulDebtsForRelatedPartyTransaction = Convert.ToDecimal(SQLSTR1);
+                        objParty.ExpenseRecognisedDuringPeriodForBadAndDoubtfulDebtsForRelatedPartyTransaction = Convert.ToDecimal(sElementValue);
                         break;
                     case "identificationnumberofforeignrelatedpartyincountryofincorporationorresidence":
-                        objParty.IdentificationNumberOfForeignRelatedPartyInCountryOfIncorporationOrResidence = SQLSTR1;
+                        objParty.IdentificationNumberOfForeignRelatedPartyInCountryOfIncorporationOrResidence = sElementValue;
                         break;
                     case "natureofissuingauthorityincountryofincorporationorresidence":
-                        objParty.NatureOfIssuingAuthorityInCountryOfIncorporationOrResidence = SQLSTR1;
+                        objParty.NatureOfIssuingAuthorityInCountryOfIncorporationOrResidence = sElementValue;
                         break;
                     case "explanationoftermsandconditionsofoutstandingbalancesforrelatedpartytransaction":
-                        objParty.ExplanationOfTermsAndConditionsOfOutstandingBalancesForRelatedPartyTransaction = SQLSTR1;
+                        objParty.ExplanationOfTermsAndConditionsOfOutstandingBalancesForRelatedPartyTransaction = sElementValue;
                         break;
                     case "explanationofdetailsofguaranteesgivenorreceivedofoutstandingbalancesforrelatedpartytransaction":
-                        objParty.ExplanationOfDetailsOfGuaranteesGivenOrReceivedOfOutstandingBalancesForRelatedPartyTransaction = SQLSTR1;
+                        objParty.ExplanationOfDetailsOfGuaranteesGivenOrReceivedOfOutstandingBalancesForRelatedPartyTransaction = sElementValue;
                         break;
                     case "nestedvalue":
-                        if (string.IsNullOrEmpty(SQLSTR1))
+                        if (string.IsNullOrEmpty(sElementValue))
                         {
                             break;
                         }
-                        string[] strNestedValue = SQLSTR1.Trim().Split('!');
-                        sMsg += SQLSTR1;
+                        string[] strNestedValue = sElementValue.Trim().Split('!');
+                        sMsg += sElementValue;
                         foreach (string strRevisedValue in strNestedValue)
                         {
                             string[] strRevised = strRevisedValue.Trim().Split('|');
@@ -756,7 +756,7 @@ public class wsExcelImport : System.Web.Services.WebService
             {
                 SQL = "uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy";
                 SQLSTR = "'" + uCompId.ToString() + "','" + nClientId.ToString() + "','" + sYear.ToString() + "','" + sIsConsolidate + "','" + Uid + "'";
-                int loopcount2 = 0;
+                int valueCount = 0;
 
                 foreach (XmlNode xnFormValue in xnForm)
                 {
@@ -777,11 +777,11 @@ public class wsExcelImport : System.Web.Services.WebService
                                 FNSql = FNSql + ";  INSERT INTO dbo.[tblSYFootNote] (nPid,uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy,FormId,TagID,TagValue) VALUES (@npid,'" + uCompId + "','" + nClientId + "','" + sYear + "','" + sIsConsolidate + "','" + uInsertBy + "','" + sTableName.Substring(5).ToString() + "','" + GetTagId(xnFormValue.Name, sTableName.Substring(5).ToString()) + "','" + xnFormValue.Attributes["FootNote"].Value.ToString().Replace("'", "") + "')";
                             }
                         }
-                        string str = xnFormValue.Name.ToString();
+                        string sElementName = xnFormValue.Name.ToString();
                         string subStr = "";
-                        if (str.Length > 9)
+                        if (sElementName.Length > 9)
                         {
-                            subStr = (str.Substring(str.Length - 9, 9)).ToLower();
+                            subStr = (sElementName.Substring(sElementName.Length - 9, 9)).ToLower();
                         }
 
                         if (subStr == "textblock")
@@ -801,10 +801,10 @@ public class wsExcelImport : System.Web.Services.WebService
                             SQLSTR = SQLSTR + ",'" + xnFormValue.FirstChild.Value.Replace("'", "''") + "'";
                         }
 
-                        loopcount2 = loopcount2 + 1;
-                        for (int i = 0; i < loopcount2; i++)
+                        valueCount = valueCount + 1;
+                        for (int i = 0; i < valueCount; i++)
                         {
-                            if (loopcount2 < 4)
+                            if (valueCount < 4)
                             {
                                 if (i == 0)
                                 {
@@ -914,22 +914,22 @@ public class wsExcelImport : System.Web.Services.WebService
                   
                     if (sTableName == "tblSY200101" || sTableName == "tblSY200201" || sTableName == "tblSY200301" || sTableName == "tblSY200604" || sTableName == "tblSY200606" || sTableName == "tblSY201001" || sTableName == "tblSY201002" || sTableName == "tblSY201101" || sTableName == "tblSY201102" || sTableName == "tblSY201103" || sTableName == "tblSY201301" || sTableName == "tblSY201302" || sTableName == "tblSY202102" || sTableName == "tblSY300603" || sTableName == "tblSY300606")
                     {
-                        DataSet ds1 = new DataSet();
-                        DataSet ds2 = new DataSet();
+                        DataSet dsTopMembers = new DataSet();
+                        DataSet dsExistingRecord = new DataSet();
                         string ParentRecord = "";
                         ds = objMain.GetDataSet("Select MIN(Depth) from tblSYFormDetail where FormNameID= " + sTableName.Substring(5, 6) + " and ElementType in ('Member','ShowMember')");
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
-                            int min1 = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
-                            ds1 = objMain.GetDataSet("Select Name,Depth from tblSYFormDetail where FormNameID= " + sTableName.Substring(5, 6) + " and ElementType in ('Member','ShowMember') and Depth=" + min1);
+                            int nMinDepth = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+                            dsTopMembers = objMain.GetDataSet("Select Name,Depth from tblSYFormDetail where FormNameID= " + sTableName.Substring(5, 6) + " and ElementType in ('Member','ShowMember') and Depth=" + nMinDepth);
                         }
 
-                        DataRow[] foundRows = ds1.Tables[0].Select("Name='" + Member1 + "'");
+                        DataRow[] foundRows = dsTopMembers.Tables[0].Select("Name='" + Member1 + "'");
                         if (foundRows.Length > 0)
                         {
-                            bool NullOrNot = false;
-                            DataRow[] foundRows1 = null;
+                            bool bRecordFound = false;
+                            DataRow[] matchedRows = null;
 
                             ds = objMain.GetDataSet("Select * from " + sTableName + " WHERE uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                             if (ds.Tables[0].Rows.Count > 0)
@@ -937,15 +937,15 @@ public class wsExcelImport : System.Web.Services.WebService
                                 if (Member1 != "" && Member2 == "" && Member3 == "")
                                 {
                                     string foundField1 = ds.Tables[0].Columns[7].ColumnName;
-                                    foundRows1 = ds.Tables[0].Select(foundField1 + "='" + Member1 + "'");
-                                    ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                    matchedRows = ds.Tables[0].Select(foundField1 + "='" + Member1 + "'");
+                                    dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                 }
                                 if (Member1 != "" && Member2 != "" && Member3 == "")
                                 {
                                     string foundField1 = ds.Tables[0].Columns[7].ColumnName;
                                     string foundField2 = ds.Tables[0].Columns[8].ColumnName;
-                                    foundRows1 = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "'");
-                                    ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                    matchedRows = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "'");
+                                    dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                 }
                                 if (Member1 != "" && Member2 != "" && Member3 != "")
                                 {
@@ -955,30 +955,30 @@ public class wsExcelImport : System.Web.Services.WebService
 
                                     if (sTableName == "tblSY200301" || sTableName == "tblSY200604")
                                     {
-                                        foundRows1 = ds.Tables[0].Select(foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "'");
-                                        ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                        matchedRows = ds.Tables[0].Select(foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "'");
+                                        dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                     }
                                     else
                                     {
-                                        foundRows1 = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "'");
-                                        ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                        matchedRows = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "'");
+                                        dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                     }
 
                                 }
-                                if (foundRows1.Length > 0)
+                                if (matchedRows.Length > 0)
                                 {
-                                    NullOrNot = true;
+                                    bRecordFound = true;
                                     if (FNSql != "")
                                     {
                                         hst.Clear();
-                                        ParentRecord = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + ds2.Tables[0].Rows[0]["nid"].ToString() + "" + FNSql;
+                                        ParentRecord = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + dsExistingRecord.Tables[0].Rows[0]["nid"].ToString() + "" + FNSql;
                                         hst.Add("Query", ParentRecord);
                                         objMain.GetDataTable("spRunQuery", CommandType.StoredProcedure, hst);
                                     }
                                 }
 
                             }
-                            if (!NullOrNot)
+                            if (!bRecordFound)
                             {
 
                                 objMain.GetDataTable("spRunQuery", CommandType.StoredProcedure, hst);
@@ -986,23 +986,23 @@ public class wsExcelImport : System.Web.Services.WebService
                         }
                         else
                         {
-                            bool NullOrNot = false;
-                            DataRow[] foundRows1 = null;
+                            bool bRecordFound = false;
+                            DataRow[] matchedRows = null;
                             ds = objMain.GetDataSet("Select * from " + sTableName + " WHERE uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                             if (ds.Tables[0].Rows.Count > 0)
                             {
                                 if (Member1 != "" && Member2 == "" && Member3 == "")
                                 {
                                     string foundField1 = ds.Tables[0].Columns[7].ColumnName;
-                                    foundRows1 = ds.Tables[0].Select(foundField1 + "='" + Member1 + "'");
-                                    ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                    matchedRows = ds.Tables[0].Select(foundField1 + "='" + Member1 + "'");
+                                    dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                 }
                                 if (Member1 != "" && Member2 != "" && Member3 == "")
                                 {
                                     string foundField1 = ds.Tables[0].Columns[7].ColumnName;
                                     string foundField2 = ds.Tables[0].Columns[8].ColumnName;
-                                    foundRows1 = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "'");
-                                    ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                    matchedRows = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "'");
+                                    dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                 }
                                 if (Member1 != "" && Member2 != "" && Member3 != "")
                                 {
@@ -1012,29 +1012,29 @@ public class wsExcelImport : System.Web.Services.WebService
 
                                     if (sTableName == "tblSY200301" || sTableName == "tblSY200604")
                                     {
-                                        foundRows1 = ds.Tables[0].Select(foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "'");
-                                        ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                        matchedRows = ds.Tables[0].Select(foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "'");
+                                        dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member2 + "' and " + foundField2 + " = '" + Member1 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                     }
                                     else
                                     {
-                                        foundRows1 = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "'");
-                                        ds2 = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
+                                        matchedRows = ds.Tables[0].Select(foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "'");
+                                        dsExistingRecord = objMain.GetDataSet("Select nid from " + sTableName + " WHERE " + foundField1 + " = '" + Member1 + "' and " + foundField2 + " = '" + Member2 + "' and " + foundField3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sYear + "'");
                                     }
                                 }
-                                if (foundRows1 != null && foundRows1.Length > 0)
+                                if (matchedRows != null && matchedRows.Length > 0)
                                 {
-                                    NullOrNot = true;
+                                    bRecordFound = true;
                                     if (FNSql != "")
                                     {
                                         hst.Clear();
-                                        ParentRecord = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + ds2.Tables[0].Rows[0]["nid"].ToString() + "" + FNSql;
+                                        ParentRecord = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + dsExistingRecord.Tables[0].Rows[0]["nid"].ToString() + "" + FNSql;
                                         hst.Add("Query", ParentRecord);
                                         objMain.GetDataTable("spRunQuery", CommandType.StoredProcedure, hst);
                                     }
                                 }
 
                             }
-                            if (!NullOrNot)
+                            if (!bRecordFound)
                             {
                                 objMain.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, hst);
                                 if (sTableName == "tblSY200101" || sTableName == "tblSY200201" || sTableName == "tblSY200301" || sTableName == "tblSY200604" || sTableName == "tblSY200606" || sTableName == "tblSY201001" || sTableName == "tblSY201002" || sTableName == "tblSY201101" || sTableName == "tblSY201102" || sTableName == "tblSY201103" || sTableName == "tblSY201301" || sTableName == "tblSY201302" || sTableName == "tblSY202102" || sTableName == "tblSY300603" || sTableName == "tblSY300606")
@@ -1311,7 +1311,7 @@ public class wsExcelImport : System.Web.Services.WebService
                     ds = objMain.GetDataSet("spSYExcelImportServices", CommandType.StoredProcedure, hst);
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    DataSet ds1 = new DataSet();
+                    DataSet dsFormRecords = new DataSet();
                     if (dr["IsTupple"].ToString() == "0")  // For Simple test form
                     {
                         hst.Clear();
@@ -1323,14 +1323,14 @@ public class wsExcelImport : System.Web.Services.WebService
                         hst.Add("sCYear", sFinyear);
                         hst.Add("nIsConsolidate", sIsConsolidate);
                         if (sFinyear == "2010-2011")
-                            ds1 = objMain.GetDataSet("spExcelImportServices", CommandType.StoredProcedure, hst);
+                            dsFormRecords = objMain.GetDataSet("spExcelImportServices", CommandType.StoredProcedure, hst);
                         else
-                            ds1 = objMain.GetDataSet("spSYExcelImportServices", CommandType.StoredProcedure, hst);
-                        if (ds1.Tables.Count > 0)
+                            dsFormRecords = objMain.GetDataSet("spSYExcelImportServices", CommandType.StoredProcedure, hst);
+                        if (dsFormRecords.Tables.Count > 0)
                         {
                             sXML = sXML + "<s" + dr["ExcelsheetName"].ToString() + ">";
-                            ds1.Tables[0].TableName = dr["ExcelsheetName"].ToString();
-                            CreateXMLfromDataset(ref sXML, ds1, sFinyear);
+                            dsFormRecords.Tables[0].TableName = dr["ExcelsheetName"].ToString();
+                            CreateXMLfromDataset(ref sXML, dsFormRecords, sFinyear);
                             sXML = sXML + "</s" + dr["ExcelsheetName"].ToString() + ">";
                         }
                         else
@@ -1355,15 +1355,15 @@ public class wsExcelImport : System.Web.Services.WebService
                         hst.Add("nIsConsolidate", sIsConsolidate);
                         hst.Add("sCYear", sFinyear);
                         if (sFinyear == "2010-2011")
-                            ds1 = objMain.GetDataSet("spExcelImportServices", CommandType.StoredProcedure, hst);
+                            dsFormRecords = objMain.GetDataSet("spExcelImportServices", CommandType.StoredProcedure, hst);
                         else
-                            ds1 = objMain.GetDataSet("spSYExcelImportServices", CommandType.StoredProcedure, hst);
+                            dsFormRecords = objMain.GetDataSet("spSYExcelImportServices", CommandType.StoredProcedure, hst);
 
-                        if (ds1.Tables.Count > 0)
+                        if (dsFormRecords.Tables.Count > 0)
                         {
                             sXML = sXML + "<s" + dr["ExcelsheetName"].ToString() + ">";
-                            ds1.Tables[0].TableName = dr["ExcelsheetName"].ToString();
-                            CreateXMLfromDatasetTupple(ref sXML, ds1, sFinyear);
+                            dsFormRecords.Tables[0].TableName = dr["ExcelsheetName"].ToString();
+                            CreateXMLfromDatasetTupple(ref sXML, dsFormRecords, sFinyear);
                             sXML = sXML + "</s" + dr["ExcelsheetName"].ToString() + ">";
                         }
                         else
@@ -1385,12 +1385,12 @@ public class wsExcelImport : System.Web.Services.WebService
                         {
                             hst.Add("nClientId", nClientId);
                         }
-                        ds1 = objMain.GetDataSet("spExcelImportServices", CommandType.StoredProcedure, hst);
-                        if (ds1.Tables.Count > 0)
+                        dsFormRecords = objMain.GetDataSet("spExcelImportServices", CommandType.StoredProcedure, hst);
+                        if (dsFormRecords.Tables.Count > 0)
                         {
                             sXML = sXML + "<s" + dr["ExcelsheetName"].ToString() + ">";
-                            ds1.Tables[0].TableName = dr["ExcelsheetName"].ToString();
-                            CreateXMLfromDatasetTupple(ref sXML, ds1, sFinyear);
+                            dsFormRecords.Tables[0].TableName = dr["ExcelsheetName"].ToString();
+                            CreateXMLfromDatasetTupple(ref sXML, dsFormRecords, sFinyear);
                             sXML = sXML + "</s" + dr["ExcelsheetName"].ToString() + ">";
                         }
                         else
@@ -1451,8 +1451,8 @@ public class wsExcelImport : System.Web.Services.WebService
     private void CreateXMLfromDatasetTupple(ref string sXML, DataSet ds, string sFinYear)
     {
         DataTable dk = new DataTable();
-        string wrText = "";
-        int temp = 0;
+        string sTextBlockName = "";
+        int nRecordIndex = 0;
         string TableName = string.Empty;
         if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
         {
@@ -1494,13 +1494,13 @@ public class wsExcelImport : System.Web.Services.WebService
                                 string fooStr = "";
                                 dk = objMain.GetDataTable("SELECT NAME,nID FROM tblSYFormDetail where FormNameId ='" + TableName + "' and DataType = 'textblock'");
 
-                                object obj19 = objMain.ExecuteScalar("SELECT nID FROM tblSYFormDetail Where FieldName ='" + dc.ColumnName.ToString() + "' AND FormNameId ='" + ds.Tables[0].TableName.ToString() + "'");
+                                object oTagId = objMain.ExecuteScalar("SELECT nID FROM tblSYFormDetail Where FieldName ='" + dc.ColumnName.ToString() + "' AND FormNameId ='" + ds.Tables[0].TableName.ToString() + "'");
                                 if (ds.Tables[1].Rows.Count > 0)
                                 {
                                     string foot = "";
                                     foreach (DataRow fr in ds.Tables[1].Rows)
                                     {
-                                        if (obj19.ToString() == fr["TagId"].ToString() && dr["sFinYear"].ToString() == fr["sFinYear"].ToString() && dr["nId"].ToString() == fr["nPId"].ToString())
+                                        if (oTagId.ToString() == fr["TagId"].ToString() && dr["sFinYear"].ToString() == fr["sFinYear"].ToString() && dr["nId"].ToString() == fr["nPId"].ToString())
                                         {
                                             fooStr = fr["TagValue"].ToString();
 
@@ -1544,16 +1544,16 @@ public class wsExcelImport : System.Web.Services.WebService
                     {
                         int k = 0;
                         string val = "";
-                        int a = Convert.ToInt32(dk.Rows[jk]["nid"]);
-                        wrText = dk.Rows[jk]["Name"].ToString();
+                        int nTagId = Convert.ToInt32(dk.Rows[jk]["nid"]);
+                        sTextBlockName = dk.Rows[jk]["Name"].ToString();
 
                         foreach (DataRow myTable1 in ds.Tables[2].Rows)
                         {
-                            if (ds.Tables[0].Rows.Count > temp)
+                            if (ds.Tables[0].Rows.Count > nRecordIndex)
                             {
-                                if (ds.Tables[0].Rows[temp]["nid"].ToString() == ds.Tables[2].Rows[k]["npid"].ToString() && ds.Tables[0].Rows[temp]["sFinYear"].ToString() == ds.Tables[2].Rows[k]["sFinYear"].ToString())
+                                if (ds.Tables[0].Rows[nRecordIndex]["nid"].ToString() == ds.Tables[2].Rows[k]["npid"].ToString() && ds.Tables[0].Rows[nRecordIndex]["sFinYear"].ToString() == ds.Tables[2].Rows[k]["sFinYear"].ToString())
                                 {
-                                    if (a == Convert.ToInt32(ds.Tables[2].Rows[k]["TagId"]) && val == "")
+                                    if (nTagId == Convert.ToInt32(ds.Tables[2].Rows[k]["TagId"]) && val == "")
                                     {
                                         val = ds.Tables[2].Rows[k]["TagValue"].ToString();
                                     }
@@ -1561,10 +1561,10 @@ public class wsExcelImport : System.Web.Services.WebService
                                 k++;
                             }
                         }
-                        sXML = sXML + "<" + wrText + ">" + GetXMLValueTextBlock(val) + "</" + wrText + ">";
+                        sXML = sXML + "<" + sTextBlockName + ">" + GetXMLValueTextBlock(val) + "</" + sTextBlockName + ">";
                         jk++;
                     }
-                    temp = temp + 1;
+                    nRecordIndex = nRecordIndex + 1;
                 }
                 if (TableName == "CompanyMaster" || TableName == "DirectorMaster" || TableName == "AuditorMaster")
                 {
@@ -1646,8 +1646,8 @@ public class wsExcelImport : System.Web.Services.WebService
 
     private bool CheckuserAuthication(string Compid, string Username, string Psw, out string uCompId)
     {
-        string UID1 = "";
-        return CheckuserAuthication(Compid, Username, Psw, out uCompId, out UID1);
+        string sUserId = "";
+        return CheckuserAuthication(Compid, Username, Psw, out uCompId, out sUserId);
     }
 
     private bool CheckuserAuthication(string Compid, string Username, string Psw, out string uCompId, out string UID)
