@@ -692,8 +692,6 @@ public class wsExcelImport1415 : System.Web.Services.WebService
 
     private string InsertRecord(string sTableName, Guid uCompId, string nClientId, string sIsConsolidate, string Finyear, string uInsertBy, XmlNode xmForms, string sType)
     {
-        string strFieldName = "";
-        string strValue = "";
         string strMessage = "";
         if (sTableName.ToLower() == "tblmca610000" || sTableName.ToLower() == "tblsynew400100")
         { sIsConsolidate = "0"; }
@@ -737,8 +735,8 @@ public class wsExcelImport1415 : System.Web.Services.WebService
             }
             if (strId == "0")
             {
-                string strFieldName1 = "uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy";
-                string strValue1 = "'" + uCompId + "','" + nClientId + "','" + strFinyear + "','" + sIsConsolidate + "','" + Uid.ToString() + "'";
+                string strColumnList = "uCompID,nClientId,sFinYear,nIsConsolidate,uInsertBy";
+                string strValueList = "'" + uCompId + "','" + nClientId + "','" + strFinyear + "','" + sIsConsolidate + "','" + Uid.ToString() + "'";
                 int nXmlNodeCount = 0;
                 foreach (XmlNode xmDetails in xmTagName)
                 {
@@ -781,8 +779,8 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                         else
                         {
                             //An Element with Value
-                            strFieldName1 = strFieldName1 + "," + QuoteIdentifier(xmDetails.Name);
-                            strValue1 = strValue1 + ",'" + xmDetails.FirstChild.Value.Replace("'", "''") + "'";
+                            strColumnList = strColumnList + "," + QuoteIdentifier(xmDetails.Name);
+                            strValueList = strValueList + ",'" + xmDetails.FirstChild.Value.Replace("'", "''") + "'";
                         }
                         nXmlNodeCount++;
                         for (int i = 0; i < nXmlNodeCount; i++)
@@ -791,9 +789,9 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                             {
                                 if (i == 0)
                                 {
-                                    string string1 = xmDetails.Name.ToString();
-                                    string textValue1 = string1.Substring(string1.Length - 4, 4).ToLower();
-                                    if (textValue1 == "axis")
+                                    string strAxis = xmDetails.Name.ToString();
+                                    string strAxisValue = strAxis.Substring(strAxis.Length - 4, 4).ToLower();
+                                    if (strAxisValue == "axis")
                                     {
                                         if ((sTableName == "tblsynew200301") || (sTableName == "tblsynew200604"))
                                         {
@@ -815,9 +813,9 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                                 }
                                 else if (i == 1)
                                 {
-                                    string string1 = xmDetails.Name.ToString();
-                                    string textValue1 = string1.Substring(string1.Length - 4, 4).ToLower();
-                                    if (textValue1 == "axis")
+                                    string strAxis = xmDetails.Name.ToString();
+                                    string strAxisValue = strAxis.Substring(strAxis.Length - 4, 4).ToLower();
+                                    if (strAxisValue == "axis")
                                     {
                                         if ((sTableName == "tblsynew200301") || (sTableName == "tblsynew200604"))
                                         {
@@ -839,9 +837,9 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                                 }
                                 else if (i == 2)
                                 {
-                                    string string1 = xmDetails.Name.ToString();
-                                    string textValue1 = string1.Substring(string1.Length - 4, 4).ToLower();
-                                    if (textValue1 == "axis")
+                                    string strAxis = xmDetails.Name.ToString();
+                                    string strAxisValue = strAxis.Substring(strAxis.Length - 4, 4).ToLower();
+                                    if (strAxisValue == "axis")
                                     {
                                         if (AxisName3 == "" && Member3 == "")
                                         {
@@ -854,7 +852,7 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                         }
                     }
                 }
-                strQuery = "declare @npid int;INSERT INTO " + sTableName + " ( " + strFieldName1 + ") Values (" + strValue1 + ") ; SELECT @npid= SCOPE_IDENTITY() ";
+                strQuery = "declare @npid int;INSERT INTO " + sTableName + " ( " + strColumnList + ") Values (" + strValueList + ") ; SELECT @npid= SCOPE_IDENTITY() ";
                 strQuery += "  " + strOutput + "  " + strTextBlock;
             }
             else
@@ -1529,7 +1527,7 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                             int j = 0;
                             foreach (DataRow drTextBlock in dtTextBlock.Rows)
                             {
-                                int i1 = 0;
+                                int k = 0;
                                 string strTB = "";
                                 int nTagId = Convert.ToInt32(dtTextBlock.Rows[j]["nid"]);
                                 sTagName = dtTextBlock.Rows[j]["Name"].ToString();
@@ -1537,11 +1535,11 @@ public class wsExcelImport1415 : System.Web.Services.WebService
                                 {
                                     if (ds.Tables[0].Rows.Count > i)
                                     {
-                                        if (ds.Tables[0].Rows[i]["nid"].ToString() == ds.Tables[2].Rows[i1]["npid"].ToString() && ds.Tables[0].Rows[i]["sFinYear"].ToString() == ds.Tables[2].Rows[i1]["sFinYear"].ToString() && nTagId == Convert.ToInt32(ds.Tables[2].Rows[i1]["TagId"]) && strTB == "")
+                                        if (ds.Tables[0].Rows[i]["nid"].ToString() == ds.Tables[2].Rows[k]["npid"].ToString() && ds.Tables[0].Rows[i]["sFinYear"].ToString() == ds.Tables[2].Rows[k]["sFinYear"].ToString() && nTagId == Convert.ToInt32(ds.Tables[2].Rows[k]["TagId"]) && strTB == "")
                                         {
-                                            strTB = ds.Tables[2].Rows[i1]["TagValue"].ToString();
+                                            strTB = ds.Tables[2].Rows[k]["TagValue"].ToString();
                                         }
-                                        i1++;
+                                        k++;
                                     }
 
                                 }
