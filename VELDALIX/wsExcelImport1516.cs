@@ -262,19 +262,19 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                     case "nestedvalue":
                         if (!String.IsNullOrEmpty(sValue))
                         {
-                            string[] CheckData = sValue.Trim().Split('!');
+                            string[] NestedValues = sValue.Trim().Split('!');
                             sQery += sValue;
-                            foreach (string ss in CheckData)
+                            foreach (string ss in NestedValues)
                             {
                                 string Value = ss;
-                                string[] CheckData1 = Value.Trim().Split('|');
-                                if (CheckData1.Length > 1)
+                                string[] DescriptionAndAmount = Value.Trim().Split('|');
+                                if (DescriptionAndAmount.Length > 1)
                                 {
                                     try
                                     {
                                         tblMCA401000_Detailsofamountandnatureofrelatedpartytransaction objNested = new tblMCA401000_Detailsofamountandnatureofrelatedpartytransaction();
-                                        objNested.DescriptionOfRelatedPartyTransaction = CheckData1[0].Trim();
-                                        objNested.AmountOfRelatedPartyTransaction = Convert.ToDecimal(CheckData1[1].Trim());
+                                        objNested.DescriptionOfRelatedPartyTransaction = DescriptionAndAmount[0].Trim();
+                                        objNested.AmountOfRelatedPartyTransaction = Convert.ToDecimal(DescriptionAndAmount[1].Trim());
                                         objLstNested.Add(objNested);
                                     }
                                     catch (Exception e1)
@@ -846,9 +846,9 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                                 {
                                     if (i == 0)
                                     {
-                                        string check1 = MasterFormElements.Name.ToString();
-                                        string check2 = check1.Substring(check1.Length - 4, 4).ToLower();
-                                        if (check2 == "axis")
+                                        string strAxis = MasterFormElements.Name.ToString();
+                                        string strAxisValue = strAxis.Substring(strAxis.Length - 4, 4).ToLower();
+                                        if (strAxisValue == "axis")
                                         {
                                             if (sTableName == "tblsynew200301" || sTableName == "tblsynew200604")
                                             {
@@ -870,9 +870,9 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                                     }
                                     else if (i == 1)
                                     {
-                                        string check3 = MasterFormElements.Name.ToString();
-                                        string check4 = check3.Substring(check3.Length - 4, 4).ToLower();
-                                        if (check4 == "axis")
+                                        string strAxis = MasterFormElements.Name.ToString();
+                                        string strAxisValue = strAxis.Substring(strAxis.Length - 4, 4).ToLower();
+                                        if (strAxisValue == "axis")
                                         {
                                             if (sTableName == "tblsynew200301" || sTableName == "tblsynew200604")
                                             {
@@ -894,9 +894,9 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                                     }
                                     else if (i == 2)
                                     {
-                                        string check5 = MasterFormElements.Name.ToString();
-                                        string check6 = check5.Substring(check5.Length - 4, 4).ToLower();
-                                        if (check6 == "axis")
+                                        string strAxis = MasterFormElements.Name.ToString();
+                                        string strAxisValue = strAxis.Substring(strAxis.Length - 4, 4).ToLower();
+                                        if (strAxisValue == "axis")
                                         {
                                             if (AxisName3 == "" && Member3 == "")
                                             {
@@ -949,120 +949,120 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                         hst.Add("Query", sQery);
                         if (sTableName == "tblsynew200101" || sTableName == "tblsynew200201" || sTableName == "tblsynew200301" || sTableName == "tblsynew200604" || sTableName == "tblsynew200606" || sTableName == "tblsynew201001" || sTableName == "tblsynew201002" || sTableName == "tblsynew201101" || sTableName == "tblsynew201102" || sTableName == "tblsynew201103" || sTableName == "tblsynew201301" || sTableName == "tblsynew201302" || sTableName == "tblsynew202102" || sTableName == "tblsynew300603" || sTableName == "tblsynew300606" || sTableName == "tblsynew400403" || sTableName == "tblsynew400405" || sTableName == "tblsynew400407" || sTableName == "tblsynew400408" || sTableName == "tblsynew400409" || sTableName == "tblsynew400410" || sTableName == "tblsynew200702")
                         {
-                            DataSet dss = new DataSet();
-                            DataSet dss1 = new DataSet();
-                            string sQuery1 = "";
+                            DataSet dsTopMembers = new DataSet();
+                            DataSet dsExistingRecord = new DataSet();
+                            string sFootNoteQuery = "";
                             DataSet dsAxis = objMain.GetDataSet(@"Select MIN(Depth) from tblSYFormDetail1415 where FormNameID= " + sTableName.Substring(8, 6) + " and ElementType in ('Member','ShowMember') and status<>'O' ");
                             if (dsAxis.Tables[0].Rows.Count > 0)
                             {
                                 int MinDepthvalue = Convert.ToInt32(dsAxis.Tables[0].Rows[0][0]);
-                                dss = objMain.GetDataSet(@"Select Name,Depth from tblSYFormDetail1415 where FormNameID= " + sTableName.Substring(8, 6) + " and ElementType in ('Member','ShowMember') and status<>'O' and Depth=" + MinDepthvalue + "");
+                                dsTopMembers = objMain.GetDataSet(@"Select Name,Depth from tblSYFormDetail1415 where FormNameID= " + sTableName.Substring(8, 6) + " and ElementType in ('Member','ShowMember') and status<>'O' and Depth=" + MinDepthvalue + "");
                             }
-                            DataRow[] dr = dss.Tables[0].Select("Name='" + Member1 + "'");
+                            DataRow[] dr = dsTopMembers.Tables[0].Select("Name='" + Member1 + "'");
                             if (dr.Length > 0)
                             {
-                                bool rowAvailble = false;
-                                DataRow[] rw = null;
-                                DataSet ds1 = objMain.GetDataSet(@"Select * from " + sTableName + " WHERE uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
-                                if (ds1.Tables[0].Rows.Count > 0)
+                                bool bRecordFound = false;
+                                DataRow[] matchedRows = null;
+                                DataSet dsRecords = objMain.GetDataSet(@"Select * from " + sTableName + " WHERE uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                if (dsRecords.Tables[0].Rows.Count > 0)
                                 {
                                     if (Member1 != "" && Member2 == "" && Member3 == "")
                                     {
-                                        string Columnname = ds1.Tables[0].Columns[7].ColumnName;
-                                        rw = ds1.Tables[0].Select(Columnname + "='" + Member1 + "'");
-                                        dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                        string Columnname = dsRecords.Tables[0].Columns[7].ColumnName;
+                                        matchedRows = dsRecords.Tables[0].Select(Columnname + "='" + Member1 + "'");
+                                        dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                     }
                                     if (Member1 != "" && Member2 != "" && Member3 == "")
                                     {
-                                        string Columnname1 = ds1.Tables[0].Columns[7].ColumnName;
-                                        string Columnname2 = ds1.Tables[0].Columns[8].ColumnName;
-                                        rw = ds1.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "'");
-                                        dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                        string Columnname1 = dsRecords.Tables[0].Columns[7].ColumnName;
+                                        string Columnname2 = dsRecords.Tables[0].Columns[8].ColumnName;
+                                        matchedRows = dsRecords.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "'");
+                                        dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                     }
                                     if (Member1 != "" && Member2 != "" && Member3 != "")
                                     {
-                                        string Columnname1 = ds1.Tables[0].Columns[7].ColumnName;
-                                        string Columnname2 = ds1.Tables[0].Columns[8].ColumnName;
-                                        string Columnname3 = ds1.Tables[0].Columns[9].ColumnName;
+                                        string Columnname1 = dsRecords.Tables[0].Columns[7].ColumnName;
+                                        string Columnname2 = dsRecords.Tables[0].Columns[8].ColumnName;
+                                        string Columnname3 = dsRecords.Tables[0].Columns[9].ColumnName;
                                         if (sTableName == "tblsynew200301" || sTableName == "tblsynew200604")
                                         {
-                                            rw = ds1.Tables[0].Select(Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "'");
-                                            dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                            matchedRows = dsRecords.Tables[0].Select(Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "'");
+                                            dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                         }
                                         else
                                         {
-                                            rw = ds1.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "'");
-                                            dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                            matchedRows = dsRecords.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "'");
+                                            dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                         }
 
                                     }
-                                    if (rw.Length > 0)
+                                    if (matchedRows.Length > 0)
                                     {
-                                        rowAvailble = true;
+                                        bRecordFound = true;
                                         if (sFootNoteQ != "")
                                         {
                                             hst.Clear();
-                                            sQuery1 = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + dss1.Tables[0].Rows[0]["nid"].ToString() + sFootNoteQ;
-                                            hst.Add("Query", sQuery1);
+                                            sFootNoteQuery = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + dsExistingRecord.Tables[0].Rows[0]["nid"].ToString() + sFootNoteQ;
+                                            hst.Add("Query", sFootNoteQuery);
                                             objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
                                         }
                                     }
                                 }
-                                if (!rowAvailble)
+                                if (!bRecordFound)
                                 {
                                     objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
                                 }
                             }
                             else
                             {
-                                bool rowAvailble = false;
-                                DataRow[] rw = null;
-                                DataSet ds1 = objMain.GetDataSet(@"Select * from " + sTableName + " WHERE uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
-                                if (ds1.Tables[0].Rows.Count > 0)
+                                bool bRecordFound = false;
+                                DataRow[] matchedRows = null;
+                                DataSet dsRecords = objMain.GetDataSet(@"Select * from " + sTableName + " WHERE uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                if (dsRecords.Tables[0].Rows.Count > 0)
                                 {
                                     if (Member1 != "" && Member2 == "" && Member3 == "")
                                     {
-                                        string Columnname = ds1.Tables[0].Columns[7].ColumnName;
-                                        rw = ds1.Tables[0].Select(Columnname + "='" + Member1 + "'");
-                                        dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                        string Columnname = dsRecords.Tables[0].Columns[7].ColumnName;
+                                        matchedRows = dsRecords.Tables[0].Select(Columnname + "='" + Member1 + "'");
+                                        dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname + "='" + Member1 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                     }
                                     if (Member1 != "" && Member2 != "" && Member3 == "")
                                     {
-                                        string Columnname1 = ds1.Tables[0].Columns[7].ColumnName;
-                                        string Columnname2 = ds1.Tables[0].Columns[8].ColumnName;
-                                        rw = ds1.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "'");
-                                        dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                        string Columnname1 = dsRecords.Tables[0].Columns[7].ColumnName;
+                                        string Columnname2 = dsRecords.Tables[0].Columns[8].ColumnName;
+                                        matchedRows = dsRecords.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "'");
+                                        dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                     }
                                     if (Member1 != "" && Member2 != "" && Member3 != "")
                                     {
-                                        string Columnname1 = ds1.Tables[0].Columns[7].ColumnName;
-                                        string Columnname2 = ds1.Tables[0].Columns[8].ColumnName;
-                                        string Columnname3 = ds1.Tables[0].Columns[9].ColumnName;
+                                        string Columnname1 = dsRecords.Tables[0].Columns[7].ColumnName;
+                                        string Columnname2 = dsRecords.Tables[0].Columns[8].ColumnName;
+                                        string Columnname3 = dsRecords.Tables[0].Columns[9].ColumnName;
                                         if (sTableName == "tblsynew200301" || sTableName == "tblsynew200604")
                                         {
-                                            rw = ds1.Tables[0].Select(Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "'");
-                                            dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                            matchedRows = dsRecords.Tables[0].Select(Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "'");
+                                            dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member2 + "' and " + Columnname2 + " = '" + Member1 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                         }
                                         else
                                         {
-                                            rw = ds1.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "'");
-                                            dss1 = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
+                                            matchedRows = dsRecords.Tables[0].Select(Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "'");
+                                            dsExistingRecord = objMain.GetDataSet(@"Select nid from " + sTableName + " WHERE " + Columnname1 + " = '" + Member1 + "' and " + Columnname2 + " = '" + Member2 + "' and " + Columnname3 + " = '" + Member3 + "' AND uCompId = '" + uCompId + "' AND nClientId = '" + nClientId + "' AND nIsConsolidate = '" + sIsConsolidate + "' AND sFinYear = '" + sFinyear + "'");
                                         }
 
                                     }
-                                    if (rw != null && rw.Length > 0)
+                                    if (matchedRows != null && matchedRows.Length > 0)
                                     {
-                                        rowAvailble = true;
+                                        bRecordFound = true;
                                         if (sFootNoteQ != "")
                                         {
                                             hst.Clear();
-                                            sQuery1 = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + dss1.Tables[0].Rows[0]["nid"].ToString() + sFootNoteQ;
-                                            hst.Add("Query", sQuery1);
+                                            sFootNoteQuery = "DECLARE @npid NVARCHAR (MAX); SET @npid= " + dsExistingRecord.Tables[0].Rows[0]["nid"].ToString() + sFootNoteQ;
+                                            hst.Add("Query", sFootNoteQuery);
                                             objMain.GetDataTable("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
                                         }
                                     }
                                 }
-                                if (!rowAvailble)
+                                if (!bRecordFound)
                                 {
                                     objMain.ExecuteNonQuery("spRunQuery1415", System.Data.CommandType.StoredProcedure, hst);
                                     if (sTableName == "tblsynew200101" || sTableName == "tblsynew200201" || sTableName == "tblsynew200301" || sTableName == "tblsynew200604" || sTableName == "tblsynew200606" || sTableName == "tblsynew201001" || sTableName == "tblsynew201002" || sTableName == "tblsynew201101" || sTableName == "tblsynew201102" || sTableName == "tblsynew201103" || sTableName == "tblsynew201301" || sTableName == "tblsynew201302" || sTableName == "tblsynew202102" || sTableName == "tblsynew300603" || sTableName == "tblsynew300606" || sTableName == "tblsynew400403" || sTableName == "tblsynew400405" || sTableName == "tblsynew400407" || sTableName == "tblsynew400408" || sTableName == "tblsynew400409" || sTableName == "tblsynew400410" || sTableName == "tblsynew200702")
@@ -1160,7 +1160,7 @@ public class wsExcelImport1516 : System.Web.Services.WebService
             {
                 objMain = new clsDBOperation();
                 Hashtable hst = new Hashtable();
-                DataSet ds1 = new DataSet();
+                DataSet dsTextBlocks = new DataSet();
                 //Finanncial Year 2012-2013
                 if (sFinyear == "2012-2013")
                 {
@@ -1216,15 +1216,15 @@ public class wsExcelImport1516 : System.Web.Services.WebService
                 hst.Add("sCYear", sFinyear);
                 if (sFinyear == "2010-2011")
                 {
-                    ds1 = objMain.GetDataSet("spExcelImportServices1415", System.Data.CommandType.StoredProcedure, hst);
+                    dsTextBlocks = objMain.GetDataSet("spExcelImportServices1415", System.Data.CommandType.StoredProcedure, hst);
                 }
                 else
                 {
-                    ds1 = objMain.GetDataSet("spSYExcelImportServices1516", System.Data.CommandType.StoredProcedure, hst);
+                    dsTextBlocks = objMain.GetDataSet("spSYExcelImportServices1516", System.Data.CommandType.StoredProcedure, hst);
                 }
-                foreach (DataRow dr in ds1.Tables[0].Rows)
+                foreach (DataRow dr in dsTextBlocks.Tables[0].Rows)
                 {
-                    DataRow[] drr = ds1.Tables[1].Select("FormId='" + dr["FormId"].ToString() + "'");
+                    DataRow[] drr = dsTextBlocks.Tables[1].Select("FormId='" + dr["FormId"].ToString() + "'");
                     if (drr.Length > 0)
                     {
                         sXML = sXML + "<s" + dr["FormId"].ToString() + ">";
