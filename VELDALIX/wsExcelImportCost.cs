@@ -56,7 +56,6 @@ public class wsExcelImportCost : System.Web.Services.WebService {
 
                 hst = new Hashtable();
                 objMain = new clsDBOperation();
-                DataSet ds1 = new DataSet();
                 DataTable dt = new DataTable();
                 XmlDocument ldXML = new XmlDocument();
                 if (sFinyear == "2012-2013")
@@ -506,7 +505,6 @@ public class wsExcelImportCost : System.Web.Services.WebService {
             {
                 hst = new Hashtable();
                 objMain = new clsDBOperation();
-                DataSet ds1 = new DataSet();
                 XmlDocument ldXML = new XmlDocument();
                 ldXML.LoadXml(sXMLData);
                 if (ldXML.FirstChild.Name.ToLower() == "forms")
