@@ -1102,14 +1102,14 @@ public class wsExcelImport : System.Web.Services.WebService
         hst.Add("sCYear", sYear);
         hst.Add("TableName", sTableName);
         hst.Add("COLUMNNAME", "nID");
-        object objI = objMain.ExecuteScalar("spExcelImportServices", CommandType.StoredProcedure, hst);
-        if (objI == null)
+        object oRecordId = objMain.ExecuteScalar("spExcelImportServices", CommandType.StoredProcedure, hst);
+        if (oRecordId == null)
         {
             return "0";
         }
         else
         {
-            return objI.ToString();
+            return oRecordId.ToString();
         }
     }
 
@@ -1450,7 +1450,7 @@ public class wsExcelImport : System.Web.Services.WebService
 
     private void CreateXMLfromDatasetTupple(ref string sXML, DataSet ds, string sFinYear)
     {
-        DataTable dk = new DataTable();
+        DataTable dtTextBlocks = new DataTable();
         string sTextBlockName = "";
         int nRecordIndex = 0;
         string TableName = string.Empty;
@@ -1492,7 +1492,7 @@ public class wsExcelImport : System.Web.Services.WebService
                             if (TableName != "CompanyMaster" && TableName != "DirectorMaster" && TableName != "AuditorMaster")
                             {
                                 string fooStr = "";
-                                dk = objMain.GetDataTable("SELECT NAME,nID FROM tblSYFormDetail where FormNameId ='" + TableName + "' and DataType = 'textblock'");
+                                dtTextBlocks = objMain.GetDataTable("SELECT NAME,nID FROM tblSYFormDetail where FormNameId ='" + TableName + "' and DataType = 'textblock'");
 
                                 object oTagId = objMain.ExecuteScalar("SELECT nID FROM tblSYFormDetail Where FieldName ='" + dc.ColumnName.ToString() + "' AND FormNameId ='" + ds.Tables[0].TableName.ToString() + "'");
                                 if (ds.Tables[1].Rows.Count > 0)
@@ -1537,15 +1537,15 @@ public class wsExcelImport : System.Web.Services.WebService
                     }
                 }
 
-                if (dk.Rows.Count > 0)
+                if (dtTextBlocks.Rows.Count > 0)
                 {
                     int jk = 0;
-                    foreach (DataRow myTable in dk.Rows)
+                    foreach (DataRow myTable in dtTextBlocks.Rows)
                     {
                         int k = 0;
-                        string val = "";
-                        int nTagId = Convert.ToInt32(dk.Rows[jk]["nid"]);
-                        sTextBlockName = dk.Rows[jk]["Name"].ToString();
+                        string sTextBlockValue = "";
+                        int nTagId = Convert.ToInt32(dtTextBlocks.Rows[jk]["nid"]);
+                        sTextBlockName = dtTextBlocks.Rows[jk]["Name"].ToString();
 
                         foreach (DataRow myTable1 in ds.Tables[2].Rows)
                         {
@@ -1553,15 +1553,15 @@ public class wsExcelImport : System.Web.Services.WebService
                             {
                                 if (ds.Tables[0].Rows[nRecordIndex]["nid"].ToString() == ds.Tables[2].Rows[k]["npid"].ToString() && ds.Tables[0].Rows[nRecordIndex]["sFinYear"].ToString() == ds.Tables[2].Rows[k]["sFinYear"].ToString())
                                 {
-                                    if (nTagId == Convert.ToInt32(ds.Tables[2].Rows[k]["TagId"]) && val == "")
+                                    if (nTagId == Convert.ToInt32(ds.Tables[2].Rows[k]["TagId"]) && sTextBlockValue == "")
                                     {
-                                        val = ds.Tables[2].Rows[k]["TagValue"].ToString();
+                                        sTextBlockValue = ds.Tables[2].Rows[k]["TagValue"].ToString();
                                     }
                                 }
                                 k++;
                             }
                         }
-                        sXML = sXML + "<" + sTextBlockName + ">" + GetXMLValueTextBlock(val) + "</" + sTextBlockName + ">";
+                        sXML = sXML + "<" + sTextBlockName + ">" + GetXMLValueTextBlock(sTextBlockValue) + "</" + sTextBlockName + ">";
                         jk++;
                     }
                     nRecordIndex = nRecordIndex + 1;
@@ -1632,15 +1632,15 @@ public class wsExcelImport : System.Web.Services.WebService
     {
         objMain = new clsDBOperation();
 
-        object objI = objMain.ExecuteScalar("SELECT nClientId FROM vwClientMaster WHERE uCompId = '" + uCompId.ToString() + "' AND sCin='" + EscapeSqlValue(sCIN) + "'");
+        object oClientId = objMain.ExecuteScalar("SELECT nClientId FROM vwClientMaster WHERE uCompId = '" + uCompId.ToString() + "' AND sCin='" + EscapeSqlValue(sCIN) + "'");
 
-        if (objI == null)
+        if (oClientId == null)
         {
             return "";
         }
         else
         {
-            return objI.ToString();
+            return oClientId.ToString();
         }
     }
 
@@ -1677,31 +1677,31 @@ public class wsExcelImport : System.Web.Services.WebService
         return false;
     }
 
-    private string GetTagId(string TagName, string FomNameId)
+    private string GetTagId(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        object objI = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail WHERE FieldName = '" + EscapeSqlValue(TagName) + "' and FormNameID = '" + EscapeSqlValue(FomNameId) + "'");
-        if (objI == null)
+        object oTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail WHERE FieldName = '" + EscapeSqlValue(TagName) + "' and FormNameID = '" + EscapeSqlValue(FormNameId) + "'");
+        if (oTagId == null)
         {
             return "";
         }
         else
         {
-            return objI.ToString();
+            return oTagId.ToString();
         }
     }
 
-    private string GetTagIdTextBlock(string TagName, string FomNameId)
+    private string GetTagIdTextBlock(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        object objI = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail WHERE Name = '" + EscapeSqlValue(TagName) + "' and FormNameID = '" + EscapeSqlValue(FomNameId) + "'");
-        if (objI == null)
+        object oTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail WHERE Name = '" + EscapeSqlValue(TagName) + "' and FormNameID = '" + EscapeSqlValue(FormNameId) + "'");
+        if (oTagId == null)
         {
             return "";
         }
         else
         {
-            return objI.ToString();
+            return oTagId.ToString();
         }
     }
 
