@@ -837,12 +837,12 @@ public class clsDBOperation
     {
         try
         {         
-            string url1 = "http://www.mca.gov.in/mcafoportal/viewCompanyMasterData.do";
+            string url = "http://www.mca.gov.in/mcafoportal/viewCompanyMasterData.do";
 
             string[] sp = new string[]{};
             AutoResetEvent _event = new AutoResetEvent(false);
             string htmlResult = null;           
-            IEBrowser l_IEBrowser = new IEBrowser(_event, url1);
+            IEBrowser l_IEBrowser = new IEBrowser(_event, url);
             l_IEBrowser.CIN = CIN;
             // The call blocks until the browser signals, then spins until a result is set. It has
             // no timeout.
@@ -1067,16 +1067,16 @@ public class clsDBOperation
             Namearry = FullAddress.Split(' ');
             if (Namearry.Length > 2)
             {
-                string address2 = "";
+                string middleWords = "";
                 for (int i = 1; i < Namearry.Length - 1; i++)
                 {
-                    address2 = address2 + Namearry[i].ToString() + "@";
+                    middleWords = middleWords + Namearry[i].ToString() + "@";
                 }
                 // The first word, the middle words ending in '@', and the last word joined by '@'
                 // always leave an empty trailing segment only when the middle loop is empty.
                 // Otherwise the last word directly follows the final '@', and the slot positions
                 // shift by one.
-                address = Namearry[0].ToString() + "@" + address2.Trim() + Namearry[Namearry.Length - 1].ToString();
+                address = Namearry[0].ToString() + "@" + middleWords.Trim() + Namearry[Namearry.Length - 1].ToString();
             }
             else
             {
@@ -1106,12 +1106,12 @@ public class clsDBOperation
             Namearry = FullAddress.Split(' ');
             if (Namearry.Length > 2)
             {
-                string address2 = "";
+                string middleWords = "";
                 for (int i = 1; i < Namearry.Length - 1; i++)
                 {
-                    address2 = address2 + Namearry[i].ToString() + "@";
+                    middleWords = middleWords + Namearry[i].ToString() + "@";
                 }
-                address = Namearry[0].ToString() + "@" + address2.Trim() + Namearry[Namearry.Length - 1].ToString();
+                address = Namearry[0].ToString() + "@" + middleWords.Trim() + Namearry[Namearry.Length - 1].ToString();
             }
             else
             {
