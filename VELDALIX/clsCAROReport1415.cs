@@ -677,20 +677,20 @@ public class clsCAROReport1415
                     {
                         if (e.Chunks[i].Content.IndexOf("ÿ") >= 0)
                         {
-                            string[] s = e.Chunks[i].Content.Trim().Split('ÿ');
-                            bool Isempty = false;
-                            for (int j = 0; j < s.Length; j++)
+                            string[] lines = e.Chunks[i].Content.Trim().Split('ÿ');
+                            bool isWritten = false;
+                            for (int j = 0; j < lines.Length; j++)
                             {
-                                if (s[j].Trim() != "")
+                                if (lines[j].Trim() != "")
                                 {
-                                    Isempty = true;
+                                    isWritten = true;
                                     //Create Paragraph with align----both, fontsize---22, fontname---Arial
-                                    CreateParagraph(ref writer, "both", "22", "Arial", (j == 0 ? s[j] : "*" + s[j]), false, "-1", "1");
+                                    CreateParagraph(ref writer, "both", "22", "Arial", (j == 0 ? lines[j] : "*" + lines[j]), false, "-1", "1");
                                 }
                             }
                             // If every piece of the split is blank, one empty paragraph with zero
                             // after-spacing is written so the line break still shows.
-                            if (!Isempty)
+                            if (!isWritten)
                                 CreateParagraph(ref writer, "both", "22", "Arial", "", false, "0", "1");
                         }
                         else
@@ -805,7 +805,7 @@ public class clsCAROReport1415
                 }
                 else
                 {
-                    bool Isempty = false;
+                    bool isWritten = false;
 
                     //Write Data if the cell has nested table
                     for (int j = 0; j < cells[i].CompositeElements.Count; j++)
@@ -813,7 +813,7 @@ public class clsCAROReport1415
                         PdfPTable nestedTable = cells[i].CompositeElements[j] as PdfPTable;
                         if (nestedTable != null)
                         {
-                            Isempty = true;
+                            isWritten = true;
                             HtmlTable(ref writer, nestedTable);
                             // A cell cannot end with a table. This empty paragraph closes the cell
                             // after a nested table.
@@ -824,27 +824,27 @@ public class clsCAROReport1415
                         }
                         else
                         {
-                            string s = "";
+                            string cellText = "";
                             for (int l = 0; l < cells[i].CompositeElements[j].Chunks.Count; l++)
                             {
                                 // Line-break markers are dropped inside cells, so a multi-line
                                 // value becomes one paragraph.
-                                s += cells[i].CompositeElements[j].Chunks[l].Content.Replace("ÿ", "");
+                                cellText += cells[i].CompositeElements[j].Chunks[l].Content.Replace("ÿ", "");
                             }
 
-                            if (s.Trim() != "")
+                            if (cellText.Trim() != "")
                             {
-                                Isempty = true;
+                                isWritten = true;
                                 // Only row 0 is bold, and only when the "$" marker set flagbold.
                                 if (flagbold && k == 0)
-                                    CreateParagraph(ref writer, "both", "22", "Arial", s, true, "0", "1");
+                                    CreateParagraph(ref writer, "both", "22", "Arial", cellText, true, "0", "1");
                                 else
-                                    CreateParagraph(ref writer, "both", "22", "Arial", s, false, "0", "1");
+                                    CreateParagraph(ref writer, "both", "22", "Arial", cellText, false, "0", "1");
                             }
                         }
                     }
 
-                    if (!Isempty)
+                    if (!isWritten)
                     {
                         CreateParagraph(ref writer, "both", "22", "Arial", "", false, "0", "1");
                     }
