@@ -1634,22 +1634,22 @@ public class wsExcelImport1415 : System.Web.Services.WebService
         }
         return false;
     }
-    private string GetTagId(string TagName, string FomNameId)
+    private string GetTagId(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        object nret = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE FieldName = '" + TagName.Replace("'", "''") + "' and FormNameID = '" + FomNameId.Replace("'", "''") + "' and status<>'N'");
-        if (nret == null)
+        object oTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE FieldName = '" + TagName.Replace("'", "''") + "' and FormNameID = '" + FormNameId.Replace("'", "''") + "' and status<>'N'");
+        if (oTagId == null)
             return "";
         else
-            return nret.ToString();
+            return oTagId.ToString();
     }
-    private string GetTagIdTextBlock(string TagName, string FomNameId)
+    private string GetTagIdTextBlock(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        object nret = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE Name = '" + TagName.Replace("'", "''") + "' and FormNameID = '" + FomNameId.Replace("'", "''") + "' and status<>'N'");
-        if (nret == null)
+        object oTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE Name = '" + TagName.Replace("'", "''") + "' and FormNameID = '" + FormNameId.Replace("'", "''") + "' and status<>'N'");
+        if (oTagId == null)
             return "";
         else
-            return nret.ToString();
+            return oTagId.ToString();
     }
 }
