@@ -1818,10 +1818,10 @@ public class wsExcelImport1516 : System.Web.Services.WebService
         }
         return false;
     }
-    private string GetTagId(string TagName, string FomNameId)
+    private string GetTagId(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        var nTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE FieldName = '" + TagName + "' and FormNameID = '" + FomNameId + "' and status<>'O'");
+        var nTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE FieldName = '" + TagName + "' and FormNameID = '" + FormNameId + "' and status<>'O'");
         if (nTagId == null)
         {
             return "";
@@ -1831,10 +1831,10 @@ public class wsExcelImport1516 : System.Web.Services.WebService
             return nTagId.ToString();
         }
     }
-    private string GetTagIdTextBlock(string TagName, string FomNameId)
+    private string GetTagIdTextBlock(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        var nTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE Name = '" + TagName + "' and FormNameID = '" + FomNameId + "' and status<>'O'");
+        var nTagId = objMain.ExecuteScalar("SELECT nId FROM tblSYFormDetail1415 WHERE Name = '" + TagName + "' and FormNameID = '" + FormNameId + "' and status<>'O'");
         if (nTagId == null)
         {
             return "";
