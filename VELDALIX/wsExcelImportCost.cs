@@ -998,10 +998,10 @@ public class wsExcelImportCost : System.Web.Services.WebService {
 
 
     }
-    private string GetTagId(string TagName, string FomNameId)
+    private string GetTagId(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        object TagId = objMain.ExecuteScalar("SELECT nId FROM tblCAFormDetail WHERE FieldName = '" + TagName + "' and FormNameID = '" + FomNameId + "'");
+        object TagId = objMain.ExecuteScalar("SELECT nId FROM tblCAFormDetail WHERE FieldName = '" + TagName + "' and FormNameID = '" + FormNameId + "'");
         if (TagId == null)
         {
             return "";
@@ -1012,10 +1012,10 @@ public class wsExcelImportCost : System.Web.Services.WebService {
         }
     }
 
-    private string GetTagIdTextBlock(string TagName, string FomNameId)
+    private string GetTagIdTextBlock(string TagName, string FormNameId)
     {
         objMain = new clsDBOperation();
-        object TagId = objMain.ExecuteScalar("SELECT nId FROM tblCAFormDetail WHERE Name = '" + TagName + "' and FormNameID = '" + FomNameId + "'");
+        object TagId = objMain.ExecuteScalar("SELECT nId FROM tblCAFormDetail WHERE Name = '" + TagName + "' and FormNameID = '" + FormNameId + "'");
         if (TagId == null)
         {
             return "";
