@@ -63,22 +63,22 @@ public class clsMenu
         {
             if (dsGetMenu.Tables[0].Rows[i]["nParentId"].ToString() == "0")
             {
-                MenuItem srt = new MenuItem();
-                srt.Value = dsGetMenu.Tables[0].Rows[i]["sMenuName"].ToString();
+                MenuItem topItem = new MenuItem();
+                topItem.Value = dsGetMenu.Tables[0].Rows[i]["sMenuName"].ToString();
                 if (!string.IsNullOrEmpty(dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString()))
                 {
-                    srt.NavigateUrl = dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString();
-                    srt.Target = dsGetMenu.Tables[0].Rows[i]["DisplayTarget"].ToString();
+                    topItem.NavigateUrl = dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString();
+                    topItem.Target = dsGetMenu.Tables[0].Rows[i]["DisplayTarget"].ToString();
                 }
                 else
                 {
                     // A top item without a URL gets "#" and does not navigate.
-                    srt.NavigateUrl = "#";
+                    topItem.NavigateUrl = "#";
                 }
                 // DisplayMode must be text Convert.ToBoolean accepts, such as "True" or "False".
                 // Anything else throws.
-                srt.Enabled = Convert.ToBoolean(dsGetMenu.Tables[0].Rows[i]["DisplayMode"].ToString());                
-                MenueGalveVia.Items.Add(getChildMenu(srt, dsGetMenu.Tables[0], dsGetMenu.Tables[0].Rows[i]["nMenuID"].ToString()));
+                topItem.Enabled = Convert.ToBoolean(dsGetMenu.Tables[0].Rows[i]["DisplayMode"].ToString());                
+                MenueGalveVia.Items.Add(getChildMenu(topItem, dsGetMenu.Tables[0], dsGetMenu.Tables[0].Rows[i]["nMenuID"].ToString()));
             }
         }
 
@@ -121,19 +121,19 @@ public class clsMenu
         {
             if (dsGetMenu.Tables[0].Rows[i]["nParentId"].ToString() == "0")
             {
-                MenuItem srt = new MenuItem();
-                srt.Value = dsGetMenu.Tables[0].Rows[i]["sMenuName"].ToString();
+                MenuItem topItem = new MenuItem();
+                topItem.Value = dsGetMenu.Tables[0].Rows[i]["sMenuName"].ToString();
                 if (!string.IsNullOrEmpty(dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString()))
                 {
-                    srt.NavigateUrl = dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString();
-                    srt.Target = dsGetMenu.Tables[0].Rows[i]["DisplayTarget"].ToString();
+                    topItem.NavigateUrl = dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString();
+                    topItem.Target = dsGetMenu.Tables[0].Rows[i]["DisplayTarget"].ToString();
                 }
                 else
                 {
-                    srt.NavigateUrl = "#";
+                    topItem.NavigateUrl = "#";
                 }
-                srt.Enabled = Convert.ToBoolean(dsGetMenu.Tables[0].Rows[i]["DisplayMode"].ToString());
-                MenueGalveVia.Items.Add(getChildMenu(srt, dsGetMenu.Tables[0], dsGetMenu.Tables[0].Rows[i]["nMenuID"].ToString()));
+                topItem.Enabled = Convert.ToBoolean(dsGetMenu.Tables[0].Rows[i]["DisplayMode"].ToString());
+                MenueGalveVia.Items.Add(getChildMenu(topItem, dsGetMenu.Tables[0], dsGetMenu.Tables[0].Rows[i]["nMenuID"].ToString()));
             }
         }
 
@@ -164,23 +164,23 @@ public class clsMenu
                         // Any item that gets a child stops navigating itself and only opens its
                         // submenu.
                         m.NavigateUrl = "#";
-                        MenuItem m1 = new MenuItem();
-                        m1.Target = dt.Rows[i]["DisplayTarget"].ToString();
-                        m1.Text = menuText;
-                        m1.NavigateUrl = dt.Rows[i]["sUrlPath"].ToString();
-                        m1.Enabled = Convert.ToBoolean(dt.Rows[i]["DisplayMode"].ToString());
-                        m.ChildItems.Add(getChildMenu(m1, dt, dt.Rows[i]["nMenuID"].ToString()));
+                        MenuItem childItem = new MenuItem();
+                        childItem.Target = dt.Rows[i]["DisplayTarget"].ToString();
+                        childItem.Text = menuText;
+                        childItem.NavigateUrl = dt.Rows[i]["sUrlPath"].ToString();
+                        childItem.Enabled = Convert.ToBoolean(dt.Rows[i]["DisplayMode"].ToString());
+                        m.ChildItems.Add(getChildMenu(childItem, dt, dt.Rows[i]["nMenuID"].ToString()));
                     }
                 }
                 else
                 {
                     m.NavigateUrl = "#";
-                    MenuItem m1 = new MenuItem();
-                    m1.Target = dt.Rows[i]["DisplayTarget"].ToString();
-                    m1.Text = dt.Rows[i]["sMenuName"].ToString();
-                    m1.NavigateUrl = dt.Rows[i]["sUrlPath"].ToString();
-                    m1.Enabled = Convert.ToBoolean(dt.Rows[i]["DisplayMode"].ToString());
-                    m.ChildItems.Add(getChildMenu(m1, dt, dt.Rows[i]["nMenuID"].ToString()));
+                    MenuItem childItem = new MenuItem();
+                    childItem.Target = dt.Rows[i]["DisplayTarget"].ToString();
+                    childItem.Text = dt.Rows[i]["sMenuName"].ToString();
+                    childItem.NavigateUrl = dt.Rows[i]["sUrlPath"].ToString();
+                    childItem.Enabled = Convert.ToBoolean(dt.Rows[i]["DisplayMode"].ToString());
+                    m.ChildItems.Add(getChildMenu(childItem, dt, dt.Rows[i]["nMenuID"].ToString()));
                 }
             }
         }
@@ -211,10 +211,10 @@ public class clsMenu
         {
             if (dsGetMenu.Tables[0].Rows[i]["nParentId"].ToString() == "0")
             {
-                MenuItem srt = new MenuItem();
-                srt.Value = dsGetMenu.Tables[0].Rows[i]["sMenuName"].ToString();
-                srt.NavigateUrl = dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString();
-                MenueGalveVia.Items.Add(getAdminChildMenu(srt, dsGetMenu.Tables[0], dsGetMenu.Tables[0].Rows[i]["nMenuID"].ToString()));
+                MenuItem topItem = new MenuItem();
+                topItem.Value = dsGetMenu.Tables[0].Rows[i]["sMenuName"].ToString();
+                topItem.NavigateUrl = dsGetMenu.Tables[0].Rows[i]["sUrlPath"].ToString();
+                MenueGalveVia.Items.Add(getAdminChildMenu(topItem, dsGetMenu.Tables[0], dsGetMenu.Tables[0].Rows[i]["nMenuID"].ToString()));
             }
         }
     }
@@ -233,10 +233,10 @@ public class clsMenu
             if (dt.Rows[i]["nParentId"].ToString() == menuId)
             {
                 m.NavigateUrl = "";
-                MenuItem m1 = new MenuItem();
-                m1.Text = dt.Rows[i]["sMenuName"].ToString();
-                m1.NavigateUrl = dt.Rows[i]["sUrlPath"].ToString();
-                m.ChildItems.Add(getAdminChildMenu(m1, dt, dt.Rows[i]["nMenuID"].ToString()));
+                MenuItem childItem = new MenuItem();
+                childItem.Text = dt.Rows[i]["sMenuName"].ToString();
+                childItem.NavigateUrl = dt.Rows[i]["sUrlPath"].ToString();
+                m.ChildItems.Add(getAdminChildMenu(childItem, dt, dt.Rows[i]["nMenuID"].ToString()));
             }
         }
         return m;
