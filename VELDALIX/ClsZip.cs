@@ -34,15 +34,14 @@ public class ClsZip
     ///<param name="pattern">File Extension</param>
     public void ZipFiles(string inputFolderPath, string outputPathAndFile, string password, string pattern)
     {
-        ArrayList ar = GenerateFileList(inputFolderPath, pattern); //generate file list
+        ArrayList fileList = GenerateFileList(inputFolderPath, pattern);
         // Entry names start at the input folder's own name, because only the parent path's
         // characters are removed.
         int TrimLength = (Directory.GetParent(inputFolderPath)).ToString().Length;
 
         //find number of chars to remove  from orginal file path
         //create stream that will write to file 
-        string outPath = outputPathAndFile;
-        ZipOutputStream OutputStream = new ZipOutputStream(File.Create(outPath));
+        ZipOutputStream OutputStream = new ZipOutputStream(File.Create(outputPathAndFile));
 
         // An empty string is treated the same as null, so no encryption is applied.
         if (password != null && password != string.Empty)
@@ -50,7 +49,7 @@ public class ClsZip
 
         OutputStream.SetLevel(9); // Specify the desired Compression Level, from 1 to 9
 
-        foreach (string file in ar)
+        foreach (string file in fileList)
         {
             ZipEntry entry = new ZipEntry(file.Remove(0, TrimLength));
             OutputStream.PutNextEntry(entry);
@@ -86,7 +85,7 @@ public class ClsZip
     /// <param name="DocFile"></param>
     public void ZipFiles(string inputFolderPath, string outputPathAndFile, string password, string pattern, bool ZipRoot, string DocFile)
     {
-        ArrayList ar = GenerateFileList(inputFolderPath, pattern); //generate file list
+        ArrayList fileList = GenerateFileList(inputFolderPath, pattern);
         
         int TrimLength =0;
 
@@ -106,8 +105,7 @@ public class ClsZip
 
         //find number of chars to remove  from orginal file path
         //create stream that will write to file 
-        string outPath = outputPathAndFile;
-        ZipOutputStream OutputStream = new ZipOutputStream(File.Create(outPath));
+        ZipOutputStream OutputStream = new ZipOutputStream(File.Create(outputPathAndFile));
 
         if (password != null && password != string.Empty)
             OutputStream.Password = password;
@@ -115,7 +113,7 @@ public class ClsZip
         OutputStream.SetLevel(9); // Specify the desired Compression Level, from 1 to 9
         OutputStream.UseZip64 = UseZip64.Off; // a Word package: no Zip64 headers, which word processors may refuse
 
-        foreach (string file in ar)
+        foreach (string file in fileList)
         {
 
             ZipEntry entry = new ZipEntry(file.Remove(0, TrimLength));
