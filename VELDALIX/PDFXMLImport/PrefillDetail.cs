@@ -241,8 +241,7 @@ namespace PDFXMLImport
                 using (StreamReader rd = new StreamReader(response.GetResponseStream()))
                 {
                     string soapResult = rd.ReadToEnd();
-                    TextReader txtreader1 = new StringReader(soapResult);
-                    XmlTextReader txtReader = new XmlTextReader(txtreader1);
+                    XmlTextReader txtReader = new XmlTextReader(new StringReader(soapResult));
                     // With no resolver, external entities or DTDs named in the reply are not
                     // fetched while the DataSet reads it.
                     txtReader.XmlResolver = null;
@@ -306,8 +305,7 @@ namespace PDFXMLImport
                 using (StreamReader rd = new StreamReader(response.GetResponseStream()))
                 {
                     string soapResult = rd.ReadToEnd();
-                    TextReader txtreader2 = new StringReader(soapResult);
-                    XmlTextReader txtReader = new XmlTextReader(txtreader2);
+                    XmlTextReader txtReader = new XmlTextReader(new StringReader(soapResult));
                     txtReader.XmlResolver = null;
                     // The reply is still loaded into a DataSet, so a reply that is not well formed
                     // XML throws here before the text is returned.
@@ -350,8 +348,7 @@ namespace PDFXMLImport
                 using (StreamReader rd = new StreamReader(response.GetResponseStream()))
                 {
                     string soapResult = rd.ReadToEnd();
-                    TextReader txtreader3 = new StringReader(soapResult);
-                    XmlTextReader txtReader = new XmlTextReader(txtreader3);
+                    XmlTextReader txtReader = new XmlTextReader(new StringReader(soapResult));
                     txtReader.XmlResolver = null;
                     ds.ReadXml(txtReader);
                     dt = ds.Tables[3];
