@@ -2181,17 +2181,17 @@ public class clsPDFExport
                     if ((myElement.Chunks[j]).Content.IndexOf("ÿ") >= 0)
                     {
                         text.Append("</br>");
-                        String[] Value = (myElement.Chunks[j]).Content.Trim().Split(new Char[] { 'ÿ' });
-                        Boolean Blank = false;
-                        for (int k = 0; k < Value.Length; k++)
+                        String[] lines = (myElement.Chunks[j]).Content.Trim().Split(new Char[] { 'ÿ' });
+                        Boolean isWritten = false;
+                        for (int k = 0; k < lines.Length; k++)
                         {
-                            if (Value[k].Trim() != "")
+                            if (lines[k].Trim() != "")
                             {
-                                Blank = true;
-                                text.Append(Value[k] + "</br>");
+                                isWritten = true;
+                                text.Append(lines[k] + "</br>");
                             }
                         }
-                        if (Blank == false)
+                        if (isWritten == false)
                             text.Append("</br>");
                     }
                     else
