@@ -1453,8 +1453,7 @@ public class clsWordExport
         catch (Exception)
         {
             // Callers treat an empty return as failure.
-            string err = "";
-            return err;
+            return "";
         }
 
         // WriteStartDocument(true) marks the XML as standalone.
@@ -1648,8 +1647,7 @@ public class clsWordExport
         }
         catch (Exception)
         {
-            string err = "";
-            return err;
+            return "";
         }
 
         writer.WriteStartDocument(true);
@@ -1820,8 +1818,7 @@ public class clsWordExport
         }
         catch (Exception)
         {
-            string err = "";
-            return err;
+            return "";
         }
 
         writer.WriteStartDocument(true);
