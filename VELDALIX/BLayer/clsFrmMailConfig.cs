@@ -47,8 +47,7 @@ namespace BLayer
         /// </summary>
         public object GetMailConfigbyCompany(Guid CompanyId)
         {
-            var pctt = from C in DCDC.tblMailConfigs where C.uCompID == CompanyId  select new { C.nId, C.sDispalyName, C.sEmailAddress, C.sUserName, C.uCompID,DisplayNameEmailid = C.sDispalyName + " [" + C.sEmailAddress + " ]" };
-            return pctt;
+            return from C in DCDC.tblMailConfigs where C.uCompID == CompanyId  select new { C.nId, C.sDispalyName, C.sEmailAddress, C.sUserName, C.uCompID,DisplayNameEmailid = C.sDispalyName + " [" + C.sEmailAddress + " ]" };
 
         }
 
