@@ -38,8 +38,7 @@ public class clsGeneralInfo
         hst.Add("nClientId", nClientId);
         hst.Add("sFinYear", sYear);
         hst.Add("nIsConsolidate", nIsConsolidate);
-        DataSet ds = objMain.GetDataSet("spRunQuery", CommandType.StoredProcedure, hst, "GeneralInfo");
-        return ds;
+        return objMain.GetDataSet("spRunQuery", CommandType.StoredProcedure, hst, "GeneralInfo");
     }
     public void updateGeneralInformationReporttype(Guid CompanyId, string sFinYear,string sIsConsolidated, string sClientId)
     {
