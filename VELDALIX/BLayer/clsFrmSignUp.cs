@@ -273,10 +273,7 @@ namespace BLayer
         }
         public object getCompanyList()
         {
-            var temp = from tbl in DCDC.tblCompanies select (new { uCompID = tbl.uCompID, sCompanyName = tbl.sCompanyName });
-
-
-            return temp;
+            return from tbl in DCDC.tblCompanies select (new { uCompID = tbl.uCompID, sCompanyName = tbl.sCompanyName });
         }
         public string getUser(string CId, string UId)
         {
