@@ -160,22 +160,22 @@ public class clsCAPDFExport
 
         clsParam.Add("FormName", FormName);
         clsParam.Add("Tablename", TableName);
-        DataSet dstemp = new DataSet();
+        DataSet dsFormTable = new DataSet();
 
         if (FinYear == "2011-2012" || FinYear == "2012-2013" || FinYear == "20122013" || FinYear == "2013-2014" || FinYear == "2014-2015" || FinYear == "20142015" || FinYear == "2015-2016" || Convert.ToInt64(FinYear.Substring(0, 4)) > 2015)
         {
-            dstemp = objMain.GetDataSet("spCADocExport", System.Data.CommandType.StoredProcedure, clsParam);
+            dsFormTable = objMain.GetDataSet("spCADocExport", System.Data.CommandType.StoredProcedure, clsParam);
 
         }
         else if (FinYear == "2010-2011")
         {
-            dstemp = objMain.GetDataSet("spCADocExport", System.Data.CommandType.StoredProcedure, clsParam);
+            dsFormTable = objMain.GetDataSet("spCADocExport", System.Data.CommandType.StoredProcedure, clsParam);
 
         }
 
         // Row 0 of the result holds the form title, so a form with no data rows after it is
         // skipped entirely.
-        if (dstemp.Tables[0].Rows.Count <= 1)
+        if (dsFormTable.Tables[0].Rows.Count <= 1)
         {
             return;
         }
@@ -191,11 +191,11 @@ public class clsCAPDFExport
             document.NewPage();
         }
 
-        document.Add(FormatParagraph(dstemp.Tables[0].Rows[0][0].ToString(), true, 1, 8, -1));
+        document.Add(FormatParagraph(dsFormTable.Tables[0].Rows[0][0].ToString(), true, 1, 8, -1));
         document.Add(FormatParagraph("", false, 1, 8, 2));
         document.Add(FormatParagraph("Unless otherwise specified, all Amount values are in " + LR + " of INR", false, 2, 8, 2));
 
-        CreateTable(document, dstemp.Tables[0], false, true);
+        CreateTable(document, dsFormTable.Tables[0], false, true);
     }
 
 
@@ -210,7 +210,7 @@ public class clsCAPDFExport
 
         Hashtable clsParam = new Hashtable();
 
-        DataSet dstemp = new DataSet();
+        DataSet dsRecords = new DataSet();
 
 
         tblTuppleID = new DataTable();
@@ -231,13 +231,13 @@ public class clsCAPDFExport
             clsParam.Add("nIsConsolidate", IsConsolidated);
             clsParam.Add("FormName", FormName);
             clsParam.Add("Tablename", TableName);
-            dstemp = objMain.GetDataSet("spCATuppleExport", System.Data.CommandType.StoredProcedure, clsParam);
+            dsRecords = objMain.GetDataSet("spCATuppleExport", System.Data.CommandType.StoredProcedure, clsParam);
         }
         else
         {
-            dstemp = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + sFilter + " order by sFinYear desc,nID");
+            dsRecords = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + sFilter + " order by sFinYear desc,nID");
         }
-        if (dstemp.Tables[0].Rows.Count == 0)
+        if (dsRecords.Tables[0].Rows.Count == 0)
         {
             return;
         }
@@ -272,19 +272,19 @@ public class clsCAPDFExport
 
         // Record column i is named after its 1-based position. This is the name CreateTableTupple
         // looks up with (j + StratCol).ToString(). tblTuppleID row i-1 keeps the matching nId.
-        for (int i = 1; i <= dstemp.Tables[0].Rows.Count; i++)
+        for (int i = 1; i <= dsRecords.Tables[0].Rows.Count; i++)
         {
             dsFormData.Tables[0].Columns.Add(i.ToString());
 
             DataRow dr = tblTuppleID.NewRow();
-            dr["TuppleRecordnID"] = dstemp.Tables[0].Rows[i - 1]["nId"].ToString();
+            dr["TuppleRecordnID"] = dsRecords.Tables[0].Rows[i - 1]["nId"].ToString();
             dr["TuppleColumnId"] = Convert.ToString(i);
             tblTuppleID.Rows.Add(dr);
         }
 
         for (int i = 0; i < dsFormData.Tables[0].Rows.Count; i++)
         {
-            for (int j = 0; j < dstemp.Tables[0].Rows.Count; j++)
+            for (int j = 0; j < dsRecords.Tables[0].Rows.Count; j++)
             {
 
                 // Plain abstract headings hold no value of their own, so filling for that row
@@ -306,7 +306,7 @@ public class clsCAPDFExport
                     // IsConsolidated is.
                     clsParam.Add("nIsConsolidate", "0");
                     clsParam.Add("TagId", dsFormData.Tables[0].Rows[i]["nID"].ToString());
-                    clsParam.Add("nPID", dstemp.Tables[0].Rows[j]["nId"].ToString());
+                    clsParam.Add("nPID", dsRecords.Tables[0].Rows[j]["nId"].ToString());
                     DataSet dstxtBlk = objMain.GetDataSet("spCATextBlock", System.Data.CommandType.StoredProcedure, clsParam);
 
                     if (dstxtBlk.Tables[0].Rows.Count > 0)
@@ -319,9 +319,9 @@ public class clsCAPDFExport
                 {
                     // Column 1 of the form detail is FieldName. It names the record column that
                     // holds this row's value.
-                    dsFormData.Tables[0].Rows[i][j + Clcount] = dstemp.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString();
+                    dsFormData.Tables[0].Rows[i][j + Clcount] = dsRecords.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString();
                 }
-                if (dstemp.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString() != "")
+                if (dsRecords.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString() != "")
                 {
                     // A row with a value is shown, and so are the abstract headings above it. The
                     // walk upward stops at the first row already marked, so a parent is not
@@ -339,7 +339,7 @@ public class clsCAPDFExport
             }
         }
 
-        CreateTableTupple(document, dsFormData.Tables[0], false, true, dstemp.Tables[0].Rows.Count, LR);
+        CreateTableTupple(document, dsFormData.Tables[0], false, true, dsRecords.Tables[0].Rows.Count, LR);
 
         if ((FormName != "100301") && (FormName != "100321") && (FormName != "100411") && (FormName != "100421")) // No comparative for Property, Plant and Equipment and ANX-I, ANX-II
         {
@@ -354,11 +354,11 @@ public class clsCAPDFExport
                 clsParam.Add("nIsConsolidate", IsConsolidated);
                 clsParam.Add("FormName", FormName);
                 clsParam.Add("Tablename", TableName);
-                dstemp = objMain.GetDataSet("spCATuppleExport", System.Data.CommandType.StoredProcedure, clsParam);
+                dsRecords = objMain.GetDataSet("spCATuppleExport", System.Data.CommandType.StoredProcedure, clsParam);
             }
             else
             {
-                dstemp = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + sFilter + " order by sFinYear desc,nID");
+                dsRecords = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + SqlText(IsConsolidated) + "' and nClientId='" + SqlText(ClientId) + "' AND uCompID='" + SqlText(CompID) + "' AND " + sFilter + " order by sFinYear desc,nID");
             }
 
             // The record map and footnotes are rebuilt for the previous year so that footnote
@@ -370,7 +370,7 @@ public class clsCAPDFExport
 
             // Returning here after the current-year table leaves a form with no previous-year
             // records showing only the current year.
-            if (dstemp.Tables[0].Rows.Count == 0)
+            if (dsRecords.Tables[0].Rows.Count == 0)
             {
                 return;
             }
@@ -386,19 +386,19 @@ public class clsCAPDFExport
             document.Add(FormatParagraph("Previous Year", true, 1, 8, 2));
             document.Add(FormatParagraph("Unless otherwise specified, all Amount values are in " + LR + " of INR", false, 2, 8, 2));
 
-            for (int i = 1; i <= dstemp.Tables[0].Rows.Count; i++)
+            for (int i = 1; i <= dsRecords.Tables[0].Rows.Count; i++)
             {
                 dsFormData.Tables[0].Columns.Add(i.ToString());
 
                 DataRow dr = tblTuppleID.NewRow();
-                dr["TuppleRecordnID"] = dstemp.Tables[0].Rows[i - 1]["nId"].ToString();
+                dr["TuppleRecordnID"] = dsRecords.Tables[0].Rows[i - 1]["nId"].ToString();
                 dr["TuppleColumnId"] = Convert.ToString(i);
                 tblTuppleID.Rows.Add(dr);
             }
 
             for (int i = 0; i < dsFormData.Tables[0].Rows.Count; i++)
             {
-                for (int j = 0; j < dstemp.Tables[0].Rows.Count; j++)
+                for (int j = 0; j < dsRecords.Tables[0].Rows.Count; j++)
                 {
                     if (dsFormData.Tables[0].Rows[i]["Abstract"].ToString() == "1" && dsFormData.Tables[0].Rows[i]["CalculatedField"].ToString() != "1" && dsFormData.Tables[0].Rows[i]["ElementType"].ToString() != "Axis")
                     {
@@ -415,7 +415,7 @@ public class clsCAPDFExport
                         clsParam.Add("FormId", FormName);
                         clsParam.Add("nIsConsolidate", "0");
                         clsParam.Add("TagId", dsFormData.Tables[0].Rows[i]["nID"].ToString());
-                        clsParam.Add("nPID", dstemp.Tables[0].Rows[j]["nId"].ToString());
+                        clsParam.Add("nPID", dsRecords.Tables[0].Rows[j]["nId"].ToString());
                         DataSet dstxtBlk = objMain.GetDataSet("spCATextBlock", System.Data.CommandType.StoredProcedure, clsParam);
 
                         if (dstxtBlk.Tables[0].Rows.Count > 0)
@@ -426,9 +426,9 @@ public class clsCAPDFExport
                     }
                     else
                     {
-                        dsFormData.Tables[0].Rows[i][j + Clcount] = dstemp.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString();
+                        dsFormData.Tables[0].Rows[i][j + Clcount] = dsRecords.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString();
                     }
-                    if (dstemp.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString() != "")
+                    if (dsRecords.Tables[0].Rows[j][dsFormData.Tables[0].Rows[i][1].ToString()].ToString() != "")
                     {
                         dsFormData.Tables[0].Rows[i]["DisplayinReport"] = "1";
 
@@ -443,7 +443,7 @@ public class clsCAPDFExport
                 }
             }
 
-            CreateTableTupple(document, dsFormData.Tables[0], false, true, dstemp.Tables[0].Rows.Count, LR);
+            CreateTableTupple(document, dsFormData.Tables[0], false, true, dsRecords.Tables[0].Rows.Count, LR);
         }
 
     }
@@ -719,15 +719,15 @@ public class clsCAPDFExport
         // 7, with StratCol 0, 3 and 6.
         if (Recount > 3)
         {
-            int Reccount = Recount / 3;
+            int TableCount = Recount / 3;
             if (Recount % 3 != 0)
-                Reccount = Reccount + 1;
+                TableCount = TableCount + 1;
 
-            for (int i = 0; i < Reccount; i++)
+            for (int i = 0; i < TableCount; i++)
             {
                 // The title and units line are repeated only before the last table. This sits
                 // between the earlier tables and the final part.
-                if (i == Reccount - 1)
+                if (i == TableCount - 1)
                 {
                     document.Add(FormatParagraph(dt.Rows[0][0].ToString(), true, 1, 8, 2));
                     document.Add(FormatParagraph("Unless otherwise specified, all Amount values are in " + LR + " of INR", false, 2, 8, 2));
