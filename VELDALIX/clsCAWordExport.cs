@@ -612,19 +612,19 @@ public class clsCAWordExport
         tblFootNoteTuppleData = new DataTable();
         tblFootNoteTuppleData.Columns.Add("FootNoteID", typeof(int));
         tblFootNoteTuppleData.Columns.Add("FootNoteValue", typeof(string));
-        // No more than three records fit side by side. Example: Recount = 7 gives RowCount = 3,
+        // No more than three records fit side by side. Example: Recount = 7 gives TableCount = 3,
         // and tables of 3, 3 and 1 records starting at columns 0, 3 and 6.
         if (Recount > 3)
         {
-            int RowCount = Recount / 3;
+            int TableCount = Recount / 3;
             if ((Recount % 3) != 0)
             {
-                RowCount++;
+                TableCount++;
             }
 
-            for (int ni = 0; ni < RowCount; ni++)
+            for (int ni = 0; ni < TableCount; ni++)
             {
-                if (ni == (RowCount - 1))
+                if (ni == (TableCount - 1))
                 {
                     // The title and units line are written only before the last chunk; the first
                     // chunk relies on the heading SheetWrite already wrote.
