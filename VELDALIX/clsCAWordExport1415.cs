@@ -682,17 +682,17 @@ public class clsCAWordExport1415
         // 4-6 and 7. Recount 6 gives exactly two tables of 3.
         if (Recount > 3)
         {
-            int TablesCountW = Recount / 3;
+            int TableCount = Recount / 3;
             if ((Recount % 3) != 0)
             {
-                TablesCountW = TablesCountW + 1;
+                TableCount = TableCount + 1;
             }
 
-            for (int i = 0; i < TablesCountW; i++)
+            for (int i = 0; i < TableCount; i++)
             {
                 // Only the last chunk is preceded by the form title and units line. Earlier chunks
                 // follow one another directly.
-                if (i == TablesCountW - 1)
+                if (i == TableCount - 1)
                 {
                     CreateParagraph(ref writer, "center", "23", "Times New Roman", dt.Rows[0][0].ToString(), true, "0", "0");
                     CreateParagraph(ref writer, "right", "18", "Times New Roman", "Unless otherwise specified, all Amount values are in " + LR + " of INR", false, "0", "1");
