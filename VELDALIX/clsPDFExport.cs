@@ -1705,20 +1705,20 @@ public class clsPDFExport
         tblFootNoteTuppleData.Columns.Add("FootNoteValue", typeof(string));
 
         // Wide tuple grids are split into slices of at most three record columns. For example 7
-        // records give RecountTotal 3: slices of 3, 3 and 1, starting at columns 0, 3 and 6, with
+        // records give TableCount 3: slices of 3, 3 and 1, starting at columns 0, 3 and 6, with
         // the last slice holding Recount % 3 columns.
         if (Recount > 3)
         {
-            int RecountTotal = Recount / 3;
+            int TableCount = Recount / 3;
             if (Recount % 3 != 0)
-                RecountTotal++;
+                TableCount++;
 
-            for (int i = 0; i < RecountTotal; i++)
+            for (int i = 0; i < TableCount; i++)
             {
                 // Every slice after the first repeats the form title and rounding note. The first
                 // slice has no repeat because SheetWrite already wrote that heading just before
                 // this call.
-                if (i == RecountTotal - 1)
+                if (i == TableCount - 1)
                 {
                     document.Add(FormatParagraph(dt.Rows[0][0].ToString(), true, 1, 8, 2));
                     document.Add(FormatParagraph("Unless otherwise specified, all Amount values are in " + LR + " of INR", false, 2, 8, 2));
