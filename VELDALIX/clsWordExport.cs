@@ -941,16 +941,16 @@ public class clsWordExport
         // up to 3 pages, holding records 1–3, 4–6 and 7, with StratCol 0, 3 and 6.
         if (Recount > 3)
         {
-            var perPageContent = Recount / 3;
+            var TableCount = Recount / 3;
             if (Recount % 3 != 0)
             {
-                perPageContent = perPageContent + 1;
+                TableCount = TableCount + 1;
             }
-            for (var i = 0; i < perPageContent; i++)
+            for (var i = 0; i < TableCount; i++)
             {
                 // The last page holds the remainder (Recount % 3), or a full three when it divides
                 // evenly.
-                if (i == perPageContent - 1)
+                if (i == TableCount - 1)
                 {
                     // The title and rounding note are repeated above every page after the first.
                     // The caller has already written them for page one.
