@@ -96,9 +96,9 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
         {
             if (System.IO.Path.GetExtension(fvu1.PostedFile.FileName).ToLower().Equals(".txt", StringComparison.OrdinalIgnoreCase))
             {
-                string sTagelable1;
+                string sLabel;
                 string sTagName;
-                string sTagelable = "";
+                string sFormNameId = "";
                 DataTable dt4 = new DataTable();
                 // The time stamp keeps uploads apart. For example, 05:07:09.123 PM on 3 Apr 2023
                 // gives "txterror03042023050709123.txt". "hh" is the 12-hour clock.
@@ -151,28 +151,28 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             // ones that could also match.
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("element"))
                             {
-                                string Host = "";
-                                sTagelable = "";
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                string sSegment = "";
+                                sFormNameId = "";
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 string sElement = "";
-                                Host = sText[i].Split(')')[1].ToString();
-                                if (nText >= 0)
+                                sSegment = sText[i].Split(')')[1].ToString();
+                                if (nMarkPos >= 0)
                                 {
                                     // Group 0 includes the quotes, which are stripped next. For
                                     // example, "'Revenue'" becomes "Revenue". Only the first
                                     // quoted name on the line is used.
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sElement = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sElement = quotedNames[0].Groups[0].Value;
                                     sElement = sElement.Replace("'", "");
                                 }
                                 else
                                 {
                                     // With no quote, the name is the second word before the first
                                     // ':'. For example, " Element Revenue : ..." gives "Revenue".
-                                    Host = Host.Split(':')[0].ToString().Trim();
-                                    Host = Host.Split(' ')[1].ToString();
-                                    sElement = Host.Replace("'", "");
+                                    sSegment = sSegment.Split(':')[0].ToString().Trim();
+                                    sSegment = sSegment.Split(' ')[1].ToString();
+                                    sElement = sSegment.Replace("'", "");
 
                                 }
 
@@ -184,20 +184,20 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 {
                                     // The label always comes from the first match, even when
                                     // several fields share the name.
-                                    sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                    sLabel = dt4.Rows[0]["Label"].ToString();
 
                                     // FormNameId is kept only when exactly one field matches. With
                                     // several matches it stays empty, and the edit button then
                                     // lets the user pick one.
                                     if (dt4.Rows.Count == 1)
                                     {
-                                        sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                        sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                     }
                                     // Values in column order: nId, company, client, year,
                                     // consolidation flag, inserting user "1", insert date, tag,
                                     // label, YearError (the financial year), error text, empty
                                     // MemberName, FormNameId as OtherDetails, and IsVisible "1".
-                                    dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sElement, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                    dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sElement, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                 }
                                 continue;
@@ -210,27 +210,27 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("duplicate"))
                             {
 
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 string sElement = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sElement = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sElement = quotedNames[0].Groups[0].Value;
                                     sElement = sElement.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sElement + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sElement, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sElement, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
 
@@ -245,28 +245,28 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             // starting "for table" are caught here.
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("for table"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -281,27 +281,27 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("since"))
                             {
 
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -315,26 +315,26 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             {
 
 
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "'  AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -346,26 +346,26 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                         {
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("the parent member"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -376,16 +376,16 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                         {
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("summation of"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                 }
 
@@ -399,13 +399,13 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
 
@@ -417,15 +417,15 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
 
                                        
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
                                     }
                                     continue;
                                 }
@@ -437,29 +437,29 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                         {
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("atleast one child member out of"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
+                                sFormNameId = "";
                                 // Here the name is searched for after the first '}' of the whole
                                 // line, not within the ')' segment. A line with no '}' throws.
-                                string Host = sText[i].Split('}')[1].ToString();
+                                string sSegment = sText[i].Split('}')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -479,27 +479,27 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             // above, because their wording differs after "one".
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("atleast one element of"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -513,30 +513,30 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                         {
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("all mandatory elements for table"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
 
 
 
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
 
                                     }
@@ -555,26 +555,26 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                         {
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("break up value for"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
 
                                     }
@@ -590,7 +590,7 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("item(s"))
                             {
                                 string sTag = "";
-                                sTagelable = "";
+                                sFormNameId = "";
                               
                                 // There are up to four attempts to find the name, in this order:
                                 // the second word of the fourth ')' segment, a quoted name in the
@@ -599,11 +599,11 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 // third segment.
                                 if (sText[i].Split(')').Count() > 3)
                                 {
-                                    int nText = sText[i].Split(')')[3].ToString().IndexOf(" ");
-                                    String Host = sText[i].Split(')')[3].ToString();
-                                    if (nText >= 0)
+                                    int nMarkPos = sText[i].Split(')')[3].ToString().IndexOf(" ");
+                                    String sSegment = sText[i].Split(')')[3].ToString();
+                                    if (nMarkPos >= 0)
                                     {
-                                        string sTagname = Host.Split(' ')[1];
+                                        string sTagname = sSegment.Split(' ')[1];
                                         sTag = sTagname;
                                         sTag = sTag.Replace("'", "");
                                         if (sTag != "")
@@ -612,14 +612,14 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
 
                                             if (dt4.Rows.Count > 0)
                                             {
-                                                sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                                sLabel = dt4.Rows[0]["Label"].ToString();
 
                                                 if (dt4.Rows.Count == 1)
                                                 {
-                                                    sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                                    sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                                 }
 
-                                                dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                                dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
 
                                             }
@@ -632,16 +632,16 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 // fallbacks.
                                 if (sTag == "")
                                 {
-                                    int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                    int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                     String sTagname = "";
-                                    if (nText >= 0)
+                                    if (nMarkPos >= 0)
                                     {
-                                        string Host = sText[i].Split(')')[2].ToString();
-                                        if (Host != "")
+                                        string sSegment = sText[i].Split(')')[2].ToString();
+                                        if (sSegment != "")
                                         {
-                                            MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                            if (Link.Count > 0)
-                                                sTagname = Link[0].Groups[0].Value;
+                                            MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                            if (quotedNames.Count > 0)
+                                                sTagname = quotedNames[0].Groups[0].Value;
                                         }
 
                                         sTag = sTagname;
@@ -649,13 +649,13 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                         dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTag + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                         if (dt4.Rows.Count > 0)
                                         {
-                                            sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                            sLabel = dt4.Rows[0]["Label"].ToString();
 
                                             if (dt4.Rows.Count == 1)
                                             {
-                                                sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                                sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                             }
-                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                         }
                                     }
@@ -663,16 +663,16 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 }
                                 if (sTag == "")
                                 {
-                                    int nText = sText[i].Split(')')[2].ToString().IndexOf("'");
+                                    int nMarkPos = sText[i].Split(')')[2].ToString().IndexOf("'");
                                     String sTagname = "";
-                                    if (nText >= 0)
+                                    if (nMarkPos >= 0)
                                     {
-                                        string Host = sText[i].Split(')')[2].ToString();
-                                        if (Host != "")
+                                        string sSegment = sText[i].Split(')')[2].ToString();
+                                        if (sSegment != "")
                                         {
-                                            MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                            if (Link.Count > 0)
-                                                sTagname = Link[0].Groups[0].Value;
+                                            MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                            if (quotedNames.Count > 0)
+                                                sTagname = quotedNames[0].Groups[0].Value;
                                         }
 
                                         sTag = sTagname;
@@ -680,13 +680,13 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                         dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTag + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                         if (dt4.Rows.Count > 0)
                                         {
-                                            sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                            sLabel = dt4.Rows[0]["Label"].ToString();
 
                                             if (dt4.Rows.Count == 1)
                                             {
-                                                sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                                sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                             }
-                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                         }
                                     }
@@ -698,14 +698,14 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                 {
                                     continue;
                                 }
-                                int nText1 = sText[i].Split(')')[2].ToString().IndexOf(" ");
+                                int nSpacePos = sText[i].Split(')')[2].ToString().IndexOf(" ");
                                 string sTagname1  = "";
-                                if (nText1 >= 0)
+                                if (nSpacePos >= 0)
                                 {
-                                    string Host = sText[i].Split(')')[2].ToString().Trim();
-                                    if (Host.Split(' ').Count() > 1)
+                                    string sSegment = sText[i].Split(')')[2].ToString().Trim();
+                                    if (sSegment.Split(' ').Count() > 1)
                                     {
-                                        sTagname1 = Host.Split(' ')[1];
+                                        sTagname1 = sSegment.Split(' ')[1];
                                         sTag = sTagname1; 
                                         sTag = sTag.Replace("'", "");
 
@@ -726,15 +726,15 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
 
                                 if (dt4.Rows.Count > 0)
                                 {
-                                    sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                    sLabel = dt4.Rows[0]["Label"].ToString();
 
                                     if (dt4.Rows.Count == 1)
                                     {
-                                        sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                        sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                     }
 
 
-                                                dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                                dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTag, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                 }
 
@@ -749,27 +749,27 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             // This rule is for segments that begin directly with a quoted name.
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("'"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -784,29 +784,29 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             {
                                 // The name is the text after the first '[' of the line, up to the
                                 // first comma. For example, "...[Revenue, ...]" gives "Revenue".
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("[");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("[");
                                 sTagName = "";
-                                sTagelable = "";
+                                sFormNameId = "";
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    string Host1 = sText[i].Split('[')[1].ToString();
+                                    string sAfterBracket = sText[i].Split('[')[1].ToString();
                                     // Split always returns at least one element, so this test is
                                     // always true.
-                                    if (Host1.Split(',').Count() > 0)
+                                    if (sAfterBracket.Split(',').Count() > 0)
                                     {
-                                        sTagName = Host1.Split(',')[0];
+                                        sTagName = sAfterBracket.Split(',')[0];
                                         sTagName = sTagName.Replace("'", "");
                                         dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                         if (dt4.Rows.Count > 0)
                                         {
-                                            sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                            sLabel = dt4.Rows[0]["Label"].ToString();
 
                                             if (dt4.Rows.Count == 1)
                                             {
-                                                sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                                sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                             }
-                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                         }
 
@@ -830,7 +830,7 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("table"))
                             {
                                 sTagName = "";
-                                sTagelable = "";
+                                sFormNameId = "";
 
                                 // The name is the third space-separated word of the whole line.
                                 // For example, "5) Table Revenue ..." gives "Revenue".
@@ -841,13 +841,13 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                     }
                                 }
@@ -864,27 +864,27 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                             // The segment starts with "value[" directly after the ')'.
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("value["))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("'");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("'");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    MatchCollection Link = Regex.Matches(Host, @"'(.*?)'");
-                                    if (Link.Count > 0)
-                                        sTagName = Link[0].Groups[0].Value;
+                                    MatchCollection quotedNames = Regex.Matches(sSegment, @"'(.*?)'");
+                                    if (quotedNames.Count > 0)
+                                        sTagName = quotedNames[0].Groups[0].Value;
                                     sTagName = sTagName.Replace("'", "");
                                     dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                     if (dt4.Rows.Count > 0)
                                     {
-                                        sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                        sLabel = dt4.Rows[0]["Label"].ToString();
 
                                         if (dt4.Rows.Count == 1)
                                         {
-                                            sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                            sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                         }
-                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                        dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
 
                                     }
@@ -900,31 +900,31 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
                         {
                             if (sText[i].Split(')')[1].Trim().ToLower().StartsWith("explicit members on axis"))
                             {
-                                int nText = sText[i].Split(')')[1].ToString().IndexOf("(");
+                                int nMarkPos = sText[i].Split(')')[1].ToString().IndexOf("(");
                                 sTagName = "";
-                                sTagelable = "";
-                                string Host = sText[i].Split(')')[1].ToString();
+                                sFormNameId = "";
+                                string sSegment = sText[i].Split(')')[1].ToString();
 
-                                if (nText >= 0)
+                                if (nMarkPos >= 0)
                                 {
-                                    if (Host.Split('(').Count() > 1)
+                                    if (sSegment.Split('(').Count() > 1)
                                     {
                                         // The name is everything after the first '(' of the
                                         // segment, trimmed. For example, "... axis (Segments"
                                         // gives "Segments". This rule has no continue, but it is
                                         // the last rule, so the effect is the same.
-                                        sTagName = Host.Split('(')[1].Trim();
+                                        sTagName = sSegment.Split('(')[1].Trim();
                                         sTagName = sTagName.Replace("'", "");
                                         dt4 = obj.GetDataTable("SELECT * FROM tblSYFormdetail where Name = '" + sTagName + "' AND IsVisible ='Y' AND CalculationValue IS NULL");
                                         if (dt4.Rows.Count > 0)
                                         {
-                                            sTagelable1 = dt4.Rows[0]["Label"].ToString();
+                                            sLabel = dt4.Rows[0]["Label"].ToString();
 
                                             if (dt4.Rows.Count == 1)
                                             {
-                                                sTagelable = dt4.Rows[0]["FormNameId"].ToString();
+                                                sFormNameId = dt4.Rows[0]["FormNameId"].ToString();
                                             }
-                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sTagelable1, sFinYear, sError, "", sTagelable, "1");
+                                            dt.Rows.Add(sText[i].Split(')')[0].ToString(), uCompId, nClientId, sFinYear, nIsConsolidate, "1", dInsertDate, sTagName, sLabel, sFinYear, sError, "", sFormNameId, "1");
 
                                         }
 
@@ -978,9 +978,7 @@ public partial class Forms_frmCheckErrorsWithMCATool : System.Web.UI.Page
         dt = new DataTable();
         // Hidden errors (IsVisible '0') are left out, so hiding takes effect on the next bind.
         dt = obj.GetDataTable("SELECT * FROM tblSYtxtErrorFile WHERE uCompId='" + uCompId + "' AND nClientId='" + nClientId + "' AND sFinYear='" + sFinYear + "' AND  nIsConsolidate='" + nIsConsolidate + "' AND  IsVisible='1'");
-        int nCount = 0;
-        nCount = dt.Rows.Count;
-        txtPageNo.Text = nCount + " Records";
+        txtPageNo.Text = dt.Rows.Count + " Records";
 
       
 
