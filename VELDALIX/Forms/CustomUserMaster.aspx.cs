@@ -63,8 +63,7 @@ public partial class Forms_CustomUserMaster : System.Web.UI.Page
             HT.Add("ClientId", Session["ClientId"].ToString());
             HT.Add("FinYear", Session["FinYear"].ToString());
             HT.Add("IsConsolidated", Session["IsConsolidated"].ToString());
-            DataTable dt = objDBOperation.GetDataTable("spCustomReportlist", CommandType.StoredProcedure, HT);
-            grdeGalvevia.DataSource = dt;
+            grdeGalvevia.DataSource = objDBOperation.GetDataTable("spCustomReportlist", CommandType.StoredProcedure, HT);
         }
 
         grdeGalvevia.DataBind();
