@@ -156,9 +156,9 @@ public class Forms_FrmDataViewer : System.Web.UI.Page, System.Web.SessionState.I
             ds = objMain.GetDataSet("spDataViewer", CommandType.StoredProcedure, hst);
 
             grdeGalvevia.DataSource = ds.Tables[0];
-            grdeGalvevia.DataBind();            string[] array = new string[] { "400700", "401300", "401500", "401600", "402300", "640000", "620000", "630000" };
-            ArrayList alist = new ArrayList(array);
-            if (alist.Contains(FName))
+            grdeGalvevia.DataBind();            string[] sHidePYearForms = new string[] { "400700", "401300", "401500", "401600", "402300", "640000", "620000", "630000" };
+            ArrayList hidePYearForms = new ArrayList(sHidePYearForms);
+            if (hidePYearForms.Contains(FName))
             {
                 grdeGalvevia.Columns[2].Visible = false;
             }
@@ -173,9 +173,9 @@ public class Forms_FrmDataViewer : System.Web.UI.Page, System.Web.SessionState.I
         div2.Style["overflow"] = "none";
         if (ds.Tables[0].Rows.Count > 0)
         {
-            string[] array = new string[] { "tblMCA100100_DetailsOfEveryClassOfShareCapital", "tblMCA101600_DetailsOfEveryClassOfShareCapitalIssuedDuringPeriod", "tblMCA400700_DetailsOfAmalgamation", "tblMCA400900_DetailsOfPrimarySegments", "tblMCA401300_DetailsOfSubsidiaries", "tblMCA401500_DetailsOfInvestmentsInAssociates", "tblMCA401600_DetailsOfInvestmentsInJointVentures", "vwDirector402300" };
-            ArrayList alist = new ArrayList(array);
-            if (alist.Contains(ddlForm.SelectedValue.ToString()))
+            string[] sWideTables = new string[] { "tblMCA100100_DetailsOfEveryClassOfShareCapital", "tblMCA101600_DetailsOfEveryClassOfShareCapitalIssuedDuringPeriod", "tblMCA400700_DetailsOfAmalgamation", "tblMCA400900_DetailsOfPrimarySegments", "tblMCA401300_DetailsOfSubsidiaries", "tblMCA401500_DetailsOfInvestmentsInAssociates", "tblMCA401600_DetailsOfInvestmentsInJointVentures", "vwDirector402300" };
+            ArrayList wideTables = new ArrayList(sWideTables);
+            if (wideTables.Contains(ddlForm.SelectedValue.ToString()))
             {
                 div2.Style["width"] = "750px";
                 div2.Style["overflow"] = "scroll";
@@ -200,43 +200,43 @@ public class Forms_FrmDataViewer : System.Web.UI.Page, System.Web.SessionState.I
                 hr.Cells[i].Text = hval[0].ToString();
                 if (hval.Length > 1)
                 {
-                    string ReadonlyId = "";
+                    string sReadonlyCss = "";
                     if (hval.Length > 2)
                     {
                         if (hval[2].ToString() == "1")
                         {
-                            ReadonlyId = "formfieldsReadonly";
+                            sReadonlyCss = "formfieldsReadonly";
                         }
                         else
                         {
-                            ReadonlyId = "";
+                            sReadonlyCss = "";
                         }
                     }
                     
                     
                     if (hval[1].ToLower() == "monetary")
                     {
-                        SetCss(gv, i, HorizontalAlign.Right, "", "",ReadonlyId);
+                        SetCss(gv, i, HorizontalAlign.Right, "", "",sReadonlyCss);
                     }
                     else if (hval[1].ToLower() == "shares")
                     {
-                        SetCss(gv, i, HorizontalAlign.Right, "", "[shares] ", ReadonlyId);
+                        SetCss(gv, i, HorizontalAlign.Right, "", "[shares] ", sReadonlyCss);
                     }
                     else if (hval[1].ToLower() == "pershare")
                     {
-                        SetCss(gv, i, HorizontalAlign.Right, "", "[INRPerShare] ", ReadonlyId);
+                        SetCss(gv, i, HorizontalAlign.Right, "", "[INRPerShare] ", sReadonlyCss);
                     }
                     else if (hval[1].ToLower() == "date")
                     {
-                        SetCss(gv, i, HorizontalAlign.Right, "", "", ReadonlyId);
+                        SetCss(gv, i, HorizontalAlign.Right, "", "", sReadonlyCss);
                     }
                     else if (hval[1].ToLower() == "pure")
                     {
-                        SetCss(gv, i, HorizontalAlign.Right, "%", "", ReadonlyId);
+                        SetCss(gv, i, HorizontalAlign.Right, "%", "", sReadonlyCss);
                     }
                     else if (hval[1].ToLower() == "decimal")
                     {
-                        SetCss(gv, i, HorizontalAlign.Right, "", "", ReadonlyId);
+                        SetCss(gv, i, HorizontalAlign.Right, "", "", sReadonlyCss);
                     }
                 }
             }
