@@ -213,23 +213,23 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
         }
     }
     //set the mode of controls to ReadOnly respectively
-    private void EnabledControls(bool flag)
+    private void EnabledControls(bool readOnly)
     {
         btnCancel.Text = "Back";
-        lbkbtnCheckComanyId.Visible = !flag;
-        txtUserId.ReadOnly = flag;
-        txtLastName.ReadOnly = flag;
-        txtFirstName.ReadOnly = flag;
-        txtPassword.ReadOnly = flag;
-        txtConfirmPass.ReadOnly = flag;
+        lbkbtnCheckComanyId.Visible = !readOnly;
+        txtUserId.ReadOnly = readOnly;
+        txtLastName.ReadOnly = readOnly;
+        txtFirstName.ReadOnly = readOnly;
+        txtPassword.ReadOnly = readOnly;
+        txtConfirmPass.ReadOnly = readOnly;
 
-        lstboxGroup.Enabled = !flag;
-        lstboxGroup1.Enabled = !flag;
-        btnAdd.Enabled = !flag;
-        btnAddAll.Enabled = !flag;
-        btnRemove.Enabled = !flag;
-        btnRemoveAll.Enabled = !flag;
-        btnSave.Enabled = !flag;
+        lstboxGroup.Enabled = !readOnly;
+        lstboxGroup1.Enabled = !readOnly;
+        btnAdd.Enabled = !readOnly;
+        btnAddAll.Enabled = !readOnly;
+        btnRemove.Enabled = !readOnly;
+        btnRemoveAll.Enabled = !readOnly;
+        btnSave.Enabled = !readOnly;
 
     }
     private void fillForm()
@@ -288,13 +288,13 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
     }
     private ArrayList FillPermission()
     {
-        ArrayList selCategories = new ArrayList();
+        ArrayList selectedGroups = new ArrayList();
         for (int i = 0; i < this.lstboxGroup1.Items.Count; i++)
         {
-            selCategories.Add(this.lstboxGroup1.Items[i].Text);
+            selectedGroups.Add(this.lstboxGroup1.Items[i].Text);
         }
 
-        return selCategories;
+        return selectedGroups;
     }
     protected void lbkbtnCheckComanyId_Click(object sender, EventArgs e)
     {
