@@ -92,8 +92,7 @@ public partial class Forms_frmCAExportDocx1415 : System.Web.UI.Page
     {
 
         clsDBOperation objDownload = new clsDBOperation();
-        string value = hfValue.Value;
-        string[] values = value.Split('*');
+        string[] values = hfValue.Value.Split('*');
         if (values.Count() == 2 && IsPlainFileName(values[0]) && IsPlainFileName(values[1]))
             objDownload.DownloadTemplate(values[0].ToString(), values[1].ToString());
     }
