@@ -125,7 +125,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
         }
         else
         {
-            sQuery = "INSERT INTO [tblCAROAnswersReport] ([uCompId],[nClientId],[sFinYear],[nIsConsolidate],[uInsertBy],[dInsertdate]," + sInsertCols + ")     VALUES('" + uCompID + "'," + nClientId + ",'" + sFinYear + "'," + nIsconsolidate + "," + uInsertBy + ",'" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "'," + sAnswers + ")";
+            sQuery = "INSERT INTO [tblCAROAnswersReport] ([uCompId],[nClientId],[sFinYear],[nIsConsolidate],[uInsertBy],[dInsertdate]," + sInsertCols + ")     VALUES('" + uCompID + "'," + nClientId + ",'" + sFinYear + "'," + nIsconsolidate + "," + uInsertBy + ",'" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "'," + sAnswers + ")";
         }
         hst = new Hashtable();
         hst.Clear();
@@ -277,12 +277,12 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
                 if (rdbSelectedCompany.Checked)
                 {
                     sSQL = "INSERT [dbo].[tblCAROSuggestionMaster] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [QuestionId], [Answers], [IsDefault], [IsForAll]) " +
-                                       "VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + nHeadingsId + ", '" + checkstring(txtsuggestionval) + "', N'0', N'0')";
+                                       "VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + nHeadingsId + ", '" + checkstring(txtsuggestionval) + "', N'0', N'0')";
                 }
                 else
                 {
                     sSQL = "INSERT [dbo].[tblCAROSuggestionMaster] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [QuestionId], [Answers], [IsDefault], [IsForAll]) " +
-                                    "VALUES ( '" + uCompID + "',  " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + nHeadingsId + ", '" + checkstring(txtsuggestionval) + "', N'0', N'1')";
+                                    "VALUES ( '" + uCompID + "',  " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + nHeadingsId + ", '" + checkstring(txtsuggestionval) + "', N'0', N'1')";
 
                 }
 
@@ -370,10 +370,10 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
 
     protected void lnkAnnexure_Click(object sender, EventArgs e)
     {
-        string str = ((LinkButton)sender).Text;
-        if (str != "")
+        string sAnnexure = ((LinkButton)sender).Text;
+        if (sAnnexure != "")
         {
-            if (str == "Annexure 7(a)")
+            if (sAnnexure == "Annexure 7(a)")
             {
                 dts = new DataTable();
                 mpdaddSlab.Show();
@@ -476,7 +476,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
     }
     protected void btnsave7a_Click(object sender, EventArgs e)
     {
-        bool flag = false;
+        bool bSaved = false;
         foreach (GridViewRow rowitem in GrdSourceCompanies.Rows)
         {
 
@@ -488,25 +488,25 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
             string strRemarks = ((TextBox)rowitem.FindControl("txtRemarks7a")).Text;
             if (!((strRelated.Trim() == "") && (strAuthority.Trim() == "") && (strfinyear == "Select One") && (strAmount.Trim() == "") && (strRemarks.Trim() == "")))
             {
-                string str;
+                string sQuery;
                 if (recordID == "")
                 {
-                    str = "INSERT [dbo].[tblCAROAnnexure7a] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [Authority], [Finyear], [Amount],[Remarks]) " +
-                                      "VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", " + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", " + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + "," + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + "," + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + ")";
+                    sQuery = "INSERT [dbo].[tblCAROAnnexure7a] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [Authority], [Finyear], [Amount],[Remarks]) " +
+                                      "VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", " + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", " + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + "," + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + "," + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + ")";
                 }
                 else
                 {
-                    str = "UPDATE [tblCAROAnnexure7a] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [Authority]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [Amount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' AND ucompid='" + checkstring(uCompID) + "' AND nclientid='" + checkstring(nClientId) + "' AND sfinyear='" + checkstring(sFinYear) + "' AND nisconsolidate='" + checkstring(nIsconsolidate) + "' ";
+                    sQuery = "UPDATE [tblCAROAnnexure7a] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [Authority]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [Amount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' AND ucompid='" + checkstring(uCompID) + "' AND nclientid='" + checkstring(nClientId) + "' AND sfinyear='" + checkstring(sFinYear) + "' AND nisconsolidate='" + checkstring(nIsconsolidate) + "' ";
 
                 }
                 hst = new Hashtable();
                 hst.Clear();
-                hst.Add("Query", str);
+                hst.Add("Query", sQuery);
                 obj.GetDataTable("spRunQuery", CommandType.StoredProcedure, hst);
-                flag = true;
+                bSaved = true;
             }
         }
-        if (flag)
+        if (bSaved)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
         }
@@ -514,7 +514,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
     }
     protected void btnsave7b_Click(object sender, EventArgs e)
     {
-        bool flag = false;
+        bool bSaved = false;
         foreach (GridViewRow rowitem in GridView1.Rows)
         {
             string recordID = ((HiddenField)rowitem.FindControl("hfdAnnexure7b")).Value;
@@ -525,25 +525,25 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
             string strRemarks = ((TextBox)rowitem.FindControl("txtRemarks7b")).Text;
             if (!((strRelated.Trim() == "") && (strAuthority.Trim() == "") && (strfinyear == "Select One") && (strAmount.Trim() == "") && (strRemarks.Trim() == "")))
             {
-                string str;
+                string sQuery;
                 if (recordID == "")
                 {
-                    str = "INSERT [dbo].[tblCAROAnnexure7b] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [AuthorityWhereCasePending], [Finyear], [DisputedAmount],[Remarks]) " +
-                                      "VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "'," + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", " + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", " + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + "," + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + "," + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + ")";
+                    sQuery = "INSERT [dbo].[tblCAROAnnexure7b] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [AuthorityWhereCasePending], [Finyear], [DisputedAmount],[Remarks]) " +
+                                      "VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "'," + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", " + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", " + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + "," + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + "," + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + ")";
                 }
                 else
                 {
-                    str = "UPDATE [tblCAROAnnexure7b] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [AuthorityWhereCasePending]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [DisputedAmount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' AND ucompid='" + checkstring(uCompID) + "' AND nclientid='" + checkstring(nClientId) + "' AND sfinyear='" + checkstring(sFinYear) + "' AND nisconsolidate='" + checkstring(nIsconsolidate) + "' ";
+                    sQuery = "UPDATE [tblCAROAnnexure7b] SET [RelatedTo]=" + (strRelated == "" ? "NULL" : "'" + checkstring(strRelated) + "'") + ", [AuthorityWhereCasePending]=" + (strAuthority == "" ? "NULL" : "'" + checkstring(strAuthority) + "'") + ", [Finyear]=" + (strfinyear == "" ? "NULL" : "'" + checkstring(strfinyear) + "'") + ", [DisputedAmount]=" + (strAmount == "" ? "NULL" : "'" + checkstring(strAmount) + "'") + ",[Remarks]=" + (strRemarks == "" ? "NULL" : "'" + checkstring(strRemarks) + "'") + " WHERE recordID='" + checkstring(recordID) + "' AND ucompid='" + checkstring(uCompID) + "' AND nclientid='" + checkstring(nClientId) + "' AND sfinyear='" + checkstring(sFinYear) + "' AND nisconsolidate='" + checkstring(nIsconsolidate) + "' ";
 
                 }
                 hst = new Hashtable();
                 hst.Clear();
-                hst.Add("Query", str);
+                hst.Add("Query", sQuery);
                 obj.GetDataTable("spRunQuery", CommandType.StoredProcedure, hst);
-                flag = true;
+                bSaved = true;
             }
         }
-        if (flag)
+        if (bSaved)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
         }
