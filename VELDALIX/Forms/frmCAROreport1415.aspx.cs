@@ -102,15 +102,15 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             HiddenField hfHeadingId = ((HiddenField)(grd.FindControl("hfHeadingId")));
             Int32 Headingid = Convert.ToInt32(hfHeadingId.Value);            
             TextBox txtSuggestions = ((TextBox)(grd.FindControl("txtSuggestions")));
-            string amnt = txtSuggestions.Text.Trim();           
+            string sAnswer = txtSuggestions.Text.Trim();           
             if (reportId != 0)
             {               
-                finalquery = finalquery + "[Answer" + count +"] =" + (amnt.Trim() == "" ? "NULL" : "'" + checkstring(amnt) + "'") + ",";
+                finalquery = finalquery + "[Answer" + count +"] =" + (sAnswer.Trim() == "" ? "NULL" : "'" + checkstring(sAnswer) + "'") + ",";
             }
             else
             {                
                 insertquery = insertquery + "[Answer" + count + "],";
-                finalquery = finalquery + (amnt.Trim() == "" ? "NULL" : "'" + checkstring(amnt) + "'") + ",";
+                finalquery = finalquery + (sAnswer.Trim() == "" ? "NULL" : "'" + checkstring(sAnswer) + "'") + ",";
             }
         }
         if (insertquery != "")
@@ -125,7 +125,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         }
         else
         {                   
-            finalquery = "INSERT INTO [tblCAROAnswersReportNew] ([uCompId],[nClientId],[sFinYear],[nIsConsolidate],[uInsertBy],[dInsertdate]," + insertquery + ")     VALUES('" + uCompID + "'," + nClientId + ",'" + sFinYear + "'," + nIsconsolidate + "," + uInsertBy + ",'" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "'," + finalquery + ")";
+            finalquery = "INSERT INTO [tblCAROAnswersReportNew] ([uCompId],[nClientId],[sFinYear],[nIsConsolidate],[uInsertBy],[dInsertdate]," + insertquery + ")     VALUES('" + uCompID + "'," + nClientId + ",'" + sFinYear + "'," + nIsconsolidate + "," + uInsertBy + ",'" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "'," + finalquery + ")";
         }
         hst = new System.Collections.Hashtable();
         hst.Clear();
@@ -176,7 +176,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
     {        
         btnsave.Text = "Update";        
         int SuggestionId = Convert.ToInt32(((ImageButton)(sender)).CommandArgument.ToString());
-        int HeadingId = Convert.ToInt16(((ImageButton)(sender)).Attributes["IsForAll"]);
+        int forAll = Convert.ToInt16(((ImageButton)(sender)).Attributes["IsForAll"]);
         dt = obj.GetDataTable("SELECT * FROM tblCAROSuggestionmasterNew where suggestionnId=" + SuggestionId + " ");
         txtsuggestion.Text = dt.Rows[0]["Answers"].ToString();
         hfdSuggestionId.Value = Convert.ToString(SuggestionId);
@@ -260,11 +260,11 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             {
                 if (rdbSelectedCompany.Checked == true)
                 {
-                    query = "INSERT [dbo].[tblCAROSuggestionMasterNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [QuestionId], [Answers], [IsDefault], [IsForAll]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + headingIdValue + ", '" + checkstring(suggestion) + "', N'0', N'0')";
+                    query = "INSERT [dbo].[tblCAROSuggestionMasterNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [QuestionId], [Answers], [IsDefault], [IsForAll]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + headingIdValue + ", '" + checkstring(suggestion) + "', N'0', N'0')";
                 }
                 else
                 {
-                    query = "INSERT [dbo].[tblCAROSuggestionMasterNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [QuestionId], [Answers], [IsDefault], [IsForAll]) VALUES ( '" + uCompID + "',  " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + headingIdValue + ", '" + checkstring(suggestion) + "', N'0', N'1')";
+                    query = "INSERT [dbo].[tblCAROSuggestionMasterNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [QuestionId], [Answers], [IsDefault], [IsForAll]) VALUES ( '" + uCompID + "',  " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + headingIdValue + ", '" + checkstring(suggestion) + "', N'0', N'1')";
                 }
             }
 
@@ -575,7 +575,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             {
                 if (recordID == "")
                 {
-                    query = "INSERT [dbo].[tblCAROAnnexure7aNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [Authority], [Finyear], [Amount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + (RelatedTo == "" ? "NULL" : "'" + checkstring(RelatedTo) + "'") + ", " + (Authority == "" ? "NULL" : "'" + checkstring(Authority) + "'") + ", " + (Finyear == "" ? "NULL" : "'" + checkstring(Finyear) + "'") + "," + (Amount == "" ? "NULL" : "'" + checkstring(Amount) + "'") + ")";
+                    query = "INSERT [dbo].[tblCAROAnnexure7aNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [Authority], [Finyear], [Amount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + (RelatedTo == "" ? "NULL" : "'" + checkstring(RelatedTo) + "'") + ", " + (Authority == "" ? "NULL" : "'" + checkstring(Authority) + "'") + ", " + (Finyear == "" ? "NULL" : "'" + checkstring(Finyear) + "'") + "," + (Amount == "" ? "NULL" : "'" + checkstring(Amount) + "'") + ")";
                 }
                 else
                 {
@@ -611,7 +611,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             {
                 if (recordID == "")
                 {
-                    query = "INSERT [dbo].[tblCAROAnnexure7bNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [AuthorityWhereCasePending], [Finyear], [DisputedAmount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "'," + (RelatedTo == "" ? "NULL" : "'" + checkstring(RelatedTo) + "'") + ", " + (Authority == "" ? "NULL" : "'" + checkstring(Authority) + "'") + ", " + (Finyear == "" ? "NULL" : "'" + checkstring(Finyear) + "'") + "," + (Amount == "" ? "NULL" : "'" + checkstring(Amount) + "'") + ")";
+                    query = "INSERT [dbo].[tblCAROAnnexure7bNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [RelatedTo], [AuthorityWhereCasePending], [Finyear], [DisputedAmount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "'," + (RelatedTo == "" ? "NULL" : "'" + checkstring(RelatedTo) + "'") + ", " + (Authority == "" ? "NULL" : "'" + checkstring(Authority) + "'") + ", " + (Finyear == "" ? "NULL" : "'" + checkstring(Finyear) + "'") + "," + (Amount == "" ? "NULL" : "'" + checkstring(Amount) + "'") + ")";
                 }
                 else
                 {
@@ -868,7 +868,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             {
                 if (recordID == "")
                 {
-                    query = "INSERT [dbo].[tblCAROAnnexure1cNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [DetailofImmovableProperty], [NameinwhichTitleDeedisRegistered]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + (DetailofImmovableProperty == "" ? "NULL" : "'" + checkstring(DetailofImmovableProperty) + "'") + ", " + (NameinwhichTitleDeedisRegistered == "" ? "NULL" : "'" + checkstring(NameinwhichTitleDeedisRegistered) + "'") + ")";
+                    query = "INSERT [dbo].[tblCAROAnnexure1cNew] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [DetailofImmovableProperty], [NameinwhichTitleDeedisRegistered]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + (DetailofImmovableProperty == "" ? "NULL" : "'" + checkstring(DetailofImmovableProperty) + "'") + ", " + (NameinwhichTitleDeedisRegistered == "" ? "NULL" : "'" + checkstring(NameinwhichTitleDeedisRegistered) + "'") + ")";
                 }
                 else
                 {
@@ -1017,7 +1017,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             {
                 if (recordID == "")
                 {
-                    query = "INSERT [dbo].[tblcaroannexure4new] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [TypeofTransaction], [PartyName],[TransactionAmount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + (TypeofTransaction == "" ? "NULL" : "'" + checkstring(TypeofTransaction) + "'") + ", " + (PartyName == "" ? "NULL" : "'" + checkstring(PartyName) + "'") + ", " + (TransactionAmount == "" ? "NULL" : "'" + checkstring(TransactionAmount) + "'") + ")";
+                    query = "INSERT [dbo].[tblcaroannexure4new] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [TypeofTransaction], [PartyName],[TransactionAmount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + (TypeofTransaction == "" ? "NULL" : "'" + checkstring(TypeofTransaction) + "'") + ", " + (PartyName == "" ? "NULL" : "'" + checkstring(PartyName) + "'") + ", " + (TransactionAmount == "" ? "NULL" : "'" + checkstring(TransactionAmount) + "'") + ")";
                 }
                 else
                 {
@@ -1169,7 +1169,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             {
                 if (recordID == "")
                 {
-                    query = "INSERT [dbo].[tblcaroannexure8new] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [NameofLender], [PeriodofDefault],[Amount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + (NameofLender == "" ? "NULL" : "'" + checkstring(NameofLender) + "'") + ", " + (PeriodofDefault == "" ? "NULL" : "'" + checkstring(PeriodofDefault) + "'") + ", " + (Amount == "" ? "NULL" : "'" + checkstring(Amount) + "'") + ")";
+                    query = "INSERT [dbo].[tblcaroannexure8new] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [NameofLender], [PeriodofDefault],[Amount]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + (NameofLender == "" ? "NULL" : "'" + checkstring(NameofLender) + "'") + ", " + (PeriodofDefault == "" ? "NULL" : "'" + checkstring(PeriodofDefault) + "'") + ", " + (Amount == "" ? "NULL" : "'" + checkstring(Amount) + "'") + ")";
                 }
                 else
                 {
@@ -1321,7 +1321,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
             {
                 if (recordID == "")
                 {
-                    query = "INSERT [dbo].[tblcaroannexure10new] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [FraudDoneBy], [Nature],[AmountInvolved]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + Convert.ToDateTime(System.DateTime.Now).ToString("dd/MMM/yyyy") + "', " + (FraudDoneBy.Trim() == "" ? "NULL" : "'" + checkstring(FraudDoneBy.Trim()) + "'") + ", " + (Nature.Trim() == "" ? "NULL" : "'" + checkstring(Nature.Trim()) + "'") + ", " + (AmountInvolved == "" ? "NULL" : "'" + checkstring(AmountInvolved) + "'") + ")";
+                    query = "INSERT [dbo].[tblcaroannexure10new] ( [uCompId], [nclientid], [sFinYear], [nIsConsolidate], [dInsertDate], [FraudDoneBy], [Nature],[AmountInvolved]) VALUES ( '" + uCompID + "', " + nClientId + ", '" + sFinYear + "', " + nIsconsolidate + ", '" + System.DateTime.Now.ToString("dd/MMM/yyyy") + "', " + (FraudDoneBy.Trim() == "" ? "NULL" : "'" + checkstring(FraudDoneBy.Trim()) + "'") + ", " + (Nature.Trim() == "" ? "NULL" : "'" + checkstring(Nature.Trim()) + "'") + ", " + (AmountInvolved == "" ? "NULL" : "'" + checkstring(AmountInvolved) + "'") + ")";
                 }
                 else
                 {
