@@ -64,15 +64,15 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
         }
 
 
-        string[] s;
+        string[] selectedIds;
         string Ids = GetTopCheckedValues(treeview1.Nodes);
         clsPreChildExe objclsPrechild = new clsPreChildExe();
         objclsPrechild.DeletePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()));
         if (Ids.Length > 0)
         {
             Ids = Ids.Substring(0, Ids.Length - 1);
-            s = Ids.Split('@');
-            objclsPrechild.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), s, 1, Convert.ToInt32(Session["Userid"].ToString()));
+            selectedIds = Ids.Split('@');
+            objclsPrechild.SavePreChildDetail(new Guid(Session["CompId"].ToString()), Convert.ToInt16(Session["ClientId"].ToString()), Session["FinYear"].ToString(), Convert.ToInt16(Session["IsConsolidated"].ToString()), selectedIds, 1, Convert.ToInt32(Session["Userid"].ToString()));
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Parent-child Exempted Detail Save successfully !');", true);
 
         }
@@ -100,23 +100,23 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
         hstParameters.Add("FinYear", Session["FinYear"].ToString());
         hstParameters.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
 
-        ds = (DataSet)objMain.GetDataSet("spMCAPreChildExe", CommandType.StoredProcedure, hstParameters);
+        ds = objMain.GetDataSet("spMCAPreChildExe", CommandType.StoredProcedure, hstParameters);
 
         if (ds.Tables[0].Rows.Count == 0)
         {
             return;
         }
-        for (int rowcount = 0; rowcount < ds.Tables[0].Rows.Count; rowcount++)
+        for (int rowIndex = 0; rowIndex < ds.Tables[0].Rows.Count; rowIndex++)
         {
-            if (ds.Tables[0].Rows[rowcount]["nPid"].ToString() == "0")
+            if (ds.Tables[0].Rows[rowIndex]["nPid"].ToString() == "0")
             {
                 TreeNode menu = new TreeNode();
                 menu.SelectAction = TreeNodeSelectAction.None;
-                menu.Text = ds.Tables[0].Rows[rowcount]["Label"].ToString();
-                menu.Value = ds.Tables[0].Rows[rowcount]["Id"].ToString();
-                menu.Checked = Convert.ToBoolean(ds.Tables[0].Rows[rowcount]["IsChecked"].ToString());
+                menu.Text = ds.Tables[0].Rows[rowIndex]["Label"].ToString();
+                menu.Value = ds.Tables[0].Rows[rowIndex]["Id"].ToString();
+                menu.Checked = Convert.ToBoolean(ds.Tables[0].Rows[rowIndex]["IsChecked"].ToString());
                 menu.ExpandAll();
-                treeview1.Nodes.Add(getChildMenu(menu, ds.Tables[0], ds.Tables[0].Rows[rowcount]["Id"].ToString()));                
+                treeview1.Nodes.Add(getChildMenu(menu, ds.Tables[0], ds.Tables[0].Rows[rowIndex]["Id"].ToString()));                
             }
 
 
@@ -124,19 +124,19 @@ public partial class Forms_frmDalsanexPreChildExe : System.Web.UI.Page
     }
     private TreeNode getChildMenu(TreeNode menu, DataTable dt, string menuId)
     {
-        for (int c = 0; c < dt.Rows.Count; c++)
+        for (int rowIndex = 0; rowIndex < dt.Rows.Count; rowIndex++)
         {
-            if (dt.Rows[c]["nPid"].ToString() == menuId)
+            if (dt.Rows[rowIndex]["nPid"].ToString() == menuId)
             {
                 menu.NavigateUrl = "";
                 TreeNode childmenu = new TreeNode();
                 childmenu.SelectAction = TreeNodeSelectAction.None;
-                childmenu.Value = dt.Rows[c]["Id"].ToString();
+                childmenu.Value = dt.Rows[rowIndex]["Id"].ToString();
 
-                childmenu.Text = dt.Rows[c]["Label"].ToString();
-                childmenu.Checked = Convert.ToBoolean(dt.Rows[c]["IsChecked"].ToString());
+                childmenu.Text = dt.Rows[rowIndex]["Label"].ToString();
+                childmenu.Checked = Convert.ToBoolean(dt.Rows[rowIndex]["IsChecked"].ToString());
                 childmenu.ExpandAll();
-                menu.ChildNodes.Add(getChildMenu(childmenu, dt, dt.Rows[c]["Id"].ToString()));
+                menu.ChildNodes.Add(getChildMenu(childmenu, dt, dt.Rows[rowIndex]["Id"].ToString()));
             }
 
 
