@@ -164,12 +164,10 @@ public partial class Forms_DirectorMaster : System.Web.UI.Page
                 }
                 catch (Exception ex)
                 {
-                    string sMessage;
-                    sMessage = ex.Message;
                     // The abort raised by the successful redirect above is let through by its
                     // message. Any other failure, such as a row still referenced elsewhere, goes
                     // to the Reference message instead.
-                    if (sMessage != "Thread was being aborted.")
+                    if (ex.Message != "Thread was being aborted.")
                     {
                         Response.Redirect("DirectorMaster.aspx?" + "Action=" + objDecode.QueryStringEncode("Reference") + "");
                     }
@@ -227,40 +225,40 @@ public partial class Forms_DirectorMaster : System.Web.UI.Page
                 try
                 {
                         AutoResetEvent nevent = new AutoResetEvent(false);
-                        string htmlTitle = null;
+                        string sHtml = null;
 
                         // IEBrowser is given the event, the URL and the CIN. It is expected to set
                         // the event and later HtmlResult.
                         IEBrowser browser = new IEBrowser(nevent, url);
                         browser.CIN = CIN;
 
-                        WaitHandle[] wai = { nevent };
+                        WaitHandle[] waitHandles = { nevent };
                         // This first blocks until the browser signals the event. It then spins
                         // until HtmlResult is set, because the signal alone is not taken as proof
                         // the HTML is ready.
-                        WaitHandle.WaitAll(wai);
+                        WaitHandle.WaitAll(waitHandles);
 
                         while (browser == null || browser.HtmlResult == null)
                         {
                             System.Threading.Thread.Sleep(1);
                         }
 
-                        htmlTitle = browser.HtmlResult;
+                        sHtml = browser.HtmlResult;
                         browser.Dispose();
 
                         // Upper-case TD and TR tags are lowered so the cell helpers can split on
                         // "<td".
-                        htmlTitle = htmlTitle.Replace("<TD", "<td").Replace("<TR", "<tr");
-                        htmlTitle = htmlTitle.Replace("</TD>", "</td>").Replace("</TR>", "</tr>");
-                        if (htmlTitle.Contains("signatoryDetails"))
+                        sHtml = sHtml.Replace("<TD", "<td").Replace("<TR", "<tr");
+                        sHtml = sHtml.Replace("</TD>", "</td>").Replace("</TR>", "</tr>");
+                        if (sHtml.Contains("signatoryDetails"))
                         {
-                            if (htmlTitle.Contains("</TR>"))
+                            if (sHtml.Contains("</TR>"))
                             {
-                                Row = htmlTitle.Split(new string[] { "</TR>" }, StringSplitOptions.None);
+                                Row = sHtml.Split(new string[] { "</TR>" }, StringSplitOptions.None);
                             }
                             else
                             {
-                                Row = htmlTitle.Split(new string[] { "</tr>" }, StringSplitOptions.None);
+                                Row = sHtml.Split(new string[] { "</tr>" }, StringSplitOptions.None);
                             }
 
                             // Row[0] holds everything before the first row end, and the last
@@ -604,11 +602,11 @@ public partial class Forms_DirectorMaster : System.Web.UI.Page
     #region "Change for Detail File"
         protected void btnPrefill_Click(object sender, EventArgs e)
         {
-            clsDBOperation d = new clsDBOperation();
+            clsDBOperation objDBOperation = new clsDBOperation();
             // ClientId goes through Convert.ToInt32 and CompID has its quotes doubled, so both
             // session values go into the SQL text as a number and a quoted literal. The join is a
             // LEFT join, so a client row is still returned when there is no match in tblMCA610000.
-            DataSet dSCin = d.GetDataSet("select * from dbo.vwclientmaster CM " +
+            DataSet dSCin = objDBOperation.GetDataSet("select * from dbo.vwclientmaster CM " +
                                             "LEFT join dbo.tblMCA610000 GM on CM.nClientId =GM.nClientId AND CM.uCompID=GM.uCompID " +
                                             " WHERE CM.nClientId=" + Convert.ToInt32(Session["ClientId"]).ToString() + " AND CM.uCompID='" + Session["CompID"].ToString().Replace("'", "''") + "' ");
             // No client row means there is no CIN to send, so the button does nothing.
