@@ -198,14 +198,14 @@ public partial class Forms_DirectorMasterDetail : System.Web.UI.Page
     protected void lnkGetDetail_Click(object sender, EventArgs e)
     {
         PrefillDetail pDetail = new PrefillDetail();
-        string XmlDoc = pDetail.GetDINDetailNew(this.txtDIN.Text.ToString());
+        string sDinXml = pDetail.GetDINDetailNew(this.txtDIN.Text.ToString());
         XmlDocument XmlDocCdinDetails = new XmlDocument();
         // With no resolver, external entities and DTDs named in the returned XML are not fetched.
         XmlDocCdinDetails.XmlResolver = null;
-        XmlDocCdinDetails.LoadXml(XmlDoc);
-        XmlNodeList xmlUomAdressNode = XmlDocCdinDetails.GetElementsByTagName("return");
+        XmlDocCdinDetails.LoadXml(sDinXml);
+        XmlNodeList returnNodes = XmlDocCdinDetails.GetElementsByTagName("return");
 
-        foreach (XmlNode singleNode in xmlUomAdressNode)
+        foreach (XmlNode singleNode in returnNodes)
         {
             // An empty first name means the registry had no match; its message text is shown when
             // present, and the fixed text is shown when that element is missing.
