@@ -188,8 +188,7 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
         if (Convert.ToInt16(ds.Tables[0].Rows[0][0]) != 0)
         {
             btnSave.Text = "Update";
-            int id = FillData();
-            return id;
+            return FillData();
         }
         else
         {
@@ -399,38 +398,38 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
     {
         if (ViewState["CurrentTable5"] != null)
         {
-            DataTable dtCurrentTable4 = (DataTable)ViewState["CurrentTable5"];
-            DataRow drCurrentRow4 = null;
-            if (dtCurrentTable4.Rows.Count > 0)
+            DataTable dtAuditors = (DataTable)ViewState["CurrentTable5"];
+            DataRow drNewRow = null;
+            if (dtAuditors.Rows.Count > 0)
             {
-                drCurrentRow4 = dtCurrentTable4.NewRow();
+                drNewRow = dtAuditors.NewRow();
                 // The RowNumber of the new row is count + 1. With two existing rows the new row
                 // gets 3.
-                drCurrentRow4["RowNumber"] = dtCurrentTable4.Rows.Count + 1;
+                drNewRow["RowNumber"] = dtAuditors.Rows.Count + 1;
 
-                for (int i = 0; i < dtCurrentTable4.Rows.Count; i++)
+                for (int i = 0; i < dtAuditors.Rows.Count; i++)
                 {
                     //extract the DropDownList values
                     DropDownList ddlCharteredAccount = (DropDownList)gridEvents.Rows[i].FindControl("ddlCharteredAccounts");
                     DropDownList ddlFirmName = (DropDownList)gridEvents.Rows[i].FindControl("ddlFirmName");
                     DropDownList ddlStatus = (DropDownList)gridEvents.Rows[i].FindControl("ddlStatus");
                     Label lblId = (Label)gridEvents.Rows[i].FindControl("lblId");
-                    dtCurrentTable4.Rows[i]["nId"] = ddlCharteredAccount.SelectedValue;
-                    dtCurrentTable4.Rows[i]["Firmname"] = ddlFirmName.SelectedItem.Text;
-                    dtCurrentTable4.Rows[i]["Status"] = ddlStatus.SelectedItem.Text;
+                    dtAuditors.Rows[i]["nId"] = ddlCharteredAccount.SelectedValue;
+                    dtAuditors.Rows[i]["Firmname"] = ddlFirmName.SelectedItem.Text;
+                    dtAuditors.Rows[i]["Status"] = ddlStatus.SelectedItem.Text;
                     // A row not yet saved has an empty label and is stored with Id 0.
                     if (lblId.Text != "")
                     {
-                        dtCurrentTable4.Rows[i]["Id"] = lblId.Text;  
+                        dtAuditors.Rows[i]["Id"] = lblId.Text;  
                     }
                     else
                     {
-                        dtCurrentTable4.Rows[i]["Id"] = 0;   
+                        dtAuditors.Rows[i]["Id"] = 0;   
                     }
                 }
-                dtCurrentTable4.Rows.Add(drCurrentRow4);
-                ViewState["CurrentTable5"] = dtCurrentTable4;
-                gridEvents.DataSource = dtCurrentTable4;
+                dtAuditors.Rows.Add(drNewRow);
+                ViewState["CurrentTable5"] = dtAuditors;
+                gridEvents.DataSource = dtAuditors;
                 gridEvents.DataBind();
             }
 
@@ -454,10 +453,10 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
         if (ViewState["CurrentTable5"] != null)
         {
 
-            DataTable dt4 = (DataTable)ViewState["CurrentTable5"];
-            if (dt4.Rows.Count > 0)
+            DataTable dtAuditors = (DataTable)ViewState["CurrentTable5"];
+            if (dtAuditors.Rows.Count > 0)
             {
-                for (int i = 0; i < dt4.Rows.Count; i++)
+                for (int i = 0; i < dtAuditors.Rows.Count; i++)
                 {
                     DropDownList ddlCharteredAccount = (DropDownList)gridEvents.Rows[i].FindControl("ddlCharteredAccounts");
                     DropDownList ddlFirmName = (DropDownList)gridEvents.Rows[i].FindControl("ddlFirmName");
@@ -469,65 +468,65 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
                    
                     if (delete)
                     {
-                        if (i < dt4.Rows.Count )
+                        if (i < dtAuditors.Rows.Count )
                         {
-                            if ((dt4.Rows[i]["nId"]) != "")                        
+                            if ((dtAuditors.Rows[i]["nId"]) != "")                        
                             {
                             ddlCharteredAccount.ClearSelection();
-                            if (dt4.Rows[i]["nId"].ToString() != "")
+                            if (dtAuditors.Rows[i]["nId"].ToString() != "")
                                 {
                                 // FindByValue returns null when the saved nId is no longer in the
                                 // list, and then .Selected throws.
-                                ddlCharteredAccount.Items.FindByValue(Convert.ToString(dt4.Rows[i]["nId"])).Selected = true;
+                                ddlCharteredAccount.Items.FindByValue(Convert.ToString(dtAuditors.Rows[i]["nId"])).Selected = true;
                                  }
                             }
-                             if ((dt4.Rows[i]["Firmname"]) != "")                        
+                             if ((dtAuditors.Rows[i]["Firmname"]) != "")                        
                             {
                             // The firm list depends on the selected chartered accountant, so it
                             // has to be filled after that selection and before the firm is chosen
                             // by its text.
                             FillFirmName(ddlCharteredAccount.SelectedValue, ddlFirmName);
                             ddlFirmName.ClearSelection();
-                            if (dt4.Rows[i]["Firmname"].ToString() != "")
+                            if (dtAuditors.Rows[i]["Firmname"].ToString() != "")
                                 {
-                                    ddlFirmName.Items.FindByText(Convert.ToString(dt4.Rows[i]["Firmname"])).Selected = true;
+                                    ddlFirmName.Items.FindByText(Convert.ToString(dtAuditors.Rows[i]["Firmname"])).Selected = true;
                                  }
                             }
-                            if ((dt4.Rows[i]["Status"]) != "")                        
+                            if ((dtAuditors.Rows[i]["Status"]) != "")                        
                             {
                                 ddlStatus.ClearSelection();
-                                if (dt4.Rows[i]["Status"].ToString() != "")
+                                if (dtAuditors.Rows[i]["Status"].ToString() != "")
                                 {
-                                    ddlStatus.Items.FindByText(Convert.ToString(dt4.Rows[i]["Status"])).Selected = true;
+                                    ddlStatus.Items.FindByText(Convert.ToString(dtAuditors.Rows[i]["Status"])).Selected = true;
                                 }
                             }
-                            lblId.Text = Convert.ToString(dt4.Rows[i]["Id"]);
+                            lblId.Text = Convert.ToString(dtAuditors.Rows[i]["Id"]);
                         }
 
                     }
-                    else if (i < dt4.Rows.Count - 1)
+                    else if (i < dtAuditors.Rows.Count - 1)
                     {
                         //Assign DropDownList
-                        if (Convert.ToString(dt4.Rows[i]["nId"]) != "")
+                        if (Convert.ToString(dtAuditors.Rows[i]["nId"]) != "")
                         {
                             ddlCharteredAccount.ClearSelection();
-                            ddlCharteredAccount.Items.FindByValue(Convert.ToString(dt4.Rows[i]["nId"])).Selected = true;
+                            ddlCharteredAccount.Items.FindByValue(Convert.ToString(dtAuditors.Rows[i]["nId"])).Selected = true;
                         }
                         //Assign DropDownList
-                        if ((dt4.Rows[i]["Firmname"]) != "")                        
+                        if ((dtAuditors.Rows[i]["Firmname"]) != "")                        
                         {
                             FillFirmName(ddlCharteredAccount.SelectedValue, ddlFirmName);
                             ddlFirmName.ClearSelection();
-                            ddlFirmName.Items.FindByText(Convert.ToString(dt4.Rows[i]["Firmname"])).Selected = true;
+                            ddlFirmName.Items.FindByText(Convert.ToString(dtAuditors.Rows[i]["Firmname"])).Selected = true;
                         }
                         //Assign DropDownList
-                        if ((dt4.Rows[i]["Status"]) != "")                        
+                        if ((dtAuditors.Rows[i]["Status"]) != "")                        
                         {
                             ddlStatus.ClearSelection();
-                            ddlStatus.Items.FindByText(Convert.ToString(dt4.Rows[i]["Status"])).Selected = true;
+                            ddlStatus.Items.FindByText(Convert.ToString(dtAuditors.Rows[i]["Status"])).Selected = true;
                         }
 
-                        lblId.Text = Convert.ToString(dt4.Rows[i]["Id"]);
+                        lblId.Text = Convert.ToString(dtAuditors.Rows[i]["Id"]);
                     }
                     rowIndex++;
                 }
@@ -551,26 +550,26 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
      /// </summary>
      private void FirstGridViewRow5()
      {
-         DataTable dt4 = new DataTable();
-         DataRow drCurrentRow4 = null;
-         dt4.Columns.Add(new DataColumn("RowNumber", typeof(string)));
-         dt4.Columns.Add(new DataColumn("Id", typeof(string)));
-         dt4.Columns.Add(new DataColumn("nId", typeof(string)));
-         dt4.Columns.Add(new DataColumn("Firmname", typeof(string)));
-         dt4.Columns.Add(new DataColumn("Status", typeof(string)));
-         drCurrentRow4 = dt4.NewRow();
-         drCurrentRow4["RowNumber"] = 1;
-         drCurrentRow4["Id"] = string.Empty;
-         drCurrentRow4["nId"] = string.Empty;
-         drCurrentRow4["Firmname"] = string.Empty;
-         drCurrentRow4["Status"] = string.Empty;
-         dt4.Rows.Add(drCurrentRow4);
+         DataTable dtAuditors = new DataTable();
+         DataRow drNewRow = null;
+         dtAuditors.Columns.Add(new DataColumn("RowNumber", typeof(string)));
+         dtAuditors.Columns.Add(new DataColumn("Id", typeof(string)));
+         dtAuditors.Columns.Add(new DataColumn("nId", typeof(string)));
+         dtAuditors.Columns.Add(new DataColumn("Firmname", typeof(string)));
+         dtAuditors.Columns.Add(new DataColumn("Status", typeof(string)));
+         drNewRow = dtAuditors.NewRow();
+         drNewRow["RowNumber"] = 1;
+         drNewRow["Id"] = string.Empty;
+         drNewRow["nId"] = string.Empty;
+         drNewRow["Firmname"] = string.Empty;
+         drNewRow["Status"] = string.Empty;
+         dtAuditors.Rows.Add(drNewRow);
 
          //Store the current data to ViewState
-         ViewState["CurrentTable5"] = dt4;
+         ViewState["CurrentTable5"] = dtAuditors;
 
 
-         gridEvents.DataSource = dt4;
+         gridEvents.DataSource = dtAuditors;
          gridEvents.DataBind();
          DropDownList ddlCharteredAccount = (DropDownList)gridEvents.Rows[0].FindControl("ddlCharteredAccounts");
          DropDownList ddlFirmName = (DropDownList)gridEvents.Rows[0].FindControl("ddlFirmName");
@@ -653,30 +652,30 @@ public partial class Forms_frmAuditInformation : System.Web.UI.Page
      {
          if (ViewState["CurrentTable5"] != null)
          {
-             DataTable dt5 = (DataTable)ViewState["CurrentTable5"];
-             int rowindex = Convert.ToInt32(e.RowIndex);
+             DataTable dtAuditors = (DataTable)ViewState["CurrentTable5"];
+             int rowindex = e.RowIndex;
 
              // The last remaining row is never deleted, so the grid always keeps at least one row
              // for the save paths to read.
-             if (dt5.Rows.Count > 1)
+             if (dtAuditors.Rows.Count > 1)
              {
-                 for (int i = 0; i < dt5.Rows.Count; i++)
+                 for (int i = 0; i < dtAuditors.Rows.Count; i++)
                  {
                      DropDownList ddlCharteredAccount = (DropDownList)gridEvents.Rows[i].FindControl("ddlCharteredAccounts");
                      DropDownList ddlFirmName = (DropDownList)gridEvents.Rows[i].FindControl("ddlFirmName");
                      DropDownList ddlStatus = (DropDownList)gridEvents.Rows[i].FindControl("ddlStatus");
                      Label lblId = (Label)gridEvents.Rows[i].FindControl("lblId");
-                     dt5.Rows[i]["nId"] = ddlCharteredAccount.SelectedValue;
-                     dt5.Rows[i]["Firmname"] = ddlFirmName.SelectedItem != null ? ddlFirmName.SelectedItem.Text : "";
-                     dt5.Rows[i]["Status"] = ddlStatus.SelectedItem.Text;
-                     dt5.Rows[i]["Id"] = lblId.Text != "" ? lblId.Text : "0";
+                     dtAuditors.Rows[i]["nId"] = ddlCharteredAccount.SelectedValue;
+                     dtAuditors.Rows[i]["Firmname"] = ddlFirmName.SelectedItem != null ? ddlFirmName.SelectedItem.Text : "";
+                     dtAuditors.Rows[i]["Status"] = ddlStatus.SelectedItem.Text;
+                     dtAuditors.Rows[i]["Id"] = lblId.Text != "" ? lblId.Text : "0";
                  }
-                 dt5.Rows.Remove(dt5.Rows[rowindex]);
-                 DataRow drCurrentRow5 = null;
-                 drCurrentRow5 = dt5.NewRow();
-                 ViewState["CurrentTable5"] = dt5;
-                 dt5 = (DataTable)ViewState["CurrentTable5"];
-                 gridEvents.DataSource = dt5;
+                 dtAuditors.Rows.Remove(dtAuditors.Rows[rowindex]);
+                 DataRow drNewRow = null;
+                 drNewRow = dtAuditors.NewRow();
+                 ViewState["CurrentTable5"] = dtAuditors;
+                 dtAuditors = (DataTable)ViewState["CurrentTable5"];
+                 gridEvents.DataSource = dtAuditors;
                  gridEvents.DataBind();
                  // With delete set to true, every remaining row, including the last one, has its
                  // saved selections restored after the rebind.
