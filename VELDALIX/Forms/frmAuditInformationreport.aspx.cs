@@ -121,8 +121,6 @@ public class Forms_frmAuditInformationreport : System.Web.UI.Page, System.Web.Se
         ProfitLoss = Convert.ToInt32(ds1.Tables[0].Rows[0]["ProfitLoss"]);
         CaroAppli = Convert.ToInt32(ds1.Tables[0].Rows[0]["CaroApplicable"]);
         path = Server.MapPath("~");
-        DateTime SaveDateTime = DateTime.Now;
-        string hh = SaveDateTime.ToString();
         string sWordPath = HttpContext.Current.Server.MapPath("~/attachments");
         string lblcompany = Convert.ToString(ds1.Tables[0].Rows[0]["sCompanyName"]);
         if (!Directory.Exists(sWordPath))
@@ -130,7 +128,7 @@ public class Forms_frmAuditInformationreport : System.Web.UI.Page, System.Web.Se
             Directory.CreateDirectory(sWordPath);
         }
 
-        string sFileName1 = "Statutory_Auditors_Report" + CYear + ".docx".Trim();
+        string sFileName1 = "Statutory_Auditors_Report" + CYear + ".docx";
 
         // ':' and '/' are replaced because they are not allowed in file names. The result depends
         // on culture: for example "5/3/2024 10:15:30 AM" becomes "5-3-2024 10-15-30 AM". The
@@ -293,31 +291,31 @@ public class Forms_frmAuditInformationreport : System.Web.UI.Page, System.Web.Se
                 // The row is copied into a one-row table because the block builders always read
                 // Rows[0]. The column list must include every column those builders read by name,
                 // such as Status and NameOfAuditFirm.
-                DataTable dttest = new DataTable();
-                dttest.Columns.Add("MembershipNo", typeof(string));
-                dttest.Columns.Add("sCompanyName", typeof(string));
-                dttest.Columns.Add("AuditorName", typeof(string));
-                dttest.Columns.Add("FirmsRegistrationNumber", typeof(string));
-                dttest.Columns.Add("FirmName", typeof(string));
-                dttest.Columns.Add("InsertDate", typeof(string));
-                dttest.Columns.Add("Place", typeof(string));
-                dttest.Columns.Add("CashFlowStatementApplicable", typeof(string));
-                dttest.Columns.Add("CaroApplicable", typeof(string));
-                dttest.Columns.Add("ProfitLoss", typeof(string));
-                dttest.Columns.Add("DateOfSigningAuditReport", typeof(string));
-                dttest.Columns.Add("NameOfAuditFirm", typeof(string));
-                dttest.Columns.Add("Status", typeof(string));
-                dttest.ImportRow(dr);
+                DataTable dtAuditorRow = new DataTable();
+                dtAuditorRow.Columns.Add("MembershipNo", typeof(string));
+                dtAuditorRow.Columns.Add("sCompanyName", typeof(string));
+                dtAuditorRow.Columns.Add("AuditorName", typeof(string));
+                dtAuditorRow.Columns.Add("FirmsRegistrationNumber", typeof(string));
+                dtAuditorRow.Columns.Add("FirmName", typeof(string));
+                dtAuditorRow.Columns.Add("InsertDate", typeof(string));
+                dtAuditorRow.Columns.Add("Place", typeof(string));
+                dtAuditorRow.Columns.Add("CashFlowStatementApplicable", typeof(string));
+                dtAuditorRow.Columns.Add("CaroApplicable", typeof(string));
+                dtAuditorRow.Columns.Add("ProfitLoss", typeof(string));
+                dtAuditorRow.Columns.Add("DateOfSigningAuditReport", typeof(string));
+                dtAuditorRow.Columns.Add("NameOfAuditFirm", typeof(string));
+                dtAuditorRow.Columns.Add("Status", typeof(string));
+                dtAuditorRow.ImportRow(dr);
                 // Even positions (0, 2, 4…) start a new block in the flow. Odd positions use the
                 // floating variant, which is pulled up beside the previous block so auditors
                 // appear in pairs.
                 if ((k == 0) || IsEven(k))
                 {
-                    CreateTableMultipleTest(ref writer, dttest, false, false, k, ds1.Tables[0]);
+                    CreateTableMultipleTest(ref writer, dtAuditorRow, false, false, k, ds1.Tables[0]);
                 }
                 else
                 {
-                    CreateTableMultipleTest2(ref writer, dttest, false, false, k, ds1.Tables[0]);
+                    CreateTableMultipleTest2(ref writer, dtAuditorRow, false, false, k, ds1.Tables[0]);
                 }
             }
             CreateParagraph(ref writer, "both", "22", "Arial", " ", false, "-1", "1");
