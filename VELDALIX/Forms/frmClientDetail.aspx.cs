@@ -57,18 +57,18 @@ public partial class Forms_frmClientDetail : System.Web.UI.Page
     {
         ResetControl();
 
-        string MemberShipId = ((LinkButton)sender).CommandArgument.ToString();
+        string sClientId = ((LinkButton)sender).CommandArgument.ToString();
 
         foreach (RepeaterItem item in rptOscarNominees.Items)
         {
             LinkButton lnkSelect = (LinkButton)item.FindControl("lnkSelect");
-            if (lnkSelect.CommandArgument.ToString() == MemberShipId)
+            if (lnkSelect.CommandArgument.ToString() == sClientId)
             {
                 Label lblCompanyName = (Label)item.FindControl("lblCompanyName");
                 Label lblCIN = (Label)item.FindControl("lblCIN");
                 Label lblCountry = (Label)item.FindControl("lblCountry");
 
-                hfPId.Value = MemberShipId.ToString();
+                hfPId.Value = sClientId.ToString();
                 txtCompanyName.Text = lblCompanyName.Text;
                 txtCinNumber.Text = lblCIN.Text;
                 txtCinNumber.Enabled = false;
@@ -163,8 +163,8 @@ public partial class Forms_frmClientDetail : System.Web.UI.Page
 
         foreach (RepeaterItem item in Repeater1.Items)
         {
-            ImageButton lnkSelect = (ImageButton)item.FindControl("imgEdit");
-            if (lnkSelect.CommandArgument.ToString() == intId.ToString())
+            ImageButton imgEditRow = (ImageButton)item.FindControl("imgEdit");
+            if (imgEditRow.CommandArgument.ToString() == intId.ToString())
             {
                 Label lblCompanyName = (Label)item.FindControl("lblCompanyName");
                 Label lblCIN = (Label)item.FindControl("lblCIN");
