@@ -812,8 +812,8 @@ namespace ASP {
         /// <summary>FillForm</summary>
         protected void FillForm() {
             try {
-                BLayer.clsCPfrmClientMaster sClientCodeObj = this.clsCMObj.GetClientListByClientId(new System.Guid(this.Session["CompID"].ToString()), System.Convert.ToInt32(this.hfId.Value));
-                this.getProperty(sClientCodeObj);
+                BLayer.clsCPfrmClientMaster clientMasterObj = this.clsCMObj.GetClientListByClientId(new System.Guid(this.Session["CompID"].ToString()), System.Convert.ToInt32(this.hfId.Value));
+                this.getProperty(clientMasterObj);
                 this.btnSave.Text = "Update";
             }
             catch (System.Exception) {
@@ -898,14 +898,14 @@ namespace ASP {
         
         /// <summary>lnkCheckCode_Click</summary>
         protected void lnkCheckCode_Click(object sender, System.EventArgs e) {
-            bool bClient = false;
+            bool bExists = false;
             if ((this.btnSave.Text == "Save")) {
-                bClient = this.clsCMObj.IsExistClientFromCode(this.txtClientCode.Text, new System.Guid(this.Session["CompID"].ToString()));
+                bExists = this.clsCMObj.IsExistClientFromCode(this.txtClientCode.Text, new System.Guid(this.Session["CompID"].ToString()));
             }
             else {
-                bClient = this.clsCMObj.IsExistClientFromCode(this.txtClientCode.Text, new System.Guid(this.Session["CompID"].ToString()), System.Convert.ToInt16(this.hfId.Value));
+                bExists = this.clsCMObj.IsExistClientFromCode(this.txtClientCode.Text, new System.Guid(this.Session["CompID"].ToString()), System.Convert.ToInt16(this.hfId.Value));
             }
-            if ((bClient == false)) {
+            if ((bExists == false)) {
                 this.tblMessage.Visible = true;
                 this.imgShowMessage.Src = "../Images/info.png";
                 this.lblAvailable.Text = Resources.Message.CompanyCodeAvailable;
@@ -966,8 +966,8 @@ namespace ASP {
             System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
             xdoc.XmlResolver = null;
             xdoc.LoadXml(xMCA);
-            XmlNodeList bookNodes = xdoc.GetElementsByTagName("return");
-            foreach (XmlNode node in bookNodes) {
+            XmlNodeList returnNodes = xdoc.GetElementsByTagName("return");
+            foreach (XmlNode node in returnNodes) {
                 if ((node["companyOrg1"].InnerText == "")) {
                     this.tblMessage.Visible = true;
                     this.imgShowMessage.Src = "../Images/info.png";
@@ -981,8 +981,8 @@ namespace ASP {
             XmlDocument xdoc1 = new XmlDocument();
             xdoc1.XmlResolver = null;
             xdoc1.LoadXml(AOA);
-            XmlNodeList bookNodes1 = xdoc1.GetElementsByTagName("return");
-            foreach (XmlNode node1 in bookNodes1) {
+            XmlNodeList companyReturnNodes = xdoc1.GetElementsByTagName("return");
+            foreach (XmlNode node1 in companyReturnNodes) {
                 string sAddress = node1["companyAddress"].InnerText;
                 this.txtClientCompanyName.Text = node1["companyOrg1"].InnerText;
                 this.txtAddress1.Text = ((sAddress.Split('$').Count() > 0) 
@@ -1018,14 +1018,14 @@ namespace ASP {
         
         /// <summary>LinkButton1_Click</summary>
         protected void LinkButton1_Click(object sender, System.EventArgs e) {
-            bool bClient = false;
+            bool bExists = false;
             if ((this.btnSave.Text == "Save")) {
-                bClient = this.clsCMObj.IsExistClientFromCINNumber(this.txtCinNummber.Text, new System.Guid(this.Session["CompID"].ToString()));
+                bExists = this.clsCMObj.IsExistClientFromCINNumber(this.txtCinNummber.Text, new System.Guid(this.Session["CompID"].ToString()));
             }
             else {
-                bClient = this.clsCMObj.IsExistClientFromCINNumber(this.txtCinNummber.Text, new System.Guid(this.Session["CompID"].ToString()), System.Convert.ToInt16(this.hfId.Value));
+                bExists = this.clsCMObj.IsExistClientFromCINNumber(this.txtCinNummber.Text, new System.Guid(this.Session["CompID"].ToString()), System.Convert.ToInt16(this.hfId.Value));
             }
-            if ((bClient == false)) {
+            if ((bExists == false)) {
                 this.tblMessage.Visible = true;
                 this.imgShowMessage.Src = "../Images/info.png";
                 this.lblAvailable.Text = "CIN Available!";
