@@ -58,7 +58,7 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         string uCompID, nUserId, nLoginType;
-        string sFinYear, sTaxononmy, nIsconaolidate;
+        string sFinYear, sTaxonomy, nIsconsolidate;
         string nClientId = "";
         objMain = new clsDBOperation();
          // Reading all session keys up front means a missing key fails the whole click before any
@@ -67,8 +67,8 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
          nUserId = Session["UserID"].ToString();
          nLoginType = Session["LoginID"].ToString();
          sFinYear = Session["FinYear"].ToString();
-         sTaxononmy = Session["Taxonomy"].ToString();
-         nIsconaolidate = Session["IsConsolidated"].ToString();
+         sTaxonomy = Session["Taxonomy"].ToString();
+         nIsconsolidate = Session["IsConsolidated"].ToString();
          nClientId = Session["ClientId"].ToString();
 
        // Only the two spellings listed here pass. Any other FinYear shows the "Not available"
@@ -378,7 +378,7 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
                     // This passes the session values for client, consolidation flag and user read
                     // at the top of this method. Query1 is overwritten inside
                     // PreviousYearImport_2, so the value passed in here is not used.
-                    PreviousYearImport_2(uCompID, nClientId, nIsconaolidate, nUserId, Query1, sFormNumber[i]);
+                    PreviousYearImport_2(uCompID, nClientId, nIsconsolidate, nUserId, Query1, sFormNumber[i]);
                 }
             }
     }
