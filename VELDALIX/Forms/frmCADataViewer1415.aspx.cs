@@ -61,44 +61,44 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
                 //gvHeaderField[3] For textBlock Column Label value
                 if (gvHeaderField.Length > 1)
                 {
-                    string RoName = "";
+                    string sReadonlyCss = "";
                     if (gvHeaderField.Length > 2)
                     {
                         // A third part of "y", in any case, marks the column read-only; anything
                         // else leaves the CSS class empty.
-                        RoName = gvHeaderField[2].ToString().ToLower() == "y" ? "formfieldsReadonly" : "";
+                        sReadonlyCss = gvHeaderField[2].ToString().ToLower() == "y" ? "formfieldsReadonly" : "";
                     }
                     if (gvHeaderField[1].ToLower() == "monetary")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "monetarynotnegative")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "shares")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "[shares] ", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "[shares] ", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "pershare")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "[INRPerShare] ", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "[INRPerShare] ", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "date")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "pure")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "%", "", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "%", "", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "decimal")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "decimalnotnegative")
                     {
-                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", RoName);
+                        SetCss(gv, i, System.Web.UI.WebControls.HorizontalAlign.Right, "", "", sReadonlyCss);
                     }
                     else if (gvHeaderField[1].ToLower() == "textblock")
                     {
@@ -168,8 +168,8 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
                     // 8 to the end. For a 14-character value, p is 7 and 6 characters are taken,
                     // from index 8 to 13.
                     int p = ddlForm.SelectedValue.ToString().Length - 7;
-                    string GetTableName = "tblca" + ddlForm.SelectedValue.ToString().Substring(8, p - 1);
-                    hst.Add("Tablename", GetTableName);
+                    string sTableName = "tblca" + ddlForm.SelectedValue.ToString().Substring(8, p - 1);
+                    hst.Add("Tablename", sTableName);
                     ds = objMain.GetDataSet("spCADataViewer", CommandType.StoredProcedure, hst);
 
                 }
@@ -219,8 +219,8 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
                 if (ddlForm.SelectedValue.ToString().Substring(8, 3) == "200")
                 {
                     int p = ddlForm.SelectedValue.ToString().Length - 7;
-                    string GetTableName = "tblca" + ddlForm.SelectedValue.ToString().Substring(8, p - 1);
-                    hst.Add("Tablename", GetTableName);
+                    string sTableName = "tblca" + ddlForm.SelectedValue.ToString().Substring(8, p - 1);
+                    hst.Add("Tablename", sTableName);
                     ds1 = objMain.GetDataSet("spCADataViewer", CommandType.StoredProcedure, hst);
                 }
                 else
@@ -283,18 +283,18 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
     {
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            Label ColumnLable = (Label)e.Row.Cells[0].FindControl("lblLabel");
+            Label lblLabel = (Label)e.Row.Cells[0].FindControl("lblLabel");
             Label CY = (Label)e.Row.Cells[1].FindControl("lblCYear");
             Label PY = (Label)e.Row.Cells[2].FindControl("lblPYear");
-            HiddenField label = (HiddenField)e.Row.Cells[0].FindControl("hfDataType");
+            HiddenField hfDataType = (HiddenField)e.Row.Cells[0].FindControl("hfDataType");
             CY.Visible = true;
             PY.Visible = true;
 
             // Only labels containing "[text block]" become popup links. Other string or textblock
             // rows stay as plain left-aligned text.
-            if (label.Value.ToLower() == "string" || label.Value.ToLower() == "textblock")
+            if (hfDataType.Value.ToLower() == "string" || hfDataType.Value.ToLower() == "textblock")
             {
-                if (ColumnLable.Text.Contains("[text block]"))
+                if (lblLabel.Text.Contains("[text block]"))
                 {
                     LinkButton LnkCY = (LinkButton)e.Row.Cells[1].FindControl("lnkCYearTextBlock");
                     LinkButton LnkPY = (LinkButton)e.Row.Cells[2].FindControl("lnkPYearTextBlock");
@@ -322,12 +322,12 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
                     e.Row.Cells[2].HorizontalAlign = HorizontalAlign.Left;
                 }
             }
-            else if (label.Value.ToLower() == "monetary" || label.Value.ToLower() == "monetarynotnegative" || label.Value.ToLower() == "pershare" || label.Value.ToLower() == "date" || label.Value.ToLower() == "shares" || label.Value.ToLower() == "pure" || label.Value.ToLower() == "decimal" || label.Value.ToLower() == "decimalnotnegative")
+            else if (hfDataType.Value.ToLower() == "monetary" || hfDataType.Value.ToLower() == "monetarynotnegative" || hfDataType.Value.ToLower() == "pershare" || hfDataType.Value.ToLower() == "date" || hfDataType.Value.ToLower() == "shares" || hfDataType.Value.ToLower() == "pure" || hfDataType.Value.ToLower() == "decimal" || hfDataType.Value.ToLower() == "decimalnotnegative")
             {               
                 // The read-only flag comes from the label's "test" attribute. If that attribute is
                 // missing, ToString throws.
-                e.Row.Cells[1].CssClass = ColumnLable.Attributes["test"].ToString().ToLower() == "y" ? "formfieldsReadonly" : "";
-                e.Row.Cells[2].CssClass = ColumnLable.Attributes["test"].ToString().ToLower() == "y" ? "formfieldsReadonly" : "";
+                e.Row.Cells[1].CssClass = lblLabel.Attributes["test"].ToString().ToLower() == "y" ? "formfieldsReadonly" : "";
+                e.Row.Cells[2].CssClass = lblLabel.Attributes["test"].ToString().ToLower() == "y" ? "formfieldsReadonly" : "";
                 e.Row.Cells[1].HorizontalAlign = HorizontalAlign.Right;
                 e.Row.Cells[2].HorizontalAlign = HorizontalAlign.Right;
             }           
