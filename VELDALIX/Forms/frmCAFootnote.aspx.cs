@@ -95,13 +95,13 @@ public partial class Forms_frmCAFootnote : System.Web.UI.Page
         hst.Add("TagID", sTagID);
         hst.Add("nPId", nPId);
 
-         DataSet dsType = objMain.GetDataSet("spCAFootNote", CommandType.StoredProcedure, hst);
+         DataSet dsFootNote = objMain.GetDataSet("spCAFootNote", CommandType.StoredProcedure, hst);
 
-         if (dsType.Tables[0].Rows.Count > 0)
+         if (dsFootNote.Tables[0].Rows.Count > 0)
          {
-             hfId.Value = dsType.Tables[0].Rows[0]["nId"].ToString();
+             hfId.Value = dsFootNote.Tables[0].Rows[0]["nId"].ToString();
 
-             sRValue = dsType.Tables[0].Rows[0]["TagValue"].ToString();
+             sRValue = dsFootNote.Tables[0].Rows[0]["TagValue"].ToString();
          }
 
          return sRValue;
@@ -170,12 +170,12 @@ public partial class Forms_frmCAFootnote : System.Web.UI.Page
     /// Replaces angle brackets and semicolons with percent codes; other characters pass through
     /// unchanged.
     /// </summary>
-    private string CheckHtml(string p)
+    private string CheckHtml(string sText)
     {
-        p = p.Replace("<", "%30");
-        p = p.Replace(">", "%40");
-        p = p.Replace(";", "%50");
+        sText = sText.Replace("<", "%30");
+        sText = sText.Replace(">", "%40");
+        sText = sText.Replace(";", "%50");
 
-        return p;
+        return sText;
     }
 }
