@@ -113,14 +113,14 @@ public class Forms_frmCAFootnote1415 : System.Web.UI.Page, System.Web.SessionSta
         hst.Add("FormId", sFormName);
         hst.Add("TagID", sTagID);
         hst.Add("nPId", nPId);
-        DataSet dtl = objMain.GetDataSet("spCAFootNote1415", CommandType.StoredProcedure, hst);
+        DataSet dsFootNote = objMain.GetDataSet("spCAFootNote1415", CommandType.StoredProcedure, hst);
 
         // Only the first row is used. If the procedure returned several rows, the others would be
         // ignored.
-        if (dtl.Tables[0].Rows.Count > 0)
+        if (dsFootNote.Tables[0].Rows.Count > 0)
         {
-            hfId.Value = dtl.Tables[0].Rows[0]["nId"].ToString();
-            sValue = dtl.Tables[0].Rows[0]["TagValue"].ToString();
+            hfId.Value = dsFootNote.Tables[0].Rows[0]["nId"].ToString();
+            sValue = dsFootNote.Tables[0].Rows[0]["TagValue"].ToString();
         }
 
         return sValue;
@@ -201,11 +201,11 @@ public class Forms_frmCAFootnote1415 : System.Web.UI.Page, System.Web.SessionSta
     /// <summary>
     /// Replaces only &lt;, &gt; and ; with fixed codes, and leaves every other character unchanged.
     /// </summary>
-    private string CheckHtml(String p)
+    private string CheckHtml(String sText)
     {
-        p = p.Replace("<", "%30");
-        p = p.Replace(">", "%40");
-        p = p.Replace(";", "%50");
-        return p;
+        sText = sText.Replace("<", "%30");
+        sText = sText.Replace(">", "%40");
+        sText = sText.Replace(";", "%50");
+        return sText;
     }
 }
