@@ -16,8 +16,8 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
     Hashtable hst = new Hashtable();
     DataSet ds = new DataSet();  
     string IDS = "";
-    string sXml2 = "";
-    String sXml = "";
+    string sParentFormId = "";
+    String sFormId = "";
     #endregion
 
     #region Event
@@ -42,19 +42,19 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
             hst.Add("sCYear", Session["FinYear"].ToString());
             hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString()); 
             objOp.FillDropDownList(ddlForm, "spCATableImport", CommandType.StoredProcedure, hst, "DisplayNameNew", "InsertTableName");
-         clsGeneralInfo ob=new clsGeneralInfo();
-         ob.FillYearDDL(DDLDestYr,"b");
-         ob.FillYearDDL(DDLYear,"b");
+         clsGeneralInfo objGen=new clsGeneralInfo();
+         objGen.FillYearDDL(DDLDestYr,"b");
+         objGen.FillYearDDL(DDLYear,"b");
             
             if (Request.QueryString["frmId"] != null)
             {
-                sXml = Request.QueryString["frmId"].ToString();
-                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
+                sFormId = Request.QueryString["frmId"].ToString();
+                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sFormId));
                 FillGrid();
             }
             if (Request.QueryString["PfrmId"] != null)
             {
-                sXml2 = Request.QueryString["PfrmId"].ToString();
+                sParentFormId = Request.QueryString["PfrmId"].ToString();
             }
         }
     }
@@ -125,60 +125,60 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
         {
             for (int i = 0; i < grdHeader.Cells.Count; i++)
             {
-                string mVal = Server.HtmlDecode(grdHeader.Cells[i].Text).ToString();
-                string[] mHedVal;
-                string IsApplyCol;
-                if (mVal.Split('æ')[0].ToString() != "")
+                string sHeaderText = Server.HtmlDecode(grdHeader.Cells[i].Text).ToString();
+                string[] sHeaderParts;
+                string sColumnCss;
+                if (sHeaderText.Split('æ')[0].ToString() != "")
                 {
-                    mHedVal = mVal.Split('æ');
-                    grdHeader.Cells[i].Text = mHedVal[0].ToString();
-                    if (mHedVal.Length > 1)
+                    sHeaderParts = sHeaderText.Split('æ');
+                    grdHeader.Cells[i].Text = sHeaderParts[0].ToString();
+                    if (sHeaderParts.Length > 1)
                     {
                        
-                            IsApplyCol = "";
-                        if (mHedVal.Length > 2)
+                            sColumnCss = "";
+                        if (sHeaderParts.Length > 2)
                         {
-                            IsApplyCol = (mHedVal[2].ToString() == "1") ? "Add_Col" : "";
+                            sColumnCss = (sHeaderParts[2].ToString() == "1") ? "Add_Col" : "";
                         }
-                        if (mHedVal[1].ToLower() == "monetary")
+                        if (sHeaderParts[1].ToLower() == "monetary")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "shares")
+                        else if (sHeaderParts[1].ToLower() == "shares")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "pershare")
+                        else if (sHeaderParts[1].ToLower() == "pershare")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "date")
+                        else if (sHeaderParts[1].ToLower() == "date")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "pure")
+                        else if (sHeaderParts[1].ToLower() == "pure")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "decimal")
+                        else if (sHeaderParts[1].ToLower() == "decimal")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "monetarynotnegative")
+                        else if (sHeaderParts[1].ToLower() == "monetarynotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "persharenotnegative")
+                        else if (sHeaderParts[1].ToLower() == "persharenotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "sharesnotnegative")
+                        else if (sHeaderParts[1].ToLower() == "sharesnotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
-                        else if (mHedVal[1].ToLower() == "decimalnotnegative")
+                        else if (sHeaderParts[1].ToLower() == "decimalnotnegative")
                         {
-                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", IsApplyCol);
+                            SetCss(Grdtupple, i, HorizontalAlign.Right, "", "", sColumnCss);
                         }
 
 
@@ -251,7 +251,7 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
 
         if (IsValidateEqual)
         {
-            string nDesc = DDLDestYr.SelectedItem.Value.ToString();
+            string sDestYear = DDLDestYr.SelectedItem.Value.ToString();
 
             foreach (GridViewRow grw in Grdtupple.Rows)
             {
@@ -268,7 +268,7 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
                     hst.Add("nClientId", Session["ClientId"].ToString());
                     hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString()); 
                     hst.Add("TableName", ddlForm.SelectedValue);
-                    hst.Add("DescsFinYear", nDesc);
+                    hst.Add("DescsFinYear", sDestYear);
                     hst.Add("uInsertBy", Session["UserId"].ToString());
                     hst.Add("nId", nID);
                     hst.Add("sCYear", sYear);
