@@ -15,8 +15,8 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
     Hashtable hst = new Hashtable();
     DataSet ds = new DataSet();
     string IDS = "";
-    String sXml2 = "";
-    string sXml = "";
+    String sParentFormId = "";
+    string sFormId = "";
     #endregion
 
     #region PageLoad,Selectedindexchanged & fillgrid
@@ -52,16 +52,16 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
             //set the particular form name when come form Importbutton on edit.aspx
             if (Request.QueryString["frmId"] != null)
             {
-                sXml = Request.QueryString["frmId"].ToString();
+                sFormId = Request.QueryString["frmId"].ToString();
                 // Form ids arrive without the table prefix, so "tblMCA" is prepended to match the
                 // dropdown values. If no item matches, IndexOf returns -1 and the list is left
                 // with nothing selected.
-                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sXml));
+                ddlForm.SelectedIndex = ddlForm.Items.IndexOf(ddlForm.Items.FindByValue("tblMCA" + sFormId));
                 FillGrid();
             }
             if (Request.QueryString["PfrmId"] != null)
             {
-                sXml2 = Request.QueryString["PfrmId"].ToString();
+                sParentFormId = Request.QueryString["PfrmId"].ToString();
             }
         }
     }
@@ -264,7 +264,7 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
         {
             return;
         }
-        bool flag = true;
+        bool bCanImport = true;
         DataSet ds1;
         CheckBox Chk1;
         HiddenField field1;
@@ -285,22 +285,22 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
                 {
                     tblMessage.Visible = true;
                     ltMessage.Text = "Both Selections should not be Same !";
-                    flag = false;
+                    bCanImport = false;
                     break;
                 }
             }
         }
         // Rows are saved one at a time, each with its own source year. A failure on one row does
         // not stop the others, and the message shows only the last row's outcome.
-        if (flag)
+        if (bCanImport)
         {
-            string dsyear1;
-            dsyear1 = DDLDestYr.SelectedItem.Value.ToString();
+            string sDestYear;
+            sDestYear = DDLDestYr.SelectedItem.Value.ToString();
             CheckBox Chk;
             HiddenField field;
             int id;
             DataSet ds;
-            string fyear;
+            string sSourceYear;
             foreach (GridViewRow row in Grdtupple.Rows)
             {
                 Chk = row.FindControl("chkOne") as CheckBox;
@@ -309,17 +309,17 @@ public partial class Forms_frmCATableImport1415 : System.Web.UI.Page
                     field = row.FindControl("HdnID") as HiddenField;
                     id = Convert.ToInt32(field.Value);
                     ds = objOp.GetDataSet("select * from " + ddlForm.SelectedItem.Value + " where nId=" + id + "");
-                    fyear = ds.Tables[0].Rows[0]["sFinyear"].ToString();
+                    sSourceYear = ds.Tables[0].Rows[0]["sFinyear"].ToString();
                     hst.Clear();
                     hst.Add("Action", "DATASAVED");
                     hst.Add("uCompID", Session["CompID"].ToString());
                     hst.Add("nClientId", Session["ClientId"].ToString());
                     hst.Add("nIsConsolidate", Session["IsConsolidated"].ToString());
                     hst.Add("TableName", ddlForm.SelectedValue);
-                    hst.Add("DescsFinYear", dsyear1);
+                    hst.Add("DescsFinYear", sDestYear);
                     hst.Add("uInsertBy", Session["UserId"].ToString());
                     hst.Add("nId", id);
-                    hst.Add("sCYear", fyear);
+                    hst.Add("sCYear", sSourceYear);
                     ds = objOp.GetDataSet("spCATableImport1415", CommandType.StoredProcedure, hst);
                     if (ds.Tables[0].Rows[0]["comp"].ToString().ToLower() == "true")
                     {
