@@ -56,15 +56,15 @@ public partial class Forms_frmCATextBlock : System.Web.UI.Page
             // A value of "0" marks a block that has no stored row yet. Save sends it unchanged.
             hfId.Value = "0";
 
-            string temp = GetValueFromDatabase();
+            string sValue = GetValueFromDatabase();
 
             // An empty stored value counts the same as no row, so Delete stays hidden and the
             // button reads "Save".
-            if (!string.IsNullOrEmpty(temp))
+            if (!string.IsNullOrEmpty(sValue))
             {
                 btnSave.Text = "Update";
                 btnDelete.Visible = true;
-                txtBody.Text = temp;
+                txtBody.Text = sValue;
             }
         }
     }
@@ -138,11 +138,11 @@ public partial class Forms_frmCATextBlock : System.Web.UI.Page
     {
     }
 
-    private string CheckHtml(string p)
+    private string CheckHtml(string sText)
     {
-        p = p.Replace("<", "%30");
-        p = p.Replace(">", "%40");
-        p = p.Replace(";", "%50");
-        return p;
+        sText = sText.Replace("<", "%30");
+        sText = sText.Replace(">", "%40");
+        sText = sText.Replace(";", "%50");
+        return sText;
     }
 }
