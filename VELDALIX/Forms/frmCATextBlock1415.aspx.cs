@@ -173,12 +173,12 @@ public partial class Forms_frmCATextBlock1415 : System.Web.UI.Page
     /// <summary>
     /// Replaces the three characters in order; for "a&lt;b&gt;;" the result is "a%30b%40%50".
     /// </summary>
-    private string CheckHtml(string p)
+    private string CheckHtml(string sText)
     {
-        p = p.Replace("<", "%30");
-        p = p.Replace(">", "%40");
-        p = p.Replace(";", "%50");
-        return p;
+        sText = sText.Replace("<", "%30");
+        sText = sText.Replace(">", "%40");
+        sText = sText.Replace(";", "%50");
+        return sText;
     }
     
 }
