@@ -106,7 +106,7 @@ public partial class Forms_frmCA1415PYearImport : System.Web.UI.Page
                 this.tblMessage.Visible = true;
                 this.ltMessage.Text = sMsg;
             }
-            ScriptManager.RegisterStartupScript((Page)this, typeof(UpdatePanel), "Stop", "alert('" + sMsg + "');", true);
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('" + sMsg + "');", true);
         }
     }
     protected void BtnCancel_Click(object sender, EventArgs e)
@@ -213,14 +213,14 @@ public partial class Forms_frmCA1415PYearImport : System.Web.UI.Page
             hst.Add("uCompId", Session["CompID"].ToString());
             hst.Add("nClientId", Session["ClientId"].ToString());
             DataSet ds = this.objOP.GetDataSet("spCAPyearImport1415", CommandType.StoredProcedure, hst);
-            bool CheckBox1 = true;
+            bool bAutoFill = true;
             // Any row returned means at least one form is not set to auto-import, so the all-forms
             // box shows unchecked; no rows or no data set leaves it checked.
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
-                CheckBox1 = false;
+                bAutoFill = false;
             }
-            this.chkAutoFill.Checked = CheckBox1;
+            this.chkAutoFill.Checked = bAutoFill;
         }
         // Every rebind hides any earlier import message so it does not outlive the form it
         // belonged to.
