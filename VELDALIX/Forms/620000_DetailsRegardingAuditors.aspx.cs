@@ -45,9 +45,9 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
 
             // The date fields are user controls, so the tooltip has to be set on the TextBox found
             // among their child controls.
-            UserControl C = (UserControl)pan.FindControl("DateOfSigningAuditReportByAuditors");
+            UserControl ucAuditReportDate = (UserControl)pan.FindControl("DateOfSigningAuditReportByAuditors");
 
-            foreach (Control ctrl in C.Controls)
+            foreach (Control ctrl in ucAuditReportDate.Controls)
             {
                 if (ctrl.GetType() == typeof(TextBox))
                 {
@@ -55,10 +55,10 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
                 }
             }
 
-            UserControl C1 = (UserControl)pan.FindControl("DateOfSigningOfBalanceSheetByAuditors");
+            UserControl ucBalanceSheetDate = (UserControl)pan.FindControl("DateOfSigningOfBalanceSheetByAuditors");
 
 
-            foreach (Control ctrl in C1.Controls)
+            foreach (Control ctrl in ucBalanceSheetDate.Controls)
             {
                 if (ctrl.GetType() == typeof(TextBox))
                 {
@@ -82,26 +82,26 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
 
             // Every row returned here is written to the same controls, so the last row wins when
             // more than one comes back.
-            var _Auditor = Auditor.GetAuditor();
-            foreach (var kk in _Auditor)
+            var auditorDetails = Auditor.GetAuditor();
+            foreach (var auditorDetail in auditorDetails)
             {
-                tblAuditorMaster M = Auditor.SelectMaster(kk.nMasterId);
+                tblAuditorMaster auditorMaster = Auditor.SelectMaster(auditorDetail.nMasterId);
 
 
 
                 
-                MembershipNumberOfAuditor.SelectedValue = kk.nMasterId.ToString();
-                NameOfAuditFirm.Text = M.NameOfAuditFirm;
-                 NameOfAuditorSigningReport.Text = M.AuditorName;
-                AddressOfAuditors.Text = M.AddressAuditor;
-                 PermanentAccountNumberOfAuditorOrAuditorsFirm.Text = M.PAN;
+                MembershipNumberOfAuditor.SelectedValue = auditorDetail.nMasterId.ToString();
+                NameOfAuditFirm.Text = auditorMaster.NameOfAuditFirm;
+                 NameOfAuditorSigningReport.Text = auditorMaster.AuditorName;
+                AddressOfAuditors.Text = auditorMaster.AddressAuditor;
+                 PermanentAccountNumberOfAuditorOrAuditorsFirm.Text = auditorMaster.PAN;
 
 
-                SRNOfForm23B.Text = kk.SRNOfForm23B;
+                SRNOfForm23B.Text = auditorDetail.SRNOfForm23B;
                  // A stored value that prints as 01/Jan/1900 is treated as "no date" and shown as
                  // an empty box.
-                 DateOfSigningAuditReportByAuditors.Text = (Convert.ToDateTime(kk.DateOfSigningAuditReportByAuditors).ToString("dd/MMM/yyyy")) == "01/Jan/1900" ? "" : (Convert.ToDateTime(kk.DateOfSigningAuditReportByAuditors).ToString("dd/MMM/yyyy"));
-                 DateOfSigningOfBalanceSheetByAuditors.Text = (Convert.ToDateTime(kk.DateOfSigningOfBalanceSheetByAuditors).ToString("dd/MMM/yyyy")) == "01/Jan/1900" ? "" : (Convert.ToDateTime(kk.DateOfSigningOfBalanceSheetByAuditors).ToString("dd/MMM/yyyy"));
+                 DateOfSigningAuditReportByAuditors.Text = (Convert.ToDateTime(auditorDetail.DateOfSigningAuditReportByAuditors).ToString("dd/MMM/yyyy")) == "01/Jan/1900" ? "" : (Convert.ToDateTime(auditorDetail.DateOfSigningAuditReportByAuditors).ToString("dd/MMM/yyyy"));
+                 DateOfSigningOfBalanceSheetByAuditors.Text = (Convert.ToDateTime(auditorDetail.DateOfSigningOfBalanceSheetByAuditors).ToString("dd/MMM/yyyy")) == "01/Jan/1900" ? "" : (Convert.ToDateTime(auditorDetail.DateOfSigningOfBalanceSheetByAuditors).ToString("dd/MMM/yyyy"));
 
                 
             }
@@ -156,13 +156,13 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
         // These checks parse with Cul, as Save does.
         if (DateOfSigningAuditReportByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul) > DateTime.Now)
         {
-            ScriptManager.RegisterStartupScript((Page)this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should not be greater than system date !');", true);
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should not be greater than system date !');", true);
             return;
         }
 
         if (DateOfSigningOfBalanceSheetByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul) > DateTime.Now)
         {
-            ScriptManager.RegisterStartupScript((Page)this, typeof(UpdatePanel), "Stop", "alert('Date of signing of balance sheet by auditors should not be greater than system date !');", true);
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing of balance sheet by auditors should not be greater than system date !');", true);
             return;
         }
 
@@ -170,7 +170,7 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
         // is rejected.
         if (DateOfSigningAuditReportByAuditors.Text != "" && DateOfSigningOfBalanceSheetByAuditors.Text != "" && System.Convert.ToDateTime(DateOfSigningAuditReportByAuditors.Text, Cul) < System.Convert.ToDateTime(DateOfSigningOfBalanceSheetByAuditors.Text, Cul))
         {
-            ScriptManager.RegisterStartupScript((Page)this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should be greater than or equlas to Date of signing of balance sheet by auditors !');", true);
+            ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Date of signing audit report by auditors should be greater than or equlas to Date of signing of balance sheet by auditors !');", true);
             return;
         }
         
@@ -186,14 +186,14 @@ public partial class Forms_620000_DetailsRegardingAuditors : System.Web.UI.Page
     {
         // When no auditor matches the chosen value, the detail boxes are cleared so no values from
         // the earlier choice stay on screen.
-        DbLayer.tblAuditorMaster M = Auditor.GetAuditorFromMemberShip(MembershipNumberOfAuditor.SelectedValue);
+        DbLayer.tblAuditorMaster auditorMaster = Auditor.GetAuditorFromMemberShip(MembershipNumberOfAuditor.SelectedValue);
 
-        if(M!=null)
+        if(auditorMaster!=null)
         {
-            NameOfAuditFirm.Text = M.NameOfAuditFirm;
-            NameOfAuditorSigningReport.Text = M.AuditorName;
-            AddressOfAuditors.Text = M.AddressAuditor;
-            PermanentAccountNumberOfAuditorOrAuditorsFirm.Text = M.PAN;
+            NameOfAuditFirm.Text = auditorMaster.NameOfAuditFirm;
+            NameOfAuditorSigningReport.Text = auditorMaster.AuditorName;
+            AddressOfAuditors.Text = auditorMaster.AddressAuditor;
+            PermanentAccountNumberOfAuditorOrAuditorsFirm.Text = auditorMaster.PAN;
         }
         else
         {
