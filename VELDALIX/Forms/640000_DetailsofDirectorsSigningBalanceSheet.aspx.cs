@@ -56,12 +56,12 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
                 btnSave.Text = "Update";
                 btnDelete.Visible = true;
             }
-            UserControl txt1 = (UserControl)pan.FindControl("DateOfSigningOfBalanceSheetByDirector");
-            foreach (Control WC in txt1.Controls)
+            UserControl ucSigningDate = (UserControl)pan.FindControl("DateOfSigningOfBalanceSheetByDirector");
+            foreach (Control ctrl in ucSigningDate.Controls)
             {
-                if (WC.GetType() == typeof(TextBox))
+                if (ctrl.GetType() == typeof(TextBox))
                 {
-                    ((TextBox)WC).ToolTip = "Should be less than or equal to system date.Should be greater than or equal to DateOfBoardMeetingWhenFinalAccountsWereApproved";
+                    ((TextBox)ctrl).ToolTip = "Should be less than or equal to system date.Should be greater than or equal to DateOfBoardMeetingWhenFinalAccountsWereApproved";
                 }
             }
         }
@@ -78,16 +78,16 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
         Regex r = new Regex("^\\d+$");
         if (r.IsMatch(HttpContext.Current.Request.QueryString["RecordId"]))
         {
-            IEnumerable<FillDirector> Fill = BLLDirector.GetDirector640000();
-            foreach (FillDirector IN in Fill)
+            IEnumerable<FillDirector> directors = BLLDirector.GetDirector640000();
+            foreach (FillDirector director in directors)
             {
-                DirectorIdentificationNumberOfDirector.SelectedValue = IN.nMasterId.ToString();
-                DbLayer.tblDirectorMaster DN = BLLDirector.SelectMaster(IN.nMasterId);
-                FirstNameOfDirector.Text = DN.DirectorFirstName;
-                MiddleNameOfDirector.Text = DN.DirectorMiddleName;
-                LastNameOfDirector.Text = DN.DirectorLastName;
-                DesignationOfDirector.Text = DN.Designation;
-                DateOfSigningOfBalanceSheetByDirector.Text = (Convert.ToDateTime(IN.DateOfSigningBoardReport).ToString("dd/MMM/yyyy") == "01/Jan/1900") ? "" : Convert.ToDateTime(IN.DateOfSigningBoardReport).ToString("dd/MMM/yyyy");
+                DirectorIdentificationNumberOfDirector.SelectedValue = director.nMasterId.ToString();
+                DbLayer.tblDirectorMaster directorMaster = BLLDirector.SelectMaster(director.nMasterId);
+                FirstNameOfDirector.Text = directorMaster.DirectorFirstName;
+                MiddleNameOfDirector.Text = directorMaster.DirectorMiddleName;
+                LastNameOfDirector.Text = directorMaster.DirectorLastName;
+                DesignationOfDirector.Text = directorMaster.Designation;
+                DateOfSigningOfBalanceSheetByDirector.Text = (Convert.ToDateTime(director.DateOfSigningBoardReport).ToString("dd/MMM/yyyy") == "01/Jan/1900") ? "" : Convert.ToDateTime(director.DateOfSigningBoardReport).ToString("dd/MMM/yyyy");
             }
         }
         else
@@ -141,13 +141,13 @@ public class Forms_640000_DetailsofDirectorsSigningBalanceSheet : System.Web.UI.
 
     protected void DirectorIdentificationNumberOfDirector_SelectedIndexChanged(object sender, EventArgs e)
     {
-        DbLayer.tblDirectorMaster Cnt = BLLDirector.GetDirectorFromMemberShip(Convert.ToInt32(DirectorIdentificationNumberOfDirector.SelectedItem.Value));
-        if (Cnt != null)
+        DbLayer.tblDirectorMaster directorMaster = BLLDirector.GetDirectorFromMemberShip(Convert.ToInt32(DirectorIdentificationNumberOfDirector.SelectedItem.Value));
+        if (directorMaster != null)
         {
-            FirstNameOfDirector.Text = Cnt.DirectorFirstName;
-            MiddleNameOfDirector.Text = Cnt.DirectorMiddleName;
-            LastNameOfDirector.Text = Cnt.DirectorLastName;
-            DesignationOfDirector.Text = Cnt.Designation;
+            FirstNameOfDirector.Text = directorMaster.DirectorFirstName;
+            MiddleNameOfDirector.Text = directorMaster.DirectorMiddleName;
+            LastNameOfDirector.Text = directorMaster.DirectorLastName;
+            DesignationOfDirector.Text = directorMaster.Designation;
         }
         else
         {
