@@ -106,9 +106,7 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
 
     protected void btnBackupRestore_Click(object sender, EventArgs e)
     {
-        string strStatus = BkRst.Backup();
-    
-        ltMessage.Text = strStatus;
+        ltMessage.Text = BkRst.Backup();
         trMessage.Visible = true;
     }
 
@@ -140,12 +138,12 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
 
         DataTable dtClientMaster = objMain.GetDataTable("SELECT * FROM tblClientMaster where nClientId = " + nClientId);
 
-        string MapPath = Server.MapPath("~");
+        string sRootPath = Server.MapPath("~");
         //Check attachment folder is exit,If not then create a folder named attachments
 
-        if (!Directory.Exists(MapPath + "/attachments"))
+        if (!Directory.Exists(sRootPath + "/attachments"))
         {
-            Directory.CreateDirectory(MapPath + "/attachments");
+            Directory.CreateDirectory(sRootPath + "/attachments");
         }
 
         string sFileName = "ClientBackup(" + dtClientMaster.Rows[0]["sCompanyName"].ToString() + ")FinYear-" + sFinYear + "@" + System.DateTime.Now.ToString("ddMMyyyyhhmmssfff") + ".sql";
@@ -162,7 +160,7 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
         ds = objMain.GetDataSet("sp_ClientWiseBackUpRestore", CommandType.StoredProcedure, hst);
 
        
-        string InserQuery = "";
+        string InsertQuery = "";
         int i = 0;
 
         strwr.WriteLine("--sCOMPANY NAME |" + dtClientMaster.Rows[0]["sCompanyName"].ToString());
@@ -250,42 +248,42 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
                     hst.Add("nIsConsolidate", nIsconsolidate);
 
                     dsRecords = objMain.GetDataSet("sp_ClientWiseBackUpRestore", CommandType.StoredProcedure, hst);
-                    InserQuery = "";
+                    InsertQuery = "";
                     int nRecordNo = 0; int nRecordColumnNo = 0;
                     foreach (DataRow drRecord in dsRecords.Tables[0].Rows)
                     {
                         int nColNo = 0; nRecordColumnNo = 0;
 
-                        InserQuery = "INSERT INTO " + strTableName + "(" + sTableColumns + ") VALUES(";
+                        InsertQuery = "INSERT INTO " + strTableName + "(" + sTableColumns + ") VALUES(";
 
                         foreach (DataColumn dc in (dsRecords.Tables[0]).Columns)
                         {
                             if (dc.ColumnName.ToLower() == "nclientid")
-                                InserQuery += "CONVERT(INT, @nClientid) ,";
+                                InsertQuery += "CONVERT(INT, @nClientid) ,";
 
                             else if (dc.ColumnName.ToLower() == "ucompid")
-                                InserQuery += "CONVERT(UNIQUEIDENTIFIER, @uCompid) ,";
+                                InsertQuery += "CONVERT(UNIQUEIDENTIFIER, @uCompid) ,";
                             else if (dsColumns.Tables[0].Rows[nColNo][1].ToString() == "int" || dsColumns.Tables[0].Rows[nColNo][1].ToString() == "bigint")
-                                InserQuery = InserQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : "CAST('" + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo]) + "' AS NUMERIC(30,2))") + ",";
+                                InsertQuery = InsertQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : "CAST('" + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo]) + "' AS NUMERIC(30,2))") + ",";
                             else if (dsColumns.Tables[0].Rows[nColNo][1].ToString() == "datetime")
                             {
                                 if (dsColumns.Tables[0].Rows[nColNo]["COLUMN_NAME"].ToString() == "dInsertDate")
-                                    InserQuery = InserQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : " GETDATE() ") + ",";
+                                    InsertQuery = InsertQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : " GETDATE() ") + ",";
                                 else
-                                    InserQuery = InserQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : "'" + Convert.ToDateTime(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo]).ToString("dd/MMM/yyyy") + "'") + ",";
+                                    InsertQuery = InsertQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : "'" + Convert.ToDateTime(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo]).ToString("dd/MMM/yyyy") + "'") + ",";
 
                             }
                             else
-                                InserQuery = InserQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : "'" + Convert.ToString(checkvalue(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo].ToString())) + "'") + ",";
+                                InsertQuery = InsertQuery + Convert.ToString(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo] == DBNull.Value ? "null" : "'" + Convert.ToString(checkvalue(dsRecords.Tables[0].Rows[nRecordNo][nRecordColumnNo].ToString())) + "'") + ",";
                             nRecordColumnNo++;
                             nColNo++;
                         }
                         nRecordNo++;
-                        InserQuery = InserQuery.Substring(0, InserQuery.Length - 1);
-                        InserQuery += ")";
+                        InsertQuery = InsertQuery.Substring(0, InsertQuery.Length - 1);
+                        InsertQuery += ")";
                         if (strTableName != "tblClientMaster")
                             strwr.WriteLine("SET IDENTITY_INSERT [dbo].[" + strTableName + "] ON");
-                        strwr.WriteLine(InserQuery);
+                        strwr.WriteLine(InsertQuery);
 
                         if (strTableName != "tblClientMaster")
                             strwr.WriteLine("SET IDENTITY_INSERT [dbo].[" + strTableName + "] OFF");
@@ -346,17 +344,17 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
         {
             string sPath = System.Web.HttpContext.Current.Server.MapPath("~/attachments/" + FuBackupSelectClient.FileName);
             string selectFile = FuBackupSelectClient.PostedFile.FileName;
-            string strFilePath = System.IO.Path.GetExtension(selectFile).ToString().ToLower();
-            if (strFilePath == "")
-                strFilePath = ".zip";
+            string strExtension = System.IO.Path.GetExtension(selectFile).ToString().ToLower();
+            if (strExtension == "")
+                strExtension = ".zip";
             string name = "";
             string subdiectory = "";
             Random randm = new Random();
             string number = randm.Next(99999900).ToString();
             string newpath = "";
-            if (strFilePath == ".zip" || strFilePath == ".sql")
+            if (strExtension == ".zip" || strExtension == ".sql")
             {
-                if (strFilePath == ".zip") 
+                if (strExtension == ".zip") 
                 {
                     FuBackupSelectClient.SaveAs(sPath);
                     try
@@ -380,10 +378,10 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
             else
                 ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Please Select a sql File only');", true);
 
-            strFilePath = Path.GetExtension(newpath).ToString().ToLower();
+            strExtension = Path.GetExtension(newpath).ToString().ToLower();
 
 
-            if (strFilePath == ".zip" || strFilePath == ".sql")
+            if (strExtension == ".zip" || strExtension == ".sql")
             {
 
                 string sCompanyName = "";
@@ -412,10 +410,9 @@ public partial class Forms_BackupRestore : System.Web.UI.Page
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Please Select the Backup File !');", true);
     }
 
-    string checkvalue(string p)
+    string checkvalue(string sValue)
     {
-        string s = p.Replace("'", "''");
-        return s;
+        return sValue.Replace("'", "''");
     }
 
     private bool IsInAttachmentsFolder(string path)
