@@ -52,32 +52,32 @@ public partial class Forms_frmEditAdmintI : System.Web.UI.Page
     }
     public void FillData()
     {
-        DbLayer.tblCompany tc = frmSignUp.getCompany(new Guid(Session["CompID"].ToString()));
-        txtCompanyName.Text = tc.sCompanyName;
+        DbLayer.tblCompany company = frmSignUp.getCompany(new Guid(Session["CompID"].ToString()));
+        txtCompanyName.Text = company.sCompanyName;
 
-        DbLayer.tblCompanyAddress ca = frmSignUp.getCompanyAddress(new Guid(Session["CompID"].ToString()));
-        txtBuildingName.Text = ca.sBuildingName;
-        txtArea.Text = ca.sArea;
+        DbLayer.tblCompanyAddress address = frmSignUp.getCompanyAddress(new Guid(Session["CompID"].ToString()));
+        txtBuildingName.Text = address.sBuildingName;
+        txtArea.Text = address.sArea;
         fillCtrl.fillStates(ddlState, "1");
         // The city list is filled for the state list's default selection first. It is refilled on
         // line 65 once the saved state is selected, so the saved city can be matched.
         ddlState_SelectedIndexChanged(null, null);
-        ddlState.SelectedValue = Convert.ToString(ca.nStateID);
+        ddlState.SelectedValue = Convert.ToString(address.nStateID);
         fillCtrl.fillDistrict(ddlCity, ddlState.SelectedValue);
-        ddlCity.SelectedValue = Convert.ToString(ca.nCityID);
+        ddlCity.SelectedValue = Convert.ToString(address.nCityID);
 
-        DbLayer.tblUser tu = frmSignUp.getUser(new Guid(Session["CompID"].ToString()));
-        txtFirstName.Text = tu.sUserFirstName;
-        var tblcont = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 7);
+        DbLayer.tblUser user = frmSignUp.getUser(new Guid(Session["CompID"].ToString()));
+        txtFirstName.Text = user.sUserFirstName;
+        var contactDetails = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 7);
         // If several mobile entries exist, the box shows the last one enumerated.
-        foreach (DbLayer.tblContactDetail tbl in tblcont)
+        foreach (DbLayer.tblContactDetail contactDetail in contactDetails)
         {
-            txtMobile.Text = tbl.sItemValue;
+            txtMobile.Text = contactDetail.sItemValue;
         }
-        tblcont = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 8);
-        foreach (DbLayer.tblContactDetail tbl in tblcont)
+        contactDetails = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 8);
+        foreach (DbLayer.tblContactDetail contactDetail in contactDetails)
         {
-            txtEmail.Text = tbl.sItemValue;
+            txtEmail.Text = contactDetail.sItemValue;
         }
     }
 
@@ -95,48 +95,48 @@ public partial class Forms_frmEditAdmintI : System.Web.UI.Page
             Response.Redirect("~/forms/Mesage.aspx?MessageId=" + new Decode().QueryStringEncode("Edit")); return;
         }
 
-        DbLayer.tblCompany tc = frmSignUp.getCompany(new Guid(Session["CompID"].ToString()));
-        DbLayer.tblCompanyAddress ca = frmSignUp.getCompanyAddress(new Guid(Session["CompID"].ToString()));
-        DbLayer.tblUser tu = frmSignUp.getUser(new Guid(Session["CompID"].ToString()));
+        DbLayer.tblCompany company = frmSignUp.getCompany(new Guid(Session["CompID"].ToString()));
+        DbLayer.tblCompanyAddress address = frmSignUp.getCompanyAddress(new Guid(Session["CompID"].ToString()));
+        DbLayer.tblUser user = frmSignUp.getUser(new Guid(Session["CompID"].ToString()));
 
-        tu.sUserFirstName = txtFirstName.Text;
-        tu.sUserLastName = "";
-        tc.sCompanyName = txtCompanyName.Text;        
+        user.sUserFirstName = txtFirstName.Text;
+        user.sUserLastName = "";
+        company.sCompanyName = txtCompanyName.Text;        
         // sCompType is a per-request field. Page_Load sets it before any click handler runs, so it
         // reflects the current session here.
         if (sCompType == "GALNELIO")
-            tc.sCompanyId = "GALNELIO";
+            company.sCompanyId = "GALNELIO";
         else
-            tc.sCompanyId = "EVROTEC";
-        ca.sOfficeNo = "";
-        ca.sBuildingNo = "";
-        ca.sBuildingName = txtBuildingName.Text;
-        ca.sArea = txtArea.Text;
-        ca.nCountryID = Convert.ToInt32("1");
-        ca.nStateID = Convert.ToInt32(ddlState.SelectedValue);
-        ca.nCityID = Convert.ToInt32(ddlCity.SelectedValue);
-        ca.sPIN = "";
-        tu.nScrQestionId = Convert.ToInt32("1");
-        tu.sScrAnswer = "";
+            company.sCompanyId = "EVROTEC";
+        address.sOfficeNo = "";
+        address.sBuildingNo = "";
+        address.sBuildingName = txtBuildingName.Text;
+        address.sArea = txtArea.Text;
+        address.nCountryID = Convert.ToInt32("1");
+        address.nStateID = Convert.ToInt32(ddlState.SelectedValue);
+        address.nCityID = Convert.ToInt32(ddlCity.SelectedValue);
+        address.sPIN = "";
+        user.nScrQestionId = Convert.ToInt32("1");
+        user.sScrAnswer = "";
         // A single Update follows the edits to the company, address and user records.
         frmSignUp.Update();  
         
-        var tblcontu = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 7);
+        var contactDetails = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 7);
         // Every mobile entry for the company gets the same new value. If none exists, the mobile
         // number is not saved anywhere.
-        foreach (DbLayer.tblContactDetail tbl in tblcontu)
+        foreach (DbLayer.tblContactDetail contactDetail in contactDetails)
         {
-            int ncid = tbl.nContactDetailID;
-            var tblcont = frmSignUp.GetContact(ncid);
-            tblcont.sItemValue = txtMobile.Text;
+            int ncid = contactDetail.nContactDetailID;
+            var contact = frmSignUp.GetContact(ncid);
+            contact.sItemValue = txtMobile.Text;
             frmSignUp.Update();
         }
-        tblcontu = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 8);
-        foreach (DbLayer.tblContactDetail tbl in tblcontu)
+        contactDetails = frmSignUp.GetContactDetails(new Guid(Session["CompID"].ToString()), 8);
+        foreach (DbLayer.tblContactDetail contactDetail in contactDetails)
         {
-            int ncid = tbl.nContactDetailID;
-            var tblcont = frmSignUp.GetContact(ncid);
-            tblcont.sItemValue = txtEmail.Text;
+            int ncid = contactDetail.nContactDetailID;
+            var contact = frmSignUp.GetContact(ncid);
+            contact.sItemValue = txtEmail.Text;
             frmSignUp.Update();
         }
 
