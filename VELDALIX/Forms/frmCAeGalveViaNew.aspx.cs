@@ -1368,16 +1368,16 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         int nFlag = Permission.CompanyRightsCA(Convert.ToInt32(nUserID), (sFormNumber), Convert.ToInt32(nClientId), !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString()),sFinYear);
         if (nFlag == 1)
         {
-            string strTemp = "";
+            string sQuery = "";
             long nRecordId;
             long.TryParse(hfcYearId.Value, out nRecordId);
             string sTableName = hfinsertName.Value.Replace("]", "]]");
             string sYear = checkvalue(ddlYear.SelectedItem.Value);
-            strTemp = "DELETE FROM [" + sTableName + "] WHERE [nId] = " + nRecordId + " And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sYear + "' ";
-            strTemp = strTemp + " ; " + "DELETE FROM [tblCAFootNote] WHERE [nPId] = " + nRecordId + " And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sYear + "' ";
-            strTemp = strTemp + " ; " + "DELETE FROM [tblCATextblock] WHERE [nPId] = " + nRecordId + " And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sYear + "' ";
+            sQuery = "DELETE FROM [" + sTableName + "] WHERE [nId] = " + nRecordId + " And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sYear + "' ";
+            sQuery = sQuery + " ; " + "DELETE FROM [tblCAFootNote] WHERE [nPId] = " + nRecordId + " And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sYear + "' ";
+            sQuery = sQuery + " ; " + "DELETE FROM [tblCATextblock] WHERE [nPId] = " + nRecordId + " And [uCompID] = '" + uCompID + "' And [nClientId] = '" + nClientId + "' And [sFinYear] = '" + sYear + "' ";
             hst.Clear();
-            hst.Add("Query", strTemp);
+            hst.Add("Query", sQuery);
             objMain.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, hst);
             lnkBack_Click(null, null);
         }
@@ -1678,38 +1678,38 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         int nPos = 0;
 
         char[] sInOperator = { '+', '-' };
-        string[] strTemp;
-        strTemp = sFormula.Split(sInOperator);
-        sFormula.Split(strTemp, StringSplitOptions.RemoveEmptyEntries);
-        for (int j = 0; j < strTemp.Count(); j++)
+        string[] sTerms;
+        sTerms = sFormula.Split(sInOperator);
+        sFormula.Split(sTerms, StringSplitOptions.RemoveEmptyEntries);
+        for (int j = 0; j < sTerms.Count(); j++)
         {
-            string vstrTemp = strTemp[j];
+            string sTerm = sTerms[j];
             sValue = "";
             char[] splitor = { '.' };
-            string[] strTemp1 = vstrTemp.Split(splitor);
-            if (strTemp1.Length == 2)
+            string[] sTermParts = sTerm.Split(splitor);
+            if (sTermParts.Length == 2)
             {
-                switch (strTemp1[0].ToString())
+                switch (sTermParts[0].ToString())
                 {
                     case "vwclientmaster":
-                        sValue = getValueFromDatabase(strTemp1[0].ToString(), strTemp1[1].ToString(), "", uCompID, nClientId, "");
+                        sValue = getValueFromDatabase(sTermParts[0].ToString(), sTermParts[1].ToString(), "", uCompID, nClientId, "");
                         break;
                     default:
-                        sValue = getValueFromDatabase(strTemp1[0].ToString(), strTemp1[1].ToString(), Year, uCompID, nClientId, nIsconsolidate);
+                        sValue = getValueFromDatabase(sTermParts[0].ToString(), sTermParts[1].ToString(), Year, uCompID, nClientId, nIsconsolidate);
                         break;
                 }
             }
-            else if (strTemp1.Length == 3)
+            else if (sTermParts.Length == 3)
             {
-                sValue = getValueFromDatabase(strTemp1[0].ToString(), strTemp1[1].ToString(), strTemp1[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
+                sValue = getValueFromDatabase(sTermParts[0].ToString(), sTermParts[1].ToString(), sTermParts[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
             }
             decimal dTerm;
-            if (strTemp.Length > 1 && decimal.TryParse(sValue, out dTerm))
+            if (sTerms.Length > 1 && decimal.TryParse(sValue, out dTerm))
             {
                 dTotal += (nPos > 0 && sFormula[nPos - 1] == '-') ? -dTerm : dTerm;
                 bSummed = true;
             }
-            nPos += strTemp[j].Length + 1;
+            nPos += sTerms[j].Length + 1;
         }
         if (bSummed)
         {
@@ -1879,9 +1879,9 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
         return sValue;
     }
 
-    private string checkvalue(string p)
+    private string checkvalue(string sValue)
     {
-       return p.Replace("'", "''");
+       return sValue.Replace("'", "''");
     }
 
     private string getValue(DataSet dsTemp, TagDetail td, string Year, bool IsTupple)
@@ -2070,26 +2070,26 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
             string SheetORChart;
             SheetORChart = drpShtAndChrt.SelectedItem.Text;
             char[] sInOperator = { '*' };
-            string[] strTemp;
-            strTemp = SheetORChart.Split(sInOperator);
-            if (strTemp[1] == "WorkSheet")
+            string[] sParts;
+            sParts = SheetORChart.Split(sInOperator);
+            if (sParts[1] == "WorkSheet")
             {
-                sActualFilePath = ConvertExcelSheettoHtml(m_strFileName, strTemp[0], lblErrText, false);
+                sActualFilePath = ConvertExcelSheettoHtml(m_strFileName, sParts[0], lblErrText, false);
             }
-            else if (strTemp[1] == "Chart")
+            else if (sParts[1] == "Chart")
             {
-                sActualFilePath = ConvertExcelSheettoHtml(m_strFileName, strTemp[0], lblErrText, true);
+                sActualFilePath = ConvertExcelSheettoHtml(m_strFileName, sParts[0], lblErrText, true);
             }
-            else if (strTemp[1] == "DOC")
+            else if (sParts[1] == "DOC")
             {
                 sActualFilePath = ConvertWordtoHtml(m_strFileName, lblErrText);
             }
-            else if (strTemp[1] == "HTML")
+            else if (sParts[1] == "HTML")
             {
                 Response.ContentType = "text/html";
                 pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
             }
-            else if (strTemp[1] == "PDF")
+            else if (sParts[1] == "PDF")
             {
                 sActualFilePath = System.IO.Path.GetFileName(m_strFileName); ;
                 sActualFilePath = "http://" + Request.Url.Authority + Request.ApplicationPath + "/attachments/" + (System.IO.Path.GetFileName(m_strFileName));
@@ -2325,7 +2325,7 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
 
     protected void btnImportpYear_Click(object sender, EventArgs e)
     {
-        string sPreviousYear, strQuery, strTemp;
+        string sPreviousYear, strQuery, sQueryString;
 
         if (Session["FinYear"].ToString() == "20122013" || Session["FinYear"].ToString() == "2013-2014" || Session["FinYear"].ToString() == "20142015")
         {
@@ -2350,29 +2350,29 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
             hst.Add("Query", strQuery);
             objMain.ExecuteNonQuery("spCAPreviousYearImport", CommandType.StoredProcedure, hst);
 
-            strTemp = "";
+            sQueryString = "";
             if (Request.QueryString["frmID"] != null)
             {
-                strTemp = strTemp + "&frmID=" + Request.QueryString["frmID"].ToString();
+                sQueryString = sQueryString + "&frmID=" + Request.QueryString["frmID"].ToString();
             }
             if (Request.QueryString["TagId"] != null)
             {
-                strTemp = strTemp + "&TagId=" + Request.QueryString["TagId"].ToString();
+                sQueryString = sQueryString + "&TagId=" + Request.QueryString["TagId"].ToString();
             }
-            Response.Redirect("~/Forms/frmCAeGalveViaNew.aspx?pYearImport=1" + strTemp);
+            Response.Redirect("~/Forms/frmCAeGalveViaNew.aspx?pYearImport=1" + sQueryString);
         }
         else
         {
-            strTemp = "";
+            sQueryString = "";
             if (Request.QueryString["frmID"] != null)
             {
-                strTemp = strTemp + "&frmID=" + Request.QueryString["frmID"].ToString();
+                sQueryString = sQueryString + "&frmID=" + Request.QueryString["frmID"].ToString();
             }
             if (Request.QueryString["TagId"] != null)
             {
-                strTemp = strTemp + "&TagId=" + Request.QueryString["TagId"].ToString();
+                sQueryString = sQueryString + "&TagId=" + Request.QueryString["TagId"].ToString();
             }
-            Response.Redirect("~/Forms/frmCAeGalveViaNew.aspx?pYearImport=1" + strTemp);
+            Response.Redirect("~/Forms/frmCAeGalveViaNew.aspx?pYearImport=1" + sQueryString);
 
         }
     }
