@@ -1385,7 +1385,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
     {
         Hashtable hst = new Hashtable();
         clsDBOperation objMain = new clsDBOperation();
-        string res = "";
+        string sLabel = "";
         hst.Add("Action", "getMemberName");
         hst.Add("FormNumber", FormNumberID);
         hst.Add("AxisID ", AxisID);
@@ -1393,9 +1393,9 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         DataTable dtres = objMain.GetDataTable("spCAFormsDetail1415", CommandType.StoredProcedure, hst);
         if (dtres != null && dtres.Rows.Count > 0)
         {
-            res = dtres.Rows[0]["Label"].ToString().Trim();
+            sLabel = dtres.Rows[0]["Label"].ToString().Trim();
         }
-        return res;
+        return sLabel;
     }
 
     private Control getDropdownForAxisControl(string year, DataTable dtAxisMember, string ControlValue, bool Enable, Unit unit, bool Readonly, string skinID, bool IsRequired, ValidatorCalloutPosition validatorCalloutPosition, string Validationgroup, TagDetail td)
@@ -2107,50 +2107,50 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
 
     private string getValueFromDatabase(string sFormula, string Year)
     {
-        string senddata = "";
+        string sValue = "";
         decimal dTotal = 0;
         bool bSummed = false;
         int nPos = 0;
         
         char[] delimiters = new char[] { '+', '-' };
-        string[] strTemp = sFormula.Split(delimiters);
-        sFormula.Split(strTemp, StringSplitOptions.RemoveEmptyEntries);
-        string[] split;
+        string[] sTerms = sFormula.Split(delimiters);
+        sFormula.Split(sTerms, StringSplitOptions.RemoveEmptyEntries);
+        string[] sTermParts;
         
-        for (int i = 0; i < strTemp.Count(); i++)
+        for (int i = 0; i < sTerms.Count(); i++)
         {
-            senddata = "";
-            split = strTemp[i].Split('.');
+            sValue = "";
+            sTermParts = sTerms[i].Split('.');
 
-            if (split.Length == 2)
+            if (sTermParts.Length == 2)
             {
-                switch (split[0].ToString())
+                switch (sTermParts[0].ToString())
                 {
                     case "vwclientmaster":
-                        senddata = getValueFromDatabase(split[0].ToString(), split[1].ToString(), "", uCompID, nClientId, "");
+                        sValue = getValueFromDatabase(sTermParts[0].ToString(), sTermParts[1].ToString(), "", uCompID, nClientId, "");
                         break;
                     default:
-                        senddata = getValueFromDatabase(split[0].ToString(), split[1].ToString(), Year, uCompID, nClientId, nIsconsolidate);
+                        sValue = getValueFromDatabase(sTermParts[0].ToString(), sTermParts[1].ToString(), Year, uCompID, nClientId, nIsconsolidate);
                         break;
                 }
             }
-            else if (split.Length == 3)
+            else if (sTermParts.Length == 3)
             {
-                senddata = getValueFromDatabase(split[0].ToString(), split[1].ToString(), split[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
+                sValue = getValueFromDatabase(sTermParts[0].ToString(), sTermParts[1].ToString(), sTermParts[2].ToString(), Year, uCompID, nClientId, nIsconsolidate);
             }
             decimal dTerm;
-            if (strTemp.Length > 1 && decimal.TryParse(senddata, out dTerm))
+            if (sTerms.Length > 1 && decimal.TryParse(sValue, out dTerm))
             {
                 dTotal += (nPos > 0 && sFormula[nPos - 1] == '-') ? -dTerm : dTerm;
                 bSummed = true;
             }
-            nPos += strTemp[i].Length + 1;
+            nPos += sTerms[i].Length + 1;
         }
         if (bSummed)
         {
-            senddata = dTotal.ToString();
+            sValue = dTotal.ToString();
         }
-        return senddata;
+        return sValue;
     }
 
 
@@ -2298,7 +2298,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         }
         else
         {
-            string cond = "nId = '" + checkvalue(Recordid) + "' AND nClientId = '" + nClientId + "' And sFinYear = '" + sFinYear + "'";
+            string sWhere = "nId = '" + checkvalue(Recordid) + "' AND nClientId = '" + nClientId + "' And sFinYear = '" + sFinYear + "'";
             string Updatespl = "";
             foreach (FieldValue fv in lstFieldValue)
             {
@@ -2317,7 +2317,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
             if (Updatespl.Length > 0)
             {
                 Updatespl = Updatespl.Substring(0, Updatespl.Length - 1);
-                sSql = "UPDATE [" + checkname(tableName) + "] SET " + Updatespl + " WHERE " + cond + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
+                sSql = "UPDATE [" + checkname(tableName) + "] SET " + Updatespl + " WHERE " + sWhere + " ; SELECT '" + checkvalue(Recordid) + "' AS nID ";
             }
         }
 
@@ -2338,14 +2338,14 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         #endregion
     }
  //method for actual single quote
-    private string checkvalue(string p)
+    private string checkvalue(string sValue)
     {
-        return p.Replace("'", "''");
+        return sValue.Replace("'", "''");
     }
 
-    private string checkname(string p)
+    private string checkname(string sName)
     {
-        return p.Replace("]", "]]");
+        return sName.Replace("]", "]]");
     }
 
     private string getValue(DataSet dsTemp, TagDetail td, string Year, bool IsTupple)
@@ -2479,16 +2479,16 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
         }
 
         
-        string ex = Path.GetExtension(m_strFileName).Replace(".", "");
-        ex = ex.ToUpper();
+        string sExt = Path.GetExtension(m_strFileName).Replace(".", "");
+        sExt = sExt.ToUpper();
         
-        if (ex == "XLS" || ex == "XLSX" || ex =="XLSM")
+        if (sExt == "XLS" || sExt == "XLSX" || sExt =="XLSM")
         {
             tr1.Visible = true;
             drpShtAndChrt.Items.Clear();
             GetListofSheetsAndCharts(m_strFileName, true, drpShtAndChrt);
         }
-        else if (ex == "DOC" || ex == "DOCX"|| ex == "DOCM")
+        else if (sExt == "DOC" || sExt == "DOCX"|| sExt == "DOCM")
         {
             tr1.Visible = true;
             drpShtAndChrt.Items.Clear();
@@ -2496,7 +2496,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
             drpShtAndChrt.Items.Add(li);
             li = null;
         }
-        else if (ex == "PDF")
+        else if (sExt == "PDF")
         {
             tr1.Visible = true;
             drpShtAndChrt.Items.Clear();
@@ -2504,7 +2504,7 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
             drpShtAndChrt.Items.Add(li);
             li = null;
         }
-        else if (ex.ToUpper() == "HTML" || ex.ToUpper() == "HTM")
+        else if (sExt.ToUpper() == "HTML" || sExt.ToUpper() == "HTM")
         {
             tr1.Visible = true;
             drpShtAndChrt.Items.Clear();
@@ -2541,27 +2541,27 @@ public partial class Forms_frmCAeGalveViaNew1415 : System.Web.UI.Page, System.We
                 string FileName = drpShtAndChrt.SelectedItem.Text;
 
                 char[] delimiters = new char[] { '*' };
-                string[] strTemp = FileName.Split(delimiters);
-                if (strTemp[1] == "WorkSheet")
+                string[] sParts = FileName.Split(delimiters);
+                if (sParts[1] == "WorkSheet")
                 {
 
-                    Filepath = ConvertExcelSheettoHtml(m_strFileName, strTemp[0], lblErrText, false);
+                    Filepath = ConvertExcelSheettoHtml(m_strFileName, sParts[0], lblErrText, false);
 
                 }
-                else if (strTemp[1] == "Chart")
+                else if (sParts[1] == "Chart")
                 {
-                    Filepath = ConvertExcelSheettoHtml(m_strFileName, strTemp[0], lblErrText, true);
+                    Filepath = ConvertExcelSheettoHtml(m_strFileName, sParts[0], lblErrText, true);
                 }
-                else if (strTemp[1] == "DOC")
+                else if (sParts[1] == "DOC")
                 {
                     Filepath = ConvertWordtoHtml(m_strFileName, lblErrText);
                 }
-                else if (strTemp[1] == "HTML")
+                else if (sParts[1] == "HTML")
                 {
                     Response.ContentType = "text/html";
                     pnlBottPane.InnerHtml = "<iframe sandbox=\"\" width=100% height='600px' srcdoc=\"" + HttpUtility.HtmlAttributeEncode(System.IO.File.ReadAllText(m_strFileName)) + "\"></iframe>";
                 }
-                else if (strTemp[1] == "PDF")
+                else if (sParts[1] == "PDF")
                 {
                     Filepath = Path.GetFileName(m_strFileName);
                     Filepath = "http://" + Request.Url.Authority + Request.ApplicationPath + "/attachments/" + Path.GetFileName(m_strFileName);
