@@ -917,15 +917,13 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
                                         for (int k = 0; k <= ds2.Tables[0].Rows.Count - 1; k++)
                                         {
 
-                                            string FormName = dsnew.Tables[0].Rows[0][0].ToString();
-                                            string InsertTableName = "";
+                                            string sTableName = dsnew.Tables[0].Rows[0][0].ToString();
+                                            string sViewName = "";
                                             string sFormSectionnID = dsnew.Tables[0].Rows[0][1].ToString();
-                                            string ClientID = ClientId;
-                                            string uCompIDNew = uCompID;
-                                            string ySyear = YearShow + " and ISNULL(CINOfRelatedParty,'')='" + SqlText(ds1.Tables[0].Rows[p][0].ToString()) + "' and ISNULL(PermanentAccountNumberOfRelatedParty,'')='" + SqlText(ds1.Tables[0].Rows[p][1].ToString()) + "' and ISNULL(NameOfProductOrActivity,'')='" + SqlText(ds2.Tables[0].Rows[k][0].ToString()) + "' and ISNULL(nId,'')='" + SqlText(ds1.Tables[0].Rows[p][3].ToString()) + "'";
+                                            string sRowFilter = YearShow + " and ISNULL(CINOfRelatedParty,'')='" + SqlText(ds1.Tables[0].Rows[p][0].ToString()) + "' and ISNULL(PermanentAccountNumberOfRelatedParty,'')='" + SqlText(ds1.Tables[0].Rows[p][1].ToString()) + "' and ISNULL(NameOfProductOrActivity,'')='" + SqlText(ds2.Tables[0].Rows[k][0].ToString()) + "' and ISNULL(nId,'')='" + SqlText(ds1.Tables[0].Rows[p][3].ToString()) + "'";
                                             string IN_CAR_Name_Axis4 = ds1.Tables[0].Rows[p][0].ToString() + " " + ds1.Tables[0].Rows[p][1].ToString() + " " + ds1.Tables[0].Rows[p][2].ToString() + " " + ds2.Tables[0].Rows[k][0].ToString() + " " + p;
                                             string IN_CAR_Name_Axis5 = ds1.Tables[0].Rows[p][2].ToString() + " " + ds1.Tables[0].Rows[p][0].ToString() + " " + ds1.Tables[0].Rows[p][1].ToString() + " DOMAIN" + p;
-                                            DataWriteFromTupleTableSY(FormName, InsertTableName, sFormSectionnID, ClientID, uCompIDNew, ref id, ref writer, ySyear, IN_CAR_Name_Axis4, IN_CAR_Name_Axis5, ds2.Tables[0].Rows[k][0].ToString());
+                                            DataWriteFromTupleTableSY(sTableName, sViewName, sFormSectionnID, ClientId, uCompID, ref id, ref writer, sRowFilter, IN_CAR_Name_Axis4, IN_CAR_Name_Axis5, ds2.Tables[0].Rows[k][0].ToString());
                                         }
                                     }
                                 }
@@ -1368,29 +1366,29 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
      }
      protected string XmlPercent(string cVal)
      {
-         string str;
+         string sPercent;
          if (cVal != "")
          {
              try
              {
-                 str = Convert.ToString(Convert.ToDecimal(cVal) / 100);
+                 sPercent = Convert.ToString(Convert.ToDecimal(cVal) / 100);
              }
              catch
              {
-                 str = "0.00";
+                 sPercent = "0.00";
              }
          }
          else
          {
              return "0.00";
          }
-         return str;
+         return sPercent;
      }
 
      protected void DataWriteFromTable(string TableName, string FormName, string ClientId, string uCompID, ref long id, ref XmlTextWriter writer, string YearShow)
      {
-         string oCre = "0";
-         DataSet ds = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + oCre + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' and " + YearShow + " order by sFinYear desc");
+         string sIsConsolidate = "0";
+         DataSet ds = objMain.GetDataSet("select * from dbo." + TableName + " WHERE nIsConsolidate ='" + sIsConsolidate + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' and " + YearShow + " order by sFinYear desc");
          if (ds.Tables[0].Rows.Count > 0)
          {
              DataSet dsFormType = objMain.GetDataSet("SELECT A.*,case when C.Name IS null then 0 else 1 end  as 'PreYear' FROM   tblcaformdetail AS A left join (select * From tblcaformdetail where FieldName=Name + 'P') as C on A.Name=c.Name and a.FormNameid=c.FormNameid WHERE NOT EXISTS(select * From tblcaformdetail AS B where B.FieldName=B.Name + 'P' AND A.nID=B.nID) and A.FieldName<>'' and A.FormNameid='" + FormName + "' and A.DisplayinReport =1 and A.ElementType<>'GridTable' order by a.nID");
@@ -1662,13 +1660,13 @@ objCheckValidation.GeCAtBLoginError(Session["CompID"].ToString(), Session["Clien
      protected void DataWriteFromTupleTableSY(string TableName, string ViewName, string FormName, string ClientId, string uCompID, ref long id, ref XmlTextWriter writer, string YearShow, string ProductCode, string NameOfRelatedParty, string IdentificationDetailsForProductOrActivity)
      {
          long oIDNew = -1;
-         string oCre = "0";
+         string sIsConsolidate = "0";
          if (Session["IsConsolidated"] != null)
          {
-             oCre = Session["IsConsolidated"].ToString();
+             sIsConsolidate = Session["IsConsolidated"].ToString();
          }
 
-         DataSet ds = objMain.GetDataSet("select * from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + oCre + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc");
+         DataSet ds = objMain.GetDataSet("select * from dbo." + (ViewName == "" ? TableName : ViewName) + " WHERE nIsConsolidate ='" + sIsConsolidate + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' AND " + YearShow + " order by sFinYear desc");
          AxisList = "";
          MemberList = "";
          if (ds.Tables[0].Rows.Count > 0)
