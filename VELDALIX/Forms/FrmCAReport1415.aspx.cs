@@ -136,50 +136,50 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
 
     protected void imgEdit_Click(object sender, ImageClickEventArgs e)
     {
-        string arg = ((ImageButton)sender).CommandArgument.ToString();
+        string sFormId = ((ImageButton)sender).CommandArgument.ToString();
         string nTagid = ((ImageButton)sender).Attributes["ControlId"];
         string Message = ((ImageButton)sender).Attributes["Message"].ToLower();
-        if (arg.Length == 6)
+        if (sFormId.Length == 6)
         {
-            if (arg.Substring(5, 1) == "0" || arg == "100341" || arg == "100342" || arg == "100343" || arg == "100361" || arg == "100362")
+            if (sFormId.Substring(5, 1) == "0" || sFormId == "100341" || sFormId == "100342" || sFormId == "100343" || sFormId == "100361" || sFormId == "100362")
             {
-                Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&TagId=" + nTagid);
+                Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&TagId=" + nTagid);
             }
             else
             {
-                Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&PfrmId=" + arg.Substring(0, 5) + "0" + "&TagId=" + nTagid);
+                Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&PfrmId=" + sFormId.Substring(0, 5) + "0" + "&TagId=" + nTagid);
             }
         }
-        else if (arg.Length == 7)
+        else if (sFormId.Length == 7)
         {
-            if (arg != "1003410" && arg != "1003420")
+            if (sFormId != "1003410" && sFormId != "1003420")
             {
-                if (arg.Substring(6, 1) == "0")
+                if (sFormId.Substring(6, 1) == "0")
                 {
-                    Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&TagId=" + nTagid);
+                    Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&TagId=" + nTagid);
                 }
                 else
                 {
-                    Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&PfrmId=" + arg.Substring(0, 5) + "0" + "&TagId=" + nTagid);
+                    Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&PfrmId=" + sFormId.Substring(0, 5) + "0" + "&TagId=" + nTagid);
                 }
             }
             else
             {
-                Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&TagId=" + nTagid);
+                Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&TagId=" + nTagid);
             }
         }
-        else if (arg == "1003410" || arg == "1003420" || arg == "100342011" || arg == "100342012" || arg == "100342013" || arg == "10030011")
+        else if (sFormId == "1003410" || sFormId == "1003420" || sFormId == "100342011" || sFormId == "100342012" || sFormId == "100342013" || sFormId == "10030011")
         {
-            Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&TagId=" + nTagid);
+            Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&TagId=" + nTagid);
         }
-        else if (arg == "10034101" || arg == "10034201" || arg == "1003420111" || arg == "1003420121" || arg == "1003420131" || arg == "100300111")
+        else if (sFormId == "10034101" || sFormId == "10034201" || sFormId == "1003420111" || sFormId == "1003420121" || sFormId == "1003420131" || sFormId == "100300111")
         {
-            Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&PfrmId=" + arg.Substring(0, arg.Length - 1) + "&TagId=" + nTagid);
+            Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&PfrmId=" + sFormId.Substring(0, sFormId.Length - 1) + "&TagId=" + nTagid);
         }
 
-        else if (arg != "10034101" && arg != "10034201" && arg != "1003420111" && arg != "1003420121" && arg != "1003420131" && arg != "10030011" && arg != "100300111")
+        else if (sFormId != "10034101" && sFormId != "10034201" && sFormId != "1003420111" && sFormId != "1003420121" && sFormId != "1003420131" && sFormId != "10030011" && sFormId != "100300111")
         {
-            Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + arg + "&PfrmId=" + arg.Substring(0, 5) + "0" + "&TagId=" + nTagid);
+            Response.Redirect("frmCAeGalveViaNew1415.aspx?frmId=" + sFormId + "&PfrmId=" + sFormId.Substring(0, 5) + "0" + "&TagId=" + nTagid);
         }
     }
     #endregion
@@ -1638,44 +1638,44 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
                 }
                 if (FormName == "100321")
                 {
-                    string bse = " (sFinYear='" + Session["FinYear"].ToString() + "')";
-                    string ptp = "";
+                    string sYearFilter = " (sFinYear='" + Session["FinYear"].ToString() + "')";
+                    string sPreviousYear = "";
                     if (dsRecord.Tables[0].Rows[iRecords]["WhetherPreviousYearFiguresAreReported"].ToString().ToLower() == "true")
                     {
-                        bse = " (sFinYear='" + genInfo.getPreviousYear(Session["Finyear"].ToString()) + "' OR sFinYear='" + Session["Finyear"].ToString() + "')";
-                        ptp = genInfo.getPreviousYear(Session["Finyear"].ToString());
+                        sYearFilter = " (sFinYear='" + genInfo.getPreviousYear(Session["Finyear"].ToString()) + "' OR sFinYear='" + Session["Finyear"].ToString() + "')";
+                        sPreviousYear = genInfo.getPreviousYear(Session["Finyear"].ToString());
                         try
                         {
                             string ctx = dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper().Replace(" ", "") + "DOMAIN" + (iRecords + 1);
                             ctx = Regex.Replace(ctx.Replace(" ", ""), @"[`~!@#$%^&*()\-+\\=|\]{[};:'"",<.>/?]", "");
-                            if (AddRowDimension("D_" + ptp.Substring(0, 4) + "_" + ctx))
+                            if (AddRowDimension("D_" + sPreviousYear.Substring(0, 4) + "_" + ctx))
                             {
-                                createElement("D_" + ptp.Substring(0, 4) + "_" + ctx, ref writer, ProductCode, ref dsRecord, iRecords);
+                                createElement("D_" + sPreviousYear.Substring(0, 4) + "_" + ctx, ref writer, ProductCode, ref dsRecord, iRecords);
                             }
-                            incaPrint("in-cost", "NameOfManufacturedProductOrService", ref IID, "Element", "duration", ptp, dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString(), ref writer, dsRecord.Tables[0].Rows[iRecords]["nId"].ToString(), "D_" + ptp.Substring(0, 4) + "_" + ctx, "83");
-                            incaPrint("in-cost", "CETACodeOfManufacturedProduct", ref IID, "Element", "duration", ptp, dsRecord.Tables[0].Rows[iRecords]["CETACodeOfManufacturedProduct"].ToString(), ref writer, dsRecord.Tables[0].Rows[iRecords]["nId"].ToString(), "D_" + ptp.Substring(0, 4) + "_" + ctx, "84");
-                            incaPrint("in-cost", "SubheadingOfCETACode", ref IID, "Element", "duration", ptp, dsRecord.Tables[0].Rows[iRecords]["SubheadingOfCETACode"].ToString(), ref writer, dsRecord.Tables[0].Rows[iRecords]["nId"].ToString(), "D_" + ptp.Substring(0, 4) + "_" + ctx, "84");
+                            incaPrint("in-cost", "NameOfManufacturedProductOrService", ref IID, "Element", "duration", sPreviousYear, dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString(), ref writer, dsRecord.Tables[0].Rows[iRecords]["nId"].ToString(), "D_" + sPreviousYear.Substring(0, 4) + "_" + ctx, "83");
+                            incaPrint("in-cost", "CETACodeOfManufacturedProduct", ref IID, "Element", "duration", sPreviousYear, dsRecord.Tables[0].Rows[iRecords]["CETACodeOfManufacturedProduct"].ToString(), ref writer, dsRecord.Tables[0].Rows[iRecords]["nId"].ToString(), "D_" + sPreviousYear.Substring(0, 4) + "_" + ctx, "84");
+                            incaPrint("in-cost", "SubheadingOfCETACode", ref IID, "Element", "duration", sPreviousYear, dsRecord.Tables[0].Rows[iRecords]["SubheadingOfCETACode"].ToString(), ref writer, dsRecord.Tables[0].Rows[iRecords]["nId"].ToString(), "D_" + sPreviousYear.Substring(0, 4) + "_" + ctx, "84");
 
                         }
                         catch (Exception ex)
                         { }
                     }
 
-                    DataWriteFromTupleTableSY("tblCAnew100331", ViewName, "100331", ClientId, uCompID, ref id, ref writer, "( " + bse + " )" + "and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "' ", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew100331", ViewName, "100331", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " )" + "and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "' ", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
 
-                    DataWriteFromTupleTableSY("tblCAnew1003401", ViewName, "1003401", ClientId, uCompID, ref id, ref writer, "( " + bse + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
-                    DataWriteFromTupleTableSY("tblCAnew1003411", "vwcatblCAnew1003411", "1003411", ClientId, uCompID, ref id, ref writer, "( " + bse + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew1003401", ViewName, "1003401", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew1003411", "vwcatblCAnew1003411", "1003411", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
 
-                    DataWriteFromTupleTableSY("tblCAnew1003421", "vwcatblCAnew1003421", "1003421", ClientId, uCompID, ref id, ref writer, "( " + bse + " )  and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew1003421", "vwcatblCAnew1003421", "1003421", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " )  and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
 
-                    DataWriteFromTupleTableSY("tblCAnew1003431", "vwcatblCAnew1003431", "1003431", ClientId, uCompID, ref id, ref writer, "( " + bse + " )  and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
-                    DataWriteFromTupleTableSY("tblCAnew10034101", "vwcatblCAnew10034101", "10034101", ClientId, uCompID, ref id, ref writer, "( " + bse + " )  and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
-                    DataWriteFromTupleTableSY("tblCAnew10034201", "vwcatblCAnew10034201", "10034201", ClientId, uCompID, ref id, ref writer, "( " + bse + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
-                    DataWriteFromTupleTableSY("tblCAnew1003420111", "vwcatblCAnew1003420111", "1003420111", ClientId, uCompID, ref id, ref writer, "( " + bse + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
-                    DataWriteFromTupleTableSY("tblCAnew1003420121", "vwcatblCAnew1003420121", "1003420121", ClientId, uCompID, ref id, ref writer, "( " + bse + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
-                    DataWriteFromTupleTableSY("tblCAnew1003420131", "vwcatblCAnew1003420131", "1003420131", ClientId, uCompID, ref id, ref writer, "( " + bse + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew1003431", "vwcatblCAnew1003431", "1003431", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " )  and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew10034101", "vwcatblCAnew10034101", "10034101", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " )  and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew10034201", "vwcatblCAnew10034201", "10034201", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew1003420111", "vwcatblCAnew1003420111", "1003420111", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew1003420121", "vwcatblCAnew1003420121", "1003420121", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew1003420131", "vwcatblCAnew1003420131", "1003420131", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
 
-                    DataWriteFromTupleTableSY("tblCAnew100351", ViewName, "100351", ClientId, uCompID, ref id, ref writer, "( " + bse + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
+                    DataWriteFromTupleTableSY("tblCAnew100351", ViewName, "100351", ClientId, uCompID, ref id, ref writer, "( " + sYearFilter + " ) and CETACodeOfManufacturedProductnID='" + dsRecord.Tables[0].Rows[iRecords]["nId"].ToString() + "'", dsRecord.Tables[0].Rows[iRecords]["NameOfManufacturedProductOrService"].ToString().ToUpper() + "DOMAIN" + (iRecords + 1), "", "");
                 }
 
             }
