@@ -239,8 +239,8 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
                     {
                         if (ds.Tables[1].Rows.Count > 0)
                         {
-                            DataRow[] dt = ds.Tables[1].Select("ApplyYear='b' OR ApplyYear='p' ");
-                            if (dt.Length > 0)
+                            DataRow[] drPYearRows = ds.Tables[1].Select("ApplyYear='b' OR ApplyYear='p' ");
+                            if (drPYearRows.Length > 0)
                             {
                                 pYearColumnDisplay = true;
                             }
@@ -1430,8 +1430,8 @@ public partial class Forms_frmCAeGalveViaNew : System.Web.UI.Page
                     {
                         if (dsControls.Tables[1].Rows.Count > 0)
                         {
-                            DataRow[] dt = dsControls.Tables[1].Select("ApplyYear='b' OR ApplyYear='p' ");
-                            if (dt.Length > 0)
+                            DataRow[] drPYearRows = dsControls.Tables[1].Select("ApplyYear='b' OR ApplyYear='p' ");
+                            if (drPYearRows.Length > 0)
                             {
                                 pYearColumnDisplay = true;
                             }
