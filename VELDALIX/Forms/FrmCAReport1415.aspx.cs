@@ -574,9 +574,9 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
         FYear = Convert.ToString(Convert.ToInt64(Session["FinYear"].ToString().Substring(0, 4)) + 1);
         wYear = FYear.ToString();
 
-        string MPAth = Server.MapPath("~");
-        if (!System.IO.Directory.Exists(MPAth + "/attachments"))
-            System.IO.Directory.CreateDirectory(MPAth + "/attachments");
+        string sRootPath = Server.MapPath("~");
+        if (!System.IO.Directory.Exists(sRootPath + "/attachments"))
+            System.IO.Directory.CreateDirectory(sRootPath + "/attachments");
         string path = Server.MapPath("../attachments/COMP_" + wYear + "_" + CIN + Session.SessionID + ".xml");
         XmlTextWriter writer;
         try
@@ -698,12 +698,12 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
             dsFormList = objMain.GetDataSet("spCAReportlist1415", CommandType.StoredProcedure, hst);
             if (dsFormList.Tables[0].Rows.Count > 0)
             {
-                for (int icon = 0; icon <= dsFormList.Tables[0].Rows.Count - 1; icon++)
+                for (int iForm = 0; iForm <= dsFormList.Tables[0].Rows.Count - 1; iForm++)
                 {
-                    if (dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "200100")
+                    if (dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "200100")
                     {
-                        DataWriteFromTable(dsFormList.Tables[0].Rows[icon]["TableName"].ToString(), dsFormList.Tables[0].Rows[icon]["FormID"].ToString(), ClientId, uCompID, ref id, ref writer, YearShow);
-                        DataSet dsgrid = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblCAFormDetail1415] where formnameid='" + dsFormList.Tables[0].Rows[icon]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblCAFormMaster1415 FM on FD.FieldName=FM.FormNumber");
+                        DataWriteFromTable(dsFormList.Tables[0].Rows[iForm]["TableName"].ToString(), dsFormList.Tables[0].Rows[iForm]["FormID"].ToString(), ClientId, uCompID, ref id, ref writer, YearShow);
+                        DataSet dsgrid = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblCAFormDetail1415] where formnameid='" + dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblCAFormMaster1415 FM on FD.FieldName=FM.FormNumber");
                         for (int i = 0; i <= dsgrid.Tables[0].Rows.Count - 1; i++)
                         {
                             if (dsgrid.Tables[0].Rows[i][2].ToString() == "")
@@ -768,9 +768,9 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
         FYear = Convert.ToString(Convert.ToInt64(Session["FinYear"].ToString().Substring(0, 4)) + 1);
         wYear = FYear.ToString();
 
-        string MPAth = Server.MapPath("~");
-        if (!System.IO.Directory.Exists(MPAth + "/attachments"))
-            System.IO.Directory.CreateDirectory(MPAth + "/attachments");
+        string sRootPath = Server.MapPath("~");
+        if (!System.IO.Directory.Exists(sRootPath + "/attachments"))
+            System.IO.Directory.CreateDirectory(sRootPath + "/attachments");
         string path = Server.MapPath("../attachments/COST_" + wYear + "_" + CIN + Session.SessionID + ".xml");
         XmlTextWriter writer;
         try
@@ -930,16 +930,16 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
             dsFormList = objMain.GetDataSet("spCAReportlist1415", CommandType.StoredProcedure, hst);
             if (dsFormList.Tables[0].Rows.Count > 0)
             {
-                for (int icon = 0; icon <= dsFormList.Tables[0].Rows.Count - 1; icon++)
+                for (int iForm = 0; iForm <= dsFormList.Tables[0].Rows.Count - 1; iForm++)
                 {
-                    if (dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100100")
+                    if (dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100100")
                     {
-                        DataWriteFromTable(dsFormList.Tables[0].Rows[icon]["TableName"].ToString(), dsFormList.Tables[0].Rows[icon]["FormID"].ToString(), ClientId, uCompID, ref id, ref writer, YearShow);
-                        if (dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100330" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100340" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100341" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100342" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100343" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100350" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100342011" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100342012" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "100342013" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "1003410" && dsFormList.Tables[0].Rows[icon]["FormID"].ToString() != "1003420")
+                        DataWriteFromTable(dsFormList.Tables[0].Rows[iForm]["TableName"].ToString(), dsFormList.Tables[0].Rows[iForm]["FormID"].ToString(), ClientId, uCompID, ref id, ref writer, YearShow);
+                        if (dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100330" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100340" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100341" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100342" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100343" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100350" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100342011" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100342012" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "100342013" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "1003410" && dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() != "1003420")
                         {
-                            if (dsFormList.Tables[0].Rows[icon]["FormID"].ToString() == "100410")
+                            if (dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() == "100410")
                             {
-                                DataSet dsgrid = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblCAFormDetail1415] where formnameid='" + dsFormList.Tables[0].Rows[icon]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblCAFormMaster1415 FM on FD.FieldName=FM.FormNumber");
+                                DataSet dsgrid = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblCAFormDetail1415] where formnameid='" + dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblCAFormMaster1415 FM on FD.FieldName=FM.FormNumber");
                                 if (dsgrid.Tables[0].Rows.Count == 1)
                                 {
                                     DataSet dsnormal = objMain.GetDataSet("select CINOfRelatedParty,PermanentAccountNumberOfRelatedParty,NameOfRelatedParty,nId from dbo." + dsgrid.Tables[0].Rows[0][0].ToString() + " WHERE nIsConsolidate ='" + 0 + "' and nClientId=" + ClientId + " AND uCompID='" + uCompID + "' and " + YearShow + " ");
@@ -957,7 +957,7 @@ public partial class Forms_FrmCAReport1415 : System.Web.UI.Page
                             }
                             else
                             {
-                                DataSet dsgrid = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblCAFormDetail1415] where formnameid='" + dsFormList.Tables[0].Rows[icon]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblCAFormMaster1415 FM on FD.FieldName=FM.FormNumber");
+                                DataSet dsgrid = objMain.GetDataSet("select  FM.InsertTableName,Fm.FormNumber,FM.DisplayTableName from (SELECT *  FROM [dbo].[tblCAFormDetail1415] where formnameid='" + dsFormList.Tables[0].Rows[iForm]["FormID"].ToString() + "' and elementtype='GridTable')FD left join tblCAFormMaster1415 FM on FD.FieldName=FM.FormNumber");
                                 for (int i = 0; i <= dsgrid.Tables[0].Rows.Count - 1; i++)
                                 {
                                     if (dsgrid.Tables[0].Rows[i][2].ToString() == "")
