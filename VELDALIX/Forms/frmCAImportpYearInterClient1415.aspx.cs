@@ -63,8 +63,8 @@ public partial class Forms_frmCAImportpYearInterClient1415 : System.Web.UI.Page
             if (((CheckBox)grdeGalvevia.Rows[i].FindControl("chkOne")).Checked == true)
             {
 
-                string NClientID = ((HiddenField)grdeGalvevia.Rows[i].FindControl("hfnID")).Value;
-                if (!string.IsNullOrEmpty(NClientID))
+                string sDestClientId = ((HiddenField)grdeGalvevia.Rows[i].FindControl("hfnID")).Value;
+                if (!string.IsNullOrEmpty(sDestClientId))
                 {
                     try
                     {
@@ -72,7 +72,7 @@ public partial class Forms_frmCAImportpYearInterClient1415 : System.Web.UI.Page
                         htForValues.Add("Action", "ApplySettingOtherCompany");
                         htForValues.Add("uCompId", Session["CompID"].ToString());
                         htForValues.Add("nClientID", Session["ClientId"].ToString());
-                        htForValues.Add("DesNClientID", NClientID);
+                        htForValues.Add("DesNClientID", sDestClientId);
                         htForValues.Add("InsertBy", Session["UserID"].ToString());
                         objclsDBOperation.ExecuteNonQuery("spCAPyearImport1415", CommandType.StoredProcedure, htForValues);
                     }
