@@ -260,7 +260,7 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
     /// The suffix is added before the prefix, so a cell ends up as prefix + text + suffix. Empty
     /// cells, rendered as "&amp;nbsp;", get neither, but still receive the alignment and CSS class.
     /// </summary>
-    private void SetCss(GridView gvSetCss, int ColumnId, System.Web.UI.WebControls.HorizontalAlign HA, string surfix, string prefix, string CssName)
+    private void SetCss(GridView gvSetCss, int ColumnId, System.Web.UI.WebControls.HorizontalAlign HA, string suffix, string prefix, string CssName)
     {
         for (int j = 0; j < gvSetCss.Rows.Count; j++)
         {
@@ -268,9 +268,9 @@ public partial class Forms_frmCADataViewer1415 : System.Web.UI.Page
             gvSetCss.Rows[j].Cells[ColumnId].CssClass = CssName;
             // A GridView renders an empty value as "&nbsp;". Checking for it keeps a lone "%" or
             // unit tag out of blank cells.
-            if (surfix != "" && gvSetCss.Rows[j].Cells[ColumnId].Text != "&nbsp;")
+            if (suffix != "" && gvSetCss.Rows[j].Cells[ColumnId].Text != "&nbsp;")
             {
-                gvSetCss.Rows[j].Cells[ColumnId].Text = gvSetCss.Rows[j].Cells[ColumnId].Text + surfix;
+                gvSetCss.Rows[j].Cells[ColumnId].Text = gvSetCss.Rows[j].Cells[ColumnId].Text + suffix;
             }
             if (prefix != "" && gvSetCss.Rows[j].Cells[ColumnId].Text != "&nbsp;")
             {

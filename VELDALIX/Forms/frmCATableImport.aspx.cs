@@ -189,16 +189,16 @@ public partial class Forms_frmCATableImport : System.Web.UI.Page
             }
         }
     }
-    private void SetCss(GridView gvSetCss, int ColumnId, HorizontalAlign HA, string surfix, string prefix, string CssName)
+    private void SetCss(GridView gvSetCss, int ColumnId, HorizontalAlign HA, string suffix, string prefix, string CssName)
     {
         for (int i = 0; i < gvSetCss.Rows.Count; i++)
         {
             gvSetCss.Rows[i].Cells[ColumnId].HorizontalAlign = HA;
             gvSetCss.Rows[i].Cells[ColumnId].CssClass = CssName;
-            if (surfix != "")
+            if (suffix != "")
                 if (gvSetCss.Rows[i].Cells[ColumnId].Text != "&nbsp;")
                 {
-                    gvSetCss.Rows[i].Cells[ColumnId].Text = gvSetCss.Rows[i].Cells[ColumnId].Text + surfix;
+                    gvSetCss.Rows[i].Cells[ColumnId].Text = gvSetCss.Rows[i].Cells[ColumnId].Text + suffix;
                 }
             if (prefix != "")
                 if (gvSetCss.Rows[i].Cells[ColumnId].Text != "&nbsp;")

@@ -274,17 +274,17 @@ public partial class Forms_frmImportTupple : System.Web.UI.Page
     /// Applies alignment and class to one column of every data row; the suffix and prefix are added
     /// only to cells that are not the "&amp;nbsp;" placeholder of an empty value.
     /// </summary>
-    private void SetCss(GridView gvSetCss, int ColumnId, HorizontalAlign HA, string surfix, string prefix, string CssName)
+    private void SetCss(GridView gvSetCss, int ColumnId, HorizontalAlign HA, string suffix, string prefix, string CssName)
     {
         for (int i = 0; i < gvSetCss.Rows.Count; i++)
         {
             gvSetCss.Rows[i].Cells[ColumnId].HorizontalAlign = HA;
             gvSetCss.Rows[i].Cells[ColumnId].CssClass = CssName;
-            if (surfix != "")
+            if (suffix != "")
             {
                 if (gvSetCss.Rows[i].Cells[ColumnId].Text != "&nbsp;")
                 {
-                    gvSetCss.Rows[i].Cells[ColumnId].Text = gvSetCss.Rows[i].Cells[ColumnId].Text + surfix;
+                    gvSetCss.Rows[i].Cells[ColumnId].Text = gvSetCss.Rows[i].Cells[ColumnId].Text + suffix;
                 }
             }
             if (prefix != "")
