@@ -84,7 +84,7 @@ public partial class Admin_UserView : System.Web.UI.Page
         {
             if (TreeView1.Nodes[i].ChildNodes.Count > 0)
             {               
-                sXml = getChileCheck(TreeView1.Nodes[i],  sXml);                
+                sXml = getChildCheck(TreeView1.Nodes[i],  sXml);                
             }
             else if (TreeView1.Nodes[i].Checked)
             {
@@ -92,7 +92,7 @@ public partial class Admin_UserView : System.Web.UI.Page
             }
             else
             {
-                sXml = getChileCheck(TreeView1.Nodes[i],sXml);
+                sXml = getChildCheck(TreeView1.Nodes[i],sXml);
             }
         }
         clsAdminUsers objAdminUser = new clsAdminUsers();
@@ -106,7 +106,7 @@ public partial class Admin_UserView : System.Web.UI.Page
         Response.Redirect("UserMaster.aspx?Action=" + sActionType + "");
     }
 
-    private string getChileCheck(TreeNode node, string sMainID)
+    private string getChildCheck(TreeNode node, string sMainID)
     {
         string sXml=sMainID;
         for (int j = 0; j < node.ChildNodes.Count; j++)
@@ -115,7 +115,7 @@ public partial class Admin_UserView : System.Web.UI.Page
             {
                if (node.ChildNodes[j].ChildNodes.Count > 0)
                {
-                   sXml = getChileCheck(node.ChildNodes[j],  sXml);
+                   sXml = getChildCheck(node.ChildNodes[j],  sXml);
                }
                else
                {
@@ -124,7 +124,7 @@ public partial class Admin_UserView : System.Web.UI.Page
             }
             else
             {
-                sXml = getChileCheck(node.ChildNodes[j], sXml);
+                sXml = getChildCheck(node.ChildNodes[j], sXml);
             }
         }
         return sXml;
