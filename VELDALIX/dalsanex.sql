@@ -389,7 +389,7 @@ CREATE TABLE IF NOT EXISTS dbo.tblMCA401000_Detailsofamountandnatureofrelatedpar
     AmountOfRelatedPartyTransaction numeric(18,2)
 );
 
--- ---- Entry flow: first run and log in (J2, J3) ----
+-- ---- Entry flow: first run and log in ----
 -- Contact item kinds (clsPropertiesFunction.getPropContactDetails looks them up by name; frmEditAdmint,
 -- frmEditAdmintI, Registration and CDKeyManagement read 6 = phone, 7 = mobile, 8 = e-mail by id).
 INSERT INTO dbo.tblItemMaster (nItemID, sItemName) OVERRIDING SYSTEM VALUE
@@ -470,7 +470,7 @@ CREATE TABLE IF NOT EXISTS dbo.tblSDUsers (
 CREATE OR REPLACE FUNCTION dbo.DecryptByPassphrase(passphrase text, data bytea) RETURNS text LANGUAGE sql AS
 $$ SELECT public.pgp_sym_decrypt(data, passphrase) $$;
 
--- ---- Companies and lookups (J12) ----
+-- ---- Companies and lookups ----
 
 -- Lookups read by spFillControl (clsFillControl)
 CREATE TABLE IF NOT EXISTS dbo.tblTxStateMaster (
@@ -605,7 +605,7 @@ BEGIN
     RETURN NEXT c;
 END $$;
 
--- Client companies (J12). tblClientMaster is in the base script; a deleted client keeps its row with nStatus 0.
+-- Client companies. tblClientMaster is in the base script; a deleted client keeps its row with nStatus 0.
 CREATE OR REPLACE VIEW dbo.vwClientMaster AS
 SELECT row_number() OVER (PARTITION BY CM.uCompID ORDER BY CM.nClientId) AS SNO,
     CM.nClientId, CM.uCompID, CM.sClientCode, CM.sCIN, CM.sCompanyName, CM.sAddress1, CM.sAddress2,
@@ -749,7 +749,7 @@ CREATE TABLE IF NOT EXISTS dbo.tblMCA610000 (
     TypeofCashFlowStatement varchar(100)
 );
 
--- ---- Year, home and menu (J13, J14) ----
+-- ---- Year, home and menu ----
 
 -- ===================== Home, menu and news (Forms/MasterPage, Home, HomeBlank) =====================
 
@@ -874,8 +874,8 @@ CREATE TABLE IF NOT EXISTS dbo.tblAdminEvent (
     expiryDate timestamp
 );
 
--- ---- MCA validation tool errors (J25) ----
--- J25 frmCheckErrorsWithMCATool: the SY taxonomy metadata the page looks errors up in, and the error table it bulk-copies into.
+-- ---- MCA validation tool errors ----
+-- frmCheckErrorsWithMCATool: the SY taxonomy metadata the page looks errors up in, and the error table it bulk-copies into.
 -- The pre-2014-15 SY (C&I) taxonomy: one row per form (IsTupple 1: a table of records entered from a grid on its
 -- parent form; ExcelSheetName: the Excel import's sheet) and one per element of a form (ControlID/PControlID: the
 -- tree, root PControlID 0; ElementType Abstract/Element/Axis/Member/ShowMember/Enumerated/GridTable (FieldName =
@@ -948,7 +948,7 @@ FROM (VALUES ('100100', 'ShareCapital', 'Share capital', 'Y', NULL, 3, 2, 'Share
              ('100101', 'NumberOfSharesIssued', 'Number of shares issued', 'Y', NULL, 2, 1, 'NumberOfSharesIssued', 'Shares')) v(f, n, l, i, c, ci, pi, fn, dt)
 WHERE NOT EXISTS (SELECT 1 FROM dbo.tblSYFormDetail d WHERE d.FormNameId = v.f AND d.Name = v.n);
 
--- ---- Users, groups and profile (J6, J16, J49, J50) ----
+-- ---- Users, groups and profile ----
 
 
 -- The rights the pages check (clsfrmGroupPermissions.UserRights), listed on the group page (spFillControl GroupRepeater).
@@ -974,8 +974,8 @@ CREATE TABLE IF NOT EXISTS dbo.RMIM_Persons (
     PassCode varchar(10)
 );
 
--- ---- Directors, auditors, audit information (J18, J19, J20) ----
--- J18/J19/J20 Masters: directors and auditors (LINQ tables above), audit information (frmAuditInformation).
+-- ---- Directors, auditors, audit information ----
+-- Masters: directors and auditors (LINQ tables above), audit information (frmAuditInformation).
 -- The audit information of a client, year and report type (spAuditInformation); empty dates are kept as 1900-01-01,
 -- as SQL Server stores '' in a datetime, and the page shows those as empty.
 CREATE TABLE IF NOT EXISTS dbo.tblAuditInformation (
@@ -1071,7 +1071,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (121, 1
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (122, 120, 'Auditor Master', '~/Forms/AuditorMaster.aspx') ON CONFLICT DO NOTHING;
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (123, 120, 'Audit Information', '~/Forms/frmAuditInformation.aspx') ON CONFLICT DO NOTHING;
 
--- ---- Mail and letterheads (J46, J47, J48) ----
+-- ---- Mail and letterheads ----
 
 
 -- Letterhead templates (FrmLaterHeadMaster): nine lines (top, mid, bottom; three each) and their styles
@@ -1204,7 +1204,7 @@ BEGIN
     RETURN NEXT c;
 END $$;
 
--- ---- Admin back office (J54, J55, J57, J59) ----
+-- ---- Admin back office ----
 -- Back-office users. nUserId 1 is the super admin (login Administrator); sPassword holds the MD5 hex of the password,
 -- as clsAdminUsers.PasswordEncrypt / FormsAuthentication make it. nStatus 1 active, 0 disabled.
 CREATE TABLE IF NOT EXISTS dbo.tblAdminUser (
@@ -1434,9 +1434,9 @@ LANGUAGE sql STABLE AS $$
 $$;
 
 
--- ---- Licence and registration (J7, J8, J9) ----
+-- ---- Licence and registration ----
 
--- Licence detail (J8): the firm's client companies with the returns of the year that count against the licence
+-- Licence detail: the firm's client companies with the returns of the year that count against the licence
 -- (a standalone or consolidated audit information record of the year), and the number of sub users (users other
 -- than the administrator, as the user list shows them).
 CREATE OR REPLACE FUNCTION dbo.spLicenseDetail(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, sfinyear varchar DEFAULT NULL)
@@ -1461,7 +1461,7 @@ END $$;
 
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (420, 400, 'License Detail', '~/Forms/frmLicenseDetail.aspx') ON CONFLICT DO NOTHING;
 
--- ---- Company settings (J15, J17) ----
+-- ---- Company settings ----
 
 
 -- Company menu
@@ -1609,9 +1609,9 @@ END $$;
 
 -- frmClientDetail lists the companies of a type with their country (sCountryName): spClientMaster as in the base script, GetClientList extended.
 
--- ---- Backup, restore and repair (J52, J53) ----
+-- ---- Backup, restore and repair ----
 
--- ===== Backup / restore (J52) =====
+-- ===== Backup / restore =====
 -- sp_ClientWiseBackUpRestore: GetTableName lists the tables of one company's data (the masters first, then every
 -- table kept per client, year and standalone/consolidated); GetTableData returns one table's rows of that company,
 -- in column order (tblClientMaster without nClientId, which the restore script takes from the identity).
@@ -1650,7 +1650,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (321, 3
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (322, 300, 'Repair Data', '~/Forms/frmRepairData.aspx') ON CONFLICT DO NOTHING;
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (323, 300, 'Previous Year Re-import', '~/Forms/frmClinetInfo.aspx') ON CONFLICT DO NOTHING;
 
--- ===== Repair a year's data (J53) =====
+-- ===== Repair a year's data =====
 -- The C&I 2018-19 form tables (tblSYnew<form>) that frmRepairData and frmClinetInfo move between year spellings: each
 -- keeps one company's rows per client, year and standalone/consolidated. Only those key columns here; a form's own
 -- columns come with its data-entry page (the director tuples 300701, 400301 and 400417 are made there whole).
@@ -1663,8 +1663,8 @@ BEGIN
     END LOOP;
 END $$;
 
--- ---- Admin back office: companies, registrations, SQL, housekeeping (J56, J58, J60, J61) ----
--- Admin back office, part 2 (J56, J58, J60, J61).
+-- ---- Admin back office: companies, registrations, SQL, housekeeping ----
+-- Admin back office, part 2.
 -- passwordencrypt.aspx (hosted edition) encrypts the passwords of users whose PwdFlag is 0 or unset, rows an older
 -- version left; rows this version writes are marked done (1) and keep the password as its login compares it.
 ALTER TABLE dbo.tblUsers ADD COLUMN IF NOT EXISTS PwdFlag integer DEFAULT 1;
@@ -1774,7 +1774,7 @@ BEGIN
     END IF;
 END $$;
 
--- ---- Sign-up and forgotten password (J4, J5) ----
+-- ---- Sign-up and forgotten password ----
 -- E-mail verification links of the sign-up page (EmailConfirmation1415 records a clicked link, SignUp's timer reads it).
 CREATE TABLE IF NOT EXISTS dbo.tblemailverify (
     nId integer GENERATED BY DEFAULT AS IDENTITY PRIMARY KEY,
@@ -1784,7 +1784,7 @@ CREATE TABLE IF NOT EXISTS dbo.tblemailverify (
 );
 
 
--- ===== MGT-10 and MGT-15 reports (J39, J40) =====
+-- ===== MGT-10 and MGT-15 reports =====
 -- Form MGT-10 (frmMGT10, frmReportMGT10): the filing of a client and year, the persons whose shareholding changed
 -- (pattern grid) and the promoters' position. The grids' figures are kept as the text the user typed.
 CREATE TABLE IF NOT EXISTS dbo.tblMGT10 (
@@ -1996,7 +1996,7 @@ END $$;
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (2440, 200, 'Form MGT-10', '~/Forms/frmMGT10.aspx') ON CONFLICT DO NOTHING;
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (2441, 200, 'Form MGT-15', '~/Forms/frmMGT15.aspx') ON CONFLICT DO NOTHING;
 
--- ===== eROC imports, online signatories, client backup to a file (J18, J19, J52) =====
+-- ===== eROC imports, online signatories, client backup to a file =====
 -- The connection to the eROC tool's MySQL database of each firm (frmImportSetting, clsROCImport).
 CREATE TABLE IF NOT EXISTS dbo.tblImportSetting (
     uCompId uuid PRIMARY KEY,
@@ -2060,7 +2060,7 @@ END $$;
 
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (970, 300, 'Back-up of A and BZ', '~/Forms/frmDALSANEX.aspx?Id=BZA') ON CONFLICT DO NOTHING;
 INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath) VALUES (971, 300, 'Back-up of ACE', '~/Forms/frmDALSANEX.aspx?Id=ACE') ON CONFLICT DO NOTHING;
--- ===== CARO report (J36) =====
+-- ===== CARO report =====
 -- frmCAROreport (2011-2013 years) and frmCAROreport1415 (1415 years) answer the questions of tblCAROQuestionMaster[New]
 -- (QuestionID 1..n in clause order: the pages index their grid rows by it; Questiongroup is the clause, whose heading
 -- clsCAROreport/clsCAROReport1415 print by its position), pick suggested answers from tblCAROSuggestionMaster[New]
@@ -2221,7 +2221,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sMenu) VALUES 
 
 -- spRunQuery (runs @Query, the CARO pages' T-SQL text): in the SY pre-2014-15 section.
 
--- ===== MGT-8 certificate and MR-3 secretarial audit report (J37, J38) =====
+-- ===== MGT-8 certificate and MR-3 secretarial audit report =====
 -- The two reports in the Reports menu (rows 240/241 also key their letterhead, FrmLaterHeadSetting).
 UPDATE dbo.tblmenu SET sUrlPath = '~/Forms/frmMR3.aspx' WHERE nMenuID = 240;
 UPDATE dbo.tblmenu SET sUrlPath = '~/Forms/frmMGT8Heading.aspx' WHERE nMenuID = 241;
@@ -2428,7 +2428,7 @@ BEGIN
     END IF;
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
--- ===== Annual forms 23AC/23ACA and AOC-4 XBRL, audit information report (J41, J42, J43) =====
+-- ===== Annual forms 23AC/23ACA and AOC-4 XBRL, audit information report =====
 -- The pages send dates as dd/MMM/yyyy text (05/Mar/2015); an empty or missing one is NULL.
 CREATE OR REPLACE FUNCTION dbo.fnFormDate(p varchar) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$
     SELECT to_timestamp(nullif(p, ''), 'DD/Mon/YYYY')::timestamp
@@ -2666,7 +2666,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
 ON CONFLICT DO NOTHING;
 UPDATE dbo.tblmenu SET sUrlPath = '~/Forms/frmAuditInformationreport.aspx' WHERE nMenuID = 238 AND sUrlPath IS NULL;
 
--- ===== Account doors (J1 ICAIxbrl, J2 Default, J4/J5 SD sign-up and password, J11 sign in as another user) =====
+-- ===== Account doors (ICAIxbrl, Default, SD sign-up and password, sign in as another user) =====
 -- The partner (EVROTEC) edition's registration settings that ICAIxbrl reads (download and on-premise sign-up
 -- addresses, RegistrationMode: SaaS and on-premise both offered); no row: the partner has set none.
 CREATE TABLE IF NOT EXISTS dbo.tblEVROTECAdminSetting (
@@ -2712,7 +2712,7 @@ BEGIN
     END IF;
 END $$;
 
--- ===== SY (C&I) pre-2014-15 taxonomy: data entry, tag search, data viewer (J21, J23, J24, J25) =====
+-- ===== SY (C&I) pre-2014-15 taxonomy: data entry, tag search, data viewer =====
 -- frmSYeGalveViaNew (the form of any tblSYFormMaster row, its values in the form's table InsertTableName), FrmTagSearch,
 -- frmSYDataViewer. The forms' data tables have the keys nId, uCompID, nClientId, sFinYear, nIsConsolidate, uInsertBy,
 -- dInsertDate and one column per element (FieldName); the tuple tables of the directors'/auditors' pages take their
@@ -2735,7 +2735,7 @@ CREATE TABLE IF NOT EXISTS dbo.tblSYTextBlock (
     dInsertDate timestamp DEFAULT now(), FormId varchar(10), TagId integer, TagValue text, nPId integer NOT NULL DEFAULT 0
 );
 
--- Forms: general information, balance sheet (J25's rows above), profit and loss, share capital with its classes (an
+-- Forms: general information, balance sheet (the MCA tool's rows above), profit and loss, share capital with its classes (an
 -- axis with members, entered as records), and the directors'/auditors' tuple forms with their own pages.
 INSERT INTO dbo.tblSYFormMaster (FormNumber, FormName, InsertTableName, DisplayTableName, HeadingName, IsTupple, ReportStatus, ExcelSheetName)
 SELECT v.n, v.f, 'tblSY' || v.n, 'tblSY' || v.n, v.f, v.t, v.r, v.n FROM (VALUES
@@ -3109,7 +3109,7 @@ RETURNS TABLE (nID integer, FormNameId varchar) LANGUAGE sql STABLE AS $$
 
 -- GetSYFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetSYAllFootNoteDetail:
 -- the company's footnotes of the year and the previous year (the instance's facts of both years look theirs up);
--- SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's (J35); Get/Save/DeleteFootNoteDetail: the old
+-- SaveSYFootNoteDetail / DeleteSYFootNoteDetail: the footnote popup's; Get/Save/DeleteFootNoteDetail: the old
 -- taxonomy's footnote popup frmFootnote's (tblMCAFootNote, a tag by its name); GetAllFootNoteDetail: all those of the
 -- 2010-11 forms, for the instance.
 CREATE OR REPLACE FUNCTION dbo.spFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
@@ -3245,7 +3245,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (1521, 200, 'Data Viewer', '~/Forms/frmSYDataViewer.aspx', 'CI', 'SY')
 ON CONFLICT DO NOTHING;
 
--- ===== CA (Cost Audit) pre-2014-15 taxonomy: data entry (J21) =====
+-- ===== CA (Cost Audit) pre-2014-15 taxonomy: data entry =====
 -- frmCAeGalveViaNew shows the form of any tblCAFormMaster row (100xxx: the cost audit report, 200xxx: the compliance
 -- report) and keeps its values in the form's table InsertTableName (tblCA<form>: nId, uCompID, nClientId, sFinYear,
 -- nIsConsolidate, uInsertBy, dInsertDate, a tuple's nPId, and one column per element's FieldName). IsTupple 1: a table
@@ -3437,7 +3437,7 @@ BEGIN
 END $$;
 
 -- GetCAFootNoteDetail: the footnote of a tag of a form (nPId: the tuple record, 0 for the form); GetCAAllFootNoteDetail:
--- the company's footnotes; SaveCAFootNoteDetail / DeleteCAFootNoteDetail: the footnote popup frmCAFootnote's (J35).
+-- the company's footnotes; SaveCAFootNoteDetail / DeleteCAFootNoteDetail: the footnote popup frmCAFootnote's.
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote(action varchar DEFAULT NULL, ucompid varchar DEFAULT NULL, nclientid varchar DEFAULT NULL,
     nisconsolidate varchar DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid varchar DEFAULT NULL,
     npid varchar DEFAULT NULL, nid varchar DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid varchar DEFAULT NULL)
@@ -3463,7 +3463,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (1701, 140, 'Profit Reconciliation', '~/Forms/frmCAeGalveViaNew.aspx?frmId=100360', 'CA', 'Old')
 ON CONFLICT DO NOTHING;
 
--- ===== SY (C&I) 1415 taxonomy: data entry (J21) and tag search (J23) =====
+-- ===== SY (C&I) 1415 taxonomy: data entry and tag search =====
 -- The taxonomy of 2014-15 and later: one master row per form (tblSYFormMaster1415) and one detail row per element
 -- (tblSYFormDetail1415: ControlID/PControlID give the tree: form heading (PControlID 0), abstracts, tables, axes and
 -- their members (Depth 1 is the top member), line items; GridTable rows name a tuple form in FieldName). A form's
@@ -3917,7 +3917,7 @@ CREATE OR REPLACE FUNCTION dbo.SP_ParentChild_Delete1415__400405(member varchar 
     SELECT dbo.sp_ParentChilds1415__400405(member, member1, member2, axisname, axisname1, axisname2, ucompid, nclientid, sfinyear, nisconsolidate, formname, tablename, uinsertby) $$;
 
 -- Footnotes of the 1415 forms (GetSYFootNoteDetailExist: a tag's footnote, for the data-entry page's footnote icons;
--- Get/Save/DeleteSYFootNoteDetail: the footnote popup frmSYFootnote1415's, J35; GetSYAllFootNoteDetail: the company's
+-- Get/Save/DeleteSYFootNoteDetail: the footnote popup frmSYFootnote1415's; GetSYAllFootNoteDetail: the company's
 -- footnotes of the year and the previous year, for the instance).
 CREATE OR REPLACE FUNCTION dbo.spFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     sfinyear varchar DEFAULT NULL, nisconsolidate integer DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
@@ -3999,7 +3999,7 @@ BEGIN
     END IF;
 END $$;
 
--- ===== CA (Cost Audit) 1415 taxonomy: data entry (J21) and data viewer (J24) =====
+-- ===== CA (Cost Audit) 1415 taxonomy: data entry and data viewer =====
 -- The cost audit taxonomy of 2014-15 and later, as the SY 1415 one: a master row per form (tblCAFormMaster1415) and a
 -- detail row per element (tblCAFormDetail1415: ControlID/PControlID give the tree: the form heading (PControlID 0),
 -- abstracts, tables, axes and their members, line items; a GridTable row names its tuple form in FieldName; a
@@ -4246,7 +4246,7 @@ BEGIN
 END $$;
 
 -- A tag's footnote (GetCAFootNoteDetail: for the entry page's footnote icons and the footnote popup frmCAFootnote1415,
--- whose Save/DeleteCAFootNoteDetail these are too, J35; GetCAAllFootNoteDetail: all the company's, for the instance).
+-- whose Save/DeleteCAFootNoteDetail these are too; GetCAAllFootNoteDetail: all the company's, for the instance).
 CREATE OR REPLACE FUNCTION dbo.spCAFootNote1415(action varchar DEFAULT NULL, ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL,
     nisconsolidate integer DEFAULT NULL, sfinyear varchar DEFAULT NULL, formid varchar DEFAULT NULL, tagid integer DEFAULT NULL,
     npid integer DEFAULT NULL, nid integer DEFAULT NULL, tagvalue text DEFAULT NULL, insertuserid integer DEFAULT NULL)
@@ -4347,7 +4347,7 @@ BEGIN
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
 
--- ===== Old (2011) C&I taxonomy: data entry and data viewer (J21, J24) =====
+-- ===== Old (2011) C&I taxonomy: data entry and data viewer =====
 -- The 2010-11 MCA forms: one row per element of each form's table (FieldName is the table's column; a form's first row
 -- is its heading, ElementType 'Tuple' for a tuple form). frmexbace draws a form from DBXML/<form>.xml and keeps its values
 -- in tblMCA<form>, one row per year; FrmDataViewer, FrmReport and the Word/PDF export read the form through these rows.
@@ -4589,7 +4589,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (1810, 140, 'Data Viewer', '~/Forms/FrmDataViewer.aspx', 'CI', 'MCA')
 ON CONFLICT DO NOTHING;
 
--- ===== Excel import (J26): the workbook upload (frmImportExcel) and the Excel add-in's web services =====
+-- ===== Excel import: the workbook upload (frmImportExcel) and the Excel add-in's web services =====
 -- frmImportExcel (clsExcelImport) bulk-copies a sheet's validated rows into a 2010-11 schedule table (tblMCA<form>_...):
 -- the key columns, then one column per element of the sheet (clsDBOperation.BulkEnterDataMapping gives the elements whose
 -- names Excel cut at 64 characters their whole names). The schedules are tuples of their form (frmexbace: DBXML/<form>.xml
@@ -4859,7 +4859,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3003, 160, 'Excel Import', '~/Forms/frmCAExcelImport.aspx', 'CA', NULL)
 ON CONFLICT DO NOTHING;
 
--- ===== Previous-year import settings (J29) and their copy to other companies (J30) =====
+-- ===== Previous-year import settings and their copy to other companies =====
 -- The Import Setting pages (frmSY1415PYearImport, frmCA1415PYearImport; frmSYPYearImport before 2014-15) and their
 -- Modification pages (frmSYPYearImportModifiy1415, frmCAPYearImportModifiy1415; frmSYPYearImportModifiy) set, per company,
 -- how the previous-year value of each tag of a form is made from tags of the previous taxonomy: a formula of their nIDs
@@ -5058,7 +5058,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3105, 160, 'Previous Year Import Setting', '~/Forms/frmSYPYearImport.aspx', 'CI', 'SY')
 ON CONFLICT DO NOTHING;
 
--- ===== Text blocks and footnotes of a tag (J34, J35) =====
+-- ===== Text blocks and footnotes of a tag =====
 -- The popups the data-entry forms' tag controls open (frmSYTextBlock*, frmCATextBlock*, frmSYFootnote*, frmCAFootnote*),
 -- the read-only frmSYTextBlockDisplay* the data viewers open. A taxonomy keeps a tag's footnotes and text blocks in a
 -- table each (TagValue), one row per company, client, year, consolidation, form, tag and tuple record (nPId: 0 for a
@@ -5170,8 +5170,8 @@ SELECT '100360', 7, 1, 'ReasonsForDifferenceInProfitOrLossExplanatory', 'Reasons
     'Reasons for difference in profit or loss explanatory', 'Element', 'TextBlock', 'b', 'N', 'N', 0
 WHERE NOT EXISTS (SELECT 1 FROM dbo.tblCAFormDetail x WHERE x.FormNameID = '100360' AND x.Name = 'ReasonsForDifferenceInProfitOrLossExplanatory');
 
--- ===== Table (tuple) import between years, trial balance from Tally (J27, J28) =====
--- J27 (frmSYTableImport, frmCATableImport, frmCATableImport1415, frmImportTupple): GetTuppleName lists a taxonomy's
+-- ===== Table (tuple) import between years, trial balance from Tally =====
+-- (frmSYTableImport, frmCATableImport, frmCATableImport1415, frmImportTupple): GetTuppleName lists a taxonomy's
 -- tuple forms (their tables); GettuppleRecord a form's records of the year @flag (-1: the year and the year before),
 -- a column "Year", the nId the grid keeps hidden, then a column per element headed "<label>æ<data type>"; DATASAVED
 -- copies records @nId (a list, comma-separated) into the year @DescsFinYear (comp: 'true' when copied); a table by the 63
@@ -5295,7 +5295,7 @@ BEGIN
     IF c IS NOT NULL THEN RETURN NEXT c; END IF;
 END $$;
 
--- J28 ImportFromTallyXML: the groups and ledgers of a Tally export (MasterTag, its group ParentName) and the trial
+-- ImportFromTallyXML: the groups and ledgers of a Tally export (MasterTag, its group ParentName) and the trial
 -- balance's closing amounts (TagValue, by the level of rounding of the general information), bulk-copied in this
 -- column order; TallyImportSetting maps each ledger to a label of a form through the group it is under
 -- (AccountNameInTally, singular or plural; Tally's own primary groups), ImportTallySettingModify sets one by hand.
@@ -5325,7 +5325,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3053, 160, 'Import from Tally', '~/Forms/ImportFromTallyXML.aspx', 'CI', 'SY')
 ON CONFLICT DO NOTHING;
 
--- ===== Financial statements as Word or PDF (J45) =====
+-- ===== Financial statements as Word or PDF =====
 -- The report classes (clsWordExport, clsPDFExport) list the forms of a report type, then write each form as one
 -- table: a heading row (the form's heading), then one row per element of the form (abstracts, elements: not axes,
 -- members or grid tables; the elements the client exempted, ParentChildList, left out) with the value of the year and
@@ -5395,7 +5395,7 @@ $$;
 
 -- 2010-2011 (tblMCAStracture, tblMCA<form>, tblMCAFootNote by tag name): the same rows, headed by the form's first
 -- (abstract) row. The forms of the Custom Report page's list for that year, with the report each goes in (the
--- principal products tuple that the profit and loss report writes after the general information is in the J44 section).
+-- principal products tuple that the profit and loss report writes after the general information is in the XBRL instance section).
 INSERT INTO dbo.tblCustomMaster (FormId, FormName, Status) VALUES ('610000', 'General information', ''), ('100000', 'Balance sheet', 'BS'),
     ('200000', 'Profit and loss account', 'PL') ON CONFLICT DO NOTHING;
 CREATE OR REPLACE FUNCTION dbo.spDocExport(ucompid uuid DEFAULT NULL, nclientid integer DEFAULT NULL, scyear varchar DEFAULT NULL,
@@ -5422,7 +5422,7 @@ BEGIN
         USING ucompid, nclientid, scyear, nisconsolidate, pyear, formname, tablename;
 END $$;
 
--- Cost audit (J45): the cost audit report (COST) and the compliance report (COM) take the forms whose ReportStatus is the
+-- Cost audit: the cost audit report (COST) and the compliance report (COM) take the forms whose ReportStatus is the
 -- report or Both, tuple forms with them (the CA report classes write only the listed forms). The report list and the form
 -- rows read the 2014-15 taxonomy (tblCAFormMaster1415, tblCAnew<form>) for 2014-15 and later years, as the classes read
 -- the company's general information.
@@ -5501,7 +5501,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (4069, 200, 'Export Word (Compliance)', '~/Forms/frmCAExportDocx1415.aspx?Id=WCOM', 'CA', 'New')
 ON CONFLICT DO NOTHING;
 
--- ===== Non-financial data from another company (J32) and merging companies for a consolidated report (J33) =====
+-- ===== Non-financial data from another company and merging companies for a consolidated report =====
 -- FrmImportNonFinancialData(1415) copy forms (auditors' and directors' reports, policies, events after the balance
 -- sheet date) of one company and nature of report into another; frmSYMergeData(1415) and frmMergePg add up the forms
 -- of several companies into one company's (consolidated) return.
@@ -5716,7 +5716,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3204, 160, 'Merge Companies', '~/Forms/frmMergePg.aspx', 'CI', 'MCA', NULL)
 ON CONFLICT DO NOTHING;
 
--- ===== XBRL instance import (J31): FrmImportXML (2011 taxonomy), frmsyXBrlImport1314 (2011-14), XBRLImportFromOtherCompany1415New (2014-15 on) =====
+-- ===== XBRL instance import: FrmImportXML (2011 taxonomy), frmsyXBrlImport1314 (2011-14), XBRLImportFromOtherCompany1415New (2014-15 on) =====
 -- The pages read the instance's facts into tblImportXML / tblSYImportXML (SqlBulkCopy by the column names below) and
 -- its contexts into tblXBRLContextImport (SqlBulkCopy by position: the columns stand in the pages' order); the
 -- general information goes to the form's table through its class (ClsCpGeneralInformation...), the tuples through
@@ -5930,7 +5930,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (3153, 160, 'XBRL Viewer', '~/Forms/FrmXmlViewer.aspx', 'CI', NULL)
 ON CONFLICT DO NOTHING;
 
--- ===== XBRL instance for MCA filing (J44) =====
+-- ===== XBRL instance for MCA filing =====
 -- The report pages (frmSYReportTest1415New, frmSYReportTest, FrmReport, FrmCAReport) write the instance from the
 -- general information and the forms' tables; spCIN counts the returns against the licence (see spCIN above).
 
@@ -6167,7 +6167,7 @@ INSERT INTO dbo.tblmenu (nMenuID, nParentId, sMenuName, sUrlPath, sTaxonomy, sMe
     (4007, 200, 'XBRL Cost Audit Report', '~/Forms/FrmCAReport1415.aspx?Id=COST', 'CA', 'New')
 ON CONFLICT DO NOTHING;
 
--- ===== Tuple detail forms (J22): remuneration to directors, auditors, directors signing =====
+-- ===== Tuple detail forms: remuneration to directors, auditors, directors signing =====
 -- The tuple pages keep a record's director or auditor as its master's id (nMasterId). The main form's grid of the
 -- records and the data viewer read a tuple form's display table: for these forms a view with the details the master
 -- holds under the form's element names.
@@ -6211,7 +6211,7 @@ WHERE FormNumber IN ('300701', '400301', '400417') AND DisplayTableName <> 'vwSY
 -- The old C&I taxonomy's tuple forms: frmexbace draws each (DBXML/<form>.xml: the grid of its records, with Add Record)
 -- and reads the form's own record first (tblMCA<form>, the key columns); the records are kept by the tuple pages in the
 -- tables above (vwAuditor, vwDirector402300, vwDirector640000; 401000's related parties and their transactions), the
--- Excel import's schedules in theirs (J26), each record by frmexbace itself.
+-- Excel import's schedules in theirs, each record by frmexbace itself.
 DO $$
 DECLARE f text;
 BEGIN
