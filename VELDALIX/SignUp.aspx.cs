@@ -68,7 +68,7 @@ public partial class SignUp : System.Web.UI.Page
             hdnKeyValue.Value = "";
                  UpdateTimer.Enabled = false;
                  Session.Remove("VerificationId");
-                 ViewState["authcodeFinal"] = "";
+                 Session["authcodeFinal"] = "";
                  ViewState["ImsUserDetails"]="";
                  lnkbtnVerifyEmail.Attributes.Add("disabled", "disabled");
                  lnkbtnVerifymobile.Attributes.Add("disabled", "disabled");
@@ -727,10 +727,10 @@ public partial class SignUp : System.Web.UI.Page
         {
             imgMobile.Attributes.Add("style", "display:none");
             lnkbtnVerifymobile.Attributes.Add("style", "display:block");
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
             lblmsg.Text = "";
             string authcode = GenerateOtp();
-            ViewState["authcodeFinal"] = authcode;
+            Session["authcodeFinal"] = authcode;
             string msg = "Your One Time Password (OTP) is " + authcode + " -GALNELIO Software"; 
             NLP.SendSMS(msg, txtMobile.Text, "YOUR_SMS_TEMPLATE_ID");
             ScriptManager.RegisterStartupScript(this.Page, this.GetType(),"script", "Confirm();", true);
@@ -751,14 +751,14 @@ public partial class SignUp : System.Web.UI.Page
         try
         {
             string authcode;
-            if (ViewState["authcodeFinal"] == null || Convert.ToString(ViewState["authcodeFinal"]) == "")
+            if (Session["authcodeFinal"] == null || Convert.ToString(Session["authcodeFinal"]) == "")
             {
                 authcode = GenerateOtp();
-                ViewState["authcodeFinal"] = authcode;
+                Session["authcodeFinal"] = authcode;
             }
             else
             {
-                authcode = Convert.ToString(ViewState["authcodeFinal"]);
+                authcode = Convert.ToString(Session["authcodeFinal"]);
             }
             string msg = "Your One Time Password (OTP) is " + authcode + " -GALNELIO Software";
             NLP.SendSMS(msg, txtMobile.Text, "YOUR_SMS_TEMPLATE_ID");
@@ -778,20 +778,20 @@ public partial class SignUp : System.Web.UI.Page
     protected void btnback_Click(object sender, EventArgs e)
     {
         txtauthenticationcode.Text = "";
-        ViewState["authcodeFinal"] = "";
+        Session["authcodeFinal"] = "";
        
     }
     #endregion
     #region btnsubmit_Click
     protected void btnsubmit_Click(object sender, EventArgs e)
     {
-        string sCode = Convert.ToString(ViewState["authcodeFinal"]);
+        string sCode = Convert.ToString(Session["authcodeFinal"]);
         if (sCode != "" && sCode == txtauthenticationcode.Text.Trim())
         {
             lnkbtnVerifymobile.Attributes.Add("disabled", "disabled");
             lnkbtnVerifymobile.Attributes.Add("style", "display:none");
             imgMobile.Attributes.Add("style", "display:block");
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
             ViewState["Mobile"] = txtMobile.Text.Trim();
             hdnIsMobile.Value = "1" + "," + txtMobile.Text.Trim();
         }
@@ -820,7 +820,7 @@ public partial class SignUp : System.Web.UI.Page
             UpdateTimer.Enabled = true;
             lnkbtnVerifyEmail.Attributes.Add("style", "display:block");
             imgEmail.Attributes.Add("style", "display:none");
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
         }
         catch
         {
@@ -856,7 +856,7 @@ public partial class SignUp : System.Web.UI.Page
         }
         else
         {
-            if (ViewState["authcodeFinal"] != "")
+            if (Session["authcodeFinal"] != "")
             {
                 ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "Confirm();", true);
             }
@@ -1031,7 +1031,7 @@ public partial class SignUp : System.Web.UI.Page
                                         lnkbtnVerifymobile.Attributes.Add("disabled", "disabled");
                                         lnkbtnVerifymobile.Attributes.Add("style", "display:none");
                                         imgMobile.Attributes.Add("style", "display:block");
-                                        ViewState["authcodeFinal"] = "";
+                                        Session["authcodeFinal"] = "";
                                         ViewState["Mobile"] = txtMobile.Text.Trim();
                                         hdnIsMobile.Value = "1" + "," + txtMobile.Text.Trim();
                                     }

@@ -57,7 +57,7 @@ public partial class SignUp : System.Web.UI.Page
             UpdateTimer.Enabled = false;
 
             Session.Remove("VerificationId");
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
             ViewState["ImsUserDetails"] = "";
             lnkbtnVerifyEmail.Attributes.Add("disabled", "disabled");
             lnkbtnVerifymobile.Attributes.Add("disabled", "disabled");
@@ -687,13 +687,13 @@ public partial class SignUp : System.Web.UI.Page
             imgMobile.Attributes.Add("style", "display:none");
             lnkbtnVerifymobile.Attributes.Add("style", "display:block");
 
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
 
             lblmsg.Text = "";
             Guid g = Guid.NewGuid();
             string sRandomOTP = GenerateOtp();
 
-            ViewState["authcodeFinal"] = sRandomOTP;
+            Session["authcodeFinal"] = sRandomOTP;
             string sMsg = "Your One Time Password (OTP) is " + sRandomOTP + ". Use this Password to verify your Mobile No. -Contoso Systems";
             NLP.SendSMS(sMsg, txtMobile.Text);
             ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "Confirm();", true);
@@ -708,14 +708,14 @@ public partial class SignUp : System.Web.UI.Page
         {
             Guid g = Guid.NewGuid();
             string sRandomOTP;
-            if (ViewState["authcodeFinal"] == null)
+            if (Session["authcodeFinal"] == null)
             {
 
                 sRandomOTP = GenerateOtp();
             }
             else
             {
-                sRandomOTP = Convert.ToString(ViewState["authcodeFinal"]);
+                sRandomOTP = Convert.ToString(Session["authcodeFinal"]);
             }
 
 
@@ -730,17 +730,17 @@ public partial class SignUp : System.Web.UI.Page
     protected void btnback_Click(object sender, EventArgs e)
     {
         txtauthenticationcode.Text = "";
-        ViewState["authcodeFinal"] = "";
+        Session["authcodeFinal"] = "";
     }
     protected void btnsubmit_Click(object sender, EventArgs e)
     {
 
-        if (txtauthenticationcode.Text.Trim() != "" && ViewState["authcodeFinal"].ToString() == txtauthenticationcode.Text.Trim())
+        if (txtauthenticationcode.Text.Trim() != "" && Convert.ToString(Session["authcodeFinal"]) == txtauthenticationcode.Text.Trim())
         {
             lnkbtnVerifymobile.Attributes.Add("disabled", "disabled");
             lnkbtnVerifymobile.Attributes.Add("style", "display:none");
             imgMobile.Attributes.Add("style", "display:block");
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
             ViewState["Mobile"] = txtMobile.Text.Trim();
             hdnIsMobile.Value = "1" + "," + txtMobile.Text.Trim();
         }
@@ -767,7 +767,7 @@ public partial class SignUp : System.Web.UI.Page
             UpdateTimer.Enabled = true;
             lnkbtnVerifyEmail.Attributes.Add("style", "display:block");
             imgEmail.Attributes.Add("style", "display:none");
-            ViewState["authcodeFinal"] = "";
+            Session["authcodeFinal"] = "";
         }
         catch
         {
@@ -798,7 +798,7 @@ public partial class SignUp : System.Web.UI.Page
         }
         else
         {
-            if (ViewState["authcodeFinal"] != "")
+            if (Session["authcodeFinal"] != "")
             {
                 ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "Confirm();", true);
             }
@@ -971,7 +971,7 @@ public partial class SignUp : System.Web.UI.Page
                                         lnkbtnVerifymobile.Attributes.Add("disabled", "disabled");
                                         lnkbtnVerifymobile.Attributes.Add("style", "display:none");
                                         imgMobile.Attributes.Add("style", "display:block");
-                                        ViewState["authcodeFinal"] = "";
+                                        Session["authcodeFinal"] = "";
                                         ViewState["Mobile"] = txtMobile.Text.Trim();
                                         hdnIsMobile.Value = "1" + "," + txtMobile.Text.Trim();
 

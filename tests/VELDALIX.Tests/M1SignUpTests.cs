@@ -47,6 +47,7 @@ public class M1SignUpTests
         Assert.Contains("value=\"Next\"", p.Html);
         p = await Click(b, p, "lnkbtnVerifymobile"); // the code would go out through the licence service, which refuses
         Assert.DoesNotContain("Confirm();", p.Html);
+        Assert.DoesNotContain("authcodeFinal", Encoding.UTF8.GetString(Convert.FromBase64String(p.Fields()["__VIEWSTATE"]))); // the code stays on the server
         p = await b.PostBack(p, "btnNext");
         Assert.Contains("Please verify Email ID and Mobile NO.", p.Html);
         Assert.Contains("disabled", p.Doc.GetElementbyId("ctl00_ContentPlaceHolder1_btnsave").OuterHtml);
