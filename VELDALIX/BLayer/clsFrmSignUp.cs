@@ -180,8 +180,9 @@ namespace BLayer
 
             if (CM != null)
             {
-                string sPassword = string.Empty, sPasswordEncrypt = string.Empty; Guid G = Guid.NewGuid();
-                sPassword = G.ToString().Substring(0, 5);
+                string sPassword = string.Empty, sPasswordEncrypt = string.Empty; byte[] bRandom = new byte[8];
+                using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider()) { rng.GetBytes(bRandom); }
+                sPassword = BitConverter.ToString(bRandom).Replace("-", "").ToLower();
                 if (clsVersion.IsSAAS())
                 {
                     sPasswordEncrypt = clsAdminUsers.PasswordEncrypt(sPassword);

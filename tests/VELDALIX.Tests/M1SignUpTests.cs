@@ -82,6 +82,7 @@ public class M1SignUpTests
         var mails = Mails("asha@example.com");
         Assert.Equal(before + 1, mails.Count);
         string pass = Regex.Match(mails.Last(), @"Reset Password  : (\w+)").Groups[1].Value;
+        Assert.Equal(16, pass.Length); // a random password, not five characters of a GUID
 
         await Flow.Scalar("DELETE FROM dbo.tblFailedLoginCount"); // A1 locked the administrator out of this login for half an hour
         string r = await Flow.Callback(v, done, "login", "GALNELIO", Flow.User, pass);
