@@ -47,6 +47,7 @@ public class M1SignUpTests
         Assert.Contains("value=\"Next\"", p.Html);
         p = await Click(b, p, "lnkbtnVerifymobile"); // the code would go out through the licence service, which refuses
         Assert.DoesNotContain("Confirm();", p.Html);
+        Assert.DoesNotContain("authcodeFinal", Encoding.UTF8.GetString(Convert.FromBase64String(p.Fields()["__VIEWSTATE"]))); // the code stays on the server
         p = await b.PostBack(p, "btnNext");
         Assert.Contains("Please verify Email ID and Mobile NO.", p.Html);
         Assert.Contains("disabled", p.Doc.GetElementbyId("ctl00_ContentPlaceHolder1_btnsave").OuterHtml);
@@ -81,6 +82,7 @@ public class M1SignUpTests
         var mails = Mails("asha@example.com");
         Assert.Equal(before + 1, mails.Count);
         string pass = Regex.Match(mails.Last(), @"Reset Password  : (\w+)").Groups[1].Value;
+        Assert.Equal(16, pass.Length); // a random password, not five characters of a GUID
 
         await Flow.Scalar("DELETE FROM dbo.tblFailedLoginCount"); // A1 locked the administrator out of this login for half an hour
         string r = await Flow.Callback(v, done, "login", "GALNELIO", Flow.User, pass);
