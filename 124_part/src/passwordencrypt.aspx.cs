@@ -18,6 +18,19 @@ public partial class Admin_passwordencrypt : System.Web.UI.Page
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (clsVersion.IsSAAS())
+        {
+            if (Session["IsAdmin"] == null || Session["sUserName"] == null || Session["AdminUserID"] == null)
+            {
+                Response.Redirect(clsAdminUsers.getLogoutURl());
+            }
+        }
+        else
+        {
+            Session.RemoveAll();
+            Session.Abandon();
+            Response.Redirect(clsAdminUsers.getLogoutURl());
+        }
         if (!(IsPostBack)){
             if (clsVersion.IsSAAS()){
                 EncryptPassword();

@@ -21,6 +21,19 @@ public class Admin_passwordencrypt : System.Web.UI.Page
     
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (clsVersion.IsSAAS())
+        {
+            if (Session["IsAdmin"] == null || Session["sUserName"] == null || Session["AdminUserID"] == null)
+            {
+                Response.Redirect(clsAdminUsers.getLogoutURl());
+            }
+        }
+        else
+        {
+            Session.RemoveAll();
+            Session.Abandon();
+            Response.Redirect(clsAdminUsers.getLogoutURl());
+        }
         if (!IsPostBack)
         {
             if (clsVersion.IsSAAS())

@@ -171,6 +171,8 @@ public class H2AdminTests
         var b = await AsAdmin();
         // a user an older version left with a plain password (PwdFlag 0) is encrypted; users of this version are left be
         await Sql("INSERT INTO dbo.tblUsers (uCompID, sLoginId, sPassword, PwdFlag) SELECT uCompID, 'h2legacy', 'Legacy#1', 0 FROM dbo.tblCompany LIMIT 1");
+        await Get(new Browser(), "Admin/passwordencrypt.aspx"); // a visitor with no admin session is sent to the admin login
+        Assert.Equal(1L, await Scalar("SELECT count(*) FROM dbo.tblUsers WHERE sLoginId = 'h2legacy' AND sPassword = 'Legacy#1' AND PwdFlag = 0"));
         Assert.Contains("Successfully completed", (await Get(b, "Admin/passwordencrypt.aspx")).Text);
         Assert.Equal(1L, await Scalar("SELECT count(*) FROM dbo.tblUsers WHERE sLoginId = 'h2legacy' AND sPassword = upper(md5('Legacy#1')) AND PwdFlag = 1"));
         await Sql("DELETE FROM dbo.tblUsers WHERE sLoginId = 'h2legacy'");
