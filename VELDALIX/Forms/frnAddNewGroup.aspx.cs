@@ -70,6 +70,12 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
     }
     protected void btnSave_Click(object sender, EventArgs e)
     {
+        // Saving needs the right the page's load asks for: Create Group for a new group, Modify Group for an edit.
+        if (frmGroup.UserRights(Convert.ToInt32(Session["UserID"].ToString()), objDecode.QueryStringDecode(Request.QueryString["ID"]) == null ? "Create Group" : "Modify Group", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString())) != 1)
+        {
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + objDecode.QueryStringEncode("NoRights") + "");
+            return;
+        }
         try
         {
             if (objDecode.QueryStringDecode(Request.QueryString["ID"]) == null)
