@@ -82,6 +82,9 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
     {
         if (Session["CompID"] == null)
             return;
+        // Saving needs the right the page's load asks for: Create User for a new user, Modify User for an edit.
+        if (Permission.UserRights(Convert.ToInt32(Session["UserID"].ToString()), objDecode.QueryStringDecode(Request.QueryString["ID"]) == null ? "Create User" : "Modify User", !clsVersion.GetRegURM(Session["RegProduct"].ToString(), Session["RegValue"].ToString())) != 1)
+            Response.Redirect("~/forms/Mesage.aspx?MessageId=" + objDecode.QueryStringEncode("NoRights"));
         if (objDecode.QueryStringDecode(Request.QueryString["ID"]) == null)
         {
             if (frmNewUser.CheckAvailability(txtUserId.Text, Session["CompID"].ToString()) == false)
