@@ -273,6 +273,8 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
             else
                 Prop.sPassword = hdpass.Value;
         }
+        else if (txtPassword.Text == "" && objDecode.QueryStringDecode(Request.QueryString["ID"]) != null)
+            Prop.sPassword = frmNewUser.fillForm(objDecode.QueryStringDecode(Request.QueryString["ID"]), Session["CompID"].ToString()).sPassword;
         else
             Prop.sPassword = txtPassword.Text;
     }
@@ -282,12 +284,9 @@ public partial class Forms_frmAddNewUser : System.Web.UI.Page
         txtFirstName.Text = Prop.sUserFirstName;
         txtLastName.Text = Prop.sUserLastName;
 
-        if (!clsVersion.IsSAAS())
-        {
-            txtPassword.Attributes["value"] = Prop.sPassword;
-            txtConfirmPass.Attributes["value"] = Prop.sPassword;
-        }
-        hdpass.Value = Prop.sPassword;
+        // The on-premise edition's stored password is its clear text: it is not written into the page; left blank, an edit keeps it (setProperty).
+        if (clsVersion.IsSAAS())
+            hdpass.Value = Prop.sPassword;
     }
     private ArrayList FillPermission()
     {
