@@ -339,6 +339,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
                     strQuery = "Update tblMGT8SuggestionMaster SET Suggestions='" + checkstring(suggestion)
                         + "' , nClientId='" + nClientId + "' , IsForAll=1 WHERE SuggestionnID='" + checkstring(hfdSuggestionId.Value) + "' ";
                 }
+                strQuery = strQuery + " AND IsDefault=0 AND uCompId='" + uCompID + "' AND sFinYear='" + sFinYear + "' AND nIsConsolidate = " + nIsconsolidate + " AND (IsForAll=1 OR nClientId=" + nClientId + ")";
             }
             else
             {

@@ -110,6 +110,9 @@ public class Q2Mgt8Mr3Tests
         p = await Ok(b.PostBack(await Ok(b.PostBack(p, "btnNew")), "btnsave", new() { ["txtsuggestion"] = "Registers kept in electronic form under section 120;" }));
         Assert.Contains("Record saved successfully", p.Html);
         Assert.Contains("Registers kept in electronic form under section 120;", p.Text);
+        p = await Ok(b.PostBack(p, InRow(p, "GrdSuggestions", 0, "imgSelectSuggestion"))); // its own, the only one to select
+        p = await Ok(b.PostBack(p, "btnsave", new() { ["txtsuggestion"] = "Registers kept up to date;", ["hfdSuggestionId"] = "4" })); // the program's own of heading 4
+        Assert.Contains("maintenance of registers/records", p.Doc.GetElementbyId("FillGrid").InnerText);
         p = await Ok(b.PostBack(p, InRow(p, "GrdSuggestions", 1, "imgCopyData")));
         Assert.Equal("Registers kept in electronic form under section 120;", Value(p, InRow(p, "grdeGalvevia1", 3, "txtSuggestions")));
         p = await Ok(b.PostBack(p, InRow(p, "grdeGalvevia1", 3, "imgSelectQuestion")));
