@@ -81,19 +81,24 @@ public class BackupRestore
                    + " Alter DATABASE " + DCDC.Connection.Database + " Set Single_User With RollBack Immediate";
 
                     DCDC.ExecuteCommand(strSQL);
-                    KillProcesses(DCDC.Connection.Database);
-                    strSQL = "USE MASTER   "
-                   + " RESTORE DATABASE " + DCDC.Connection.Database
-                   + " FROM DISK={0}"
-                   + " WITH  FILE = 1,  NOUNLOAD,  REPLACE,  STATS = 10";
+                    try
+                    {
+                        KillProcesses(DCDC.Connection.Database);
+                        strSQL = "USE MASTER   "
+                       + " RESTORE DATABASE " + DCDC.Connection.Database
+                       + " FROM DISK={0}"
+                       + " WITH  FILE = 1,  NOUNLOAD,  REPLACE,  STATS = 10";
 
 
-                    DCDC.CommandTimeout = 0;
-                    DCDC.ExecuteCommand(strSQL, strFileDestination);
-
-                    strSQL = "USE MASTER   "
-                   + " Alter DATABASE " + DCDC.Connection.Database + " Set Multi_User with RollBack Immediate";
-                    DCDC.ExecuteCommand(strSQL);
+                        DCDC.CommandTimeout = 0;
+                        DCDC.ExecuteCommand(strSQL, strFileDestination);
+                    }
+                    finally
+                    {
+                        strSQL = "USE MASTER   "
+                       + " Alter DATABASE " + DCDC.Connection.Database + " Set Multi_User with RollBack Immediate";
+                        DCDC.ExecuteCommand(strSQL);
+                    }
 
                     File.Delete(strPath);
                 }
