@@ -49,7 +49,11 @@ public class Q1CaroTests
 
     /// <summary>Generate Report on the report page, then Download Report as the user does; returns the text of the
     /// Word report the program wrote (word/document.xml of the .docx named in hfValue).</summary>
-    static async Task<string> Report(Browser b, Page p)
+    static async Task<string> Report(Browser b, Page p) =>
+        string.Join("|", Regex.Matches(await DocumentXml(b, p), "<w:t[^>]*>([^<]*)</w:t>").Select(m => System.Net.WebUtility.HtmlDecode(m.Groups[1].Value)));
+
+    /// <summary>The same steps; returns the report's word/document.xml as written.</summary>
+    static async Task<string> DocumentXml(Browser b, Page p)
     {
         p = await Ok(b.PostBack(p, "btnReport"));
         string file = Regex.Match(p.Html, "value=\"([^\"]*\\.docx)\\*[^\"]*\" />").Groups[1].Value;
@@ -58,7 +62,7 @@ public class Q1CaroTests
         Assert.Contains("Your software is unregistered, please register your product to download report.", p.Html);
         using var zip = ZipFile.OpenRead(Path.Combine(Attachments(), System.Net.WebUtility.HtmlDecode(file)));
         using var doc = new StreamReader(zip.GetEntry("word/document.xml")!.Open());
-        return string.Join("|", Regex.Matches(doc.ReadToEnd(), "<w:t[^>]*>([^<]*)</w:t>").Select(m => System.Net.WebUtility.HtmlDecode(m.Groups[1].Value)));
+        return doc.ReadToEnd();
     }
 
     [Fact]
@@ -173,5 +177,25 @@ public class Q1CaroTests
 
         p = await Ok(b.PostBack(await Ok(b.Get("Forms/" + page)), set: new() { ["__EVENTTARGET"] = annexure }));
         Assert.DoesNotContain(Rows(p), r => r.related == "Customs Duty" || r.related == "Excise Duty");
+    }
+
+    /// <summary>With a letterhead set for the CARO report and no answers saved for the year, the page settings (w:sectPr)
+    /// still close the body of either report, as WordprocessingML requires.</summary>
+    [Fact]
+    public async Task LetterheadReportWithNoAnswersSavedEndsWithItsPageSettings()
+    {
+        var b = await InYear("2017-2018", "2");
+        var p = await Ok(b.PostBack(await Ok(b.PostBack(await Ok(b.Get("Forms/FrmLaterHeadMaster.aspx")), "btnNew")), "btnNext", new() { ["txtTemplateName"] = "Q1 Head" }));
+        Assert.Contains("Record Save Successfully!", (await Ok(b.PostBack(p, "btnAdd", new() { ["txttop1"] = "<!CompanyName!>" }))).Html);
+        var s = await Ok(b.PostBack(await Ok(b.Get("Forms/FrmLaterHeadSetting.aspx")), eventTarget: "ddlreport", set: new() { ["ddlreport"] = "239" }));
+        string template = s.Doc.DocumentNode.Descendants("option").First(o => o.InnerText == "Q1 Head").GetAttributeValue("value", "");
+        Assert.Contains("Record Save Successfully", (await Ok(b.PostBack(s, "btnSave", new() { ["ddltemplate"] = template }))).Html);
+        foreach (var (year, type, page) in new[] { ("2017-2018", "2", "frmReportCAROreport1415.aspx"), ("2013-2014", "1", "frmReportCAROreport.aspx") })
+        {
+            b = await InYear(year, type);
+            var body = System.Xml.Linq.XDocument.Parse(await DocumentXml(b, await Ok(b.Get("Forms/" + page)))).Root!.Elements().Single();
+            Assert.Contains(Name, body.Elements().First().Value); // the letterhead's line heads the report
+            Assert.Equal("sectPr", body.Elements().Last().Name.LocalName);
+        }
     }
 }
