@@ -173,8 +173,8 @@ public class clsCAROreport
             }
             else
             {
-                CreatePageSetting(ref writer, "12240", "15840", "720", "500", "1440", "720", "720", "720", "0");
                 CreateParagraph(ref writer, "center", "22", "Arial", " ", true, "-1", "1");
+                CreatePageSetting(ref writer, "12240", "15840", "720", "500", "1440", "720", "720", "720", "0");
             }
         
         }
