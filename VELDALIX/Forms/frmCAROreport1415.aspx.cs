@@ -592,6 +592,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         if (issavedrecords)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset7a_Click(sender, e);
         }
     }
 
@@ -627,6 +628,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         if (issavedrecords)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset7b_Click(sender, e);
         }
     }
 
@@ -885,6 +887,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         if (issavedrecords)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset1c_Click(sender, e);
         }
     }
 
@@ -1034,6 +1037,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         if (issavedrecords)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset4_Click(sender, e);
         }
     }
     protected void lnkCloseannexure4_Click(object sender, EventArgs e)
@@ -1186,6 +1190,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         if (issavedrecords)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset8_Click(sender, e);
         }
     }
     protected void lnkCloseannexure8_Click(object sender, EventArgs e)
@@ -1338,6 +1343,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
         if (issavedrecords)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset10_Click(sender, e);
         }
     }
     protected void lnkCloseannexure10_Click(object sender, EventArgs e)

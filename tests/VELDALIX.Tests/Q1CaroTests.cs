@@ -146,8 +146,8 @@ public class Q1CaroTests
     public Task J36_EarlierYearAnnexure7a_AfterResetTheRowRemovedIsTheOneClicked() =>
         Annexure7aResetThenRemove("2013-2014", "1", "frmCAROreport.aspx", "grdeGalvevia1$ctl09$lnkAnnexure", 1);
 
-    /// <summary>Saves a customs and an excise row in annexure 7(a) (adding rows first), removes the customs row, presses
-    /// Reset, removes the excise row, and checks neither is back when the annexure is opened again.</summary>
+    /// <summary>Saves a customs and an excise row in annexure 7(a) (adding rows first), saves again, removes the customs
+    /// row, presses Reset, removes the excise row, and checks neither is back when the annexure is opened again.</summary>
     static async Task Annexure7aResetThenRemove(string year, string type, string page, string link, int rowsToAdd)
     {
         var b = await InYear(year, type);
@@ -165,7 +165,11 @@ public class Q1CaroTests
             set[row + "txtRelatedTo7a"] = related; set[row + "txtAuthority7a"] = "Commissioner (Appeals)";
             set[row + "ddlFinYear7a"] = "2014-2015"; set[row + "txtAmount7a"] = "1200";
         }
-        Assert.Contains("alert('Record saved successfully')", (await Ok(b.PostBack(p, "btnsave7a", set))).Html);
+        var saved = await Ok(b.PostBack(p, "btnsave7a", set));
+        Assert.Contains("alert('Record saved successfully')", saved.Html);
+        // Save pressed again in the annexure still open keeps each row once
+        await Ok(b.PostBack(saved, "btnsave7a"));
+        Assert.Equal(1L, await Scalar("SELECT count(*) FROM dbo." + (page == "frmCAROreport.aspx" ? "tblCAROAnnexure7a" : "tblCAROAnnexure7aNew") + " WHERE RelatedTo = 'Excise Duty'"));
 
         // opened again, the customs row is removed; then Reset, and the excise row is removed
         p = await Ok(b.PostBack(p, set: new() { ["__EVENTTARGET"] = annexure }));
