@@ -509,6 +509,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
         if (bSaved)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset7a_Click(sender, e);
         }
 
     }
@@ -546,6 +547,7 @@ public partial class Forms_frmCAROreport : System.Web.UI.Page
         if (bSaved)
         {
             ScriptManager.RegisterStartupScript(this, typeof(UpdatePanel), "Stop", "alert('Record saved successfully');", true);
+            btnReset7b_Click(sender, e);
         }
 
     }
