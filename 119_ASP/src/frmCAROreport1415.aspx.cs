@@ -247,6 +247,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
                                                     // delete file if exists
                                                     DeleteFile(NewFile);
                                                     mt.CloseBook(NewFile);
+                                                    app.Quit();
 
                                                 }
                                                 else
@@ -338,6 +339,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
                                                     // delete file if exists
                                                     DeleteFile(NewFile);
                                                     mt.CloseBook(NewFile);
+                                                    app.Quit();
                                                 }
                                             }
 
