@@ -707,6 +707,7 @@ sealed class Session : IRewriteContext
             return;
         }
         if (!File.Exists(file)) throw new SqlError(3201, $"Cannot open backup device '{file}'. Operating system error 2(The system cannot find the file specified.).");
+        Tool("pg_restore", $"--list \"{file}\"", true); // a file that is no backup is refused before the database is touched
         if (db == name) UseDb("master");
         Backend.Exec(pg, $"DROP DATABASE IF EXISTS {Rewrite.Quote(name)} WITH (FORCE)");
         Backend.Exec(pg, $"CREATE DATABASE {Rewrite.Quote(name)}");
@@ -726,7 +727,7 @@ sealed class Session : IRewriteContext
         using var p = Process.Start(psi);
         string err = p.StandardError.ReadToEnd(); p.WaitForExit();
         if (p.ExitCode != 0 && (strict || err.Contains("could not") || err.Contains("invalid")))
-            throw new SqlError(3013, $"{(strict ? "BACKUP" : "RESTORE")} DATABASE is terminating abnormally. {err.Trim()}");
+            throw new SqlError(3013, $"{(tool == "pg_dump" ? "BACKUP" : "RESTORE")} DATABASE is terminating abnormally. {err.Trim()}");
     }
 
     /// <summary>A Windows path (C:\x\y) maps to $TDS_DRIVE_ROOT/c/x/y; other paths only get '/' separators.</summary>

@@ -132,6 +132,9 @@ public class J1BackupTests
         Assert.Contains("Invalid file Extension!", r.Text);
         r = await Upload(b, p, "fuBackupFile", "broken.zip", "hello"u8.ToArray(), "btnRestore");
         Assert.Contains("Invalid Zip File!", r.Text);
+        r = await Upload(b, p, "fuBackupFile", "broken.bak", "hello"u8.ToArray(), "btnRestore");
+        Assert.Contains("RESTORE DATABASE is terminating abnormally", r.Text); // the database is left as it was
+        await Flow.LoggedIn();
     }
 
     [Fact]
