@@ -28,7 +28,7 @@ public partial class Forms_frmImportSetting : System.Web.UI.Page
                         txtServerName.Text = dt.Rows[0]["ServerName"].ToString();
                         txtDatabaseName.Text = dt.Rows[0]["DatabaseName"].ToString();
                         txtUserName.Text = dt.Rows[0]["UserName"].ToString();
-                        txtPassword.Attributes.Add("Value", dt.Rows[0]["Password"].ToString());
+                        txtPassword.Attributes.Add("Value", dt.Rows[0]["Password"].ToString() == "" ? "" : "********"); // a mask, not the stored password: left as it is, btnSave_Click keeps the stored one
                         txtPort.Text = dt.Rows[0]["PortNumber"].ToString();
                         btnSave.Text = "Next";
                     }
@@ -57,7 +57,8 @@ public partial class Forms_frmImportSetting : System.Web.UI.Page
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        clsROC.SaveImportSetting(new Guid(Session["CompId"].ToString()), txtServerName.Text, txtDatabaseName.Text, txtUserName.Text, txtPassword.Text, txtPort.Text);
+        DataTable dt = clsROC.GetImportSetting(new Guid(Session["CompId"].ToString()));
+        clsROC.SaveImportSetting(new Guid(Session["CompId"].ToString()), txtServerName.Text, txtDatabaseName.Text, txtUserName.Text, txtPassword.Text == "********" && dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["Password"].ToString() : txtPassword.Text, txtPort.Text);
         if (Request.QueryString["Type"] != null)
         {
             if (new Decode().QueryStringDecode(Request.QueryString["Type"]).ToLower() == "director")

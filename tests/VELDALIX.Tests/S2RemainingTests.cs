@@ -15,13 +15,15 @@ public class S2RemainingTests
     /// <summary>The eROC tool's MySQL server of this instance (start.sh: 3306 beside the default ports).</summary>
     static readonly string ErocPort = Environment.GetEnvironmentVariable("MYSQLPORT") ?? (3306 + Browser.Base.Port - 8080).ToString();
 
-    /// <summary>Puts the eROC tool's database (tests/data/eroc-dbzenroc.sql) on its server, as the eROC tool leaves it.</summary>
+    /// <summary>Puts the eROC tool's database (tests/data/eroc-dbzenroc.sql) on its server, as the eROC tool leaves it,
+    /// with a user of it who has a password (eroc).</summary>
     static void ErocDatabase()
     {
         var psi = new ProcessStartInfo("mariadb", $"-h127.0.0.1 -P{ErocPort} -uroot --default-character-set=utf8mb4")
             { RedirectStandardInput = true, RedirectStandardError = true };
         using var p = Process.Start(psi)!;
         p.StandardInput.Write(File.ReadAllText(Data("eroc-dbzenroc.sql")));
+        p.StandardInput.Write("CREATE USER IF NOT EXISTS 'eroc'@'%' IDENTIFIED BY 'ErocPw1'; GRANT ALL ON dbzenroc.* TO 'eroc'@'%';");
         p.StandardInput.Close();
         string err = p.StandardError.ReadToEnd();
         p.WaitForExit();
@@ -84,6 +86,13 @@ public class S2RemainingTests
         Assert.Contains("Ravi", done.Text);
         Assert.Contains("Managing Director", done.Text);
         Assert.DoesNotContain("Sunita", done.Text);
+
+        // a stored password is not written into the settings page; Next with the box as it came keeps it for the import
+        var set = await Ok(b.PostBack(await Ok(b.Get("Forms/DirectorMaster.aspx")), "btnROC"));
+        await Ok(b.PostBack(set, "btnSave", new() { ["txtUserName"] = "eroc", ["txtPassword"] = "ErocPw1" }));
+        set = await Ok(b.PostBack(await Ok(b.Get("Forms/DirectorMaster.aspx")), "btnROC"));
+        Assert.DoesNotContain("ErocPw1", set.Html);
+        Assert.Contains("41", Options(await Ok(b.PostBack(set, "btnSave")), "ddlClientList"));
     }
 
     [Fact]
