@@ -36,7 +36,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
                 DataTable dt3 = objLibrary.GetDataTable("SELECT CategoryOfAuditor,MembershipNumberOfAuditor,NameOfAuditFirm," 
                     + "NameOfAuditorSigningReport,AddressOfAuditors,PermanentAccountNumberOfAuditorOrAuditorsFirm,AuditFirmNo," 
                     + "SRNOfForm23B,DateOfSigningAuditReportByAuditors,DateOfSigningOfBalanceSheetByAuditors "
-                    + "FROM SY000500_DetailsRegardingAuditors WHERE RecordId=" + SqlNumber(Request.QueryString["RecordId"]));
+                    + "FROM SY000500_DetailsRegardingAuditors WHERE RecordId=" + SqlNumber(Request.QueryString["RecordId"]) + " AND DetRgdAdth_MasterRecordId=" + SqlNumber(hfMasterInfo.Value));
                 if (dt3 != null)
                     objLibrary.JQueryValidate(this.Page, dt3);
             }
@@ -141,7 +141,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
         else
         {
             DataTable dt2 = objLibrary.GetDataTable("select max(progressRecordId) AS progressRecordId, RecordId from SY000500_DetailsRegardingAuditors where RecordId=(SELECT max(RecordId) from SY000500_DetailsRegardingAuditors where Recordid=" 
-                + SqlNumber(Request.QueryString["RecordId"]) + ")  group by recordid");
+                + SqlNumber(Request.QueryString["RecordId"]) + " AND DetRgdAdth_MasterRecordId=" + SqlNumber(hfMasterInfo.Value) + ")  group by recordid");
             int count = Convert.ToInt32(dt2.Rows[0]["progressRecordId"]) + 1;
 
             string qry3 = "SELECT " + SqlNumber(hffrmId.Value) + " AS frmId," + count + " AS progressRecordId,RecordId,CreatedBy,CreatedDate,'" 
@@ -197,7 +197,7 @@ public partial class Forms_frmSY400200_DetailsRegardingAuditors : System.Web.UI.
         if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["RecordId"])))
         {
             DataTable dt2 = objLibrary.GetDataTable("select max(progressRecordId) AS progressRecordId, RecordId from SY000500_DetailsRegardingAuditors where RecordId=(SELECT max(RecordId) from SY000500_DetailsRegardingAuditors where Recordid=" 
-                + SqlNumber(Request.QueryString["RecordId"]) + ")  group by recordid");
+                + SqlNumber(Request.QueryString["RecordId"]) + " AND DetRgdAdth_MasterRecordId=" + SqlNumber(hfMasterInfo.Value) + ")  group by recordid");
             int count = Convert.ToInt32(dt2.Rows[0]["progressRecordId"]) + 1;
 
             string qry3 = "SELECT " + SqlNumber(hffrmId.Value) + " AS frmId," + count + " AS progressRecordId,RecordId,CreatedBy,CreatedDate,'" 
