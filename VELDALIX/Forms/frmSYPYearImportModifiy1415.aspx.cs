@@ -202,7 +202,7 @@ public partial class Forms_frmSYPYearImportModifiy1415 : System.Web.UI.Page
 
     /// <summary>
     /// Builds a formula string from the rows in order, for example tags 12(+), 15(-), 20 give
-    /// "12+15-20". A row whose tag is "0" is skipped.
+    /// "12+15-20". A row whose tag is "0" is skipped; a row with no symbol is taken with "+".
     /// </summary>
     protected void BtnMerging_Click(object sender, EventArgs e)
     {
@@ -225,16 +225,15 @@ public partial class Forms_frmSYPYearImportModifiy1415 : System.Web.UI.Page
             {
                 sTagID = sTagID + sSelectTagID + sSelectSymble;
             }
-            else if (i == (GrdSourceCompanies.Rows.Count) - 1 && sSelectTagID != "0")
+            else if (sSelectTagID != "0")
             {
-                sTagID = sTagID + sSelectTagID;
+                sTagID = sTagID + sSelectTagID + "+";
             }
 
         }
         if (sTagID.Length > 0)
         {
-            // A trailing operator left by a last row that still had a symbol is removed, so
-            // "12+15+" becomes "12+15".
+            // The trailing operator left by the last row is removed, so "12+15+" becomes "12+15".
             if ((sTagID.Substring(sTagID.Length - 1, 1) == "+" || sTagID.Substring(sTagID.Length - 1, 1) == "-"))
             {
                 sTagID = sTagID.Substring(0, sTagID.Length - 1);

@@ -252,5 +252,18 @@ public class R5PreviousYearTests
 
         var pl = await Ok(b.PostBack(await FromMenu(b, "Statement of Profit and Loss"), "btnImportpYear"));
         Assert.Equal("340", Box(pl, "GALNELIO_P_ProfitLossForPeriod"));
+
+        // a middle row whose symbol is left unchosen keeps its tag, taken with "+"
+        set = await Setting(b, "100200");
+        m = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Other income", "imgAction")));
+        foreach (var (row, label, sign) in new[] { ("ctl02", "Revenue from operations", "+"), ("ctl03", "Other income", "0") })
+        {
+            string form = m.Name($"GrdSourceCompanies${row}$GrdFormName"), tag = m.Name($"GrdSourceCompanies${row}$GrdTagName");
+            m = await Ok(b.PostBack(m, eventTarget: form, set: new() { [form] = "100200" }));
+            m = await Ok(b.PostBack(m, $"GrdSourceCompanies${row}$imgAction", new() { [tag] = Option(m, tag, label), [$"GrdSourceCompanies${row}$Grdsymble"] = sign }));
+        }
+        m = await Ok(b.PostBack(m, eventTarget: form3, set: new() { [form3] = "100200" }));
+        set = await Ok(b.PostBack(m, "BtnMerging", new() { [tag3] = Option(m, tag3, "Total expenses") }));
+        Assert.Contains("2 | Other income | Monetary | Revenue from operations + Other income + Total expenses |", Rows(set, "GrdSourceCompanies"));
     }
 }
