@@ -217,22 +217,22 @@ public partial class Forms_frmSYPYearImportModifiy : System.Web.UI.Page
              {
                  sSelectSymble = "+";
              }
-             // A row with no tag or no sign is skipped, except the last row, whose tag is kept
-             // without a sign because it closes the expression.
+             // A row with no tag is skipped; a row with no sign is taken with "+" (the last row's
+             // sign is dropped below, since it closes the expression).
              if ((sSelectTagID != "0") && (sSelectSymble!="0") )
              {
                  PYearTagIDs = PYearTagIDs + sSelectTagID + sSelectSymble;
              }
              else
              {
-                 if ((i == GrdSourceCompanies.Rows.Count - 1) && (sSelectTagID != "0"))
+                 if (sSelectTagID != "0")
                  {
-                     PYearTagIDs = PYearTagIDs + sSelectTagID;
+                     PYearTagIDs = PYearTagIDs + sSelectTagID + "+";
                  }
              }
          }
 
-         // A trailing sign from the last signed row is dropped, so "12+15+" is saved as "12+15".
+         // A trailing sign from the last row is dropped, so "12+15+" is saved as "12+15".
          // An empty formula is still sent to the procedure.
          if (PYearTagIDs.Length > 0)
          {

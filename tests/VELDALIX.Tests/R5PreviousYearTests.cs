@@ -193,6 +193,15 @@ public class R5PreviousYearTests
 
         pl = await FromMenu(b, "Statement of Profit and Loss");
         Assert.Equal(("700", "730"), (Box(pl, "GALNELIO_P_RevenueFromOperations"), Box(pl, "GALNELIO_P_OtherIncome")));
+
+        // a first row whose sign is left unchosen keeps its tag, taken with "+"
+        set = await Setting(b, "100200");
+        m = await Ok(b.PostBack(set, InRow(set, "GrdSourceCompanies", "Profit before tax", "imgAction")));
+        m = await Ok(b.PostBack(m, "GrdSourceCompanies$ctl02$imgAction", new() { [tag1] = Option(m, tag1, "Revenue from operations"),
+            ["GrdSourceCompanies$ctl02$Grdsymble"] = "0" }));
+        m = await Ok(b.PostBack(m, eventTarget: form2, set: new() { [form2] = "100200" }));
+        set = await Ok(b.PostBack(m, "BtnMerging", new() { [tag2] = Option(m, tag2, "Other income") }));
+        Assert.Contains("5 | Profit before tax | Monetary | Revenue from operations + Other income |", Rows(set, "GrdSourceCompanies"));
     }
 
     [Fact]
