@@ -139,7 +139,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         if (dtrecord.Rows.Count == 1)
         {
             dt = gettableforreport(dtrecord);
-            TextBox1.Text = Convert.ToDateTime(dtrecord.Rows[0]["DateOfSubmit"].ToString()).ToString("dd/MMM/yyyy");
+            TextBox1.Text = (dtrecord.Rows[0]["DateOfSubmit"].ToString() == "") ? "" : Convert.ToDateTime(dtrecord.Rows[0]["DateOfSubmit"].ToString()).ToString("dd/MMM/yyyy");
             txtPlace.Text = dtrecord.Rows[0]["PlaceOfSubmit"].ToString();
             txtfirmname.Text = dtrecord.Rows[0]["NameOfFirm"].ToString();
             txtCSname.Text = dtrecord.Rows[0]["NameOfCS"].ToString();
@@ -425,7 +425,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         }
         if (ReportId != 0)
         {
-            strInsertCol = strInsertCol + "[DateOfSubmit]=" + ((Convert.ToDateTime(TextBox1.Text).ToString("dd/MMM/yyyy") == "") ? "NULL" : "'" + Convert.ToDateTime(TextBox1.Text).ToString("dd/MMM/yyyy") + "'") + ",";
+            strInsertCol = strInsertCol + "[DateOfSubmit]=" + ((TextBox1.Text.Trim() == "") ? "NULL" : "'" + Convert.ToDateTime(TextBox1.Text).ToString("dd/MMM/yyyy") + "'") + ",";
             strInsertCol = strInsertCol + "[NameOfFirm]=" + ((txtfirmname.Text.Trim() == "") ? "NULL" : "'" + checkstring(txtfirmname.Text.Trim()) + "'") + ",";
             strInsertCol = strInsertCol + "[PlaceOfSubmit]=" + ((txtPlace.Text.Trim() == "") ? "NULL" : "'" + checkstring(txtPlace.Text.Trim()) + "'") + ",";
             strInsertCol = strInsertCol + "[NameOfCS]=" + ((txtCSname.Text.Trim() == "") ? "NULL" : "'" + checkstring(txtCSname.Text.Trim()) + "'") + ",";
@@ -435,7 +435,7 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
         }
         else
         {
-            strQuery = strQuery + ((Convert.ToDateTime(TextBox1.Text).ToString("dd/MMM/yyyy") == "") ? "NULL" : "'" + Convert.ToDateTime(TextBox1.Text).ToString("dd/MMM/yyyy") + "'") + ",";
+            strQuery = strQuery + ((TextBox1.Text.Trim() == "") ? "NULL" : "'" + Convert.ToDateTime(TextBox1.Text).ToString("dd/MMM/yyyy") + "'") + ",";
             strQuery = strQuery + ((txtfirmname.Text.Trim() == "") ? "NULL" : "'" + checkstring(txtfirmname.Text.Trim()) + "'") + ",";
             strQuery = strQuery + ((txtPlace.Text.Trim() == "") ? "NULL" : "'" + checkstring(txtPlace.Text.Trim()) + "'") + ",";
             strQuery = strQuery + ((txtCSname.Text.Trim() == "") ? "NULL" : "'" + checkstring(txtCSname.Text.Trim()) + "'") + ",";

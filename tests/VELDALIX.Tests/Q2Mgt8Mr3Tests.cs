@@ -94,6 +94,17 @@ public class Q2Mgt8Mr3Tests
         // the product is not registered: the download is refused
         p = await Ok(b.PostBack(p, "Button1"));
         Assert.Contains("Your software is unregistered, please register your product to download report.", p.Html);
+
+        // another year's report saved, then updated, with the date left empty: kept without a date
+        await Year(b, "20162017", "2");
+        for (int i = 0; i < 2; i++)
+            Assert.Contains("Report saved successfully", (await Ok(b.PostBack(await FromMenu(b, "MGT-8 Certificate"), "btnSavereport",
+                new() { ["TextBox1"] = "", ["txtCSname"] = "Ravi Kale" }))).Html);
+        p = await FromMenu(b, "MGT-8 Certificate");
+        Assert.Equal(("Update", ""), (Value(p, p.Name("btnSavereport")), Value(p, p.Name("TextBox1"))));
+        Assert.Equal(1L, await Scalar("SELECT count(*) FROM dbo.tblMGT8SuggestionReport R JOIN dbo.tblClientMaster C ON C.nClientId = R.nClientId "
+            + $"WHERE C.sCompanyName = '{Name}' AND R.NameOfCS = 'Ravi Kale' AND R.DateOfSubmit IS NULL"));
+        await Year(b, "2015-2016", "2");
     }
 
     [Fact]
