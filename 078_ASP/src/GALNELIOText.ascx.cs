@@ -55,7 +55,11 @@ public partial class CONTROLS_GALNELIOText : System.Web.UI.UserControl {
         RegularExpressionValidator RegExValid = new RegularExpressionValidator();
         RegExValid.SetFocusOnError = true;
         RegExValid.ControlToValidate = TxtGALNELIO.ID;
+        RegExValid.ValidationGroup = ValidationGroup;
         RangeValidator RangeValid = new RangeValidator();
+        RangeValid.SetFocusOnError = true;
+        RangeValid.ControlToValidate = TxtGALNELIO.ID;
+        RangeValid.ValidationGroup = ValidationGroup;
         
         if (Type == GALNELIOValidationDataType.Text) {
             TxtGALNELIO.Attributes.Add("onKeyUp", "return isTXT(event,this);");
@@ -72,6 +76,7 @@ public partial class CONTROLS_GALNELIOText : System.Web.UI.UserControl {
         else if (Type == GALNELIOValidationDataType.Number) {
             TxtGALNELIO.Attributes.Add("onKeyUp", "return isNum(event,this);");
             RegExValid.ErrorMessage = "ตัวเลขไม่ถูกต้อง";
+            RangeValid.Type = Decimal != null ? ValidationDataType.Double : ValidationDataType.Integer;
 
             // Whole numbers only, with no leading zero: "5" and "120" match, "0" and "05" do not.
             RegExValid.ValidationExpression = "^[1-9][0-9]*$";
@@ -88,6 +93,7 @@ public partial class CONTROLS_GALNELIOText : System.Web.UI.UserControl {
             RegExValid.ErrorMessage = "ตัวเลขไม่ถูกต้อง";
 
             RegExValid.ValidationExpression = "^(0[1-9]|[12][0-9]|30|31)*\\/(0[1-9]|1[012])\\/\\d{4}$";
+            RangeValid.Type = ValidationDataType.Date;
             // Dates become text in the current culture's short date format.
             RangeValid.MinimumValue = DateTime.MinValue.ToShortDateString();
             RangeValid.MaximumValue = DateTime.MaxValue.ToShortDateString();
@@ -97,7 +103,11 @@ public partial class CONTROLS_GALNELIOText : System.Web.UI.UserControl {
             if (Maxdate != null) { RangeValid.MaximumValue = Maxdate.Value.ToShortDateString(); }
             if (MaxValue != null) { RangeValid.MaximumValue = MaxValue.Value.ToString(); }
         }
-        
+
+        Controls.Add(RegExValid);
+        // The range is checked only when both ends are set; the Date kind always sets both.
+        RangeValid.ErrorMessage = RegExValid.ErrorMessage;
+        if (RangeValid.MinimumValue != "" && RangeValid.MaximumValue != "") { Controls.Add(RangeValid); }
     }
     protected void Page_Load(object sender, EventArgs e) {
         SetProperty();
