@@ -590,7 +590,6 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
 
             foreach (RepeaterItem RPT in rptCompanyClient.Items)
             {
-                nVar =  rptCompanyClient.Items.Count;
                 RepeaterItem rptItem = ((RepeaterItem)RPT);
 
                 Label lblID = rptItem.FindControl("lblClientID") as Label;
@@ -603,6 +602,7 @@ public partial class Forms_frnAddNewGroup : System.Web.UI.Page
                  
                 objDescGroupPrivelege.nGroupId = Int64.Parse(this.lblID.Text);
                 objDescGroupPrivelege.nClientGroupId = Convert.ToInt32(lblID.Text);
+                nVar = objDescGroupPrivelege.nClientGroupId;
                 objDescGroupPrivelege.nClientID = str.objCurrentUser.nClientId;
                 objDescGroupPrivelege.nUserId = str.objCurrentUser.nUserId;
        
