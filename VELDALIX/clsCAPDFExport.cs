@@ -302,9 +302,8 @@ public class clsCAPDFExport
                     clsParam.Add("nClientId", ClientId);
                     clsParam.Add("sFinYear", FinYear);
                     clsParam.Add("FormId", FormName);
-                    // Text blocks are always looked up with the standalone flag "0", whatever
-                    // IsConsolidated is.
-                    clsParam.Add("nIsConsolidate", "0");
+                    // Text blocks are looked up under the report's IsConsolidated, as the text-block page saved them.
+                    clsParam.Add("nIsConsolidate", IsConsolidated);
                     clsParam.Add("TagId", dsFormData.Tables[0].Rows[i]["nID"].ToString());
                     clsParam.Add("nPID", dsRecords.Tables[0].Rows[j]["nId"].ToString());
                     DataSet dstxtBlk = objMain.GetDataSet("spCATextBlock", System.Data.CommandType.StoredProcedure, clsParam);
@@ -413,7 +412,7 @@ public class clsCAPDFExport
                         clsParam.Add("nClientId", ClientId);
                         clsParam.Add("sFinYear", genInfo.getPreviousYear(FinYear));
                         clsParam.Add("FormId", FormName);
-                        clsParam.Add("nIsConsolidate", "0");
+                        clsParam.Add("nIsConsolidate", IsConsolidated);
                         clsParam.Add("TagId", dsFormData.Tables[0].Rows[i]["nID"].ToString());
                         clsParam.Add("nPID", dsRecords.Tables[0].Rows[j]["nId"].ToString());
                         DataSet dstxtBlk = objMain.GetDataSet("spCATextBlock", System.Data.CommandType.StoredProcedure, clsParam);

@@ -223,7 +223,7 @@ public class clsCAPDFExport1415
                     param.Add("nClientId", ClientId);
                     param.Add("sFinYear", FinYear);
                     param.Add("FormId", FormName);
-                    param.Add("nIsConsolidate", "0");
+                    param.Add("nIsConsolidate", IsConsolidated);
                     param.Add("TagId", ds.Tables[0].Rows[j]["nID"].ToString());
                     param.Add("nPID", dsRecord.Tables[0].Rows[i]["nId"].ToString());
                     DataSet FCStatus = objMain.GetDataSet("spCATextBlock1415", CommandType.StoredProcedure, param);
@@ -325,7 +325,7 @@ public class clsCAPDFExport1415
                         param.Add("nClientId", ClientId);
                         param.Add("sFinYear", genInfo.getPreviousYear(FinYear));
                         param.Add("FormId", FormName);
-                        param.Add("nIsConsolidate", "0");
+                        param.Add("nIsConsolidate", IsConsolidated);
                         param.Add("TagId", ds.Tables[0].Rows[j]["nID"].ToString());
                         param.Add("nPID", dsRecord.Tables[0].Rows[i]["nId"].ToString());
                         DataSet FCStatus = objMain.GetDataSet("spCATextBlock1415", CommandType.StoredProcedure, param);

@@ -1278,9 +1278,8 @@ public class clsCAWordExport
                     htOut.Add("nClientId", ClientId);
                     htOut.Add("sFinYear", FinYear);
                     htOut.Add("FormId", FormName);
-                    // Text blocks are always looked up with nIsConsolidate "0", whatever
-                    // IsConsolidated is.
-                    htOut.Add("nIsConsolidate", "0");
+                    // Text blocks are looked up under the report's IsConsolidated, as the text-block page saved them.
+                    htOut.Add("nIsConsolidate", IsConsolidated);
                     htOut.Add("TagId", dsForm.Tables[0].Rows[pr]["nID"].ToString());
                     htOut.Add("nPID", dsRecords.Tables[0].Rows[pc]["nId"].ToString());
 
@@ -1405,7 +1404,7 @@ public class clsCAWordExport
                             htOut.Add("sFinYear", ((Convert.ToInt16(FinYear.Split('-')[0].ToString()) - 1).ToString() + '-' + (Convert.ToInt16(FinYear.Split('-')[1].ToString()) - 1).ToString()));
                         }
                         htOut.Add("FormId", FormName);
-                        htOut.Add("nIsConsolidate", "0");
+                        htOut.Add("nIsConsolidate", IsConsolidated);
                         htOut.Add("TagId", dsForm.Tables[0].Rows[pr]["nID"].ToString());
                         htOut.Add("nPID", dsRecords.Tables[0].Rows[pc]["nId"].ToString());
 

@@ -1394,9 +1394,8 @@ public class clsCAWordExport1415
                     h_Hashtable_Form.Add("nClientId", ClientId);
                     h_Hashtable_Form.Add("sFinYear", FinYear);
                     h_Hashtable_Form.Add("FormId", FormName);
-                    // Text blocks are always fetched with nIsConsolidate "0", whatever
-                    // IsConsolidated holds.
-                    h_Hashtable_Form.Add("nIsConsolidate", "0");
+                    // Text blocks are looked up under the report's IsConsolidated, as the text-block page saved them.
+                    h_Hashtable_Form.Add("nIsConsolidate", IsConsolidated);
                     h_Hashtable_Form.Add("TagId", dtblContent.Tables[0].Rows[i]["nID"].ToString());
                     h_Hashtable_Form.Add("nPID", dsSheet.Tables[0].Rows[j]["nId"].ToString());
                     // One stored-procedure call is made per text-block row per record, so the
@@ -1554,7 +1553,7 @@ public class clsCAWordExport1415
                         h_Hashtable_Form.Add("nClientId", ClientId);
                         h_Hashtable_Form.Add("sFinYear", genInfo.getPreviousYear(FinYear));
                         h_Hashtable_Form.Add("FormId", FormName);
-                        h_Hashtable_Form.Add("nIsConsolidate", "0");
+                        h_Hashtable_Form.Add("nIsConsolidate", IsConsolidated);
                         h_Hashtable_Form.Add("TagId", dtblContent.Tables[0].Rows[i]["nID"].ToString());
                         h_Hashtable_Form.Add("nPID", dsSheet.Tables[0].Rows[j]["nId"].ToString());
                         DataSet dt = objMain.GetDataSet("spCATextBlock1415", CommandType.StoredProcedure, h_Hashtable_Form);
