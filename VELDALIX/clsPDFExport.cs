@@ -694,9 +694,9 @@ public class clsPDFExport
         }
         if (FinYear == "2010-2011")
         {
-            // The 2010-2011 structure query returns no nID column. The TextBlock lookup and the
-            // footnote TagId filter both read nID, so those paths depend on the newer query.
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + ExcludeChildClause + " order by nID");
+            // The 2010-2011 structure query returns nID too, for the TextBlock lookup and the
+            // footnote TagId filter.
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType,nID from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -826,7 +826,7 @@ public class clsPDFExport
 
         if (FinYear == "2010-2011")
         {
-            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + ExcludeChildClause + " order by nID");
+            dt = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType,nID from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + ExcludeChildClause + " order by nID");
         }
         else
         {
@@ -1827,8 +1827,7 @@ public class clsPDFExport
             if (tblTuppleFootnote.Rows.Count > 0)
             {
                 // Footnotes are keyed by the form-detail nID of the row (TagId). The TagId filter
-                // needs the "nID" column in dt, which comes only from the non-2010-2011 structure
-                // queries.
+                // needs the "nID" column in dt, which the 2010-2011 structure query returns too.
                 DataRow[] FootNoteRows = tblTuppleFootnote.Select("TagId = '" + dt.Rows[i]["nID"] + "'");
                 if (FootNoteRows.Length > 0)
                     FootNotesCol = FootNoteRows.CopyToDataTable();

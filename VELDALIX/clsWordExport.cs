@@ -2238,9 +2238,9 @@ public class clsWordExport
         DataSet dtFormStracture = new DataSet();
         if (FinYear == "2010-2011")
         {
-            // The 2010-2011 structure has no nID column. TextBlock rows from it would fail the nID
-            // lookup below.
-            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + sWhereParentChildList + " order by nID");
+            // The 2010-2011 structure returns nID too, for the TextBlock lookup below and the
+            // footnote TagId filter.
+            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType,nID from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "' " + sWhereParentChildList + " order by nID");
         }
         else
         {
@@ -2370,7 +2370,7 @@ public class clsWordExport
         // display flags to the first copy.
         if (FinYear == "2010-2011")
         {
-            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + sWhereParentChildList + " order by nID");
+            dtFormStracture = objMain.GetDataSet("select Label,FieldName,'' as DisplayinReport,Abstract,CHARINDEX(left(ltrim(label),1),label,0)/2 'Level' ,DataType,CalculatedField,ElementType,nID from dbo.tblMCAStracture where FormName='" + FormName + "' and TableName='" + TableName + "'  " + sWhereParentChildList + " order by nID");
         }
         else
         {
