@@ -239,11 +239,10 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
                                                     CreateExportLOfGrid(ref mt, Rowno, Celltext, ref workSheet_range, ref worksheet);
 
                                                     // The ddMMyyHHmmss stamp resolves only to the
-                                                    // second, so two workbooks written within the same
-                                                    // second get the same path and the later one
-                                                    // replaces the earlier.
+                                                    // second, so a Guid keeps apart the workbooks
+                                                    // written within the same second.
                                                     string CurrentTime = DateTime.Now.ToString("ddMMyyHHmmss");
-                                                    string NewFile = Server.MapPath("~/ExcelExports/") + "AnnexureReport15" + CurrentTime + ".xlsx";
+                                                    string NewFile = Server.MapPath("~/ExcelExports/") + "AnnexureReport15" + CurrentTime + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                                                     // delete file if exists
                                                     DeleteFile(NewFile);
                                                     mt.CloseBook(NewFile);
@@ -335,7 +334,7 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
                                                     CreateExportLOfGrid(ref mt, Rowno, Celltext, ref workSheet_range, ref worksheet);
 
                                                     string CurrentTime = DateTime.Now.ToString("ddMMyyHHmmss");
-                                                    string NewFile = Server.MapPath("~/ExcelExports/") + "AnnexureReport15" + CurrentTime + ".xlsx";
+                                                    string NewFile = Server.MapPath("~/ExcelExports/") + "AnnexureReport15" + CurrentTime + "_" + Guid.NewGuid().ToString("N") + ".xlsx";
                                                     // delete file if exists
                                                     DeleteFile(NewFile);
                                                     mt.CloseBook(NewFile);
