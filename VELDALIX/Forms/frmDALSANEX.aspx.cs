@@ -48,7 +48,7 @@ public partial class Forms_frmDALSANEX : System.Web.UI.Page
 
         string clientname = dsclient.Tables[0].Rows[0]["sClientName"].ToString();
         string backupname = Session["CompID"].ToString() + "$" + nClientId + "$" +
-            DateTime.Now.ToShortDateString() + "*";
+            DateTime.Now.ToShortDateString() + "_";
 
         string prefix = Session["CompID"].ToString() + "$" + nClientId;
         using (DataSet ds = objCommon.FillDropdown($"DALSANEX_Backup", "*", $@"nClientId={nClientId} and (sFileName = '{filename}') and nCompId = '{Session["CompID"]}' and bStatus = 1"))

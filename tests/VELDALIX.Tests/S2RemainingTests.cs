@@ -183,5 +183,13 @@ public class S2RemainingTests
         Assert.Contains("S2 Remaining 5 Private Limited", file.Html);
         Assert.DoesNotContain("S2 Remaining 4 Private Limited", file.Html);
         Assert.Contains("tblClientMaster", file.Html);
+        // the file sent is named by the company, the day and the client, with no character a file name may not hold
+        var f = p.Fields();
+        f[p.Name("btnexbackup")] = "x";
+        using var http = new HttpClient(new HttpClientHandler { CookieContainer = b.Cookies });
+        http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) Chrome/120.0");
+        var r = await http.PostAsync(p.Url, new FormUrlEncodedContent(f));
+        Assert.Matches(@"filename=[-0-9a-f]{36}\$\d+\$\d\d-\d\d-\d{4}_S2 Remaining 5 Private Limited_BZ_A\.XLSX$",
+            string.Join("", r.Content.Headers.NonValidated["Content-Disposition"]));
     }
 }
