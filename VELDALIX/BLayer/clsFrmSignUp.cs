@@ -46,14 +46,15 @@ namespace BLayer
             }
             catch
             {
+                DCDC = new DataClasses1DataContext();
                 var COMPANY = DCDC.tblCompanies.SingleOrDefault(e => e.sCompanyId == Prop.sCompanyId);
                 if (COMPANY != null)
                 {
-                    var Contact = DCDC.tblContactDetails.SingleOrDefault(e => e.uCompID == COMPANY.uCompID);
+                    var Contact = DCDC.tblContactDetails.Where(e => e.uCompID == COMPANY.uCompID);
 
                     if (Contact != null)
                     {
-                        DCDC.tblContactDetails.DeleteOnSubmit(Contact);
+                        DCDC.tblContactDetails.DeleteAllOnSubmit(Contact);
                         DCDC.SubmitChanges();
                     }
 
@@ -66,6 +67,7 @@ namespace BLayer
                         DCDC.SubmitChanges();
                     }
 
+                    DCDC.tblUsers.DeleteAllOnSubmit(DCDC.tblUsers.Where(e => e.uCompID == COMPANY.uCompID));
                     DCDC.tblCompanies.DeleteOnSubmit(COMPANY);
                     DCDC.SubmitChanges();
 
@@ -101,14 +103,15 @@ namespace BLayer
             }
             catch
             {
+                DCDC = new DataClasses1DataContext();
                 var COMPANY = DCDC.tblCompanies.SingleOrDefault(e => e.sCompanyId == Prop.sCompanyId);
                 if (COMPANY != null)
                 {
-                    var Contact = DCDC.tblContactDetails.SingleOrDefault(e => e.uCompID == COMPANY.uCompID);
+                    var Contact = DCDC.tblContactDetails.Where(e => e.uCompID == COMPANY.uCompID);
 
                     if (Contact != null)
                     {
-                        DCDC.tblContactDetails.DeleteOnSubmit(Contact);
+                        DCDC.tblContactDetails.DeleteAllOnSubmit(Contact);
                         DCDC.SubmitChanges();
                     }
 
@@ -121,10 +124,12 @@ namespace BLayer
                         DCDC.SubmitChanges();
                     }
 
+                    DCDC.tblUsers.DeleteAllOnSubmit(DCDC.tblUsers.Where(e => e.uCompID == COMPANY.uCompID));
                     DCDC.tblCompanies.DeleteOnSubmit(COMPANY);
                     DCDC.SubmitChanges();
 
                 }
+                throw;
             }
         }
         public void Update()

@@ -5,6 +5,25 @@ namespace VELDALIX.Tests;
 /// <summary>J3 (register the firm on first run) and J2 (log in), through the pages as a user goes.</summary>
 public class A1EntryTests
 {
+    /// <summary>A registration the database refuses part way (at the mobile number, after two contact rows) is reported
+    /// and leaves no row behind (runs while the installation has no firm).</summary>
+    [Fact]
+    public async Task ARegistrationTheDatabaseRefusesIsReportedAndUndone()
+    {
+        var b = new Browser();
+        await b.Get("Welcome.aspx");
+        var p = await b.Get("Login.aspx");
+        if (!p.Url.AbsolutePath.EndsWith("/UserInfo.aspx")) return; // the firm is registered already
+        const string rows = "SELECT (SELECT count(*) FROM dbo.tblCompany) || ',' || (SELECT count(*) FROM dbo.tblCompanyAddress) || ',' || (SELECT count(*) FROM dbo.tblUsers) || ',' || (SELECT count(*) FROM dbo.tblContactDetail)";
+        object before = await Flow.Scalar(rows);
+        await Flow.Scalar("ALTER TABLE dbo.tblContactDetail ADD CONSTRAINT refused CHECK (sItemValue <> '9876543210')");
+        try { p = await Flow.Register(b, p); }
+        finally { await Flow.Scalar("ALTER TABLE dbo.tblContactDetail DROP CONSTRAINT refused"); }
+        Assert.EndsWith("/UserInfo.aspx", p.Url.AbsolutePath);
+        Assert.Contains("alert('", p.Html); // the failure is shown
+        Assert.Equal(before, await Flow.Scalar(rows));
+    }
+
     [Fact]
     public async Task FirmRegistersThenUserInfoSendsToLogin()
     {
