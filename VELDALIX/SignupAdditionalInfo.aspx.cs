@@ -127,6 +127,9 @@ public class SignupAdditionalInfo : System.Web.UI.Page, System.Web.SessionState.
         signupRow.BuildingNumber = txtBuildingNo.Text;
         signupRow.BuildingName = txtBuildingName.Text;
         signupRow.Area = txtArea.Text;
+        signupRow.sCountry = ddlCountry.SelectedValue;
+        signupRow.sState = ddlState.SelectedValue;
+        signupRow.sCity = ddlCity.SelectedValue;
         signupRow.PinCode = Convert.ToDecimal(txtPinCode.Text);
         signupRow.SecurityQuestion = ddlSquestion.SelectedValue.ToString();
         signupRow.Answer = txtAnswer.Text;

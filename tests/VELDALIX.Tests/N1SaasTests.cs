@@ -21,8 +21,9 @@ public class N1SaasTests
         ["ddlCity"] = Flow.Option(p, "ddlCity"), ["ddlPlan"] = "1", ["txtPassword"] = "Old#123", ["txtConfirmPassword"] = "Old#123" };
 
     /// <summary>A subscriber as a partner adds one: Add Subscriber, SignUpNew (STD code and phone apart, the first plan), then
-    /// SignupAdditionalInfo, whose Save goes on to Default. (A new firm's own way in: Default's Free Trial.)</summary>
-    static async Task Subscriber(string company, bool freeTrial = false)
+    /// SignupAdditionalInfo (where a state other than SignUpNew's may be chosen), whose Save goes on to Default. (A new
+    /// firm's own way in: Default's Free Trial.)</summary>
+    static async Task Subscriber(string company, bool freeTrial = false, string state = null)
     {
         var b = new Browser();
         var p = freeTrial ? await b.PostBack(await Get(b, "Default.aspx"), set: new() { ["__EVENTTARGET"] = "ctl00$ContentPlaceHolder1$lnkbtnFreeTrail" })
@@ -30,8 +31,9 @@ public class N1SaasTests
         p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = Flow.Option(p, "ddlState") });
         p = await b.PostBack(p, "btnSignUp", SignUp(p, company));
         Assert.EndsWith("/SignupAdditionalInfo.aspx", p.Url.AbsolutePath);
+        if (state != null) p = await b.PostBack(p, eventTarget: "ddlState", set: new() { ["ddlState"] = state });
         p = await b.PostBack(p, "btnAdd", new() { ["txtOfficeNo"] = "12", ["txtBuildingNo"] = "4", ["txtBuildingName"] = "Tower A", ["txtArea"] = "Fort",
-            ["txtPinCode"] = "400001", ["ddlSquestion"] = Flow.Option(p, "ddlSquestion"), ["txtAnswer"] = "Rex", ["ddlBusinessType"] = Flow.Option(p, "ddlBusinessType") });
+            ["ddlCity"] = Flow.Option(p, "ddlCity"), ["txtPinCode"] = "400001", ["ddlSquestion"] = Flow.Option(p, "ddlSquestion"), ["txtAnswer"] = "Rex", ["ddlBusinessType"] = Flow.Option(p, "ddlBusinessType") });
         Assert.EndsWith("/Default.aspx", p.Url.AbsolutePath);
     }
 
@@ -136,16 +138,18 @@ public class N1SaasTests
         Assert.Equal(new[] { "Password and Confirm Password do not match" }, p.Refused("btnSignUp", new(full) { ["txtConfirmPassword"] = "Old#124" }));
     }
 
+    /// <summary>The phone, and the state and city chosen on SignupAdditionalInfo (they were dropped there), read back on Edit.</summary>
     [Fact]
     public async Task J62_EditInformation_ThePhoneReadsBackAsEnteredTwiceOver()
     {
         string firm = "Epsilon Subscribers " + Guid.NewGuid().ToString("N")[..6];
-        await Subscriber(firm);
+        await Subscriber(firm, state: "21");
         var b = new Browser();
         for (int i = 0; i < 3; i++)
         {
             var p = await Flow.Ok(Click(b, await Get(b, "SignUpSubscriberManager.aspx"), "lnkEdit", firm));
             Assert.Equal(("2212", "345670"), (p.Fields()[p.Name("txtStdCode")], p.Fields()[p.Name("txtPhone")]));
+            Assert.Equal(("21", Flow.Option(p, "ddlCity")), (p.Fields()[p.Name("ddlState")], p.Fields()[p.Name("ddlCity")]));
             if (i < 2) await Flow.Ok(b.PostBack(p, "btnAdd")); // Update, as entered
         }
     }
