@@ -48,8 +48,8 @@ public class clsExcelImport
 
 
     /// <summary>
-    /// Reads validated rows from the sheet sFromName, stamps them with the session keys, optionally
-    /// deletes existing rows, then bulk-loads them into sToName.
+    /// Reads validated rows from the sheet sFromName, stamps them with the session keys, bulk-loads
+    /// them into sToName, then optionally deletes the rows that were there before.
     /// </summary>
     public bool ImportExcelFromDataTable(string sFilePath, string sFileExt, string sFromName, string sToName, bool Overwrite)
     {
@@ -106,6 +106,11 @@ public class clsExcelImport
             ds.Tables[0].Columns.Add("uInsertBy", typeof(int), "'" + Convert.ToInt32(System.Web.HttpContext.Current.Session["UserId"].ToString()) + "'");
             ds.Tables[0].AcceptChanges();
 
+            // The load runs first, and the delete below takes only the rows that were there before
+            // it (nId up to nLastId), so a load that fails leaves the existing rows as they were.
+            Hashtable hstLastId = new Hashtable();
+            hstLastId.Add("nLastId", objMain.ExecuteScalar("select isnull(max(nId), 0) from [" + sToName.Replace("]", "]]") + "]"));
+            objMain.BulkEnterDataMapping(ds.Tables[0], sToName);
 
             // Existing rows are deleted only when overwriting. Without it the new rows are added
             // on top of what is already there.
@@ -122,19 +127,16 @@ public class clsExcelImport
                 {
                     objMain.ExecuteNonQuery("Delete from " + sSafeToName + " where sFinYear='" + sSafeFinYear + "'" +
                     " and uCompID= '" + new Guid(System.Web.HttpContext.Current.Session["CompID"].ToString()) + "' and nClientId='" + Convert.ToInt16(System.Web.HttpContext.Current.Session["ClientId"].ToString()) + "'" +
-                  " and nIsConsolidate='" + Convert.ToInt16(System.Web.HttpContext.Current.Session["IsConsolidated"].ToString()) + "'");
+                  " and nIsConsolidate='" + Convert.ToInt16(System.Web.HttpContext.Current.Session["IsConsolidated"].ToString()) + "' and nId <= @nLastId", CommandType.Text, hstLastId);
                 }
                 else
                 {
                     objMain.ExecuteNonQuery("Delete from " + sSafeToName + " where (sFinYear='" + sSafeFinYear + "' or sFinYear='" + FYEARLAST + "')" +
                     " and uCompID= '" + new Guid(System.Web.HttpContext.Current.Session["CompID"].ToString()) + "' and nClientId='" + Convert.ToInt16(System.Web.HttpContext.Current.Session["ClientId"].ToString()) + "'" +
-                   " and nIsConsolidate='" + Convert.ToInt16(System.Web.HttpContext.Current.Session["IsConsolidated"].ToString()) + "'");
+                   " and nIsConsolidate='" + Convert.ToInt16(System.Web.HttpContext.Current.Session["IsConsolidated"].ToString()) + "' and nId <= @nLastId", CommandType.Text, hstLastId);
                 }
             }
 
-            // The load runs after the delete has finished, so with Overwrite the target holds only
-            // the rows from this sheet for the years it cleared.
-            objMain.BulkEnterDataMapping(ds.Tables[0], sToName);
             return true;
         }
         catch

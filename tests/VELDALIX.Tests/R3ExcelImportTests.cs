@@ -93,7 +93,7 @@ public class R3ExcelImportTests
     }
 
     [Fact]
-    public async Task J26_WrongFileTypeRefused_FormWhoseSheetIsMissingMarkedFailed()
+    public async Task J26_WrongFileTypeRefused_FormWhoseSheetIsMissingOrDoesNotLoadMarkedFailed()
     {
         var b = await Company();
         var p = await FromMenu(b, "Excel Import");
@@ -105,6 +105,15 @@ public class R3ExcelImportTests
         var missing = await Upload(b, p, "r3-balances.xlsx", File.ReadAllBytes(Data("r3-balances.xlsx")), "402100", "402200");
         Assert.Contains("delete.png", Row(missing, "402200"));
         Assert.Contains("Sign-Select-icon.png", Row(missing, "402100"));
+        // a sheet whose balance is written as text does not load: marked failed, the rows it was to overwrite are kept;
+        // the next form of the upload is imported
+        var text = await Upload(b, p, "balances.xlsx", Workbook(
+            ("tblMCA402100", new[] { new object[] { "sFinYear", "Validate", "NameOfForeignBank", "BalanceWithForeignBank" }, new object[] { "Current Year", 1, "Bank of Ceylon", "USD 1,500" } }),
+            ("tblMCA402200", new[] { new object[] { "sFinYear", "Validate", "NameSupplierBeingMicroSmallMediumEnterprises" }, new object[] { "Current Year", 1, "Kiran Tools" } })), "402100", "402200");
+        Assert.Contains("delete.png", Row(text, "402100"));
+        Assert.Contains("Sign-Select-icon.png", Row(text, "402200"));
+        Assert.Equal(new[] { "Bank of Ceylon", "Bank of Ceylon" }, await Rows("SELECT t.NameOfForeignBank FROM dbo.tblMCA402100_DetailsOfBalancesWithForeignBanks t "
+            + $"JOIN dbo.vwClientMaster c ON c.nClientId = t.nClientId WHERE c.sCin = '{Cin}'"));
     }
 
     [Fact]
