@@ -298,12 +298,13 @@ public partial class Forms_XBRLImportFromOtherCompany1415New : System.Web.UI.Pag
     {
         Hashtable hstSave = new Hashtable();
         string sDeleteQuery = "";
-        sDeleteQuery = "TRUNCATE TABLE tblSYImportXML";
+        sDeleteQuery = "DELETE FROM tblSYImportXML WHERE uCompId = @uCompId AND nClientId = @nClientId";
         sDeleteQuery = sDeleteQuery + " TRUNCATE TABLE tblXBRLContextImport";
         hstSave.Clear();
-        hstSave.Add("query", sDeleteQuery.ToString());
+        hstSave.Add("uCompId", new Guid(Session["CompID"].ToString()));
+        hstSave.Add("nClientId", Convert.ToInt32(ddlClientList.SelectedItem.Value));
         objMain = new clsDBOperation();
-        objMain.ExecuteNonQuery("spRunQuery1415", CommandType.StoredProcedure, hstSave);
+        objMain.ExecuteNonQuery(sDeleteQuery, CommandType.Text, hstSave);
 
         string sPLFile = Convert.ToString(Session["XbrlImport1415PL"]), sBSFile = Convert.ToString(Session["XbrlImport1415BS"]);
         if (sPLFile != "")  //PL            

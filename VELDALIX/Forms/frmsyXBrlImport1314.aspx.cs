@@ -316,12 +316,13 @@ public class Forms_frmsyXBrlImport1314 : System.Web.UI.Page
     {
         Hashtable ht = new Hashtable();
         string sQuery = "";
-        sQuery = "TRUNCATE TABLE tblSYImportXML";
+        sQuery = "DELETE FROM tblSYImportXML WHERE uCompId = @uCompId AND nClientId = @nClientId";
         sQuery += " TRUNCATE TABLE tblXBRLContextImport";
         ht.Clear();
-        ht.Add("query", sQuery.ToString());
+        ht.Add("uCompId", new System.Guid(Session["CompID"].ToString()));
+        ht.Add("nClientId", Convert.ToInt32(ddlClientList.SelectedItem.Value));
         objMain = new clsDBOperation();
-        objMain.ExecuteNonQuery("spRunQuery", CommandType.StoredProcedure, ht);
+        objMain.ExecuteNonQuery(sQuery, CommandType.Text, ht);
         string sPLFile = Convert.ToString(Session["XbrlImport1314PL"]);
         string sBSFile = Convert.ToString(Session["XbrlImport1314BS"]);
         if (sPLFile != "")
