@@ -917,11 +917,11 @@ public class clsDBOperation
 
                 State = StateCase(State, ShrtState);
                 string EmailID = GetElement1415(sp, 12);
-                // This replaces every "IN", including inside words, and not only the country code.
-                AddressWC = AddressWC.Replace("IN", "INDIA");
+                // Only the words "IN" (the country code) and the state code are replaced, not the same letters inside other words.
+                AddressWC = System.Text.RegularExpressions.Regex.Replace(AddressWC, @"\bIN\b", "INDIA");
                 if (State != string.Empty)
                 {
-                    AddressWC = AddressWC.Replace(ShrtState.ToUpper(), State.ToUpper());
+                    AddressWC = System.Text.RegularExpressions.Regex.Replace(AddressWC, @"\b" + ShrtState.ToUpper() + @"\b", State.ToUpper());
                 }
                 string IsListed = GetElement1415(sp, 13);
                 string AnnualGeneralData = GetElement1415(sp, 14);

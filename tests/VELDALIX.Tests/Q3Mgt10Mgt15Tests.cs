@@ -132,6 +132,8 @@ public class Q3Mgt10Mgt15Tests
         string xml = File.ReadAllText(Path.Combine(Attachments, "XML_" + file.ToUpperInvariant() + ".XML"));
         Assert.Contains("<FORM_ID>ZM10</FORM_ID>", xml);
         Assert.Contains("<ZNCACOMPANYNAME>SHRAVYA SHARE REGISTRY PRIVATE LIMITED</ZNCACOMPANYNAME>", xml); // MCA prefill
+        // its address, a word a line: the country code IN and the state code MH spelt out, no other word touched
+        Assert.Contains("<ZNCAADDRESS>22\nDALAL\nSTREET\nMINT\nROAD\nFORT\nMUMBAI\nMAHARASHTRA\n400001\nINDIA</ZNCAADDRESS>", xml);
         Assert.Contains("<NAME_PERSON>Ravi Menon</NAME_PERSON><NUM_SHARES>1000</NUM_SHARES><CHANGE_SH>250</CHANGE_SH>", xml);
         Assert.Contains("<NAME_SHARE_HOLDR>Anita Menon</NAME_SHARE_HOLDR><CATEGORY>PROMOTER GROUP</CATEGORY>", xml);
         Assert.Contains("<REASON_CHANGE>Gift to a relative</REASON_CHANGE><NUM_SHARE_PLD>300</NUM_SHARE_PLD>", xml);
