@@ -17,10 +17,11 @@ public partial class Forms_frmMGT10 : System.Web.UI.Page
         if (Session["CompID"] == null)
         {
             Response.Write("<script>window.open('../default.aspx?_action=_session_false','_parent');</script>");
+            Response.End();
             return;
         }
         // Response.Redirect(string) ends the request by throwing ThreadAbortException, so the code
-        // below runs only when ClientId is set. The CompID branch above returns by hand because
+        // below runs only when ClientId is set. The CompID branch above ends it by hand because
         // Response.Write does not stop execution.
         if (Session["ClientId"] == null)
         {

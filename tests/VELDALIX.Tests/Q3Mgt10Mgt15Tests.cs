@@ -120,6 +120,9 @@ public class Q3Mgt10Mgt15Tests
         Assert.Equal("Ravi Menon", Value(form, Cell(Pattern, 0, "txtPersonName")));
         Assert.Equal("PROMOTER GROUP", Value(form, Cell(Promoters, 0, "ddlCategory")));
         Assert.Equal("Gift to a relative", Value(form, Cell(Promoters, 0, "txtChangeReason")));
+        var lapsed = await new Browser().PostBack(form, "btnSave"); // Update pressed after the session lapsed: back to the login
+        Assert.False(Browser.IsError(lapsed), lapsed.Html);
+        Assert.Contains("default.aspx?_action=_session_false", lapsed.Html);
         var updated = await Ok(b.PostBack(form, "btnSave", new() { [Cell(Promoters, 0, "txtNoOfSharesPledgedafterChange")] = "300" }));
         Assert.Contains("Record Update Successfully !", updated.Html);
 
