@@ -170,6 +170,8 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
 
     protected void imgSelectQuestion_Click(object sender, ImageClickEventArgs e)
     {
+        if (Session["CompID"] == null || Session["UserID"] == null)
+            return;
         mpesuggestions.Show();
         lnkClose.Focus();
         int HeadingsnId = Convert.ToInt16(((ImageButton)sender).CommandArgument.ToString());
@@ -251,6 +253,8 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
     }
     protected void imgDeleteSuggestions_click(object sender, ImageClickEventArgs e)
     {
+        if (Session["CompID"] == null || Session["UserID"] == null)
+            return;
         int Headingsid = Convert.ToInt16(((ImageButton)sender).Attributes["HeadingsId"]);
         int IsForAll = Convert.ToInt16(((ImageButton)sender).Attributes["IsForAll"]);
 
@@ -316,6 +320,8 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
     }
     protected void btnsave_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["UserID"] == null)
+            return;
         string strQuery = "";
         int HeadingsId = 0;
         string suggestion = txtsuggestion.Text;
@@ -395,6 +401,8 @@ public partial class Forms_frmMGT8Heading : System.Web.UI.Page
     }
     protected void btnSavereport_Click(object sender, EventArgs e)
     {
+        if (Session["CompID"] == null || Session["UserID"] == null)
+            return;
         int ReportId = 0;
         int count = 0;
         string sugestion;

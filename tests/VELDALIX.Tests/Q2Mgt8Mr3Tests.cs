@@ -116,6 +116,13 @@ public class Q2Mgt8Mr3Tests
         Assert.Contains("maintenance of registers/records", p.Text);
         Assert.Empty(p.Doc.DocumentNode.Descendants("input").Where(x => x.GetAttributeValue("name", "").EndsWith("imgDeleteSuggestions"))); // the program's own
         p = await Ok(b.PostBack(p, "btnNew"));
+        // a suggestion or the report saved, a heading's suggestions opened, after the session lapsed: back to the login
+        foreach (string control in new[] { "btnsave", "btnSavereport", InRow(p, "grdeGalvevia1", 3, "imgSelectQuestion") })
+        {
+            var lapsed = await new Browser().PostBack(p, control, new() { ["txtsuggestion"] = "Registers kept in a fire-proof safe;" });
+            Assert.False(Browser.IsError(lapsed), lapsed.Html);
+            Assert.Contains("default.aspx?_action=_session_false", lapsed.Html);
+        }
         p = await Ok(b.PostBack(p, "btnsave", new() { ["txtsuggestion"] = "  " }));
         Assert.Contains("Can not save blank suggestion !", p.Html);
         p = await Ok(b.PostBack(await Ok(b.PostBack(p, "btnNew")), "btnsave", new() { ["txtsuggestion"] = "Registers kept in electronic form under section 120;" }));
@@ -127,6 +134,8 @@ public class Q2Mgt8Mr3Tests
         p = await Ok(b.PostBack(p, InRow(p, "GrdSuggestions", 1, "imgCopyData")));
         Assert.Equal("Registers kept in electronic form under section 120;", Value(p, InRow(p, "grdeGalvevia1", 3, "txtSuggestions")));
         p = await Ok(b.PostBack(p, InRow(p, "grdeGalvevia1", 3, "imgSelectQuestion")));
+        var gone = await new Browser().PostBack(p, InRow(p, "GrdSuggestions", 0, "imgDeleteSuggestions")); // the session lapsed
+        Assert.Contains("default.aspx?_action=_session_false", gone.Html);
         p = await Ok(b.PostBack(p, InRow(p, "GrdSuggestions", 0, "imgDeleteSuggestions"))); // its own, the only one with a delete
         Assert.Contains("Record Delete successfully", p.Html);
         Assert.DoesNotContain("Registers kept in electronic form", p.Doc.GetElementbyId("FillGrid").InnerText);
