@@ -225,6 +225,8 @@ public static class Rewrite
                 continue;
             }
             if (x.Kind == K.Str && i > a && t[i - 1].Is("AS")) { Out(sb, x, Quote(x.Text[1..^1].Replace("''", "'"))); continue; } // AS 'alias'
+            if (x.Kind == K.Str && i > a && (t[i - 1].Kind is K.Num or K.QIdent || t[i - 1].IsSym(")") || t[i - 1].Kind == K.Word && !IsKeyword(t[i - 1].Up))
+                && (i + 1 == b || t[i + 1].IsSym(",") || t[i + 1].Is("FROM"))) { Out(sb, x, Quote(x.Text[1..^1].Replace("''", "'"))); continue; } // expression 'alias'
             if (x.IsSym("+") && ((i > a && t[i - 1].Kind == K.Str) || (i + 1 < b && t[i + 1].Kind == K.Str))) { Out(sb, x, "||"); continue; }
             if (x.Kind == K.Num && x.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) { Out(sb, x, "'\\x" + x.Text[2..] + "'::bytea"); continue; }
             // column = number: SQL Server converts a text column to the number (FormNameID = 200101); an untyped literal takes the column's type

@@ -158,6 +158,14 @@ public class T2ExportTests
         Assert.Equal("BS_2011_STD_U74999MH2011PTC600084.pdf", pdf.Name);
         text = PdfText(pdf.Data);
         Assert.Contains("Share capital|250000.00|200000.00", text);
+
+        // a record of a tuple form (the principal products of the general information) comes out in the profit and loss
+        var gi = await FromMenu(b, "General Information");
+        string add = gi.Doc.DocumentNode.Descendants("a").First(a => a.InnerText == "Add Record").GetAttributeValue("href", "");
+        var rec = await Ok(b.PostBack(gi, set: new() { ["__EVENTTARGET"] = Regex.Match(add, "__doPostBack\\(&#39;([^&]*)&#39;").Groups[1].Value }));
+        await Ok(b.PostBack(rec, "btnSave", new() { ["txt_DescriptionOfProductOrServiceCategory"] = "Steel tubes", ["txt_TurnoverOfProductOrServiceCategory"] = "91000" }));
+        pdf = await Export(b, "Export PDF (Profit and Loss)");
+        Assert.Contains("Steel tubes", PdfText(pdf.Data));
     }
 
     [Fact]
