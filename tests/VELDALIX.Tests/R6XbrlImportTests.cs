@@ -55,19 +55,11 @@ public class R6XbrlImportTests
     /// <summary>The value of the tag's text box on a data-entry form (GALNELIO_ current year, GALNELIO_P_ previous year).</summary>
     static string Value(Page p, string box) => p.Fields()[p.Name(box + "$GALNELIOText")];
 
-    /// <summary>The first value that the SQL gives on the database.</summary>
-    static async Task<object?> Sql(string sql)
-    {
-        await using var c = new Npgsql.NpgsqlConnection($"Host=127.0.0.1;Port={Environment.GetEnvironmentVariable("PGPORT") ?? "5433"};Username=postgres;Database=dalsanex;Pooling=false");
-        await c.OpenAsync();
-        return await new Npgsql.NpgsqlCommand(sql, c).ExecuteScalarAsync();
-    }
-
     /// <summary>Another firm's import under way (the hosted edition): its staged fact, kept while this import is confirmed.</summary>
     static async Task<string> OtherImport()
     {
         string firm = Guid.NewGuid().ToString();
-        await Sql($"INSERT INTO dbo.tblSYImportXML (uCompId, nClientId, finYear, TagName, TagValue, ReportType) VALUES ('{firm}', 1, '2016', 'ReservesAndSurplus', '250000', 'BS')");
+        await Flow.Scalar($"INSERT INTO dbo.tblSYImportXML (uCompId, nClientId, finYear, TagName, TagValue, ReportType) VALUES ('{firm}', 1, '2016', 'ReservesAndSurplus', '250000', 'BS')");
         return firm;
     }
 
@@ -87,7 +79,7 @@ public class R6XbrlImportTests
         p = await b.PostBack(p, "btnOK");
         Assert.False(Browser.IsError(p), p.Html);
         Assert.Contains("XML of Financial Statement is Imported Successfully", Message(p));
-        Assert.Equal(1L, await Sql($"SELECT count(*) FROM dbo.tblSYImportXML WHERE uCompId = '{other}'"));
+        Assert.Equal(1L, await Flow.Scalar($"SELECT count(*) FROM dbo.tblSYImportXML WHERE uCompId = '{other}'"));
 
         // the facts of both years, in thousands as the instance's level of rounding says
         var bs = await FromMenu(b, "Balance Sheet");
@@ -200,7 +192,7 @@ public class R6XbrlImportTests
         Assert.Equal("", Message(p));
         string other = await OtherImport();
         Assert.Contains("XBRL of 'Balance Sheet' Imported Successfully", Message(await b.PostBack(p, "btnOK")));
-        Assert.Equal(1L, await Sql($"SELECT count(*) FROM dbo.tblSYImportXML WHERE uCompId = '{other}'"));
+        Assert.Equal(1L, await Flow.Scalar($"SELECT count(*) FROM dbo.tblSYImportXML WHERE uCompId = '{other}'"));
         var bs = await FromMenu(b, "Balance Sheet");
         Assert.Equal(("350", "300"), (Value(bs, "GALNELIO_ReservesAndSurplus"), Value(bs, "GALNELIO_P_ReservesAndSurplus")));
     }
