@@ -367,20 +367,19 @@ public partial class Forms_frmClinetInfo : System.Web.UI.Page
             sFormNumber[107] = "400500";
             sFormNumber[108] = "400501";
 
-			// checkapplyyear is called once for the whole batch, not once per form. It looks up
-			// the year setup using the page field sFormNumber, not this local array.
-			if (checkapplyyear() == "B")
-            {
                 // The bound 108 matches the last filled index. Raising it without adding entries
                 // would pass null form numbers to the stored procedure.
                 for (int i = 0; i <= 108; i++)
                 {
+                    // checkapplyyear looks up the year setup of each form through the page field
+                    // sFormNumber, which this local array hides.
+                    this.sFormNumber = sFormNumber[i];
                     // This passes the session values for client, consolidation flag and user read
                     // at the top of this method. Query1 is overwritten inside
                     // PreviousYearImport_2, so the value passed in here is not used.
-                    PreviousYearImport_2(uCompID, nClientId, nIsconsolidate, nUserId, Query1, sFormNumber[i]);
+                    if (checkapplyyear() == "B")
+                        PreviousYearImport_2(uCompID, nClientId, nIsconsolidate, nUserId, Query1, sFormNumber[i]);
                 }
-            }
     }
 
     /// <summary>

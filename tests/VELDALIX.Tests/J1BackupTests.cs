@@ -157,7 +157,7 @@ public class J1BackupTests
 
     /// <summary>The years of the client's rows in tblSYnew100100.</summary>
     static Task<object> Years(string code) =>
-        Scalar($"SELECT string_agg(sFinYear, ',') FROM dbo.tblSYnew100100 WHERE nClientId = (SELECT nClientId FROM dbo.tblClientMaster WHERE sClientCode = '{code}')");
+        Scalar($"SELECT string_agg(sFinYear, ',' ORDER BY sFinYear) FROM dbo.tblSYnew100100 WHERE nClientId = (SELECT nClientId FROM dbo.tblClientMaster WHERE sClientCode = '{code}')");
 
     [Fact]
     public async Task J53_RepairMovesTheCurrentYearRowsToTheYearTheFormsRead()
@@ -183,10 +183,13 @@ public class J1BackupTests
     {
         var b = await WithCompany("J1REIM", "U74999MH2016PTC910056", "20182019");
         await CurrentYearRow("J1REIM");
+        // last year's balance sheet (a form with previous-year elements), which the re-import brings in as its previous year
+        await Scalar("INSERT INTO dbo.tblSYnew100100 (uCompID, nClientId, sFinYear, ReservesAndSurplus) SELECT uCompID, nClientId, '2017-2018', 75 FROM dbo.tblClientMaster WHERE sClientCode = 'J1REIM'");
         var p = await b.PostBack(await b.Get("Forms/frmClinetInfo.aspx"), "Button1");
         Assert.False(Browser.IsError(p), p.Html);
         Assert.DoesNotContain("Not available in this year", p.Html);
-        Assert.Equal("20182019", await Years("J1REIM"));
+        Assert.Equal("2017-2018,20172018,20182019", await Years("J1REIM"));
+        Assert.Equal(75m, await Scalar("SELECT ReservesAndSurplus FROM dbo.tblSYnew100100 WHERE sFinYear = '20172018' AND nClientId = (SELECT nClientId FROM dbo.tblClientMaster WHERE sClientCode = 'J1REIM')"));
     }
 
     [Fact]
