@@ -43,7 +43,7 @@ public partial class SignupEditInformation : System.Web.UI.Page, IRequiresSessio
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        nid = Convert.ToInt16(Request.QueryString["nid"]);
+        nid = Convert.ToInt32(Request.QueryString["nid"]);
         if (!IsPostBack)
         {
             FillDropDown();
@@ -118,8 +118,8 @@ public partial class SignupEditInformation : System.Web.UI.Page, IRequiresSessio
          signup.FirstName = txtFirstName.Text;
          signup.LastName = txtLastName.Text;
          signup.MobileNumber = Convert.ToDecimal(txtMobile.Text);
-         signup.STDCode = Convert.ToDecimal(txtStdCode.Text);
-         signup.PhoneNumber = Convert.ToDecimal(txtPhone.Text);
+         signup.STDCode = txtStdCode.Text == "" ? (decimal?)null : Convert.ToDecimal(txtStdCode.Text);
+         signup.PhoneNumber = txtPhone.Text == "" ? (decimal?)null : Convert.ToDecimal(txtPhone.Text);
          signup.OfficeNumber = txtOfficeNo.Text;
 
          signup.BuildingNumber = txtBuildingNo.Text;

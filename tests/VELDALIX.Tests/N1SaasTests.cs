@@ -138,7 +138,8 @@ public class N1SaasTests
         Assert.Equal(new[] { "Password and Confirm Password do not match" }, p.Refused("btnSignUp", new(full) { ["txtConfirmPassword"] = "Old#124" }));
     }
 
-    /// <summary>The phone, and the state and city chosen on SignupAdditionalInfo (they were dropped there), read back on Edit.</summary>
+    /// <summary>The phone, and the state and city chosen on SignupAdditionalInfo (they were dropped there), read back on Edit;
+    /// Edit saves with the optional STD code and phone left empty, on a record whose id is past 32767.</summary>
     [Fact]
     public async Task J62_EditInformation_ThePhoneReadsBackAsEnteredTwiceOver()
     {
@@ -152,5 +153,9 @@ public class N1SaasTests
             Assert.Equal(("21", Flow.Option(p, "ddlCity")), (p.Fields()[p.Name("ddlState")], p.Fields()[p.Name("ddlCity")]));
             if (i < 2) await Flow.Ok(b.PostBack(p, "btnAdd")); // Update, as entered
         }
+        await Flow.Scalar($"UPDATE dbo.tblNewSignup SET nId = nId + 40000 WHERE CompanyName = '{firm}'");
+        var e = await Flow.Ok(Click(b, await Get(b, "SignUpSubscriberManager.aspx"), "lnkEdit", firm));
+        await Flow.Ok(b.PostBack(e, "btnAdd", new() { ["txtStdCode"] = "", ["txtPhone"] = "", ["txtArea"] = "Colaba" }));
+        Assert.Equal("Colaba|", await Flow.Scalar($"SELECT Area || '|' || coalesce(STDCode::text, '') || coalesce(PhoneNumber::text, '') FROM dbo.tblNewSignup WHERE CompanyName = '{firm}'"));
     }
 }
