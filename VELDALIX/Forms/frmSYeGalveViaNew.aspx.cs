@@ -1781,11 +1781,11 @@ public partial class Forms_frmSYeGalveViaNew : System.Web.UI.Page
             if (sFormNumber == "202700")
             {
                 DataTable dtF152100 = objMain.GetDataTable("select TypeOfCashFlowStatement from tblSY400100 where ucompId='" + uCompID + "' and sfinyear='" + Session["FinYear"].ToString() + "' and nclientid=" + nClientId + " ");
-                if (dtF152100.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "DIRECT METHOD" && sFormNumber == "202700")
+                if (dtF152100.Rows.Count > 0 && dtF152100.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "DIRECT METHOD" && sFormNumber == "202700")
                 {
                     sTableName = "tblSY100300";
                 }
-                else if (dtF152100.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "INDIRECT METHOD" && sFormNumber == "202700")
+                else if (dtF152100.Rows.Count > 0 && dtF152100.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "INDIRECT METHOD" && sFormNumber == "202700")
                 {
                     sTableName = "tblSY100400";
                 }

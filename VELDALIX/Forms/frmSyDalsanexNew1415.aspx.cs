@@ -2563,9 +2563,9 @@ public partial class Forms_frmSyDalsanexNew1415 : System.Web.UI.Page
             if (sFormNumber == "202700")
             {
                 DataTable dtTypeOfCashFlow = objMain.GetDataTable("select TypeOfCashFlowStatement from tblsynew400100 where ucompId='" + uCompID + "' and sfinyear='" + Session["FinYear"].ToString() + "' and nclientid=" + nClientId + " ");
-                if ((dtTypeOfCashFlow.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "DIRECT METHOD") && sFormNumber == "202700")
+                if (dtTypeOfCashFlow.Rows.Count > 0 && (dtTypeOfCashFlow.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "DIRECT METHOD") && sFormNumber == "202700")
                     sTableName = "tblsynew100300";
-                else if ((dtTypeOfCashFlow.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "INDIRECT METHOD") && sFormNumber == "202700")
+                else if (dtTypeOfCashFlow.Rows.Count > 0 && (dtTypeOfCashFlow.Rows[0]["TypeOfCashFlowStatement"].ToString().ToUpper() == "INDIRECT METHOD") && sFormNumber == "202700")
                     sTableName = "tblsynew100400";
             }
             hst.Add("TableName", sTableName);

@@ -82,6 +82,28 @@ public class P1Sy1415EntryTests
             Value(bs, "GALNELIO_P_ReservesAndSurplus"), Value(bs, "GALNELIO_TradePayables"), Value(bs, "GALNELIO_P_TradePayables") });
     }
 
+    /// <summary>The cash flow statement (form 202700, whose computed values come from the statement of the method the general
+    /// information names) opens before the general information is entered.</summary>
+    [Fact]
+    public async Task J21_CashFlowOpensBeforeTheGeneralInformation()
+    {
+        await Flow.Scalar("INSERT INTO dbo.tblSYFormMaster1415 (FormNumber, FormName, HeadingName, InsertTableName, DisplayTableName) VALUES " +
+            "('202700', 'Cash flow statement', 'Cash flow statement', 'tblsynew202700', 'tblsynew202700'); " +
+            "INSERT INTO dbo.tblSYFormDetail1415 (FormNameID, ControlID, PControlID, Name, FieldName, Label, ElementType, DataType, IsCalculationField, CalculationValue, ApplyYear, Abstract) VALUES " +
+            "('202700', 1, 0, 'CashFlowStatementAbstract', NULL, 'Cash flow statement', 'Abstract', NULL, NULL, NULL, 'b', 1), " +
+            "('202700', 2, 1, 'CashAndCashEquivalents', 'CashAndCashEquivalents', 'Cash and cash equivalents', 'Element', 'Monetary', 'y', 'tblsynew202700.CashAndCashEquivalents', 'b', 0)");
+        try
+        {
+            var b = await Flow.LoggedIn();
+            await Flow.CompanyAndYear(b, "P1CF", "Cash Flow Private Limited", "U74999MH2016PTC600027", "CI", "2015-2016");
+            Assert.Contains("Cash and cash equivalents", (await Flow.Ok(b.Get("Forms/frmSyDalsanexNew1415.aspx?frmID=202700"))).Text);
+        }
+        finally
+        {
+            await Flow.Scalar("DELETE FROM dbo.tblSYFormDetail1415 WHERE FormNameID = '202700'; DELETE FROM dbo.tblSYFormMaster1415 WHERE FormNumber = '202700'");
+        }
+    }
+
     [Fact]
     public async Task J21_RequiredValueLeftEmpty_NothingSaved()
     {
