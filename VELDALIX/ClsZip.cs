@@ -59,11 +59,8 @@ public class ClsZip
             if (!file.EndsWith("/"))
             {
                 FileStream FileStream = File.OpenRead(file);
-                // The whole file is loaded into memory at once, so the size of a single file is
-                // limited by available memory.
-                byte[] buffer = new byte[FileStream.Length];
-                FileStream.Read(buffer, 0, buffer.Length);
-                OutputStream.Write(buffer, 0, buffer.Length);
+                // Copied in pieces, so a file of any size fits.
+                FileStream.CopyTo(OutputStream);
                 FileStream.Close();
             }
         }
