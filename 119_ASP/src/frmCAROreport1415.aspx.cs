@@ -356,64 +356,62 @@ public partial class Forms_frmCAROreport1415 : System.Web.UI.Page
     }
 
     /// <summary>
-    /// Maps a grid row number onto the annexure sheet in blocks of nine. Rowno 0–8 go to column 4,
-    /// rows 9–17. Rowno 9–17, 18–26, 27–35 and 36–44 go to columns 5, 6, 7 and 8, rows 10–18. For
+    /// Maps a grid row number onto the annexure sheet in blocks of nine. Rowno 0–8, 9–17, 18–26,
+    /// 27–35 and 36–44 go to columns 4, 5, 6, 7 and 8, rows 10–18, under the Level headings. For
     /// example, Rowno 20 is the third of the 18–26 block, so it lands in row 12, column 6. Numbers
     /// below 0 or above 44 write nothing.
     /// </summary>
     public void CreateExportLOfGrid(ref mytry mt, int Rowno, string Celltext, ref Excel.Range workSheet_range, ref Excel.Worksheet worksheet)
     {
 
-        // Rowno 0 alone writes into row 9, the row the caller fills with the sub-heading and the
-        // Level headings.
         if (Rowno == 0)
         {
-            ((Excel.Range)worksheet.Cells[9, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[10, 4]).Value2 = Celltext;
         }
         //Task A2
         if (Rowno == 1)
         {
-            ((Excel.Range)worksheet.Cells[10, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[11, 4]).Value2 = Celltext;
 
         }
         //Task A3
         if (Rowno == 2)
         {
-            ((Excel.Range)worksheet.Cells[11, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[12, 4]).Value2 = Celltext;
         }
         //A4
         if (Rowno == 3)
         {
-            ((Excel.Range)worksheet.Cells[12, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[13, 4]).Value2 = Celltext;
 
         }
         //A5
         if (Rowno == 4)
         {
-            ((Excel.Range)worksheet.Cells[13, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[14, 4]).Value2 = Celltext;
 
         }
         //A6
         if (Rowno == 5)
         {
-            ((Excel.Range)worksheet.Cells[14, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[15, 4]).Value2 = Celltext;
 
         }
         //A7
         if (Rowno == 6)
         {
-            ((Excel.Range)worksheet.Cells[15, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[16, 4]).Value2 = Celltext;
 
         }
         //A8
         if (Rowno == 7)
         {
-            ((Excel.Range)worksheet.Cells[16, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[17, 4]).Value2 = Celltext;
         }
         //A9
         if (Rowno == 8)
         {
-            ((Excel.Range)worksheet.Cells[17, 4]).Value2 = Celltext;
+            ((Excel.Range)worksheet.Cells[18, 4]).Value2 = Celltext;
 
         }
         //A1Level
