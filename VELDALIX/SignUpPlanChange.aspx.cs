@@ -22,7 +22,7 @@ public partial class SignUpPlanChange : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            nid = Convert.ToInt16(Request.QueryString["nid"]);
+            nid = Convert.ToInt32(Request.QueryString["nid"]);
             objMain.FillDropDownList(ddlPlan, "SELECT nListItemId,sListItemName FROM tblListItem WHERE nListId=6", "sListItemName", "nListItemId");
             fillfields();
             ViewState["UserId"] = Guid.NewGuid();

@@ -78,7 +78,7 @@ public class UserInformation : System.Web.UI.Page, IRequiresSessionState
 
     protected void Page_Load(object sender, System.EventArgs e)
     {
-        nid = Convert.ToInt16(Request.QueryString["nid"]);
+        nid = Convert.ToInt32(Request.QueryString["nid"]);
         fillfields();
     }
     #endregion

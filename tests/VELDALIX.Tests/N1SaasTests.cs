@@ -139,7 +139,7 @@ public class N1SaasTests
     }
 
     /// <summary>The phone, and the state and city chosen on SignupAdditionalInfo (they were dropped there), read back on Edit;
-    /// Edit saves with the optional STD code and phone left empty, on a record whose id is past 32767.</summary>
+    /// Edit saves with the optional STD code and phone left empty, on a record whose id is past 32767 (which View and Plan open too).</summary>
     [Fact]
     public async Task J62_EditInformation_ThePhoneReadsBackAsEnteredTwiceOver()
     {
@@ -157,5 +157,7 @@ public class N1SaasTests
         var e = await Flow.Ok(Click(b, await Get(b, "SignUpSubscriberManager.aspx"), "lnkEdit", firm));
         await Flow.Ok(b.PostBack(e, "btnAdd", new() { ["txtStdCode"] = "", ["txtPhone"] = "", ["txtArea"] = "Colaba" }));
         Assert.Equal("Colaba|", await Flow.Scalar($"SELECT Area || '|' || coalesce(STDCode::text, '') || coalesce(PhoneNumber::text, '') FROM dbo.tblNewSignup WHERE CompanyName = '{firm}'"));
+        Assert.Contains(firm, (await Flow.Ok(Click(b, await Get(b, "SignUpSubscriberManager.aspx"), "lnkView", firm))).Text);
+        await Flow.Ok(Click(b, await Get(b, "SignUpSubscriberManager.aspx"), "lnkPlan", firm));
     }
 }
